@@ -1,0 +1,77 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace SX2000Data
+{
+    // ATT
+    public class ATTDraw : UnitDrawBase
+    {
+        /// <summary>
+        /// No unit data is created here, so Data stays null and Clone copies only the drawing
+        /// state.
+        /// </summary>
+        public ATTDraw()
+        {
+            m_Name = "ATT";
+            LoadImage();
+        }
+        public override EnumUnit Code
+        {
+            get
+            {
+                return EnumUnit.ATT;
+            }
+        }
+        public override string DispName
+        {
+            get
+            {
+                return Language.Current.Comm.ATT.Text;
+            }
+        }
+        public override IUnitDraw Clone()
+        {
+            return (ATTDraw)this.MemberwiseClone();
+        }
+        /// <summary>
+        /// This override draws m_Image without a null check, so a missing "ATT" resource throws
+        /// here, and also in Rect.
+        /// </summary>
+        public override void Draw(Graphics gr, DrawMode mode)
+        {
+            Point ptDraw = m_Location;
+            if(mode == DrawMode.Root)
+            {
+                StringFormat format = new StringFormat();
+
+                // The 15-pixel indent matches the base unit list layout; the label then sits 20
+                // pixels past the image, centered on its height.
+                ptDraw.X = ptDraw.X + 15;
+                gr.DrawImage(m_Image, ptDraw);
+
+                ptDraw.X = ptDraw.X + m_Image.Size.Width + 20;
+                ptDraw.Y = ptDraw.Y + m_Image.Size.Height / 2;
+
+                format.Alignment = StringAlignment.Near;
+                format.LineAlignment = StringAlignment.Center;
+
+                PointF ptFloat = (PointF)ptDraw;
+                gr.DrawString(DispName, Language.DefaultFont, m_Brush, ptFloat, format);
+            }
+            else
+            {
+                // In the connection view only the image is drawn, with no label, to fit the slot
+                // beside the amplifier.
+                gr.DrawImage(m_Image, ptDraw);
+            }
+        }
+        public override Rectangle Rect
+        {
+            get
+            {
+                Rectangle rc = new Rectangle(m_Location, m_Image.Size);
+                return rc;
+            }
+        }
+    }
+}

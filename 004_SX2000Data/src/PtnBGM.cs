@@ -1,0 +1,169 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Windows.Forms;
+
+namespace SX2000Data
+{
+	public class PtnBGM : IDisposable
+	{
+		private int m_No;
+
+		private string m_Name;
+
+		private PtnAICHZone[,] m_Pattern;
+
+		private bool m_bEditing;
+
+		private bool m_bInvalidValue;
+
+		public int No => m_No;
+
+		public string Name
+		{
+			get
+			{
+				if (m_Name == null)
+				{
+					return GetDefaultName();
+				}
+				return m_Name;
+			}
+		}
+
+		[IndexerName("Pattern")]
+		public PtnAICHZone this[int ao, int zone]
+		{
+			get
+			{
+				if (ao < 0 || ao > 31 || zone < 0 || zone > 7)
+				{
+					return default(PtnAICHZone);
+				}
+				return m_Pattern[ao, zone];
+			}
+			set
+			{
+				if (ao < 0 || ao > 31 || zone < 0 || zone > 7)
+				{
+					m_bInvalidValue = true;
+					return;
+				}
+				byte aI = value.AI;
+				if (m_Pattern[ao, zone].AI != aI || m_Pattern[ao, zone].CH != value.CH)
+				{
+					m_bEditing = true;
+				}
+				if (aI > 8 || value.CH > 8)
+				{
+					m_bInvalidValue = true;
+					value = default(PtnAICHZone);
+				}
+				m_Pattern[ao, zone] = value;
+			}
+		}
+
+		public bool Editing
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				return m_bEditing;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set
+			{
+				m_bEditing = value;
+			}
+		}
+
+		public bool InvalidValue
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				return m_bInvalidValue;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set
+			{
+				m_bInvalidValue = value;
+			}
+		}
+
+		public PtnBGM(int no)
+		{
+			m_No = no;
+			m_Pattern = new PtnAICHZone[32, 8];
+		}
+
+		public void Copy(PtnBGM src)
+		{
+			if (src.m_Name != null)
+			{
+				m_Name = string.Copy(src.m_Name);
+			}
+			int num = 0;
+			do
+			{
+				int num2 = 0;
+				do
+				{
+					m_Pattern[num, num2] = src.m_Pattern[num, num2];
+					num2++;
+				}
+				while (num2 < 8);
+				num++;
+			}
+			while (num < 32);
+		}
+
+		public PtnBGM Clone()
+		{
+			PtnBGM ptnBGM = (PtnBGM)MemberwiseClone();
+			ptnBGM.m_Name = ((m_Name == null) ? null : string.Copy(m_Name));
+			ptnBGM.m_Pattern = (PtnAICHZone[,])m_Pattern.Clone();
+			int num = 0;
+			do
+			{
+				int num2 = 0;
+				do
+				{
+					ptnBGM.m_Pattern[num, num2] = m_Pattern[num, num2];
+					num2++;
+				}
+				while (num2 < 8);
+				num++;
+			}
+			while (num < 32);
+			return ptnBGM;
+		}
+
+		public byte[] GetName()
+		{
+			byte[] array = new byte[34];
+			Array.Clear(array, 0, 34);
+			if (!string.IsNullOrEmpty(m_Name))
+			{
+				Encoding.Default.GetBytes(m_Name, 0, m_Name.Length, array, 0);
+			}
+			return array;
+		}
+
+		public string GetDefaultName()
+		{
+			return string.Format(Language.Current.Comm.DefaultPatternBGM.Text, m_No);
+		}
+
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+		}
+
+		public void Dispose()
+		{
+			Dispose(disposing: true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

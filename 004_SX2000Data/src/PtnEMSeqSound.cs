@@ -1,0 +1,188 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Windows.Forms;
+
+namespace SX2000Data
+{
+	public class PtnEMSeqSound : IDisposable
+	{
+		private int m_No;
+
+		private string m_Name;
+
+		private byte[] m_EvMsg;
+
+		private byte[] m_PhaseTime;
+
+		private bool m_bEditing;
+
+		private bool m_bInvalidValue;
+
+		public int No => m_No;
+
+		public string Name
+		{
+			get
+			{
+				if (m_Name == null)
+				{
+					return GetDefaultName();
+				}
+				return m_Name;
+			}
+		}
+
+		public byte get_EvMsg(int idx)
+		{
+			if (idx < 0 || idx > 2)
+			{
+				return 0;
+			}
+			return m_EvMsg[idx];
+		}
+
+		public void set_EvMsg(int idx, byte value)
+		{
+			if (idx < 0 || idx > 2)
+			{
+				m_bInvalidValue = true;
+				return;
+			}
+			byte[] evMsg = m_EvMsg;
+			if (evMsg[idx] != value)
+			{
+				m_bEditing = true;
+			}
+			if (value > 32)
+			{
+				value = 0;
+				m_bInvalidValue = true;
+			}
+			evMsg[idx] = value;
+		}
+
+		[IndexerName("PhaseTime")]
+		public byte this[int idx]
+		{
+			get
+			{
+				if (idx < 0 || idx > 2)
+				{
+					return 0;
+				}
+				return m_PhaseTime[idx];
+			}
+			set
+			{
+				if (idx < 0 || idx > 2)
+				{
+					m_bInvalidValue = true;
+					return;
+				}
+				byte[] phaseTime = m_PhaseTime;
+				if (phaseTime[idx] != value)
+				{
+					m_bEditing = true;
+				}
+				if (value > 20)
+				{
+					value = 0;
+					m_bInvalidValue = true;
+				}
+				phaseTime[idx] = value;
+			}
+		}
+
+		public bool Editing
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				return m_bEditing;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set
+			{
+				m_bEditing = value;
+			}
+		}
+
+		public bool InvalidValue
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				return m_bInvalidValue;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set
+			{
+				m_bInvalidValue = value;
+			}
+		}
+
+		public PtnEMSeqSound(int no)
+		{
+			m_No = no;
+			m_EvMsg = new byte[3];
+			m_PhaseTime = new byte[3];
+		}
+
+		public void Copy(PtnEMSeqSound src)
+		{
+			if (src.m_Name != null)
+			{
+				m_Name = string.Copy(src.m_Name);
+			}
+			src.m_EvMsg.CopyTo(m_EvMsg, 0);
+			src.m_PhaseTime.CopyTo(m_PhaseTime, 0);
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool IsValid()
+		{
+			return true;
+		}
+
+		public PtnEMSeqSound Clone()
+		{
+			PtnEMSeqSound ptnEMSeqSound = (PtnEMSeqSound)MemberwiseClone();
+			ptnEMSeqSound.m_Name = ((m_Name == null) ? null : string.Copy(m_Name));
+			byte[] array = (byte[])m_EvMsg.Clone();
+			ptnEMSeqSound.m_EvMsg = array;
+			m_EvMsg.CopyTo(array, 0);
+			byte[] array2 = (byte[])m_PhaseTime.Clone();
+			ptnEMSeqSound.m_PhaseTime = array2;
+			m_PhaseTime.CopyTo(array2, 0);
+			return ptnEMSeqSound;
+		}
+
+		public byte[] GetName()
+		{
+			byte[] array = new byte[34];
+			Array.Clear(array, 0, 34);
+			if (!string.IsNullOrEmpty(m_Name))
+			{
+				Encoding.Default.GetBytes(m_Name, 0, m_Name.Length, array, 0);
+			}
+			return array;
+		}
+
+		public string GetDefaultName()
+		{
+			return SX2000Lib.AdjustNameLength(string.Format(Language.Current.Comm.DefaultPatternEmgSeq.Text, m_No));
+		}
+
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+		}
+
+		public void Dispose()
+		{
+			Dispose(disposing: true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

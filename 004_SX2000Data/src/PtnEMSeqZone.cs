@@ -1,0 +1,332 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Windows.Forms;
+
+namespace SX2000Data
+{
+	public class PtnEMSeqZone : IDisposable
+	{
+		private int m_No;
+
+		private string m_Name;
+
+		private byte m_Sound;
+
+		private EnumZoneSelect[] m_Kind;
+
+		private short[] m_Pattern;
+
+		private byte[] m_AO;
+
+		private byte[] m_Zone;
+
+		private short[] m_CtrlOutput;
+
+		private bool m_bEditing;
+
+		private bool m_bInvalidValue;
+
+		public int No => m_No;
+
+		public string Name
+		{
+			get
+			{
+				if (m_Name == null)
+				{
+					return GetDefaultName();
+				}
+				return m_Name;
+			}
+		}
+
+		public byte Sound
+		{
+			get
+			{
+				return m_Sound;
+			}
+			set
+			{
+				if (m_Sound != value)
+				{
+					m_bEditing = true;
+				}
+				if (value > 4)
+				{
+					value = 0;
+					m_bInvalidValue = true;
+				}
+				m_Sound = value;
+			}
+		}
+
+		public EnumZoneSelect get_Kind(int idx)
+		{
+			if (idx < 0 || idx > 2)
+			{
+				return EnumZoneSelect.Pattern;
+			}
+			return m_Kind[idx];
+		}
+
+		public void set_Kind(int idx, EnumZoneSelect value)
+		{
+			if (idx < 0 || idx > 2)
+			{
+				m_bInvalidValue = true;
+				return;
+			}
+			EnumZoneSelect[] kind = m_Kind;
+			if (kind[idx] != value)
+			{
+				m_bEditing = true;
+			}
+			switch (value)
+			{
+			case EnumZoneSelect.Individual:
+			case EnumZoneSelect.Pattern:
+				break;
+			default:
+				value = EnumZoneSelect.Pattern;
+				m_bInvalidValue = true;
+				break;
+			}
+			kind[idx] = value;
+		}
+
+		public short get_Pattern(int idx)
+		{
+			if (idx < 0 || idx > 2)
+			{
+				return 0;
+			}
+			return m_Pattern[idx];
+		}
+
+		public void set_Pattern(int idx, short value)
+		{
+			if (idx < 0 || idx > 2)
+			{
+				m_bInvalidValue = true;
+				return;
+			}
+			short[] pattern = m_Pattern;
+			if (pattern[idx] != value)
+			{
+				m_bEditing = true;
+			}
+			if (value < 0 || value > 128)
+			{
+				value = 0;
+				m_bInvalidValue = true;
+			}
+			pattern[idx] = value;
+		}
+
+		public byte get_AO(int idx)
+		{
+			if (idx < 0 || idx > 2)
+			{
+				return 0;
+			}
+			return m_AO[idx];
+		}
+
+		public void set_AO(int idx, byte value)
+		{
+			if (idx < 0 || idx > 2)
+			{
+				m_bInvalidValue = true;
+				return;
+			}
+			byte[] array = m_AO;
+			if (array[idx] != value)
+			{
+				m_bEditing = true;
+			}
+			if (value > 32)
+			{
+				value = 0;
+				m_bInvalidValue = true;
+			}
+			array[idx] = value;
+		}
+
+		public byte get_Zone(int idx)
+		{
+			if (idx < 0 || idx > 2)
+			{
+				return 0;
+			}
+			return m_Zone[idx];
+		}
+
+		public void set_Zone(int idx, byte value)
+		{
+			if (idx < 0 || idx > 2)
+			{
+				m_bInvalidValue = true;
+				return;
+			}
+			byte[] zone = m_Zone;
+			if (zone[idx] != value)
+			{
+				m_bEditing = true;
+			}
+			if (value > 8)
+			{
+				value = 0;
+				m_bInvalidValue = true;
+			}
+			zone[idx] = value;
+		}
+
+		[IndexerName("CtrlOutput")]
+		public short this[int idx]
+		{
+			get
+			{
+				if (idx < 0 || idx > 2)
+				{
+					return 0;
+				}
+				return m_CtrlOutput[idx];
+			}
+			set
+			{
+				if (idx < 0 || idx > 2)
+				{
+					m_bInvalidValue = true;
+					return;
+				}
+				short[] ctrlOutput = m_CtrlOutput;
+				if (ctrlOutput[idx] != value)
+				{
+					m_bEditing = true;
+				}
+				if (value < 0 || value > 256)
+				{
+					value = 0;
+					m_bInvalidValue = true;
+				}
+				ctrlOutput[idx] = value;
+			}
+		}
+
+		public bool Editing
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				return m_bEditing;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set
+			{
+				m_bEditing = value;
+			}
+		}
+
+		public bool InvalidValue
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				return m_bInvalidValue;
+			}
+			[param: MarshalAs(UnmanagedType.U1)]
+			set
+			{
+				m_bInvalidValue = value;
+			}
+		}
+
+		public PtnEMSeqZone(int no)
+		{
+			m_No = no;
+			m_Kind = new EnumZoneSelect[3];
+			m_Pattern = new short[3];
+			m_AO = new byte[3];
+			m_Zone = new byte[3];
+			m_CtrlOutput = new short[3];
+			int num = 0;
+			do
+			{
+				m_Kind[num] = EnumZoneSelect.Pattern;
+				num++;
+			}
+			while (num < 3);
+		}
+
+		public void Copy(PtnEMSeqZone src)
+		{
+			if (src.m_Name != null)
+			{
+				m_Name = string.Copy(src.m_Name);
+			}
+			m_Sound = src.m_Sound;
+			src.m_Kind.CopyTo(m_Kind, 0);
+			src.m_Pattern.CopyTo(m_Pattern, 0);
+			src.m_AO.CopyTo(m_AO, 0);
+			src.m_Zone.CopyTo(m_Zone, 0);
+			src.m_CtrlOutput.CopyTo(m_CtrlOutput, 0);
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool IsValid()
+		{
+			return m_Sound != 0;
+		}
+
+		public PtnEMSeqZone Clone()
+		{
+			PtnEMSeqZone ptnEMSeqZone = (PtnEMSeqZone)MemberwiseClone();
+			ptnEMSeqZone.m_Name = ((m_Name == null) ? null : string.Copy(m_Name));
+			EnumZoneSelect[] array = (EnumZoneSelect[])m_Kind.Clone();
+			ptnEMSeqZone.m_Kind = array;
+			m_Kind.CopyTo(array, 0);
+			short[] array2 = (short[])m_Pattern.Clone();
+			ptnEMSeqZone.m_Pattern = array2;
+			m_Pattern.CopyTo(array2, 0);
+			byte[] array3 = (byte[])m_AO.Clone();
+			ptnEMSeqZone.m_AO = array3;
+			m_AO.CopyTo(array3, 0);
+			byte[] array4 = (byte[])m_Zone.Clone();
+			ptnEMSeqZone.m_Zone = array4;
+			m_Zone.CopyTo(array4, 0);
+			short[] array5 = (short[])m_CtrlOutput.Clone();
+			ptnEMSeqZone.m_CtrlOutput = array5;
+			m_CtrlOutput.CopyTo(array5, 0);
+			return ptnEMSeqZone;
+		}
+
+		public byte[] GetName()
+		{
+			byte[] array = new byte[34];
+			Array.Clear(array, 0, 34);
+			if (!string.IsNullOrEmpty(m_Name))
+			{
+				Encoding.Default.GetBytes(m_Name, 0, m_Name.Length, array, 0);
+			}
+			return array;
+		}
+
+		public string GetDefaultName()
+		{
+			return SX2000Lib.AdjustNameLength(string.Format(Language.Current.Comm.DefaultPatternEmgPtn.Text, m_No));
+		}
+
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+		}
+
+		public void Dispose()
+		{
+			Dispose(disposing: true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

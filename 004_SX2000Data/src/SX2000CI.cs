@@ -1,0 +1,232 @@
+using System;
+using System.Text;
+
+namespace SX2000Data {
+	/// <summary>
+	/// Settings for a control input unit with 32 named inputs.
+	/// </summary>
+	public class SX2000CI : IUnitData {
+		private string m_Name;
+		private byte m_ID;
+		private ConnectUnit m_Connect = new ConnectUnit();
+		private bool m_bEnabled;
+		private string[] m_Names;
+		private bool m_bEditing=false;
+		private bool m_bInvalidValue = false;
+
+		public SX2000CI() {
+			m_Names = new string[32];
+			m_bEnabled = false;
+		}
+
+		#region IUnitData メンバ
+
+		public virtual EnumUnit Code {
+			get { return EnumUnit.SX2000CI; }
+		}
+
+		public virtual EnumUnitKind Kind {
+			get { return EnumUnitKind.CI; }
+		}
+
+		public virtual string Name {
+			get {
+				if(m_Name == null) {
+					return this.GetDefaultName();
+				}
+
+				return m_Name;
+			}
+		}
+
+		public virtual byte ID {
+			get {
+				return m_ID;
+			}
+			set {
+				if(m_ID != value) {
+					this.m_bEditing = true;
+				}
+
+				m_ID = value;
+			}
+		}
+
+		public virtual ConnectUnit Connect {
+			get {
+				return m_Connect;
+			}
+			set {
+				EnumUnitKind kind = value.Kind;
+
+				if(m_Connect.Kind != kind ||
+					m_Connect.UnitNo != value.UnitNo ||
+					m_Connect.Channel != value.Channel ||
+					m_Connect.Cascade != value.Cascade) {
+					this.m_bEditing = true;
+				}
+
+				// Connect is forced to kind AO, UnitNo 0 to 31, channel 0 and cascade 0; any other
+				// value is corrected and flagged as invalid.
+				if(kind != EnumUnitKind.AO) {
+					value.Kind = EnumUnitKind.AO;
+					this.m_bInvalidValue = true;
+				}
+
+				if(value.UnitNo >= 32) {
+					value.UnitNo = 0;
+					this.m_bInvalidValue = true;
+				}
+				if(value.Channel != 0) {
+					value.Channel = 0;
+					this.m_bInvalidValue = true;
+				}
+				if(value.Cascade != 0) {
+					value.Cascade = 0;
+					this.m_bInvalidValue = true;
+				}
+
+				m_Connect = value;
+			}
+		}
+
+		public virtual bool Enabled {
+			get {
+				return m_bEnabled;
+			}
+			set {
+				if(m_bEnabled != value) {
+					this.m_bEditing = true;
+				}
+				m_bEnabled = value;
+			}
+		}
+
+		public virtual void SetDefault() {
+			this.m_Name = null;
+			this.m_ID = 1;
+
+			for(int i = 0; i < 32; i++) {
+				m_Names[i] = null;
+			}
+		}
+
+		public virtual IUnitData Clone() {
+			SX2000CI clone;
+
+			clone = MemberwiseClone() as SX2000CI;
+			// Gives the clone its own names array instead of the source's shared one.
+			clone.m_Names = new string[32];
+			clone.Copy(this);
+
+			return clone;
+		}
+
+		#endregion
+
+		#region 端末固有データ
+
+		[System.Runtime.CompilerServices.IndexerName("Names")]
+		public virtual string this[int idx] {
+			get {
+				if(idx < 0 || idx >= 32) {
+					return "";
+				}
+				else {
+					if(m_Names[idx] == null) {
+						return this.GetDefaultCtrlName(idx);
+					}
+					else {
+						return m_Names[idx];
+					}
+				}
+			}
+		}
+
+		#endregion
+
+		#region IUnitDataの派生個所
+
+		public virtual bool Editing {
+			get { return m_bEditing; }
+			set { m_bEditing = value; }
+		}
+
+		public virtual bool InvalidValue {
+			get { return m_bInvalidValue; }
+			set { m_bInvalidValue = value; }
+		}
+
+		public void Copy(SX2000CI src) {
+
+			// Only explicit names are copied; default names stay derived from this unit's own
+			// connection.
+			if(src.m_Name != null) {
+				this.m_Name = string.Copy(src.m_Name);
+			}
+
+			this.Enabled = src.Enabled;
+
+			for(int i = 0; i < 32; i++) {
+				if(src.m_Names[i] != null) {
+					this.m_Names[i] = string.Copy(src.m_Names[i]);
+				}
+			}
+		}
+
+		public void NamesCopy(SX2000CI src) {
+			for(int i = 0; i < 32; i++) {
+				if(src.m_Names[i] != null) {
+					this.m_Names[i] = string.Copy(src.m_Names[i]);
+				}
+			}
+		}
+
+		public byte[] GetName() {
+			byte[] ret = new byte[34];
+			Array.Clear(ret, 0, 34);
+
+			if(string.IsNullOrEmpty(m_Name) == false) {
+				Encoding.Default.GetBytes(m_Name, 0, m_Name.Length, ret, 0);
+			}
+
+			return ret;
+		}
+
+		public byte[] GetNames() {
+			int nGroup;
+			int nName;
+			// Thirty-two fixed 34-byte fields are packed back to back, with input i starting at
+			// byte 34*i. Unset and empty names stay zero.
+			byte[] ret = new byte[34 * 32];
+			Array.Clear(ret, 0, 34 * 32);
+
+			nGroup = 0;	// キーの番号
+			nName = 0; // 名前]
+			do {
+				if(string.IsNullOrEmpty(m_Names[nGroup]) == false) {
+					Encoding.Default.GetBytes(m_Names[nGroup], 0, m_Names[nGroup].Length, ret, nName);
+				}
+				nGroup++;
+				nName = nName + 34;
+			} while(nName < (34 * 32));
+
+			return ret;
+		}
+
+		#endregion
+
+		private string GetDefaultName() {
+			return SX2000Lib.AdjustNameLength(string.Format(Language.Current.Comm.DefaultCI.Text
+						, m_Connect.UnitNo + 1, m_ID));
+		}
+
+		private string GetDefaultCtrlName(int no) {
+			// Inputs are numbered from 1, so index 0 formats as input 1.
+			return SX2000Lib.AdjustNameLength(string.Format(Language.Current.Comm.DefaultCICin.Text
+						, m_Connect.UnitNo + 1, no + 1));
+		}
+
+
+	}
+}

@@ -1,0 +1,86 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace SX2000Data
+{
+    /// <summary>
+    /// Texts for the output zone pattern screen: the title, the number and name labels, and the AO
+    /// and zone grid headers.
+    /// </summary>
+    public class ZonePtnLang : IDisposable
+    {
+        public LangInfo lbTitle;
+        public LangInfo lbNumber;
+        public LangInfo lbName;
+        public LangInfo GridAO;
+        public LangInfo GridZone;
+
+        public ZonePtnLang()
+        {
+            // The title starts at font number 1, the rest at 0.
+            lbTitle = new LangInfo("Output zone pattern settings", 1);
+            lbNumber = new LangInfo("Number", 0);
+            lbName = new LangInfo("Name", 0);
+            GridAO = new LangInfo("AO", 0);
+            GridZone = new LangInfo("Zone", 0);
+        }
+
+        //----------------------------------------------
+        // 言語切替
+        //----------------------------------------------
+        public void SetLang(string Name1, string Name2, int Index, int FontNo, string strLang)
+        {
+            // Label keys are Title, Number and Name; Grid keys are AO and Zone. Index is not read,
+            // and any other pair is ignored. Name1 must not be null.
+            if (Name1.CompareTo("Label") == 0)
+            {
+                // ラベル
+                if (Name2.CompareTo("Title") == 0)
+                {
+                    lbTitle.Text = strLang;
+                    lbTitle.FontNo = FontNo;
+                }
+                else if (Name2.CompareTo("Number") == 0)
+                {
+                    lbNumber.Text = strLang;
+                    lbNumber.FontNo = FontNo;
+                }
+                else if (Name2.CompareTo("Name") == 0)
+                {
+                    lbName.Text = strLang;
+                    lbName.FontNo = FontNo;
+                }
+            }
+            else if (Name1.CompareTo("Grid") == 0)
+            {
+                // グリッド
+                if (Name2.CompareTo("AO") == 0)
+                {
+                    GridAO.Text = strLang;
+                    GridAO.FontNo = FontNo;
+                }
+                else if (Name2.CompareTo("Zone") == 0)
+                {
+                    GridZone.Text = strLang;
+                    GridZone.FontNo = FontNo;
+                }
+            }
+        }
+
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            if (!disposing) {
+                Release();
+            }
+        }
+
+        void Release()
+        {
+        }
+        public void Dispose()
+        {
+            // 使い終わった場合、メモリ開放
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using SX2000Com;
+using SX2000Ctrl;
+using System.Windows.Forms;
+using SX2000Data;
+
+namespace SX2000Main
+{
+	public enum SX2000Win
+	{
+		BasicSetting = 1,
+		ConfigSetting,
+		SMSetting,
+		AISetting,
+		AOSetting,
+		RMSetting,
+		CISetting,
+		COSetting,
+		SurvSetting,
+		PrioritySetting,
+		PrioritySort,
+		EventSetting,
+		SMEventSetting,
+		AIEventSetting,
+		AOEventSetting,
+		RMEventSetting,
+		CIEventSetting,
+		SystemEventSetting,
+		AOInControlEvent,
+		ZonePattern,
+		BGMPattern,
+		PagePattern,
+		CtrlOutPattern,
+		EmSequence,
+		EmSeqPattern,
+		FailOutPattern,
+		FileLog,
+  OnlineLog,
+  SystemState,
+  RootingState,
+  CtrlState,
+
+  None = 0
+	}
+}

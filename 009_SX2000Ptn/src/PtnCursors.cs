@@ -1,0 +1,97 @@
+using System;
+using Microsoft.VisualC;
+using System.Runtime.InteropServices;
+using System.Reflection;
+using System.Windows.Forms;
+using SX2000Ptn;
+using SX2000Data;
+using SX2000Ctrl;
+
+namespace SX2000Ptn
+{
+	internal class PtnCursors : IDisposable
+	{
+		public PtnCursors()
+		{
+			// Cursors live in this assembly's native resources, so they are loaded through its
+			// first module's instance handle.
+			IntPtr val = Marshal.GetHINSTANCE(Assembly.GetAssembly(GetType()).GetModules()[0]);
+			unsafe
+			{
+				void* num = Module1.LoadCursorW(val.ToInt32(), 101);
+				IntPtr val2 = new IntPtr(num);
+				m_RightArrow = new Cursor(val2);
+				void* num2 = Module1.LoadCursorW(val.ToInt32(), 102);
+				val2 = new IntPtr(num2);
+				m_DownArrow = new Cursor(val2);
+				void* num3 = Module1.LoadCursorW(val.ToInt32(), 103);
+				val2 = new IntPtr(num3);
+				m_Cross = new Cursor(val2);
+			}
+		}
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+		public Cursor RightArrow
+		{
+			get
+			{
+				return m_RightArrow;
+			}
+		}
+		public Cursor DownArrow
+		{
+			get
+			{
+				return m_DownArrow;
+			}
+		}
+		public Cursor Cross
+		{
+			get
+			{
+				return m_Cross;
+			}
+		}
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			// With disposing false nothing is released.
+			if (disposing)
+			{
+				Free();
+			}
+		}
+		void Free()
+		{
+			// Each handle is read before its Cursor is disposed, since disposal clears it;
+			// DestroyCursor then releases the native cursor.
+			IntPtr handle = m_RightArrow.Handle;
+			Cursor obj;
+			obj = m_RightArrow;
+			obj?.Dispose();
+			unsafe
+			{
+				Module1.DestroyCursor(handle.ToInt32());
+			}
+			handle = m_DownArrow.Handle;
+			obj = m_DownArrow;
+			obj?.Dispose();
+			unsafe
+			{
+				Module1.DestroyCursor(handle.ToInt32());
+			}
+			handle = m_Cross.Handle;
+			obj = m_Cross;
+			obj?.Dispose();
+			unsafe
+			{
+				Module1.DestroyCursor(handle.ToInt32());
+			}
+		}
+		Cursor m_RightArrow;
+		Cursor m_DownArrow;
+		Cursor m_Cross;
+	}
+}

@@ -1,0 +1,16 @@
+namespace SX2000Utl
+{
+    /// <summary>
+    /// Order sets underlying values; inserting members shifts later numbers.
+    /// </summary>
+    public enum EnumStatusKind
+    {
+        SM, AI, AO, RM, AMP, CI, CO, DCPowerSM, DCPowerAI, DCPowerAO, DSLinkSM, DSLinkAO,
+    };
+
+    /// <summary>
+    /// Carries kind plus two unit numbers identifying the changed unit.
+    /// </summary>
+    public delegate void ShowStatusEventHandler(object Sender, EnumStatusKind kind, int no, int no2);
+
+}

@@ -38,8 +38,8 @@ namespace SX2000Ctrl
       this.m_Guide.BottomText = "低";
       this.m_bGuide = false;
       this.m_TextAlignment = HorizontalAlignment.Left;
-      // Both modes are forced here and in InitializeComponent. The new properties below only
-      // expose getters, so callers cannot change them.
+      // Both modes are forced here and in InitializeComponent; the designer code of the screens
+      // sets the same values again through the properties below.
       base.DrawMode = DrawMode.OwnerDrawFixed;
       base.DropDownStyle = ComboBoxStyle.DropDownList;
       // FindForm is called from within the constructor, before this control has been added to any
@@ -154,7 +154,7 @@ namespace SX2000Ctrl
     }
 
     /// <summary>
-    /// This hides the base setter: DrawMode is read-only on this type and always OwnerDrawFixed.
+    /// Hidden from the designer; OwnerDrawFixed, which ExComboBox_DrawItem needs.
     /// </summary>
     [DefaultValue(DrawMode.OwnerDrawFixed)]
     [Browsable(false)]
@@ -163,6 +163,10 @@ namespace SX2000Ctrl
         get
         {
             return base.DrawMode;
+        }
+        set
+        {
+            base.DrawMode = value;
         }
     }
 
@@ -173,6 +177,10 @@ namespace SX2000Ctrl
         get
         {
             return base.DropDownStyle;
+        }
+        set
+        {
+            base.DropDownStyle = value;
         }
     }
 
@@ -213,6 +221,26 @@ namespace SX2000Ctrl
     }
 
     // EVENTS --------
+
+    /// <summary>
+    /// Owner draw: the item text placed by TextAlignment, in the selection colours when
+    /// selected.
+    /// </summary>
+    private void ExComboBox_DrawItem(object sender, DrawItemEventArgs e)
+    {
+      e.DrawBackground();
+      if (e.Index >= 0 && e.Index < this.Items.Count)
+      {
+        TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix | TextFormatFlags.EndEllipsis;
+        if (this.m_TextAlignment == HorizontalAlignment.Center)
+          flags |= TextFormatFlags.HorizontalCenter;
+        else if (this.m_TextAlignment == HorizontalAlignment.Right)
+          flags |= TextFormatFlags.Right;
+        Color foreColor = this.Enabled ? e.ForeColor : SystemColors.GrayText;
+        TextRenderer.DrawText(e.Graphics, this.GetItemText(this.Items[e.Index]), e.Font, e.Bounds, foreColor, flags);
+      }
+      e.DrawFocusRectangle();
+    }
 
     private void ExComboBox_DropDownClosed(object sender, EventArgs e)
     {

@@ -52,6 +52,21 @@ namespace SX2000Ctrl
 		}
 		
 		/// <summary>
+		/// BufferedGraphicsManager.Current.Allocate for a cell: its Graphics draws in the target's
+		/// coordinates, as on .NET. Mono's buffer starts at the rectangle's corner without that
+		/// offset, so everything drawn at cellBounds fell outside it; the offset is added there.
+		/// </summary>
+		public static System.Drawing.BufferedGraphics AllocateBuffer(System.Drawing.Graphics target, System.Drawing.Rectangle rect)
+		{
+			var buffer = System.Drawing.BufferedGraphicsManager.Current.Allocate(target, rect);
+			if ((rect.X != 0 || rect.Y != 0) && buffer.Graphics.Transform.IsIdentity)
+			{
+				buffer.Graphics.TranslateTransform(-rect.X, -rect.Y);
+			}
+			return buffer;
+		}
+
+		/// <summary>
 		/// Maps the cell alignment to a horizontal and vertical StringFormat; the caller owns the
 		/// returned format and should dispose it.
 		/// </summary>

@@ -32,7 +32,7 @@ namespace SX2000Ctrl
 
             int displayIndex = this.DataGridView.Columns[this.ColumnIndex].DisplayIndex;
 
-            using (BufferedGraphics buffer = BufferedGraphicsManager.Current.Allocate(graphics, cellBounds))
+            using (BufferedGraphics buffer = ExGridCellRendar.AllocateBuffer(graphics, cellBounds))
             {
                
                 // Read-only and Flat paints only background and border, so the check mark is not

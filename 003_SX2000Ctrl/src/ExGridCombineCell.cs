@@ -319,7 +319,7 @@ namespace SX2000Ctrl
 
 			// Everything is drawn into an off-screen buffer the size of the cell and copied to the
 			// grid in one step at the end, so a half-drawn cell is not shown.
-			bg = BufferedGraphicsManager.Current.Allocate(graphics, cellBounds);
+			bg = ExGridCellRendar.AllocateBuffer(graphics, cellBounds);
 			
 			g = bg.Graphics;
 
@@ -1036,18 +1036,18 @@ namespace SX2000Ctrl
 				{
 					string strTemp;
 					string sval = (string)this.Value;
-					if (Encoding.Default.GetByteCount(sval) > this.m_MaxByteLength)
+					if (ExTextBox.SJIS.GetByteCount(sval) > this.m_MaxByteLength)
 					{
 						// Trims one character at a time from the end until the byte count under
-						// Encoding.Default fits. With a limit of 4 and a value of three two-byte
+						// Shift-JIS fits. With a limit of 4 and a value of three two-byte
 						// characters (6 bytes), two characters are cut, leaving 2 bytes.
 						strTemp = sval.Substring(0, sval.Length-1);
-						if (Encoding.Default.GetByteCount(strTemp) > this.m_MaxByteLength)
+						if (ExTextBox.SJIS.GetByteCount(strTemp) > this.m_MaxByteLength)
 						{
 							do
 							{
 								strTemp = strTemp.Substring(0, strTemp.Length-1);
-							} while(Encoding.Default.GetByteCount(strTemp) > this.m_MaxByteLength);
+							} while(ExTextBox.SJIS.GetByteCount(strTemp) > this.m_MaxByteLength);
 						}
 						this.Value = strTemp;
 					}

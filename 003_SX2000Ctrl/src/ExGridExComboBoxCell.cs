@@ -241,8 +241,8 @@ namespace SX2000Ctrl
             {
                 ExGridExComboBoxCell cell = (ExGridExComboBoxCell)this.DataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 Rectangle cellDisplayRectangle = this.DataGridView.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
-                // This rectangle keeps its screen offset while e.Location is relative to the cell,
-                // so the hit test differs from the one in OnMouseClick.
+                // Moved to 0,0 as in OnMouseClick, because e.Location is relative to the cell.
+                cellDisplayRectangle.Location = new Point(0, 0);
                 cellDisplayRectangle = this.GetControlRect(cellDisplayRectangle, cell.Style, true);
                 if (((cellDisplayRectangle.Left <= e.Location.X) && (e.Location.X <= cellDisplayRectangle.Right)) && ((cellDisplayRectangle.Top <= e.Location.Y) && (e.Location.Y <= cellDisplayRectangle.Bottom)))
                 {
@@ -276,7 +276,7 @@ namespace SX2000Ctrl
             int displayIndex = this.DataGridView.Columns[this.ColumnIndex].DisplayIndex;
             // The cell is drawn off-screen first and copied over at the end, which avoids flicker
             // while hovering.
-            BufferedGraphics graphics2 = BufferedGraphicsManager.Current.Allocate(graphics, cellBounds);
+            BufferedGraphics graphics2 = ExGridCellRendar.AllocateBuffer(graphics, cellBounds);
             Graphics targetGraphics = graphics;
             graphics = graphics2.Graphics;
             if ((paintParts & DataGridViewPaintParts.Background) == DataGridViewPaintParts.Background)

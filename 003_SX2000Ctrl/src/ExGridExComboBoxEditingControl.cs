@@ -97,11 +97,11 @@ namespace SX2000Ctrl
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
-            // This runs before the null check, so a selection change while no grid is attached
-            // throws here.
-            this.EditingControlDataGridView.NotifyCurrentCellDirty(true);
+            // A selection made before the control is attached to a grid (Mono attaches it only
+            // after InitializeEditingControl) has no grid to notify.
             if (this.m_DataGridView != null)
             {
+                this.m_DataGridView.NotifyCurrentCellDirty(true);
                 this.m_DataGridView.CommitEdit(DataGridViewDataErrorContexts.Commit);
             }
         }

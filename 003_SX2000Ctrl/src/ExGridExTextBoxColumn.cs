@@ -3,6 +3,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 
 namespace SX2000Ctrl
 {
@@ -191,14 +192,13 @@ namespace SX2000Ctrl
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
-            // This dereferences EditingControlDataGridView with no null check, while the next
-            // lines do check the same field. Text set before the control is attached to a grid
-            // therefore reaches this line with a null grid.
-            EditingControlDataGridView.NotifyCurrentCellDirty(true);
 
+            // Text set before the control is attached to a grid (Mono attaches it only after
+            // InitializeEditingControl) has no grid to notify.
             DataGridView dgv = m_DataGridView;
             if (dgv != null)
             {
+                dgv.NotifyCurrentCellDirty(true);
                 // The edit is committed on every text change, not only when the cell is left, so
                 // the cell value and the byte-length cap in SetValue follow each keystroke.
                 dgv.CommitEdit(DataGridViewDataErrorContexts.Commit);
@@ -275,6 +275,17 @@ namespace SX2000Ctrl
             // Set the value of the editing control to the current cell value.
             base.InitializeEditingControl(rowIndex, initialFormattedValue,
                 dataGridViewCellStyle);
+
+            // Mono's DataGridViewTextBoxCell puts its own text box into the grid here, whatever
+            // EditType says (and disposes the one the grid made), so one of ours is put back.
+            if (!(DataGridView.EditingControl is ExGridExTextBoxEditingControl))
+            {
+                ExGridExTextBoxEditingControl own = new ExGridExTextBoxEditingControl();
+                typeof(DataGridView).GetProperty("EditingControlInternal", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .SetValue(DataGridView, own, null);
+                own.EditingControlDataGridView = DataGridView;
+                own.ApplyCellStyleToEditingControl(dataGridViewCellStyle);
+            }
 
             ExGridExTextBoxEditingControl ctl = DataGridView.EditingControl
                     as ExGridExTextBoxEditingControl;
@@ -622,18 +633,18 @@ namespace SX2000Ctrl
            if (value!=null && value.GetType()==typeof(string))
             {
                 sText =  (string)value;
-                // Truncation runs by characters but measures in bytes under the system ANSI code
-                // page, so a multi-byte character is dropped whole. With a 5-byte limit and a
+                // Truncation runs by characters but measures in Shift-JIS bytes (code page
+                // 932), so a multi-byte character is dropped whole. With a 5-byte limit and a
                 // string of two 2-byte characters plus two 1-byte characters (6 bytes), one pass
                 // removes the last character and leaves 5 bytes. The loop stops at the first
                 // length that fits, and an empty string always fits when the limit is zero or
                 // more.
-                if (Encoding.Default.GetByteCount(sText) > m_MaxByteLength)
+                if (ExTextBox.SJIS.GetByteCount(sText) > m_MaxByteLength)
                 {
                     do
                     {
                         sText = sText.Substring(0, sText.Length - 1);
-                    } while (Encoding.Default.GetByteCount(sText) > m_MaxByteLength);
+                    } while (ExTextBox.SJIS.GetByteCount(sText) > m_MaxByteLength);
                 }
                 edited = sText;
             }
@@ -661,18 +672,18 @@ namespace SX2000Ctrl
                  {
                      String sText = (String)this.Value;
 
-                     if (Encoding.Default.GetByteCount(sText) > m_MaxByteLength)
+                     if (ExTextBox.SJIS.GetByteCount(sText) > m_MaxByteLength)
                      {
                          // One character is removed before the first re-measure, because the check
                          // above already proved the full string too long. The loop then continues
                          // only if that single removal was not enough.
                          String sText2 = sText.Substring(0, sText.Length - 1);
-                         if (Encoding.Default.GetByteCount(sText2) > m_MaxByteLength)
+                         if (ExTextBox.SJIS.GetByteCount(sText2) > m_MaxByteLength)
                          {
                              do
                              {
                                  sText2 = sText2.Substring(0, sText2.Length - 1);
-                             } while (Encoding.Default.GetByteCount(sText2) > m_MaxByteLength);
+                             } while (ExTextBox.SJIS.GetByteCount(sText2) > m_MaxByteLength);
                              
                          }
                          // Assigning Value goes through SetValue, which measures the text against

@@ -118,7 +118,7 @@ namespace SX2000Ctrl
 
             // Drawing goes to an off-screen buffer sized to the cell and is copied out in one step
             // at the end.
-            using (BufferedGraphics buffer = BufferedGraphicsManager.Current.Allocate(graphics, cellBounds))
+            using (BufferedGraphics buffer = ExGridCellRendar.AllocateBuffer(graphics, cellBounds))
             {
                 Graphics g = buffer.Graphics;
 
@@ -177,8 +177,9 @@ namespace SX2000Ctrl
                 bool bFlat = false;
                 bool bFocus = false;
 
-               
-                if ((cell.AccessibilityObject.State  & AccessibleStates.Focused)== AccessibleStates.Focused)
+                // The current cell is asked for directly: Mono's cell accessibility state calls
+                // every unselected cell Focused.
+                if (this.DataGridView.CurrentCell == cell)
                 {
                     if (this.DataGridView.Focused)
                     {
@@ -260,8 +261,9 @@ namespace SX2000Ctrl
                 }
 
 
-                // Read-only and Flat draws text only; read-only and Hidden draws neither button
-                // nor text, leaving the background alone.
+                // Read-only and Flat draws text only; read-only and Space draws neither button
+                // nor text, leaving the background alone; Hidden (and an editable cell) draws the
+                // whole button.
                 if (cell.ReadOnly && cell.ReadOnlyDisplayMode != EnumReadOnlyDisplayMode.Hidden)
                 {
                     switch (cell.ReadOnlyDisplayMode)
@@ -370,8 +372,8 @@ namespace SX2000Ctrl
                         this.DataGridView.MouseUp -= m_MouseEventHandler;
                     }
                 }
-                // Cleared on this instance, while the arm flag was set on the row's cell.
-                m_bClick = false;
+                // Cleared on the row's cell, where OnMouseDown armed it.
+                cell.m_bClick = false;
             }
         }
 
@@ -619,7 +621,7 @@ namespace SX2000Ctrl
 
         /// <summary>
         /// The cell's own default here is Hidden, while the column declares Flat; the cell
-        /// constructor sets neither, so a new cell starts at the enum's zero value.
+        /// constructor sets neither, so a new cell starts at the enum's zero value, Hidden.
         /// </summary>
         [Browsable(true)]
         [Category("RoundButton")]

@@ -41,8 +41,8 @@ namespace SX2000Ctrl
 
 			m_DateFormat = "yyyy/MM/dd HH:mm:ss";					// 日時の書式
 
-			// Both styles are forced here, and the DrawMode and DropDownStyle shadows below have
-			// no setter, so OnDrawItem always does the drawing.
+			// Both styles are forced here (the screens' designer code sets the same values again),
+			// so OnDrawItem does the drawing.
 			base.DrawMode = DrawMode.OwnerDrawFixed;
 			base.DropDownStyle = ComboBoxStyle.DropDownList;		// 6-Aug-05		不要だけど・・・
 		}
@@ -112,6 +112,7 @@ namespace SX2000Ctrl
 		public new  DrawMode DrawMode
 		{
 			get {	return	base.DrawMode;	}
+			set {	base.DrawMode = value;	}
 		}
 
 		[Browsable(false)]
@@ -119,6 +120,7 @@ namespace SX2000Ctrl
 		public new ComboBoxStyle DropDownStyle
 		{
 			get {	return	base.DropDownStyle;	}
+			set {	base.DropDownStyle = value;	}
 		}
 
 		protected override void OnDrawItem( DrawItemEventArgs e)

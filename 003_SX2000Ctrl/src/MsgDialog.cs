@@ -29,6 +29,9 @@ namespace SX2000Ctrl
 		//見つかったフラグ
 		private bool m_bText;
 
+		// 表示中のメッセージボックス(Mono: MessageBox is a managed Form that user32 cannot find)
+		private Form m_Dialog;
+
 
 		public MsgDialog()
 		{
@@ -105,6 +108,7 @@ namespace SX2000Ctrl
 				// The flag is set even when no window matched.
 				m_bForcedClose = true;
 				m_Result = result;
+				CloseOwnDialog();
 			}
 		}
 
@@ -120,6 +124,34 @@ namespace SX2000Ctrl
 
 				m_bForcedClose = true;
 				m_Result = DialogResult.None;
+				CloseOwnDialog();
+			}
+		}
+
+		/// <summary>
+		/// Where the box is a managed Form (Mono), it is the open modal form with our caption;
+		/// it is closed on its own thread.
+		/// </summary>
+		private void CloseOwnDialog()
+		{
+			m_Dialog = null;
+			foreach(Form form in Application.OpenForms)
+			{
+				if(form != m_ParentFrom && form.Modal && form.Text == m_Caption)
+				{
+					m_Dialog = form;
+				}
+			}
+			if(m_Dialog != null)
+			{
+				if(m_Dialog.InvokeRequired)
+				{
+					m_Dialog.BeginInvoke(new MethodInvoker(m_Dialog.Close));
+				}
+				else
+				{
+					m_Dialog.Close();
+				}
 			}
 		}
 

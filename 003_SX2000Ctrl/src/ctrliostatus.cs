@@ -29,6 +29,10 @@ namespace SX2000Ctrl
       IO32 = 32,
       IO16 = 16,
       IO8 = 8,
+      // names used by the control-state screen: AI units have 16 controls, AO 8, CI/CO 32
+      CTRLIO_AI = IO16,
+      CTRLIO_AO = IO8,
+      CTRLIO_CICO = IO32,
     }
 
     public enum EnumCtrlIOStatus : byte
@@ -41,6 +45,13 @@ namespace SX2000Ctrl
       External = 2,
       Normal = 1,
       None = 0,
+      // names used by the control-state screen: ON is lit (green / blue), OFF grey, and an
+      // internal lock orange
+      CI_ON = Normal,
+      CI_OFF = NoFunction,
+      CI_INTERNALLOCK = External,
+      CO_ON = Normal,
+      CO_OFF = NoFunction,
     }
     // enum
 

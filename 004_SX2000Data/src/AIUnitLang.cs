@@ -1,5 +1,4 @@
 using System;
-using LangLib;
 namespace SX2000Data
 {
 	/// <summary>

@@ -376,6 +376,21 @@ namespace SX2000Data
 		}
 	}
 
+	// バス 1本の経路: Address 128 = EV (CH = EV番号), 1-8 = AI (CH, RM)
+	public struct BusRootingStatus
+	{
+		public byte Address;
+		public byte CH;
+		public byte RM;
+	}
+
+	// ゾーン出力 1点の経路: Kind = 音源種別 (SX2000DEF.RT_SRC_KIND), Num = バス番号など
+	public struct OutputRootingStatus
+	{
+		public byte Kind;
+		public byte Num;
+	}
+
 	public class RootingStatus
 	{
 		public BusRootingStatus[] Bus;

@@ -1,4 +1,3 @@
-using SX2000Data.Manager;
 using System;
 using System.Text;
 
@@ -192,10 +191,10 @@ namespace SX2000Data
       sm.Basic.Subnet[1] = data[8];
       sm.Basic.Subnet[2] = data[9];
       sm.Basic.Subnet[3] = data[10];
-      sm.Basic.GateWay[0] = data[11];
-      sm.Basic.GateWay[1] = data[12];
-      sm.Basic.GateWay[2] = data[13];
-      sm.Basic.GateWay[3] = data[14];
+      sm.Basic.Gw[0] = data[11];
+      sm.Basic.Gw[1] = data[12];
+      sm.Basic.Gw[2] = data[13];
+      sm.Basic.Gw[3] = data[14];
       // The port is big-endian: 0x1F, 0x90 gives 31 * 256 + 144 = 8080.
       sm.Basic.Port = data[15] * 256 + data[16];
       return false;
@@ -221,7 +220,7 @@ namespace SX2000Data
       {
         return false;
       }
-      if (sub != EnumSubCommand.EventAOCIN)
+      if (sub != EnumSubCommand.BasicTime)
       {
         return false;
       }

@@ -69,6 +69,8 @@ namespace SX2000Data
 			if (!String.IsNullOrEmpty(value))
 			{
 				value = value.Replace("\n", "");
+				// A quote inside a field is doubled, as CSV requires.
+				value = value.Replace("\"", "\"\"");
 			}
 			string text = (string)base[index];
 

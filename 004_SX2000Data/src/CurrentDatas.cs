@@ -286,7 +286,7 @@ namespace SX2000Data
 			{
 				binReader = new BinaryReader(File.OpenRead(pathName));
 
-				while(( binReader.BaseStream.Length - binReader.BaseStream.Position ) > 5)
+				while(( binReader.BaseStream.Length - binReader.BaseStream.Position ) >= 5)
 				{
 					cmd1 = binReader.ReadByte();
 					cmd2 = binReader.ReadByte();
@@ -294,6 +294,8 @@ namespace SX2000Data
 					byteLength = binReader.ReadByte();
 					length = (ushort)(byteLength*256 + binReader.ReadByte());
 					byte [] buf = binReader.ReadBytes(length);
+					// Only users 0 and 1 exist; other records are skipped.
+					if(cmd1 >= 2)	continue;
 
 					switch(cmd2)
 					{
@@ -455,7 +457,7 @@ namespace SX2000Data
 
 				for(byte i = 0; i < 2; ++i)
 				{
-					m_LangIndex[i] = (byte)Language.GetCurrentIndex();
+					if(i == (byte)m_UserType)	m_LangIndex[i] = (byte)Language.GetCurrentIndex();
 					cmdBytes	= CommandToBytes(i, 0x00, 0x00, m_LangIndex[i]);			binWriter.Write(cmdBytes);
 					if(i == 0)								{cmdBytes	= CommandToBytes(0x00, 0x01, 0x00, m_Password);				binWriter.Write(cmdBytes);}
 					cmdBytes	= CommandToBytes(i, 0x02, 0x00, m_SettingFilePath[i]);		binWriter.Write(cmdBytes);

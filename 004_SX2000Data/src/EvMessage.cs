@@ -44,6 +44,12 @@ namespace SX2000Data {
                 }
                 return m_Msg;
             }
+            set {
+                if(m_Msg != value) {
+                    m_bEditing = true;
+                }
+                m_Msg = value;
+            }
         }
         public EnumEvType Type {
             get {

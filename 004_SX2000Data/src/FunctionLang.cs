@@ -211,7 +211,7 @@ namespace SX2000Data
 					break;
 				case 4:
 					// CI
-					if (equip > 1 ||
+					if (equip > 0 ||
 						function > 16)
 					{
 						return Ret;
@@ -353,5 +353,28 @@ namespace SX2000Data
 			this.Dispose(true);
 			System.GC.SuppressFinalize(this);
 		}
+	}
+
+	/// <summary>
+	/// 機能ラベル番号 (FunctionLang の文字列の添字)
+	/// </summary>
+	public enum LangFunc
+	{
+		NONE = 0,			// -
+		BGMP = 5,			// BGM pattern change/end
+		FAIRC = 6,			// Failure output receipt
+		FAIRE = 7,			// Failure output reset
+		EMGST = 8,			// Emergency broadcast pattern start
+		EMGSTOP = 9,		// Emergency broadcast pattern stop
+		EMGSEQSTOP = 10,	// Emergency sequence stop
+		EMGFUNC = 11,		// Emergency sequence phase shift
+		EMGED = 12,			// Emergency reset
+		WORK = 14,			// General broadcast
+		TIME = 16,			// Time adjustment
+		FAISU = 17,			// External failure input
+		VADJP = 18,			// Zone volume adjustment(Pulse)
+		RDMVADJM = 19,		// Zone volume attenuation(Level)
+		WCHANGE = 21,		// Channel ON/OFF
+		WPULSE = 97,		// General broadcast(Pulse)
 	}
 }

@@ -909,4 +909,13 @@ namespace SX2000Data
             GC.SuppressFinalize(this);
         }
     }
+
+    /// <summary>
+    /// Font numbers (LangInfo.FontNo) of CurrentFont.Fonts.
+    /// </summary>
+    public static class LangFontSet
+    {
+        public const int Default = 0;
+        public const int Header1 = 1;
+    }
 }

@@ -40,7 +40,8 @@ namespace SX2000Data
 				}
 
 				// 文字
-				System.Drawing.Point pos = new System.Drawing.Point( m_Location.X + m_ListImage.Size.Width + 20, m_Location.Y + (m_ListImage.Size.Height / 2) );
+				System.Drawing.Size listSize = ( img != null ) ? img.Size : System.Drawing.Size.Empty;
+				System.Drawing.Point pos = new System.Drawing.Point( m_Location.X + listSize.Width + 20, m_Location.Y + (listSize.Height / 2) );
 				System.Drawing.StringFormat format = new System.Drawing.StringFormat();
 				format.Alignment = System.Drawing.StringAlignment.Near;
 				format.LineAlignment = System.Drawing.StringAlignment.Center;

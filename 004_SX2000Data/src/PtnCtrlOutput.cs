@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using Language;
 
 namespace SX2000Data
 {
@@ -53,6 +52,12 @@ namespace SX2000Data
 			get{ 
 				if (null == m_Name) return GetDefaultName(); 
 				else return m_Name; 
+			}
+			set
+			{
+				// null gives back the default name.
+				if (m_Name != value) m_bEditing = true;
+				m_Name = value;
 			}
 		}
 

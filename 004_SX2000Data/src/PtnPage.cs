@@ -39,6 +39,12 @@ namespace SX2000Data
 				}
 				return m_Name;
 			}
+			set
+			{
+				// null gives back the default name.
+				if (m_Name != value) m_bEditing = true;
+				m_Name = value;
+			}
 		}
 
 		public EnumZoneSelect Kind

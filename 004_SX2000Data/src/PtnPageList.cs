@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Language;
 
 namespace SX2000Data
 {

@@ -51,6 +51,12 @@ namespace SX2000Data {
 
 				return m_Name;
 			}
+			set {
+				if(m_Name != value) {
+					this.m_bEditing = true;
+				}
+				m_Name = value;
+			}
 		}
 
 		public virtual byte ID {
@@ -395,6 +401,12 @@ namespace SX2000Data {
 
 				return m_EmrSWName;
 			}
+			set {
+				if(m_EmrSWName != value) {
+					this.m_bEditing = true;
+				}
+				m_EmrSWName = value;
+			}
 		}
 
 		public virtual string SystemName1 {
@@ -404,6 +416,12 @@ namespace SX2000Data {
 				}
 
 				return m_SysName1;
+			}
+			set {
+				if(m_SysName1 != value) {
+					this.m_bEditing = true;
+				}
+				m_SysName1 = value;
 			}
 		}
 
@@ -415,6 +433,12 @@ namespace SX2000Data {
 
 				return m_SysName2;
 			}
+			set {
+				if(m_SysName2 != value) {
+					this.m_bEditing = true;
+				}
+				m_SysName2 = value;
+			}
 		}
 
 		public virtual string SystemName3 {
@@ -424,6 +448,12 @@ namespace SX2000Data {
 				}
 
 				return m_SysName3;
+			}
+			set {
+				if(m_SysName3 != value) {
+					this.m_bEditing = true;
+				}
+				m_SysName3 = value;
 			}
 		}
 
@@ -443,6 +473,16 @@ namespace SX2000Data {
 						return m_Names[idx];
 					}
 				}
+			}
+			set {
+				if(idx < 0 || idx >= 50) {
+					this.m_bInvalidValue = true;
+					return;
+				}
+				if(m_Names[idx] != value) {
+					this.m_bEditing = true;
+				}
+				m_Names[idx] = value;
 			}
 		}
 

@@ -78,6 +78,12 @@ namespace SX2000Data {
                 }
                 return m_SystemName;
             }
+            set {
+                if (m_SystemName != value) {
+                    m_bEditing = true;
+                }
+                m_SystemName = value;
+            }
         }
         /// <summary>
         /// Returns the internal array itself, so writes through it skip the Editing and

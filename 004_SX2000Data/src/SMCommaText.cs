@@ -513,7 +513,7 @@ namespace SX2000Data
 						cText.Add(wIndex, lang.SMUnit.get_cmbEvTimes((byte)evmsg.Times).Text);
 						// A mixing value other than Off or Mixing adds no cell, so that row is one
 						// cell shorter.
-						switch (evmsg.Mixing)
+						switch ((byte)evmsg.Mixing)
 						{
 							case (byte)EnumEvMsgMixing.Off:
 								cText.Add(wIndex, lang.SMUnit[0].Text);
@@ -1163,7 +1163,7 @@ namespace SX2000Data
 							{
 								// Bit n of ATT is zone n+1. Example: ATT of 0x05 sets zones 1 and
 								// 3.
-								if ((ao.ATT & (1 << wloopCnt2)) == 0)
+								if (((byte)ao.ATT & (1 << wloopCnt2)) == 0)
 								{
 									tempStr = "0";
 								}
@@ -1204,7 +1204,7 @@ namespace SX2000Data
 							outStr = "";
 							if ((byte)ao.get_Amplifier(wloopCnt2) != 0)
 							{
-								if ((ao.EL & (1 << wloopCnt2)) == 0)
+								if (((byte)ao.EL & (1 << wloopCnt2)) == 0)
 								{
 									tempStr = "0";
 								}
@@ -1245,7 +1245,7 @@ namespace SX2000Data
 							outStr = "";
 							if ((byte)ao.get_Amplifier(wloopCnt2) != 0)
 							{
-								if ((ao.PT & (1 << wloopCnt2)) == 0)
+								if (((byte)ao.PT & (1 << wloopCnt2)) == 0)
 								{
 									tempStr = "0";
 								}
@@ -1455,7 +1455,7 @@ namespace SX2000Data
 					// On an SX2100 output with ATT set and an amplifier fitted, the output is
 					// labelled with the zone name when emergency or surveillance is on. In every
 					// other case the contact-output name is used.
-					if (ao.AOClass == EnumAOClass.SX2100AO && (ao.ATT & (1 << wloopCnt2)) != 0 && (byte)ao.get_Amplifier(wloopCnt2) != 0)
+					if (ao.AOClass == EnumAOClass.SX2100AO && ((byte)ao.ATT & (1 << wloopCnt2)) != 0 && (byte)ao.get_Amplifier(wloopCnt2) != 0)
 					{
 						if (sm.Basic.CommonEmer == (byte)EnumEmer.ON || sm.Basic.CommonSurv == (byte)EnumSurv.ON)
 						{
@@ -1884,8 +1884,9 @@ namespace SX2000Data
 			{
 				cText.Add(2, String.Format("{0}:00", sm.Surveil.AMPSPStart));
 				cText.Add(2, lang.Surveil.lblAMPInterval.Text);
-				// The same pattern as the battery check. An unmatched AMP interval reuses whatever
-				// outStr last held.
+				// The same pattern as the battery check. An unmatched AMP interval leaves the cell
+				// empty.
+				outStr = null;
 				switch (sm.Surveil.AMPSPInterval)
 				{
 					case (byte)EnumAMPInterval.AMP1:
@@ -2603,7 +2604,7 @@ namespace SX2000Data
 							if (sm.IsValidZone(wLoopCnt1 + 1, wLoopCnt2 + 1))
 							{
 								// Bit n of an AO's pattern byte is zone n+1.
-								if ((zone.get_Pattern(wLoopCnt1) & (1 << wLoopCnt2)) != 0)
+								if (((byte)zone.get_Pattern(wLoopCnt1) & (1 << wLoopCnt2)) != 0)
 								{
 									tmp = lang.Comm.CheckON.Text;
 								}
@@ -2887,7 +2888,7 @@ namespace SX2000Data
 							}
 							else if (page.Kind == EnumZoneSelect.Pattern)	// パターン
 							{
-								if ((zone.get_Pattern(wLoopCnt1) & (1 << wLoopCnt2)) != 0)
+								if (((byte)zone.get_Pattern(wLoopCnt1) & (1 << wLoopCnt2)) != 0)
 								{
 									tmp = lang.Comm.CheckON.Text;
 								}
@@ -2976,7 +2977,7 @@ namespace SX2000Data
 				cText.Add(wIndex, minHeaderForSMDate);
 				for (wLoopCnt1 = 0; wLoopCnt1 < 8; wLoopCnt1++)
 				{
-					if ((ctrlout.SM & (1 << wLoopCnt1)) != 0)
+					if (((byte)ctrlout.SM & (1 << wLoopCnt1)) != 0)
 					{
 						tempStr = lang.Comm.CheckON.Text;
 					}
@@ -4695,7 +4696,7 @@ namespace SX2000Data
 					for (wLoopCnt3 = 0; wLoopCnt3 < 8; wLoopCnt3++)
 					{
 						// Bit n of LocalOutput1 and LocalOutput2 is zone n+1.
-						if ((sm.Event.AO[wLoopCnt1].LocalOutput1 & (1 << wLoopCnt3)) != 0)
+						if (((byte)sm.Event.AO[wLoopCnt1].LocalOutput1 & (1 << wLoopCnt3)) != 0)
 						{
 							cText.Add(wIndex, lang.Comm.CheckON.Text);
 						}
@@ -4716,7 +4717,7 @@ namespace SX2000Data
 					cText.Add(wIndex, work);
 					for (wLoopCnt3 = 0; wLoopCnt3 < 8; wLoopCnt3++)
 					{
-						if ((sm.Event.AO[wLoopCnt1].LocalOutput2 & (1 << wLoopCnt3)) != 0)
+						if (((byte)sm.Event.AO[wLoopCnt1].LocalOutput2 & (1 << wLoopCnt3)) != 0)
 						{
 							cText.Add(wIndex, lang.Comm.CheckON.Text);
 						}

@@ -159,6 +159,18 @@ namespace SX2000Data {
             return "";
         }
 
+        public void set_CIN(int idx, string value) {           // 制御信号入力00～07名称
+            if(0 <= idx && idx <= 7) {
+                if(m_CinName[idx] != value) {
+                    m_bEditing = true;
+                }
+                m_CinName[idx] = value;
+            }
+            else {
+                m_bInvalidValue = true;
+            }
+        }
+
         /// <summary>
         /// IndexerName exposes this indexer as COUT to other .NET languages. It returns output
         /// names with the same rules as get_CIN.
@@ -173,6 +185,17 @@ namespace SX2000Data {
                     return m_CoutName[idx];
                 }
                 return "";
+            }
+            set {
+                if(0 <= idx && idx <= 7) {
+                    if(m_CoutName[idx] != value) {
+                        m_bEditing = true;
+                    }
+                    m_CoutName[idx] = value;
+                }
+                else {
+                    m_bInvalidValue = true;
+                }
             }
         }
 

@@ -64,6 +64,7 @@ namespace SX2000Data
             }
             set
             {
+                m_Type = value;
             }
         }
 
@@ -91,49 +92,53 @@ namespace SX2000Data
 
         public EnumUsed FadeInOut
         {
-            get { return EnumUsed.None; }
+            get { return m_FadeInOut; }
             set
             {
                 if (m_FadeInOut != value)
                 {
                     m_bEditing = true;
                 }
+                m_FadeInOut = value;
             }
         }
 
         public EnumFadeTime FadeInTime
         {
-            get { return EnumFadeTime.Sec0; }
+            get { return m_FadeInTime; }
             set
             {
                 if (m_FadeInTime != value)
                 {
                     m_bEditing = true;
                 }
+                m_FadeInTime = value;
             }
         }
 
         public EnumFadeTime FadeOutTime
         {
-            get { return EnumFadeTime.Sec0; }
+            get { return m_FadeOutTime; }
             set
             {
                 if (m_FadeOutTime != value)
                 {
                     m_bEditing = true;
                 }
+                m_FadeOutTime = value;
             }
         }
 
         public byte Depth
         {
-            get { return 0; }
+            get { return m_Depth; }
             set
             {
                 if (m_Depth != value)
                 {
                     m_bEditing = true;
                 }
+                m_Depth = value;
             }
         }
 
@@ -458,6 +463,22 @@ namespace SX2000Data
             return "";
         }
 
+        public void set_ZoneNames(int index, string value)
+        {
+            if (index >= 0 && index < 8)
+            {
+                if (m_ZoneNames[index] != value)
+                {
+                    m_bEditing = true;
+                }
+                m_ZoneNames[index] = value;
+            }
+            else
+            {
+                m_bInvalidValue = true;
+            }
+        }
+
         public string get_CInNames(int index)
         {
             if (index >= 0 && index < 8)
@@ -471,6 +492,22 @@ namespace SX2000Data
             return "";
         }
 
+        public void set_CInNames(int index, string value)
+        {
+            if (index >= 0 && index < 8)
+            {
+                if (m_CInNames[index] != value)
+                {
+                    m_bEditing = true;
+                }
+                m_CInNames[index] = value;
+            }
+            else
+            {
+                m_bInvalidValue = true;
+            }
+        }
+
         public string get_COutNames(int index)
         {
             if (index >= 0 && index < 8)
@@ -482,6 +519,22 @@ namespace SX2000Data
                 return m_COutNames[index];
             }
             return "";
+        }
+
+        public void set_COutNames(int index, string value)
+        {
+            if (index >= 0 && index < 8)
+            {
+                if (m_COutNames[index] != value)
+                {
+                    m_bEditing = true;
+                }
+                m_COutNames[index] = value;
+            }
+            else
+            {
+                m_bInvalidValue = true;
+            }
         }
 
         public byte get_InitGains(int index)
@@ -732,6 +785,22 @@ namespace SX2000Data
             return "";
         }
 
+        public void set_FuncKeyNames(int index, string value)
+        {
+            if (index >= 0 && index < 4)
+            {
+                if (m_FuncKeyNames[index] != value)
+                {
+                    m_bEditing = true;
+                }
+                m_FuncKeyNames[index] = value;
+            }
+            else
+            {
+                m_bInvalidValue = true;
+            }
+        }
+
         public string get_CHKeyNames(int index)
         {
             if (index >= 0 && index < 8)
@@ -743,6 +812,22 @@ namespace SX2000Data
                 return m_CHKeyNames[index];
             }
             return "";
+        }
+
+        public void set_CHKeyNames(int index, string value)
+        {
+            if (index >= 0 && index < 8)
+            {
+                if (m_CHKeyNames[index] != value)
+                {
+                    m_bEditing = true;
+                }
+                m_CHKeyNames[index] = value;
+            }
+            else
+            {
+                m_bInvalidValue = true;
+            }
         }
 
         [System.Runtime.CompilerServices.IndexerName("Units")]

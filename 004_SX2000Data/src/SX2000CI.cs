@@ -141,6 +141,16 @@ namespace SX2000Data {
 					}
 				}
 			}
+			set {
+				if(idx < 0 || idx >= 32) {
+					this.m_bInvalidValue = true;
+					return;
+				}
+				if(m_Names[idx] != value) {
+					this.m_bEditing = true;
+				}
+				m_Names[idx] = value;
+			}
 		}
 
 		#endregion

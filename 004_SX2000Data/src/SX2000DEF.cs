@@ -67,5 +67,21 @@ namespace SX2000Data
         public static int CONNECTLINE_WIDTH = 25;
         public static int CONNECTUNIT_WIDTH = 100;
 
+        /// <summary>
+        /// Source kind of an output route (OutputRootingStatus.Kind).
+        /// </summary>
+        public enum RT_SRC_KIND : byte
+        {
+            SRC_KIND_BUS = 1,
+        }
+
+        /// <summary>
+        /// Status of a control input (CtrlStatus.Status).
+        /// </summary>
+        public enum INCTRL_STS : byte
+        {
+            INCTRL_SET = 1,
+        }
+
     }
 }

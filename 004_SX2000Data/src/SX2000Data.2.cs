@@ -166,6 +166,12 @@ namespace SX2000Data {
 		}	
 	}
 
+	// 版数付き 接続status (CI/CO 1台)
+	public struct VerConnect {
+		public UnitVersion ver;
+		public ConnectStatus Connect;
+	}
+
 	// 出力系統インターフェイス接続Status
 	public struct CICOConnect {
 		public VerConnect CI;          // 0:接続なし 1:基板番号をまたいで設定 1:入力機器接続

@@ -147,4 +147,12 @@ namespace SX2000Data
         }
 
     }
+
+    /// <summary>
+    /// Level gauge values: a level byte read as sbyte -70 means minus infinity.
+    /// </summary>
+    public class LVGauge
+    {
+        public const sbyte Infinite = -70;
+    }
 }

@@ -220,6 +220,15 @@ namespace SX2000Data
 
     #region 制御状態関連
     /// <summary>
+    /// 制御入出力 1点の状態
+    /// </summary>
+    public struct CtrlStatus
+    {
+        public byte Status;
+        public byte Config;
+    }
+
+    /// <summary>
     /// システム制御状態クラス
     /// </summary>
     public class ControlStatus
@@ -323,7 +332,7 @@ namespace SX2000Data
                 for(int ch=0; ch < 2; ch++)
                 {
                     CICin[ao][ch] = new CtrlStatus[32];
-                    for(int j=0; j < 2; j++)
+                    for(int j=0; j < 32; j++)
                     {
                         CICin[ao][ch][j].Config = 1;
                     }

@@ -272,19 +272,31 @@ namespace SX2000Ctrl
         public override void InitializeEditingControl(int rowIndex,
             object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
+            Control shown = DataGridView.EditingControl;
+            Rectangle shownBounds = (shown != null && shown.Visible) ? shown.Bounds : Rectangle.Empty;
+
             // Set the value of the editing control to the current cell value.
             base.InitializeEditingControl(rowIndex, initialFormattedValue,
                 dataGridViewCellStyle);
 
             // Mono's DataGridViewTextBoxCell puts its own text box into the grid here, whatever
             // EditType says (and disposes the one the grid made), so one of ours is put back.
+            // When the replaced one was on screen (RefreshEdit), the new one takes its place.
             if (!(DataGridView.EditingControl is ExGridExTextBoxEditingControl))
             {
                 ExGridExTextBoxEditingControl own = new ExGridExTextBoxEditingControl();
                 typeof(DataGridView).GetProperty("EditingControlInternal", BindingFlags.Instance | BindingFlags.NonPublic)
                     .SetValue(DataGridView, own, null);
                 own.EditingControlDataGridView = DataGridView;
+                own.EditingControlRowIndex = rowIndex;
                 own.ApplyCellStyleToEditingControl(dataGridViewCellStyle);
+                if (!shownBounds.IsEmpty)
+                {
+                    own.Bounds = shownBounds;
+                    own.Visible = true;
+                    if (DataGridView.Focused || DataGridView.ContainsFocus)
+                        own.Focus();
+                }
             }
 
             ExGridExTextBoxEditingControl ctl = DataGridView.EditingControl

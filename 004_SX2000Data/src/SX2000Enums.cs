@@ -458,10 +458,11 @@ namespace SX2000Data
         Times1 = 1,
     }
 
+    // PtnPage.Kind accepts 1..2 only.
     public enum EnumZoneSelect : byte
     {
-        Pattern = 0,
         Individual = 1,
+        Pattern = 2,
 
         Zone = Individual,
     }

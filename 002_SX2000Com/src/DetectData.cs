@@ -173,12 +173,11 @@ namespace SX2000Com {
         }
         public String WebPortString {
             get {
-                // Sums the two bytes rather than combining them as high and low, so bytes
-                // 0x1F,0x90 give 31+144=175, not 8080.
+                // The two bytes are the port high byte first, so 0x1F,0x90 give 8080.
                 int i,val=0;
 
                 for (i = 0; i < 2; i++) {
-                    val = Datas[36 + i] + val;
+                    val = Datas[36 + i] + val * 256;
                 }
                 return  String.Format("{0:D}", val);
             }
@@ -189,7 +188,7 @@ namespace SX2000Com {
                 int i, val = 0;
 
                 for (i = 0; i < 2; i++) {
-                    val = Datas[36 + i] + val;
+                    val = Datas[36 + i] + val * 256;
                 }
                     // Only the first element is filled; the second stays null.
                     ret_str_array[0] = String.Format("{0:D}", val);

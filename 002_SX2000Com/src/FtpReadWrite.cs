@@ -158,7 +158,7 @@ namespace SX2000Com
 			//  ★EVリスト
 			if( gMessageExists )
 			{
-				if (gEvFileExists[0]==true)
+				// Temp\Message is made even without EvMsg.sum, so the numbered messages land there.
 				{
 					Debug.WriteLine("Evダウンロード開始 ");
 
@@ -210,13 +210,22 @@ namespace SX2000Com
 
 						i_EvIndex  =  0;
 
-						wce.DownloadFileCompleted +=
-							new AsyncCompletedEventHandler(
-							DownLoadFileEvMsgCompleted);
+						if (gEvFileExists[0]==true)
+						{
+							wce.DownloadFileCompleted +=
+								new AsyncCompletedEventHandler(
+								DownLoadFileEvMsgCompleted);
 
-						uri = new Uri(BaseUrl + gSmip + UrlSuffix + folderPath_Ev + fname_Ev[i_EvIndex]);
-						Debug.WriteLine(savepath);
-						wce.DownloadFileAsync(uri, savepath + fname_Ev[i_EvIndex], this);
+							uri = new Uri(BaseUrl + gSmip + UrlSuffix + folderPath_Ev + fname_Ev[i_EvIndex]);
+							Debug.WriteLine(savepath);
+							wce.DownloadFileAsync(uri, savepath + fname_Ev[i_EvIndex], this);
+						}
+						else
+						{
+							// Without the checksum the chain starts at index 0. The handler increments to
+							// 1 before fetching, so messages 1-32 are still tried.
+							DownLoadFileEvMsgCompleted(null,new AsyncCompletedEventArgs(null,false,null));
+						}
 					}
 					catch(Exception)
 					{
@@ -227,12 +236,6 @@ namespace SX2000Com
 						DownLoadFileEvMsgCompleted(null,new AsyncCompletedEventArgs(null,false,null));
 					}
 				}
-				else
-				{
-					// Without the checksum the chain starts at index 0. The handler increments to
-					// 1 before fetching, so messages 1-32 are still tried.
-					DownLoadFileEvMsgCompleted(null,new AsyncCompletedEventArgs(null,false,null));
-				}
 			}
 			else
 			{
@@ -241,9 +244,10 @@ namespace SX2000Com
 					"SX-2000 Management Tool");
 				Debug.WriteLine("EVファイルがありません");
 				i_EvIndex=0;
-				// This reports progress 100 on the UI thread even though nothing was downloaded.
-				// No Complete event follows on this path.
+				// This reports progress 100 on the UI thread even though nothing was downloaded,
+				// then state 1: nothing on the device.
 				m_MainSynchronizationContext.Send(new SendOrPostCallback(evtProgress),100);
+				m_MainSynchronizationContext.Send(new SendOrPostCallback(evtComplete),1);
 			}
 			// Returns the Temp folder path, ending with a separator, or null when no message
 			// download was started.
@@ -364,14 +368,13 @@ namespace SX2000Com
 			Object[] aryObject;
 
 			// Cancellation is noticed only when a transfer finishes. The flag is set from outside
-			// and is checked before the result.
+			// and is checked before the result; a cancel ends the chain.
 			if(gf_DlCancel == OK)
 			{
 				Debug.WriteLine("キャンセルボタン押下");
 				i_EvIndex = 0;
 			}
-
-			if(e.Error != null)
+			else if(e.Error != null)
 			{
 				Debug.WriteLine("Sx2k2nd.smdエラー");
                 // State 3 is sent for any transfer error and ends the chain.
@@ -507,7 +510,7 @@ namespace SX2000Com
 
 				if (gMessageExists)
 				{
-					if(gEvFileExists[0]==true)
+					// Made even without EvMsg.sum, so the numbered messages land in Temp\Message.
 					{
 						Debug.WriteLine("Evダウンロード開始 ");
 
@@ -526,13 +529,20 @@ namespace SX2000Com
 
 							i_EvIndex  =  0;
 
-							wce.DownloadFileCompleted +=
-								new AsyncCompletedEventHandler(
-								DownLoadFileEvMsgCompleted);
+							if(gEvFileExists[0]==true)
+							{
+								wce.DownloadFileCompleted +=
+									new AsyncCompletedEventHandler(
+									DownLoadFileEvMsgCompleted);
 
-							Uri uri2 = new Uri(BaseUrl + gSmip + UrlSuffix + folderPath_Ev + fname_Ev[i_EvIndex]);
-							Debug.WriteLine(savepath);
-							wce.DownloadFileAsync(uri2,savepath + fname_Ev[i_EvIndex],this);
+								Uri uri2 = new Uri(BaseUrl + gSmip + UrlSuffix + folderPath_Ev + fname_Ev[i_EvIndex]);
+								Debug.WriteLine(savepath);
+								wce.DownloadFileAsync(uri2,savepath + fname_Ev[i_EvIndex],this);
+							}
+							else
+							{
+								DownLoadFileEvMsgCompleted(null,e);
+							}
 						}
 						catch(Exception)
 						{
@@ -541,10 +551,6 @@ namespace SX2000Com
 								
 							DownLoadFileEvMsgCompleted(null,e);
 						}
-					}
-					else
-					{
-						DownLoadFileEvMsgCompleted(null,e);
 					}
 				}
 				else
@@ -1470,9 +1476,8 @@ namespace SX2000Com
 					{
 						Debug.WriteLine("Log全ダウンロード完了");	//Failureがない場合
 						i_EvIndex =  0;
-						// When there is no Failure folder, the dialog is closed and no Complete
-						// event is raised.
-						m_MainSynchronizationContext.Send(new SendOrPostCallback(DeleteDialog), null);
+						// Without a Failure folder the download ends here with state 0.
+						m_MainSynchronizationContext.Send(new SendOrPostCallback(evtComplete), 0);
 					}
 					break;
 				}
@@ -1660,9 +1665,8 @@ namespace SX2000Com
 				gfolderFa      = false;
 				gMessageExists = false;
 
-				// This loop clears the flags and the Operate year, month, hour and minute, but not
-				// dayOp or any Failure timestamp. Those keep the values from the previous listing
-				// until a matching entry overwrites them.
+				// This loop clears the flags and the year, month, hour and minute of both folders.
+				// The day is always read for a matching entry.
 				for(i=0; i < 32; i++)
 				{
 					glogOp[i] = false;
@@ -1671,6 +1675,10 @@ namespace SX2000Com
 					monthOp[i]= 0;
 					hourOp[i] = 0;
 					minuteOp[i]=0;
+					yearFa[i] = 0;
+					monthFa[i]= 0;
+					hourFa[i] = 0;
+					minuteFa[i]=0;
 				}
 
 				s = null;
@@ -1885,8 +1893,8 @@ namespace SX2000Com
 		/// <param name="o"></param>
 		private void DeleteDialog(object o)
 		{
-			// This closes the dialog on the UI thread. It is used only when the logs finish
-			// without a Failure folder.
+			// This closes the dialog on the UI thread. Nothing uses it now that the logs end with
+			// Complete when there is no Failure folder.
 			dlg.CloseDialog();
 		}
 

@@ -70,6 +70,16 @@ namespace SX2000Com
         private ActionType m_CurAction;
 
         /// <summary>
+        /// Connection states reported by TcpConnectSM.Connected.
+        /// </summary>
+        public enum ConnectState
+        {
+            Disconnect = 0,
+            Connect = 1,
+            Error = 2,
+        }
+
+        /// <summary>
         /// The values are fixed explicitly, so reordering the members does not change them. Only
         /// GetTimeStampEx returns SucsessEnd, when the unit reports no more banks.
         /// </summary>

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using SX2000Data;
 using SX2000Ctrl;
+using IPAddress = System.Net.IPAddress;
 
 namespace SX2000Com
 {
@@ -19,6 +20,11 @@ namespace SX2000Com
 		//---------------------------------------
 		// public変数
 		//---------------------------------------
+		/// <summary>
+		/// Where the three commands are sent: appSettings "BroadcastAddress" of the program's
+		/// .exe.config, else the limited broadcast 255.255.255.255.
+		/// </summary>
+		public static string BroadcastAddress = System.Configuration.ConfigurationManager.AppSettings["BroadcastAddress"] ?? "255.255.255.255";
 		public UdpClient udp;
 		/// <summary>
 		/// Filled by ReceiveCallback with one entry per distinct MAC address of an "SX-2000SM"
@@ -122,7 +128,7 @@ namespace SX2000Com
 			// it must be an IPv4 address; GetMagicNo reads exactly indexes 0 to 3.
 			SX2000Lib.__Debug("Detect:address = ", address.ToString());
 			
-			remoteHost = "255.255.255.255";
+			remoteHost = BroadcastAddress;
 
 			// IPアドレスをバイト列に変換
 			ip = new byte[4];
@@ -214,7 +220,7 @@ namespace SX2000Com
 			SX2000Lib.__Debug( "Change:ip = ", gw);
 			SX2000Lib.__Debug( "Change:ip = ", port);
 			SX2000Lib.__Debug( "Change:address = ", address.ToString());
-			remoteHost = "255.255.255.255";
+			remoteHost = BroadcastAddress;
 
 			// IPアドレスをバイト列に変換
 			ucMac = address.GetAddressBytes();
@@ -275,7 +281,7 @@ namespace SX2000Com
 			SX2000Lib.__Debug("Reset:i_LocalPort = ", i_LocalPort.ToString());
 			SX2000Lib.__Debug("Reset:smData = ", smData);
 			SX2000Lib.__Debug("Reset:address = ", address.ToString());
-			remoteHost = "255.255.255.255";
+			remoteHost = BroadcastAddress;
 
 			// IPアドレスをバイト列に変換
 			ip = new byte[4];

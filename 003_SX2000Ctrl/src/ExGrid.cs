@@ -257,6 +257,22 @@ namespace SX2000Ctrl
 			base.OnLayout(e);
 		}
 		
+		/// <summary>
+		/// Mono's RefreshEdit throws when the current cell is edited without an editing control (a
+		/// check box cell under EditOnEnter); such a cell takes its value again here, as in .NET.
+		/// </summary>
+		public new bool RefreshEdit()
+		{
+			IDataGridViewEditingCell cell = this.CurrentCell as IDataGridViewEditingCell;
+			if (cell != null && this.IsCurrentCellInEditMode && this.EditingControl == null)
+			{
+				cell.EditingCellFormattedValue = this.CurrentCell.FormattedValue;
+				this.InvalidateCell(this.CurrentCell);
+				return true;
+			}
+			return base.RefreshEdit();
+		}
+
 		protected override void OnVisibleChanged(EventArgs e)
 		{
 			base.OnVisibleChanged(e);

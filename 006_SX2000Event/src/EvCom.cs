@@ -138,7 +138,7 @@ namespace SX2000Event
                         // Value holds the list index, not the code; it is mapped to a code through
                         // the valid-code list.
                         int nFunc = (int)((SX2000Ctrl.ExGridExComboBoxCell)grid.Rows[e.RowIndex].Cells[1]).Value;
-                        data.Function = items.get_ValidFuncCode(nFunc);
+                        data.Function = items[nFunc];
                         // Changing the function resets action and control output to that
                         // function's initial values before the combos are refilled, so data never
                         // keeps a detail from another function.

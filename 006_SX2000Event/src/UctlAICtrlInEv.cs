@@ -840,12 +840,12 @@ namespace SX2000Event
         private void InitGridAICtrlIn()
         {
             //指定  
-            ((System.Windows.Forms.DataGridView)exGridCntlIn).Font = SX2000Data.Language.Current.AIEv.get_exGridCtrl(0).Font;
-            exGridCntlIn.RowColHeaderTitle = SX2000Data.Language.Current.AIEv.get_exGridCtrl(0).Text;
-            ((System.Windows.Forms.DataGridView)exGridCntlIn).Columns[0].HeaderText = SX2000Data.Language.Current.AIEv.get_exGridCtrl(1).Text;
-            ((System.Windows.Forms.DataGridView)exGridCntlIn).Columns[1].HeaderText = SX2000Data.Language.Current.AIEv.get_exGridCtrl(2).Text;
-            ((System.Windows.Forms.DataGridView)exGridCntlIn).Columns[2].HeaderText = SX2000Data.Language.Current.AIEv.get_exGridCtrl(3).Text;
-            ((System.Windows.Forms.DataGridView)exGridCntlIn).Columns[3].HeaderText = SX2000Data.Language.Current.AIEv.get_exGridCtrl(3).Text;
+            ((System.Windows.Forms.DataGridView)exGridCntlIn).Font = SX2000Data.Language.Current.AIEv[0].Font;
+            exGridCntlIn.RowColHeaderTitle = SX2000Data.Language.Current.AIEv[0].Text;
+            ((System.Windows.Forms.DataGridView)exGridCntlIn).Columns[0].HeaderText = SX2000Data.Language.Current.AIEv[1].Text;
+            ((System.Windows.Forms.DataGridView)exGridCntlIn).Columns[1].HeaderText = SX2000Data.Language.Current.AIEv[2].Text;
+            ((System.Windows.Forms.DataGridView)exGridCntlIn).Columns[2].HeaderText = SX2000Data.Language.Current.AIEv[3].Text;
+            ((System.Windows.Forms.DataGridView)exGridCntlIn).Columns[3].HeaderText = SX2000Data.Language.Current.AIEv[3].Text;
 
             //初期化  
             if (!(m_Ctrl == null))
@@ -985,7 +985,7 @@ namespace SX2000Event
                 {
                     bNoUpdate = true;
                     ((System.Windows.Forms.DataGridView)exGridCntlIn).Rows[_EvtNum].Cells[0].Value = _Unit.get_CInNames(_EvtNum);
-                    SX2000Data.EvtFuncKey _KeyValue = _Evt.get_CtrlInput(_EvtNum);
+                    SX2000Data.EvtFuncKey _KeyValue = _Evt[_EvtNum];
 
                     // ユーザー以外の設定対応  
                     EvCom.SetEventData((SX2000Ctrl.ExGridExComboBoxCell)((System.Windows.Forms.DataGridView)exGridCntlIn).Rows[_EvtNum].Cells[1], (SX2000Ctrl.ExGridExComboBoxCell)((System.Windows.Forms.DataGridView)exGridCntlIn).Rows[_EvtNum].Cells[2], (SX2000Ctrl.ExGridExComboBoxCell)((System.Windows.Forms.DataGridView)exGridCntlIn).Rows[_EvtNum].Cells[3], m_Ctrl, _KeyValue);
@@ -1152,6 +1152,46 @@ namespace SX2000Event
             bNoUpdate = true;
             EvCom.CellLeave(sender, e, SX2000Data.CurrentDatas.SM.Config.AI[((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex].get_CInNames(e.RowIndex));
             bNoUpdate = false;
+        }
+
+        private void exGridFuncKey_CellValueChanged(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+        {
+            // 初期化処理中は処理しない  
+            if (!(bNoUpdate) && e.RowIndex >= 0)
+            {
+                int _UnitIndex = ((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex;
+                SX2000Data.SX2000AI _Unit = SX2000Data.CurrentDatas.SM.Config.AI[_UnitIndex];
+                string _Name = _Unit.get_FuncKeyNames(e.RowIndex);
+                EvCom.CellValueChanged(sender, e, m_Func, ref _Name, SX2000Data.CurrentDatas.SM.Event.AI[_UnitIndex].get_Function(e.RowIndex));
+                if (e.ColumnIndex == 0)
+                    _Unit.set_FuncKeyNames(e.RowIndex, _Name);
+            }
+        }
+
+        private void exGridChKey_CellValueChanged(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+        {
+            if (!(bNoUpdate) && e.RowIndex >= 0)
+            {
+                int _UnitIndex = ((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex;
+                SX2000Data.SX2000AI _Unit = SX2000Data.CurrentDatas.SM.Config.AI[_UnitIndex];
+                string _Name = _Unit.get_CHKeyNames(e.RowIndex);
+                EvCom.CellValueChanged(sender, e, m_Ch, ref _Name, SX2000Data.CurrentDatas.SM.Event.AI[_UnitIndex].get_Channel(e.RowIndex));
+                if (e.ColumnIndex == 0)
+                    _Unit.set_CHKeyNames(e.RowIndex, _Name);
+            }
+        }
+
+        private void exGridCntlIn_CellValueChanged(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+        {
+            if (!(bNoUpdate) && e.RowIndex >= 0)
+            {
+                int _UnitIndex = ((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex;
+                SX2000Data.SX2000AI _Unit = SX2000Data.CurrentDatas.SM.Config.AI[_UnitIndex];
+                string _Name = _Unit.get_CInNames(e.RowIndex);
+                EvCom.CellValueChanged(sender, e, m_Ctrl, ref _Name, SX2000Data.CurrentDatas.SM.Event.AI[_UnitIndex][e.RowIndex]);
+                if (e.ColumnIndex == 0)
+                    _Unit.set_CInNames(e.RowIndex, _Name);
+            }
         }
         #endregion
 

@@ -250,14 +250,14 @@ namespace SX2000Event
 		//-----------------------------------------------------------------------
 		private void InitGridLocalInput()
 		{
-			this.exGridLocalInput.Font = Language.Current.AOEv.get_exGridLocal(0).Font;
-			this.exGridLocalInput.RowColHeaderTitle = Language.Current.AOEv.get_exGridLocal(0).Text;
-			this.exGridLocalInput.Columns[(int)EnumGridColumnLocal.KeyName].HeaderText = Language.Current.AOEv.get_exGridLocal(1).Text;
+			this.exGridLocalInput.Font = Language.Current.AOEv[0].Font;
+			this.exGridLocalInput.RowColHeaderTitle = Language.Current.AOEv[0].Text;
+			this.exGridLocalInput.Columns[(int)EnumGridColumnLocal.KeyName].HeaderText = Language.Current.AOEv[1].Text;
 			// Zone columns start at index 1 because column 0 is the name. Headers read as the zone
 			// label plus 1 to ZONE_MAX.
 			for (int i = 1; i <= SX2000DEF.ZONE_MAX; i++)
 			{
-				this.exGridLocalInput.Columns[i].HeaderText = Language.Current.AOEv.get_exGridLocal(2).Text + i;
+				this.exGridLocalInput.Columns[i].HeaderText = Language.Current.AOEv[2].Text + i;
 			}
 
 			this.exGridLocalInput.RowCount = SX2000DEF.AOLOCALINPUT_MAX;
@@ -450,7 +450,7 @@ namespace SX2000Event
 				bNoUpdate = true;
 				this.exGridCntlIn.Rows[iParam].Cells[(int)EnumGridColumn.KeyName].Value = ao.get_CInNames(iParam);
 
-				EvtFuncKey cintr = AOEvent.get_CtrlInput(iParam);
+				EvtFuncKey cintr = AOEvent[iParam];
 				EvCom.SetEventData((ExGridExComboBoxCell)this.exGridCntlIn.Rows[iParam].Cells[(int)EnumGridColumn.Function],
 					(ExGridExComboBoxCell)this.exGridCntlIn.Rows[iParam].Cells[(int)EnumGridColumn.Contents1],
 					(ExGridExComboBoxCell)this.exGridCntlIn.Rows[iParam].Cells[(int)EnumGridColumn.Contents2],
@@ -704,6 +704,51 @@ namespace SX2000Event
 
 			EvCom.CellLeave(sender, e, CurrentDatas.SM.Config.AO[iSwitchNum].get_CInNames(e.RowIndex));
 			bNoUpdate = false;
+		}
+
+		private void exGridFuncKey_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+		{
+			if (bNoUpdate == false && e.RowIndex >= 0)
+			{
+				int iSwitchNum = this.cmbAOUnitNum.SelectedIndex;
+				SX2000AO ao = CurrentDatas.SM.Config.AO[iSwitchNum];
+				string name = ao.get_FuncKeyNames(e.RowIndex);
+				EvCom.CellValueChanged(sender, e, m_Func, ref name, CurrentDatas.SM.Event.AO[iSwitchNum].get_Function(e.RowIndex));
+				if (e.ColumnIndex == (int)EnumGridColumn.KeyName)
+				{
+					ao.set_FuncKeyNames(e.RowIndex, name);
+				}
+			}
+		}
+
+		private void exGridChKey_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+		{
+			if (bNoUpdate == false && e.RowIndex >= 0)
+			{
+				int iSwitchNum = this.cmbAOUnitNum.SelectedIndex;
+				SX2000AO ao = CurrentDatas.SM.Config.AO[iSwitchNum];
+				string name = ao.get_CHKeyNames(e.RowIndex);
+				EvCom.CellValueChanged(sender, e, m_Ch, ref name, CurrentDatas.SM.Event.AO[iSwitchNum].get_Channel(e.RowIndex));
+				if (e.ColumnIndex == (int)EnumGridColumn.KeyName)
+				{
+					ao.set_CHKeyNames(e.RowIndex, name);
+				}
+			}
+		}
+
+		private void exGridCntlIn_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+		{
+			if (bNoUpdate == false && e.RowIndex >= 0)
+			{
+				int iSwitchNum = this.cmbAOUnitNum.SelectedIndex;
+				SX2000AO ao = CurrentDatas.SM.Config.AO[iSwitchNum];
+				string name = ao.get_CInNames(e.RowIndex);
+				EvCom.CellValueChanged(sender, e, m_Ctrl, ref name, CurrentDatas.SM.Event.AO[iSwitchNum][e.RowIndex]);
+				if (e.ColumnIndex == (int)EnumGridColumn.KeyName)
+				{
+					ao.set_CInNames(e.RowIndex, name);
+				}
+			}
 		}
 
 		private void exGridLocalInput_CellLeave(object sender, DataGridViewCellEventArgs e)

@@ -129,12 +129,12 @@ namespace SX2000Event
         /// </summary>
         private void InitGrid()
         {
-            exGridCntlIn.Font = Language.Current.CIEv.get_exGridCtrl(0).Font;
-            exGridCntlIn.RowColHeaderTitle = Language.Current.CIEv.get_exGridCtrl(0).Text;
-            this.exGridCntlIn.Columns[0].HeaderText = Language.Current.CIEv.get_exGridCtrl(1).Text;
-            this.exGridCntlIn.Columns[1].HeaderText = Language.Current.CIEv.get_exGridCtrl(2).Text;
-            this.exGridCntlIn.Columns[2].HeaderText = Language.Current.CIEv.get_exGridCtrl(3).Text;
-            this.exGridCntlIn.Columns[3].HeaderText = Language.Current.CIEv.get_exGridCtrl(3).Text;
+            exGridCntlIn.Font = Language.Current.CIEv[0].Font;
+            exGridCntlIn.RowColHeaderTitle = Language.Current.CIEv[0].Text;
+            this.exGridCntlIn.Columns[0].HeaderText = Language.Current.CIEv[1].Text;
+            this.exGridCntlIn.Columns[1].HeaderText = Language.Current.CIEv[2].Text;
+            this.exGridCntlIn.Columns[2].HeaderText = Language.Current.CIEv[3].Text;
+            this.exGridCntlIn.Columns[3].HeaderText = Language.Current.CIEv[3].Text;
 
             // The helper built for the previous showing is disposed before a new one is made from
             // the current state manager. Otherwise every visibility change would leave an
@@ -248,8 +248,8 @@ namespace SX2000Event
                 // changes are not treated as user edits.
                 bNoUpdate = true;
                 // 入力名称取得
-                exGridCntlIn[0, iCntl].Value = ci.get_Names(iCntl);
-                EvtFuncKey func = evci.get_CtrlInput(iCntl);
+                exGridCntlIn[0, iCntl].Value = ci[iCntl];
+                EvtFuncKey func = evci[iCntl];
                 // テーブルから各アイテムのIndexを引きセット
                 EvCom.SetEventData((ExGridExComboBoxCell)exGridCntlIn[1, iCntl],
                                    (ExGridExComboBoxCell)exGridCntlIn[2, iCntl],
@@ -408,7 +408,7 @@ namespace SX2000Event
         /// <param name="e"></param>
         private void exGrid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
-            EvCom.CellPainting(sender, e, Language.Current.CIEv.get_exGridCtrl(3).Text);
+            EvCom.CellPainting(sender, e, Language.Current.CIEv[3].Text);
         }
 
         /// <summary>
@@ -419,8 +419,24 @@ namespace SX2000Event
             bNoUpdate = true;
             // The name entered in the cell is written back to this unit's input name for the
             // edited row. Updates are suppressed so the write-back does not trigger a reload.
-            EvCom.CellLeave(sender, e, CurrentDatas.SM.Config.CI[cmbCIUnitName.SelectedIndex].get_Names(e.RowIndex));
+            EvCom.CellLeave(sender, e, CurrentDatas.SM.Config.CI[cmbCIUnitName.SelectedIndex][e.RowIndex]);
             bNoUpdate = false;
+        }
+
+        /// <summary>
+        /// セルの値が変更された時の処理 
+        /// </summary>
+        private void exGridCntlIn_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (bNoUpdate || e.RowIndex < 0) return;
+
+            SX2000CI ci = CurrentDatas.SM.Config.CI[cmbCIUnitName.SelectedIndex];
+            string name = ci[e.RowIndex];
+            EvCom.CellValueChanged(sender, e, m_Ctrl, ref name, CurrentDatas.SM.Event.CI[ci.Connect.UnitNo][e.RowIndex]);
+            if (e.ColumnIndex == 0)
+            {
+                ci[e.RowIndex] = name;
+            }
         }
     }
 }

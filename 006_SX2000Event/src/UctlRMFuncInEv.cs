@@ -145,14 +145,14 @@ namespace SX2000Event
 
         private void InitGrid()
         {
-            exGridFuncKey.Font = Language.Current.RMEv.get_exGrid(0).Font;
-            exGridFuncKey.RowColHeaderTitle = Language.Current.RMEv.get_exGrid(0).Text;
+            exGridFuncKey.Font = Language.Current.RMEv[0].Font;
+            exGridFuncKey.RowColHeaderTitle = Language.Current.RMEv[0].Text;
 
-            exGridFuncKey.Columns[0].HeaderText = Language.Current.RMEv.get_exGrid(1).Text;
-            exGridFuncKey.Columns[1].HeaderText = Language.Current.RMEv.get_exGrid(2).Text;
-            exGridFuncKey.Columns[2].HeaderText = Language.Current.RMEv.get_exGrid(3).Text;
+            exGridFuncKey.Columns[0].HeaderText = Language.Current.RMEv[1].Text;
+            exGridFuncKey.Columns[1].HeaderText = Language.Current.RMEv[2].Text;
+            exGridFuncKey.Columns[2].HeaderText = Language.Current.RMEv[3].Text;
             // Both contents columns share one header text.
-            exGridFuncKey.Columns[3].HeaderText = Language.Current.RMEv.get_exGrid(3).Text;
+            exGridFuncKey.Columns[3].HeaderText = Language.Current.RMEv[3].Text;
 
             exGridFuncKey.RowCount = SX2000DEF.RMFUNCKEY_MAX;
             for( int nIndex = 0; nIndex < SX2000DEF.RMFUNCKEY_MAX; nIndex++ )
@@ -164,10 +164,10 @@ namespace SX2000Event
                 string szTitle;
                 switch (nIndex)
                 {
-                    case 0: szTitle = Language.Current.RMEv.get_exGrid(4).Text; break;  // 下段キー1
-                    case 1: szTitle = Language.Current.RMEv.get_exGrid(5).Text; break;  // 下段キー2
-                    case 2: szTitle = Language.Current.RMEv.get_exGrid(6).Text; break;  // 下段キー3
-                    case 3: szTitle = Language.Current.RMEv.get_exGrid(7).Text; break;  // 下段キー4
+                    case 0: szTitle = Language.Current.RMEv[4].Text; break;  // 下段キー1
+                    case 1: szTitle = Language.Current.RMEv[5].Text; break;  // 下段キー2
+                    case 2: szTitle = Language.Current.RMEv[6].Text; break;  // 下段キー3
+                    case 3: szTitle = Language.Current.RMEv[7].Text; break;  // 下段キー4
                     // The first four rows get named titles. The rest are numbered from 1, so row
                     // index 4 is titled "1".
                     default: szTitle = string.Format("{0}", nIndex - 3); break;
@@ -327,7 +327,7 @@ namespace SX2000Event
                         break;
                     default:
                         exGridFuncKey.Rows[nIndex].Cells[0].Value = 
-                            rmName.get_Names((Int32)nIndex - (Int32)EnumRMPhysicalSWMax.DispMax);     // 自由キー全部
+                            rmName[(Int32)nIndex - (Int32)EnumRMPhysicalSWMax.DispMax];     // 自由キー全部
                         break;
                 }
                 // 機能リスト取得
@@ -356,7 +356,7 @@ namespace SX2000Event
                     ctn2.Items.AddRange(m_Key.ValidContents2Names.ToArray());
                 }
                 // キーの内容取得
-                EvtFuncKey data = evRM.get_Key(nIndex);
+                EvtFuncKey data = evRM[nIndex];
                 // 設定
                 if(nIndex == 0)
                 {
@@ -564,7 +564,7 @@ namespace SX2000Event
         private void exGrid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
             // 接続選択項目1 (番号グリッド)
-            EvCom.CellPainting(sender, e, Language.Current.RMEv.get_exGrid(3).Text);
+            EvCom.CellPainting(sender, e, Language.Current.RMEv[3].Text);
         }
 
         /// <summary>
@@ -595,7 +595,7 @@ namespace SX2000Event
                     szData = rmName.SystemName3;
                     break;
                 default:
-                    szData = rmName.get_Names(e.RowIndex - (Int32)EnumRMPhysicalSWMax.DispMax);  // 自由キー全部
+                    szData = rmName[e.RowIndex - (Int32)EnumRMPhysicalSWMax.DispMax];  // 自由キー全部
                     break;
             }
             // The flag is held true while EvCom.CellLeave handles the left cell, with this row's
@@ -603,6 +603,67 @@ namespace SX2000Event
             bNoUpdate = true;
             EvCom.CellLeave(sender, e, szData);
             bNoUpdate = false;
+        }
+
+        /// <summary>
+        /// セルの値が変更された
+        /// </summary>
+        /// <param name="sender">送信者</param>
+        /// <param name="e">イベントデータ</param>
+        private void exGridFuncKey_CellValueChanged(Object sender, DataGridViewCellEventArgs e)
+        {
+            if (bNoUpdate || e.RowIndex < 0)
+            {
+                return;
+            }
+            Int32 nUnitIndex = cmbRMUnitName.SelectedIndex;
+            RMSeries rmName = CurrentDatas.SM.Config.RM[nUnitIndex];
+            Int32 nChIndex =
+                (rmName.Connect.UnitNo * SX2000DEF.CHANNEL_MAX) +
+                rmName.Connect.Channel;
+            EvtFuncKey data = CurrentDatas.SM.Event.RM[nChIndex][e.RowIndex];
+            string szData;
+            switch (e.RowIndex)
+            {
+                case (Int32)EnumRMPhysicalSW.EMERGENCY:
+                    szData = rmName.EmrSWName;
+                    break;
+                case (Int32)EnumRMPhysicalSW.SYSTEM1:
+                    szData = rmName.SystemName1;
+                    break;
+                case (Int32)EnumRMPhysicalSW.SYSTEM2:
+                    szData = rmName.SystemName2;
+                    break;
+                case (Int32)EnumRMPhysicalSW.SYSTEM3:
+                    szData = rmName.SystemName3;
+                    break;
+                default:
+                    szData = rmName[e.RowIndex - (Int32)EnumRMPhysicalSWMax.DispMax];  // 自由キー全部
+                    break;
+            }
+            // 1行目は m_Key1、それ以外は m_Key の機能一覧
+            EvCom.CellValueChanged(sender, e, (e.RowIndex == 0) ? m_Key1 : m_Key, ref szData, data);
+            if (e.ColumnIndex == 0)
+            {
+                switch (e.RowIndex)
+                {
+                    case (Int32)EnumRMPhysicalSW.EMERGENCY:
+                        rmName.EmrSWName = szData;
+                        break;
+                    case (Int32)EnumRMPhysicalSW.SYSTEM1:
+                        rmName.SystemName1 = szData;
+                        break;
+                    case (Int32)EnumRMPhysicalSW.SYSTEM2:
+                        rmName.SystemName2 = szData;
+                        break;
+                    case (Int32)EnumRMPhysicalSW.SYSTEM3:
+                        rmName.SystemName3 = szData;
+                        break;
+                    default:
+                        rmName[e.RowIndex - (Int32)EnumRMPhysicalSWMax.DispMax] = szData;
+                        break;
+                }
+            }
         }
     }
 }

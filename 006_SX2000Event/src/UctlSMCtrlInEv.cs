@@ -328,14 +328,14 @@ namespace SX2000Event
         {
 
             // Control input
-            exGridCntlIn.Font = SX2000Data.Language.Current.SMEv.get_exGrid(0).Font;
+            exGridCntlIn.Font = SX2000Data.Language.Current.SMEv[0].Font;
             // Font and corner header title come from language entry 0; entries 1 to 3 feed the
             // column headers.
-            exGridCntlIn.RowColHeaderTitle = SX2000Data.Language.Current.SMEv.get_exGrid(0).Text;
-            exGridCntlIn.Columns[0].HeaderText = SX2000Data.Language.Current.SMEv.get_exGrid(1).Text;
-            exGridCntlIn.Columns[1].HeaderText = SX2000Data.Language.Current.SMEv.get_exGrid(2).Text;
-            exGridCntlIn.Columns[2].HeaderText = SX2000Data.Language.Current.SMEv.get_exGrid(3).Text;
-            exGridCntlIn.Columns[3].HeaderText = SX2000Data.Language.Current.SMEv.get_exGrid(3).Text;
+            exGridCntlIn.RowColHeaderTitle = SX2000Data.Language.Current.SMEv[0].Text;
+            exGridCntlIn.Columns[0].HeaderText = SX2000Data.Language.Current.SMEv[1].Text;
+            exGridCntlIn.Columns[1].HeaderText = SX2000Data.Language.Current.SMEv[2].Text;
+            exGridCntlIn.Columns[2].HeaderText = SX2000Data.Language.Current.SMEv[3].Text;
+            exGridCntlIn.Columns[3].HeaderText = SX2000Data.Language.Current.SMEv[3].Text;
 
             // InitGrid runs on every show, so the previous EvtItemsSMCtrl is disposed before a new
             // one is built from the current SM data.
@@ -391,7 +391,7 @@ namespace SX2000Event
                 // Column 0 holds the control input name from the SM configuration.
                 exGridCntlIn.Rows[i].Cells[0].Value = smc.get_CIN(i);
 
-                SX2000Data.EvtFuncKey eventFuncKey = evSM.get_CtrlInput(i);
+                SX2000Data.EvtFuncKey eventFuncKey = evSM[i];
                 // Function, Contents1 and Contents2 cells are set together from the row's event
                 // key and the item lists in m_Ctrl.
                 EvCom.SetEventData(
@@ -432,7 +432,7 @@ namespace SX2000Event
         private void exGrid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
             // Painting is handed the same language text used as the Contents header.
-            EvCom.CellPainting(sender, e, SX2000Data.Language.Current.SMEv.get_exGrid(3).Text);
+            EvCom.CellPainting(sender, e, SX2000Data.Language.Current.SMEv[3].Text);
         }
 
         #endregion
@@ -446,6 +446,19 @@ namespace SX2000Event
             this.bNoUpdate = true;
             EvCom.CellLeave(sender, e, SX2000Data.CurrentDatas.SM.Config.get_CIN(e.RowIndex));
             this.bNoUpdate = false;
+        }
+
+        private void exGridCntlIn_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            // Rows being filled by SetDataGrid are not written back.
+            if (this.bNoUpdate || e.RowIndex < 0)
+                return;
+
+            SX2000Data.SMConfig smc = SX2000Data.CurrentDatas.SM.Config;
+            string name = smc.get_CIN(e.RowIndex);
+            EvCom.CellValueChanged(sender, e, m_Ctrl, ref name, SX2000Data.CurrentDatas.SM.Event.SM[e.RowIndex]);
+            if (e.ColumnIndex == 0)
+                smc.set_CIN(e.RowIndex, name);
         }
 
         #endregion

@@ -263,7 +263,7 @@ namespace SX2000Ptn {
 
             //バリデーション
             if (!CurrentDatas.SM.IsValidBGMPtn(idx + 1)) {
-                string msg = Language.Current.Msg.get_DlgMsg(9).Text;
+                string msg = Language.Current.Msg[9].Text;
                 string cap = Language.Current.Msg.DlgTitleMain.Text;
                 if (MessageBox.Show(msg, cap, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) {
                     return false;
@@ -299,6 +299,56 @@ namespace SX2000Ptn {
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// BGMパターンを表示する
+        /// </summary>
+        private void DispBGMPattern() {
+            //ＢＧＭの番号
+            int nBGMPtn;
+            if (cmbNum.SelectedIndex != -1) {
+                nBGMPtn = cmbNum.SelectedIndex;
+            } else {
+                nBGMPtn = 0;
+            }
+            PtnBGM wBGMPattern = CurrentDatas.SM.Pattern.BGM[nBGMPtn];
+
+            m_bNoUpdate = true;
+
+            //名称
+            tbName.Text = wBGMPattern.Name;
+
+            //選択中の音源
+            AudioData aud = (cmbSound.SelectedIndex != -1 && cmbSound.SelectedIndex < m_Audio.Length) ? m_Audio[cmbSound.SelectedIndex] : new AudioData();
+
+            int nAO = CurrentDatas.SM.Config.AO.Count;
+            for (int iAO = 0; iAO < nAO; iAO++) {
+                SX2000AO wAO = CurrentDatas.SM.Config.AO[iAO];
+                for (int iZONE = 0; iZONE < SX2000DEF.ZONE_MAX; iZONE++) {
+                    ExGridRoundButtonCell cell1 = (ExGridRoundButtonCell)exGridPtn.Rows[iAO * 2].Cells[iZONE];
+                    ExGridRoundButtonCell cell2 = (ExGridRoundButtonCell)exGridPtn.Rows[iAO * 2 + 1].Cells[iZONE];
+                    PtnAICHZone pt = wBGMPattern[iAO, iZONE];
+                    Color color = m_ColorOFF;
+                    cell2.Text = "";
+                    if (wAO.get_Amplifier(iZONE) != EnumAmpModel.None) {
+                        cell1.Text = wAO.get_ZoneNames(iZONE);
+                        // AI and CH are 1-based; 0 means no source.
+                        if (pt.AI != 0 && pt.CH != 0 && pt.AI <= CurrentDatas.SM.Config.AI.Count) {
+                            cell2.Text = CurrentDatas.SM.Config.AI[pt.AI - 1].get_ChNames(pt.CH - 1);
+                            // The source chosen in cmbSound is shown in the select colour, other
+                            // sources in the ON colour.
+                            color = (pt.AI == aud.AI && pt.CH == aud.CH) ? m_ColorSelect : m_ColorON;
+                        }
+                    }
+                    cell2.Style.BackColor = color;
+                    cell2.Style.SelectionBackColor = color;
+                }
+            }
+
+            m_bNoUpdate = false;
+
+            exGridPtn.Invalidate();
         }
         #endregion
 
@@ -507,8 +557,8 @@ namespace SX2000Ptn {
                                 // If any targeted amplifier does not already carry exactly this
                                 // AI/CH, the click assigns. If all of them already carry it, the
                                 // click clears them, so repeated clicks toggle.
-                                if (BGMPtn.get_Pattern(iAO, iZONE).AI != aud.AI ||
-                                    BGMPtn.get_Pattern(iAO, iZONE).CH != aud.CH) {
+                                if (BGMPtn[iAO, iZONE].AI != aud.AI ||
+                                    BGMPtn[iAO, iZONE].CH != aud.CH) {
                                     //未設定のアンプあり
                                     bEtherMode = false;
                                 }
@@ -535,7 +585,7 @@ namespace SX2000Ptn {
                             if (wAO.get_Amplifier(iZONE) != EnumAmpModel.None) {
 
                                 PtnAICHZone pt = new PtnAICHZone(aud.AI, aud.CH);
-                                BGMPtn.set_Pattern(iAO, iZONE, pt);
+                                BGMPtn[iAO, iZONE] = pt;
 
                                 ExGridRoundButtonCell cell;
                                 cell = (ExGridRoundButtonCell)exGridPtn.Rows[iPtn].Cells[iZONE];
@@ -550,7 +600,7 @@ namespace SX2000Ptn {
                         } else {
                             //処理モードのインバート
                             PtnAICHZone pt = new PtnAICHZone(0, 0);
-                            BGMPtn.set_Pattern(iAO, iZONE, pt);
+                            BGMPtn[iAO, iZONE] = pt;
 
                             ExGridRoundButtonCell cell;
                             cell = (ExGridRoundButtonCell)exGridPtn.Rows[iPtn].Cells[iZONE];
@@ -576,6 +626,69 @@ namespace SX2000Ptn {
                 DispBGMPattern();
             }
 
+        }
+
+        /// <summary>
+        /// グリッドセル(ボタン)を押した時の処理
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void exGridPtn_CellValueChanged(object sender, DataGridViewCellEventArgs e) {
+            // Only the button rows (even rows) are clicked; the odd rows only display.
+            if (m_bNoUpdate || e.RowIndex < 0 || e.ColumnIndex < 0 || (e.RowIndex & 1) != 0) {
+                return;
+            }
+
+            //ＢＧＭの番号
+            int nBGMPtn;
+            if (cmbNum.SelectedIndex != -1) {
+                nBGMPtn = cmbNum.SelectedIndex;
+            } else {
+                nBGMPtn = 0;
+            }
+
+            int iAO = e.RowIndex >> 1;
+            int iZONE = e.ColumnIndex;
+            SX2000AO wAO = CurrentDatas.SM.Config.AO[iAO];
+            if (wAO.get_Amplifier(iZONE) == EnumAmpModel.None) {
+                return;
+            }
+
+            PtnBGM BGMPtn = CurrentDatas.SM.Pattern.BGM[nBGMPtn];
+            bool bEther = CurrentDatas.SM.IsValidBGMPtn(nBGMPtn + 1);
+            PtnBGM tmp = BGMPtn.Clone();
+
+            //BGM音源取得
+            int nSound = (cmbSound.SelectedIndex != -1) ? cmbSound.SelectedIndex : 0;
+            AudioData aud = (nSound < m_Audio.Length) ? m_Audio[nSound] : new AudioData();
+
+            // A zone that already carries the selected source is cleared; otherwise it gets it.
+            PtnAICHZone now = BGMPtn[iAO, iZONE];
+            if (aud.AI != 0 && aud.CH != 0 && (now.AI != aud.AI || now.CH != aud.CH)) {
+                BGMPtn[iAO, iZONE] = new PtnAICHZone(aud.AI, aud.CH);
+            } else {
+                BGMPtn[iAO, iZONE] = new PtnAICHZone(0, 0);
+            }
+
+            // Same rollback rules as the header click.
+            if (!CheckSoundCount()) {
+                BGMPtn.Copy(tmp);
+            } else if (bEther && !Validating()) {
+                BGMPtn.Copy(tmp);
+            }
+            DispBGMPattern();
+        }
+
+        /// <summary>
+        /// 音源を変更したときの処理
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void cmbSound_SelectedIndexChanged(object sender, EventArgs e) {
+            if (!m_bNoUpdate) {
+                //選択中の音源の表示色を更新
+                DispBGMPattern();
+            }
         }
 
         /// <summary>

@@ -1006,7 +1006,7 @@ namespace SX2000Ptn
 			{
 				cell = (ExGridRoundButtonCell)exGridSM.Rows[0].Cells[i];
 				cell.Style.Padding = new Padding(2, 2, 2, 1);
-				cell.Text = SX2000Data.CurrentDatas.SM.Config.get_COUT(i);
+				cell.Text = SX2000Data.CurrentDatas.SM.Config[i];
 			}
             exGridSM.ReadOnly = bReadOnly;
 
@@ -1171,7 +1171,7 @@ namespace SX2000Ptn
 					}
 					cell = (ExGridRoundButtonCell)exGridCO.Rows[nLineIndex].Cells[n];
 					cell.Style.Padding = new Padding(2, 2, 2, 1);
-					cell.Text = SX2000Data.CurrentDatas.SM.Config.CO[i].get_Names(nInd);
+					cell.Text = SX2000Data.CurrentDatas.SM.Config.CO[i][nInd];
 					n++;
 				}
 				i++;
@@ -1328,7 +1328,7 @@ namespace SX2000Ptn
 					cell = (ExGridRoundButtonCell)exGridCO.Rows[nIndex].Cells[nInd];
 
 					// 背景色を変更する
-					cell.ControlBackColor = SX2000Data.CtrlBits.IsON(ctrlout.get_CO(mycoAdr.Connect.UnitNo), k) ? m_ColorON : m_ColorOFF;
+					cell.ControlBackColor = SX2000Data.CtrlBits.IsON(ctrlout[mycoAdr.Connect.UnitNo], k) ? m_ColorON : m_ColorOFF;
 
 					k = k + 1;
 					nInd++;
@@ -1351,7 +1351,7 @@ namespace SX2000Ptn
 			// IsValidCtrlPtn takes a one-based number. Returns false only when the pattern is
 			// invalid and the user answers No; a valid pattern never prompts.
 			if (!SX2000Data.CurrentDatas.SM.IsValidCtrlPtn(nSelected + 1) && 
-				MessageBox.Show(SX2000Data.Language.Current.Msg.get_DlgMsg(11).Text, 
+				MessageBox.Show(SX2000Data.Language.Current.Msg[11].Text, 
 								SX2000Data.Language.Current.Msg.DlgTitleMain.Text, 
 								MessageBoxButtons.YesNo, 
 								MessageBoxIcon.Question) == DialogResult.No)
@@ -1624,13 +1624,13 @@ namespace SX2000Ptn
 						// number, not by its position in the configuration list, so two list
 						// entries sharing a unit number share one mask.
 						int nunit = SX2000Data.CurrentDatas.SM.Config.CO[nIndex].Connect.UnitNo;
-						if (SX2000Data.CtrlBits.IsON(ctrlout.get_CO(nunit), i))
+						if (SX2000Data.CtrlBits.IsON(ctrlout[nunit], i))
 						{
-							ctrlout.set_CO(nunit, SX2000Data.CtrlBits.OFF(ctrlout.get_CO(nunit), i));
+							ctrlout[nunit] = SX2000Data.CtrlBits.OFF(ctrlout[nunit], i);
 						}
 						else
 						{
-							ctrlout.set_CO(nunit, SX2000Data.CtrlBits.ON(ctrlout.get_CO(nunit), i));
+							ctrlout[nunit] = SX2000Data.CtrlBits.ON(ctrlout[nunit], i);
 						}
 
 						// A No answer at the prompt forces the toggled contact bit back on for
@@ -1640,11 +1640,11 @@ namespace SX2000Ptn
 							// 条件成立しない場合
 							// mycoAdrのスコープでオブジェクトを合わせておかないと
 							// 戻しに失敗するので明示
-							ctrlout.set_CO(nunit, SX2000Data.CtrlBits.ON(ctrlout.get_CO(nunit), i));
+							ctrlout[nunit] = SX2000Data.CtrlBits.ON(ctrlout[nunit], i);
 						}
 
 						// 値に応じて背景色を変更する
-						if (SX2000Data.CtrlBits.IsON(ctrlout.get_CO(nunit), i))
+						if (SX2000Data.CtrlBits.IsON(ctrlout[nunit], i))
 						{
 							grid.ControlBackColor = m_ColorON;
 						}
@@ -2007,20 +2007,20 @@ namespace SX2000Ptn
 
 					// Same all-on/all-off rule over all 32 bits of the unit's mask, keyed by the
 					// unit number, not by the row block.
-					if (ctrlout.get_CO(unitno) == unchecked((SX2000Data.EnumCtrlBits32)0xffffffff))
+					if (ctrlout[unitno] == unchecked((SX2000Data.EnumCtrlBits32)0xffffffff))
 					{
 						// 全部点いてるときは全部きる
-						ctrlout.set_CO(unitno, 0);
+						ctrlout[unitno] = 0;
 
 						if (prevValid && !Validating())
 						{
-							ctrlout.set_CO(unitno, unchecked((SX2000Data.EnumCtrlBits32)0xffffffff));
+							ctrlout[unitno] = unchecked((SX2000Data.EnumCtrlBits32)0xffffffff);
 						}
 					}
 					else
 					{
 						// 全部点灯
-						ctrlout.set_CO(unitno, unchecked((SX2000Data.EnumCtrlBits32)0xffffffff));
+						ctrlout[unitno] = unchecked((SX2000Data.EnumCtrlBits32)0xffffffff);
 					}
 
 					nLineIndex = nIndex * 4;
@@ -2041,7 +2041,7 @@ namespace SX2000Ptn
 						ExGridRoundButtonCell grid = (ExGridRoundButtonCell)this.exGridCO.Rows[nLineIndex].Cells[nInd];
 
 						// 値に応じて背景色を変更する
-						if (SX2000Data.CtrlBits.IsON(ctrlout.get_CO(unitno), i))
+						if (SX2000Data.CtrlBits.IsON(ctrlout[unitno], i))
 						{
 							grid.ControlBackColor = m_ColorON;
 						}

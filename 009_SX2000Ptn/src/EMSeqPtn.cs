@@ -300,6 +300,69 @@ namespace SX2000Ptn
         }
 
         /// <summary>
+        /// 選択中のシーケンス音声の種別・メッセージ・時間を表示し、使用するフェーズだけを有効にする
+        /// </summary>
+        private void DispEMSeqSound()
+        {
+            int nNo = 0;
+            if (cmbNum.SelectedIndex != -1) nNo = cmbNum.SelectedIndex;
+
+            PtnEMSeqZone PtnEMSeqZone = CurrentDatas.SM.Pattern.EMSeqZone[nNo];
+            bool bReadOnly = CurrentDatas.ReadOnly;
+
+            Label[] lblType = { lblP1Type, lblP2Type, lblP3Type };
+            Label[] lblMsg = { lblP1Msg, lblP2Msg, lblP3Msg };
+            Label[] lblTime = { lblP1Time, lblP2Time, lblP3Time };
+            GroupBox[] grpPhase = { grpPhase1, grpPhase2, grpPhase3 };
+
+            PtnEMSeqSound PtnEMSeqSound = null;
+            if (PtnEMSeqZone.Sound != 0)
+            {
+                PtnEMSeqSound = CurrentDatas.SM.Pattern.EMSeqSound[(PtnEMSeqZone.Sound - 1)];
+            }
+
+            // A phase is used when every earlier phase has a time; a time of 0 means the phase
+            // before it runs on without end.
+            bool bUse = (PtnEMSeqSound != null);
+            for (int nPhase = 0; nPhase < 3; nPhase++)
+            {
+                lblType[nPhase].Text = "";
+                lblType[nPhase].BackColor = m_ColorNone;
+                lblMsg[nPhase].Text = "";
+                lblTime[nPhase].Text = "";
+                grpPhase[nPhase].Enabled = bUse && !bReadOnly;
+
+                if (bUse)
+                {
+                    int nEvMsg = PtnEMSeqSound.get_EvMsg(nPhase);
+                    if (0 < nEvMsg && nEvMsg <= CurrentDatas.SM.Config.EvMsg.Count)
+                    {
+                        EvMessage msg = CurrentDatas.SM.Config.EvMsg[nEvMsg - 1];
+                        lblMsg[nPhase].Text = String.Format("{0:d3}: {1}", nEvMsg, msg.Msg);   // 音声パターン画面の一覧と同じ表記
+                        if (msg.Type == EnumEvType.Alart)
+                        {
+                            lblType[nPhase].Text = Language.Current.SMUnit.get_cmbEvList(1).Text;
+                            lblType[nPhase].BackColor = m_ColorAlart;
+                        }
+                        else if (msg.Type == EnumEvType.Evacuation)
+                        {
+                            lblType[nPhase].Text = Language.Current.SMUnit.get_cmbEvList(2).Text;
+                            lblType[nPhase].BackColor = m_ColorEvac;
+                        }
+                    }
+
+                    // The last phase has no time; it always runs on.
+                    int nTime = (nPhase < 2) ? PtnEMSeqSound[nPhase] : 0;
+                    lblTime[nPhase].Text = (nTime == 0) ? Language.Current.EMSound.cmbContinue.Text : String.Format("{0}", nTime);
+                    bUse = (nTime != 0);
+                }
+            }
+            // 「フェーズｎに同じ」は写し先のフェーズが使われる時だけ
+            btnP1toP2.Enabled = grpPhase2.Enabled;
+            btnP2toP3.Enabled = grpPhase3.Enabled;
+        }
+
+        /// <summary>
         /// Shows one phase (0 to 2) and decides which of its controls can be edited. This depends
         /// on the messages and phase times of the linked sound.
         /// </summary>
@@ -338,7 +401,7 @@ namespace SX2000Ptn
                     //途切れ途切れの中間フェーズの継続時間（PhaseTime）が０になっている事も考えて、継続する処理と途切れた所で終わる処理を書くようになっている。
                     //現在のフェーズが０を指定（途切れた）の時終了する。
 
-                    if (PtnEMSeqSound.get_PhaseTime(nIndexPhase) == 0) break;
+                    if (PtnEMSeqSound[nIndexPhase] == 0) break;
                 }
             }
 
@@ -456,7 +519,7 @@ namespace SX2000Ptn
 
             //制御出力パターン
             nSelectIndex = 0;
-            short nCtrlOut = PtnEMSeqZone.get_CtrlOutput(nPhase);
+            short nCtrlOut = PtnEMSeqZone[nPhase];
 
             // Same rule as the pattern search: 0 if nothing matches, otherwise the last match.
             for (int nIndex = 0; nIndex < m_CoutList.Count; nIndex++)
@@ -487,7 +550,7 @@ namespace SX2000Ptn
                 //Phaseが途中？
                 if (PtnEMSeqSound != null)
                 {
-                    if (PtnEMSeqSound.get_PhaseTime(0) != 0)
+                    if (PtnEMSeqSound[0] != 0)
                     {
                         CtrlOut.Enabled = true;
                     }
@@ -502,7 +565,7 @@ namespace SX2000Ptn
                 //Phaseが途中？
                 if (PtnEMSeqSound != null)
                 {
-                    if (PtnEMSeqSound.get_PhaseTime(1) != 0)
+                    if (PtnEMSeqSound[1] != 0)
                     {
                         CtrlOut.Enabled = true;
                     }
@@ -531,7 +594,7 @@ namespace SX2000Ptn
 
             if ((CurrentDatas.SM.Pattern.EMSeqZone[nNo].IsValid()) == false)
             {
-                if (MessageBox.Show(Language.Current.Msg.get_DlgMsg(12).Text, Language.Current.Msg.DlgTitleMain.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                if (MessageBox.Show(Language.Current.Msg[12].Text, Language.Current.Msg.DlgTitleMain.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 {
                     return false; //いいえがクリックされたとき
                 }
@@ -768,7 +831,7 @@ namespace SX2000Ptn
             int nSelectIndex = (sender as ComboBox).SelectedIndex;
             // The list index maps to the control output number through m_CoutList, in the same
             // order as the combo box items.
-            PtnEMSeqZone.set_CtrlOutput(nPhase, (short)((PtnCtrlOutput)m_CoutList[nSelectIndex]).No);
+            PtnEMSeqZone[nPhase] = (short)((PtnCtrlOutput)m_CoutList[nSelectIndex]).No;
 
             DispEMSeqPtnPhase(nPhase);
         }
@@ -788,7 +851,7 @@ namespace SX2000Ptn
             PtnEMSeqZone.set_AO(1, PtnEMSeqZone.get_AO(0));
             PtnEMSeqZone.set_Zone(1, PtnEMSeqZone.get_Zone(0));
             PtnEMSeqZone.set_Pattern(1, PtnEMSeqZone.get_Pattern(0));
-            PtnEMSeqZone.set_CtrlOutput(1, PtnEMSeqZone.get_CtrlOutput(0));
+            PtnEMSeqZone[1] = PtnEMSeqZone[0];
 
             DispEMSeqPtnPhase(1);
         }
@@ -806,7 +869,7 @@ namespace SX2000Ptn
             PtnEMSeqZone.set_AO(2, PtnEMSeqZone.get_AO(1));
             PtnEMSeqZone.set_Zone(2, PtnEMSeqZone.get_Zone(1));
             PtnEMSeqZone.set_Pattern(2, PtnEMSeqZone.get_Pattern(1));
-            PtnEMSeqZone.set_CtrlOutput(2, PtnEMSeqZone.get_CtrlOutput(1));
+            PtnEMSeqZone[2] = PtnEMSeqZone[1];
 
             DispEMSeqPtnPhase(2);
         }

@@ -676,9 +676,10 @@ namespace SX2000Ptn
             tbName.Text = d.Name;
             tbName.Enabled = (bReadOnly == false) ? true : false;
 
-            // Only phase 1's colour is reset here. Phases 2 and 3 keep their colour unless a match
-            // in the loop below repaints them.
-            lblP1Type.BackColor = m_ColorNone;
+            // All three type labels are cleared first; the loop below repaints the listed ones.
+            DispEMSeqSoundType(lblP1Type, 0);
+            DispEMSeqSoundType(lblP2Type, 0);
+            DispEMSeqSoundType(lblP3Type, 0);
             cmbP1Msg.SelectedIndex = 0;
             cmbP2Msg.SelectedIndex = 0;
             cmbP3Msg.SelectedIndex = 0;
@@ -706,15 +707,15 @@ namespace SX2000Ptn
             // The time combo index is the stored value itself: index 0 is the continuous entry and
             // index n is n minutes. A stored 5 selects "5"; anything above 20 has no matching
             // item.
-            cmbP1Time.SelectedIndex = (int)d.get_PhaseTime(0);
-            cmbP2Time.SelectedIndex = (int)d.get_PhaseTime(1);
+            cmbP1Time.SelectedIndex = (int)d[0];
+            cmbP2Time.SelectedIndex = (int)d[1];
 
-            if (d.get_PhaseTime(0) == 0)
+            if (d[0] == 0)
             {
                 grpPhase2.Enabled = false;
                 grpPhase3.Enabled = false;
             }
-            else if (d.get_PhaseTime(1) == 0)
+            else if (d[1] == 0)
             {
                 grpPhase2.Enabled = (bReadOnly == false) ? true : false;
                 grpPhase3.Enabled = false;
@@ -727,6 +728,33 @@ namespace SX2000Ptn
             grpPhase1.Enabled = (bReadOnly == false) ? true : false;
 
             m_bNoUpdate = false;
+        }
+
+        /// <summary>
+        /// EVメッセージの種別を表示する。nEvMsgは1からのEV番号で、0は未選択。
+        /// </summary>
+        private void DispEMSeqSoundType(Label lblType, int nEvMsg)
+        {
+            EnumEvType type = EnumEvType.NoUse;
+            if (0 < nEvMsg && nEvMsg <= CurrentDatas.SM.Config.EvMsg.Count)
+            {
+                type = CurrentDatas.SM.Config.EvMsg[nEvMsg - 1].Type;
+            }
+            if (type == EnumEvType.Alart)
+            {
+                lblType.Text = Language.Current.SMUnit.get_cmbEvList(1).Text;
+                lblType.BackColor = m_ColorAlart;
+            }
+            else if (type == EnumEvType.Evacuation)
+            {
+                lblType.Text = Language.Current.SMUnit.get_cmbEvList(2).Text;
+                lblType.BackColor = m_ColorEvac;
+            }
+            else
+            {
+                lblType.Text = "";
+                lblType.BackColor = m_ColorNone;
+            }
         }
 
         /// <summary>
@@ -847,10 +875,10 @@ namespace SX2000Ptn
 
                 if (sender == cmbP1Time)
                 {
-                    byte oldVal = d.get_PhaseTime(0);
-                    d.set_PhaseTime(0, (byte)cmbP1Time.SelectedIndex);
+                    byte oldVal = d[0];
+                    d[0] = (byte)cmbP1Time.SelectedIndex;
 
-                    if (oldVal == 0 &&  d.get_PhaseTime(0) != 0)
+                    if (oldVal == 0 &&  d[0] != 0)
                     {
                         if (d.get_EvMsg(1) == 0)
                         {
@@ -862,10 +890,10 @@ namespace SX2000Ptn
                 }
                 if (sender == cmbP2Time)
                 {
-                    byte oldVal = d.get_PhaseTime(1);
-                    d.set_PhaseTime(1, (byte)cmbP2Time.SelectedIndex);
+                    byte oldVal = d[1];
+                    d[1] = (byte)cmbP2Time.SelectedIndex;
 
-                    if (oldVal == 0 && d.get_PhaseTime(1) != 0)
+                    if (oldVal == 0 && d[1] != 0)
                     {
                         if (d.get_EvMsg(2) == 0)
                         {
@@ -876,12 +904,12 @@ namespace SX2000Ptn
                     }
                 }
                 
-                if (d.get_PhaseTime(0) == 0)
+                if (d[0] == 0)
                 {
                     grpPhase2.Enabled = false;
                     grpPhase3.Enabled = false;
                 }
-                else if (d.get_PhaseTime(1) == 0)
+                else if (d[1] == 0)
                 {
                     grpPhase2.Enabled = true;
                     grpPhase3.Enabled = false;

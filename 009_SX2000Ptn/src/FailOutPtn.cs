@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using SX2000Data;
 using SX2000Ctrl;
+using AIConfig = SX2000Data.SX2000AI;
 
 namespace SX2000Ptn
 {
@@ -219,19 +220,19 @@ namespace SX2000Ptn
 			gridCell.Style.Padding = new Padding(2, 2, 2, 1);
 
 			//故障出力のグリッド更新
-			exGridSys.Font = Language.Current.FailPtn.get_GridSysFail(0).Font;
+			exGridSys.Font = Language.Current.FailPtn[0].Font;
 			exGridSys.RowCount = 1;					//行数
 			exGridSys.Size = new Size(602, 30);
 			exGridSys.RowHeadersWidth = 100;
 			exGridSys.ReadOnly = bRO;
-			exGridSys.Rows[0].HeaderCell.Value = Language.Current.FailPtn.get_GridSysFail(0).Text;	//ヘッダー名表示
+			exGridSys.Rows[0].HeaderCell.Value = Language.Current.FailPtn[0].Text;	//ヘッダー名表示
 			// Only system failure items enabled in this configuration can be toggled. The others
 			// are drawn as disabled buttons, whatever the read-only state.
 			EnumSystemFailureBits SysBits = CurrentDatas.SM.GetEnableSystemFailure();
 			for (int i = 0; i < SX2000DEF.SYSFAILITEM_MAX; i++)
 			{
 				gridCell = ((ExGridRoundButtonCell)(exGridSys.Rows[0].Cells[i]));						//セルの取得
-				gridCell.Text = Language.Current.FailPtn.get_GridSysFail(i + 1).Text;
+				gridCell.Text = Language.Current.FailPtn[i + 1].Text;
 				gridCell.Style.Padding = new Padding(2, 2, 2, 1);
 				if (SX2000Data.SystemFailureBits.IsON(SysBits, i))
 				{
@@ -691,7 +692,7 @@ namespace SX2000Ptn
 					if (aoUnit.get_Amplifier(j) != EnumAmpModel.None)
 					{
 						gridCell = ((ExGridRoundButtonCell)(exGridSP.Rows[i].Cells[j]));
-						if (ZoneBits.IsON(outPtn.get_SPLine(i), j))
+						if (ZoneBits.IsON(outPtn[i], j))
 						{
 							gridCell.ControlBackColor = m_ColorON;
 						}
@@ -782,7 +783,7 @@ namespace SX2000Ptn
 			bool bValid = CurrentDatas.SM.IsValidFailPtn(No + 1);
 			if (bValid == false)
 			{
-				if (MessageBox.Show(Language.Current.Msg.get_DlgMsg(13).Text, Language.Current.Msg.DlgTitleMain.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+				if (MessageBox.Show(Language.Current.Msg[13].Text, Language.Current.Msg.DlgTitleMain.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 				{
 					return false;
 				}
@@ -1029,17 +1030,17 @@ namespace SX2000Ptn
 					// runs.
 					if (CurrentDatas.SM.Config.AO[nX].get_Amplifier(nY) != EnumAmpModel.None)
 					{
-						if (ZoneBits.IsON(outlist.get_SPLine(nX), nY))
+						if (ZoneBits.IsON(outlist[nX], nY))
 						{
-							outlist.set_SPLine(nX, ZoneBits.OFF(outlist.get_SPLine(nX), nY));
+							outlist[nX] = ZoneBits.OFF(outlist[nX], nY);
 						}
 						else
 						{
-							outlist.set_SPLine(nX, ZoneBits.ON(outlist.get_SPLine(nX), nY));
+							outlist[nX] = ZoneBits.ON(outlist[nX], nY);
 						}
 
 						gridCell = ((ExGridRoundButtonCell)(exGridSP.Rows[e.RowIndex].Cells[e.ColumnIndex]));	//セルの取得
-						if (ZoneBits.IsON(outlist.get_SPLine(nX), nY))
+						if (ZoneBits.IsON(outlist[nX], nY))
 						{
 							gridCell.ControlBackColor = m_ColorON;
 						}
@@ -1052,7 +1053,7 @@ namespace SX2000Ptn
 					{
 						if (Validating() == false)
 						{
-							outlist.set_SPLine(nX, ZoneBits.ON(outlist.get_SPLine(nX), nY));
+							outlist[nX] = ZoneBits.ON(outlist[nX], nY);
 							gridCell = ((ExGridRoundButtonCell)(exGridSP.Rows[e.RowIndex].Cells[e.ColumnIndex]));	//セルの取得
 							gridCell.ControlBackColor = m_ColorON;
 						}
@@ -1668,7 +1669,7 @@ namespace SX2000Ptn
 							{
 								if (width.get_Amplifier(CountV) != EnumAmpModel.None  && CurrentDatas.SM.Surveil.get_AOSPInfo(i, CountV) == 1)
 								{
-									if (!ZoneBits.IsON(outlist.get_SPLine(i), CountV))
+									if (!ZoneBits.IsON(outlist[i], CountV))
 									{
 										blflg = false;
 									}
@@ -1687,11 +1688,11 @@ namespace SX2000Ptn
 								{
 									if (blflg == true)									//全てONと判断
 									{
-										outlist.set_SPLine(i, ZoneBits.OFF(outlist.get_SPLine(i), CountV));	//全てOFFに
+										outlist[i] = ZoneBits.OFF(outlist[i], CountV);	//全てOFFに
 									}
 									else
 									{
-										outlist.set_SPLine(i, ZoneBits.ON(outlist.get_SPLine(i), CountV));		//全てONに
+										outlist[i] = ZoneBits.ON(outlist[i], CountV);		//全てONに
 									}
 								}
 							}
@@ -1714,7 +1715,7 @@ namespace SX2000Ptn
 							{
 								//Gridのカラー変更
 								ExGridRoundButtonCell gridCell = ((ExGridRoundButtonCell)(exGridSP.Rows[i].Cells[j]));				//セルの取得
-								if (ZoneBits.IsON(outlist.get_SPLine(i), j))
+								if (ZoneBits.IsON(outlist[i], j))
 								{
 									gridCell.ControlBackColor = m_ColorON;
 								}
@@ -1974,6 +1975,147 @@ namespace SX2000Ptn
 							// other single-cell handlers.
 							outlist.SystemFailure = SX2000Data.SystemFailureBits.ON(outlist.SystemFailure, nY);
 							gridCell.ControlBackColor = m_ColorON;
+						}
+					}
+					SetFailerOutputEnabled();
+				}
+			}
+		}
+
+
+		private void exGridSM_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+		{
+			if (cmbNum.SelectedIndex != -1)
+			{
+				if (e.ColumnIndex >= 0 && e.RowIndex >= 0)
+				{
+					int selectedIndex = cmbNum.SelectedIndex;
+					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
+					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
+
+					ExGridRoundButtonCell gridCell = ((ExGridRoundButtonCell)(exGridSM.Rows[0].Cells[0]));	//セルの取得
+					if (outlist.SM == EnumSwitch.ON)
+					{
+						outlist.SM = EnumSwitch.OFF;
+						gridCell.ControlBackColor = m_ColorOFF;
+					}
+					else
+					{
+						outlist.SM = EnumSwitch.ON;
+						gridCell.ControlBackColor = m_ColorON;
+					}
+					if (bValid)
+					{
+						if (Validating() == false)
+						{
+							outlist.SM = EnumSwitch.ON;
+							gridCell.ControlBackColor = m_ColorON;
+						}
+					}
+					SetFailerOutputEnabled();
+				}
+			}
+		}
+
+		/// <summary>
+		/// SMのMouseイベント
+		/// </summary>
+		private void exGridSM_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+		{
+			if (CurrentDatas.ReadOnly == false)
+			{
+				// The grid has one cell, so a header click toggles it like a cell click.
+				if (e.ColumnIndex == -1 || e.RowIndex == -1)
+				{
+					int selectedIndex = cmbNum.SelectedIndex;
+					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
+					EnumSwitch oldSM = outlist.SM;
+					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
+
+					outlist.SM = (oldSM == EnumSwitch.ON) ? EnumSwitch.OFF : EnumSwitch.ON;
+					if (bValid)
+					{
+						if (Validating() == false)
+						{
+							outlist.SM = oldSM;
+						}
+					}
+					ExGridRoundButtonCell gridCell = ((ExGridRoundButtonCell)(exGridSM.Rows[0].Cells[0]));	//セルの取得
+					gridCell.ControlBackColor = (outlist.SM == EnumSwitch.ON) ? m_ColorON : m_ColorOFF;
+					exGridSM.InvalidateCell(0, 0);
+					SetFailerOutputEnabled();
+				}
+			}
+		}
+
+		private void exGridAI_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+		{
+			if (cmbNum.SelectedIndex != -1)
+			{
+				if (e.ColumnIndex >= 0 && e.RowIndex >= 0)
+				{
+					int selectedIndex = cmbNum.SelectedIndex;
+					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
+					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
+
+					int nY = e.ColumnIndex;						//Grid横 = AI番号
+
+					ExGridRoundButtonCell gridCell = ((ExGridRoundButtonCell)(exGridAI.Rows[0].Cells[nY]));	//セルの取得
+					if (outlist.get_AI(nY) == EnumSwitch.ON)
+					{
+						outlist.set_AI(nY, EnumSwitch.OFF);
+						gridCell.ControlBackColor = m_ColorOFF;
+					}
+					else
+					{
+						outlist.set_AI(nY, EnumSwitch.ON);
+						gridCell.ControlBackColor = m_ColorON;
+					}
+					if (bValid)
+					{
+						if (Validating() == false)
+						{
+							outlist.set_AI(nY, EnumSwitch.ON);
+							gridCell.ControlBackColor = m_ColorON;
+						}
+					}
+					SetFailerOutputEnabled();
+				}
+			}
+		}
+
+		private void exGridAO_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+		{
+			if (cmbNum.SelectedIndex != -1)
+			{
+				if (e.ColumnIndex >= 0 && e.RowIndex >= 0)
+				{
+					int selectedIndex = cmbNum.SelectedIndex;
+					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
+					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
+
+					// Eight outputs per row: row 1, column 2 is output index 10.
+					int nAO = (e.RowIndex << 3) + e.ColumnIndex;
+					if (nAO < CurrentDatas.SM.Config.AO.Count)
+					{
+						ExGridRoundButtonCell gridCell = ((ExGridRoundButtonCell)(exGridAO.Rows[e.RowIndex].Cells[e.ColumnIndex]));	//セルの取得
+						if (outlist.get_AO(nAO) == EnumSwitch.ON)
+						{
+							outlist.set_AO(nAO, EnumSwitch.OFF);
+							gridCell.ControlBackColor = m_ColorOFF;
+						}
+						else
+						{
+							outlist.set_AO(nAO, EnumSwitch.ON);
+							gridCell.ControlBackColor = m_ColorON;
+						}
+						if (bValid)
+						{
+							if (Validating() == false)
+							{
+								outlist.set_AO(nAO, EnumSwitch.ON);
+								gridCell.ControlBackColor = m_ColorON;
+							}
 						}
 					}
 					SetFailerOutputEnabled();

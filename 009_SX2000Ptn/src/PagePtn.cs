@@ -817,7 +817,7 @@ namespace SX2000Ptn
 		{
 			int iSelect = (cmbNum.SelectedIndex != -1) ? cmbNum.SelectedIndex : 0;
 			if (false == SX2000Data.CurrentDatas.SM.IsValidPagePtn(iSelect + 1)) {
-				if (System.Windows.Forms.MessageBox.Show(SX2000Data.Language.Current.Msg.get_DlgMsg(10).Text,
+				if (System.Windows.Forms.MessageBox.Show(SX2000Data.Language.Current.Msg[10].Text,
 					SX2000Data.Language.Current.Msg.DlgTitleMain.Text, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No) {
 
 					return false;

@@ -16,6 +16,8 @@ namespace SX2000Ptn
 			// Cursors live in this assembly's native resources, so they are loaded through its
 			// first module's instance handle.
 			IntPtr val = Marshal.GetHINSTANCE(Assembly.GetAssembly(GetType()).GetModules()[0]);
+			try
+			{
 			unsafe
 			{
 				void* num = Module1.LoadCursorW(val.ToInt32(), 101);
@@ -27,6 +29,17 @@ namespace SX2000Ptn
 				void* num3 = Module1.LoadCursorW(val.ToInt32(), 103);
 				val2 = new IntPtr(num3);
 				m_Cross = new Cursor(val2);
+			}
+				if (m_RightArrow.Handle == IntPtr.Zero || m_DownArrow.Handle == IntPtr.Zero || m_Cross.Handle == IntPtr.Zero)
+					throw new ExternalException("LoadCursorW");
+			}
+			catch (Exception)
+			{
+				// Where the native cursors can't be loaded (no user32 under Mono, or no native
+				// resource in the module), stock cursors stand in.
+				m_RightArrow = System.Windows.Forms.Cursors.PanEast;
+				m_DownArrow = System.Windows.Forms.Cursors.PanSouth;
+				m_Cross = System.Windows.Forms.Cursors.Cross;
 			}
 		}
 		public void Dispose()

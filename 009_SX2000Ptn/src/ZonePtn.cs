@@ -203,7 +203,7 @@ namespace SX2000Ptn
 			this.btnNumDown.TabIndex = 2;
 			this.btnNumDown.UseVisualStyleBackColor = false;
 			this.btnNumDown.Click += new EventHandler(this.btnNumDown_Click);
-			this.cmbNum.DrawMode = DrawMode.OwnerDrawFixed;
+			this.cmbNum.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
 			this.cmbNum.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.cmbNum.FormattingEnabled = true;
 			this.cmbNum.GradientColor = SystemColors.GradientActiveCaption;
@@ -492,7 +492,7 @@ namespace SX2000Ptn
 			{
 				patternIndex = this.cmbNum.SelectedIndex;
 			}
-			if (!CurrentDatas.SM.IsValidZonePtn(patternIndex + 1) && MessageBox.Show(Language.Current.Msg.get_DlgMsg(3).Text, Language.Current.Msg.DlgTitleMain.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
+			if (!CurrentDatas.SM.IsValidZonePtn(patternIndex + 1) && MessageBox.Show(Language.Current.Msg[3].Text, Language.Current.Msg.DlgTitleMain.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
 			{
 				return false;
 			}

@@ -1109,8 +1109,8 @@ namespace SX2000Etc {
             bool readOnly = CurrentDatas.ReadOnly;
             SMSurveil surveil = CurrentDatas.SM.Surveil;
             SX2000AO ao = CurrentDatas.SM.Config.AO[num];
-            SX2000CI ci = (SX2000CI) ao.get_Units(0);
-            SX2000CO co = (SX2000CO) ao.get_Units(1);
+            SX2000CI ci = (SX2000CI) ao[0];
+            SX2000CO co = (SX2000CO) ao[1];
             int count;
 
             if ((ci != null) && !ci.Enabled) {
@@ -1270,9 +1270,9 @@ namespace SX2000Etc {
                 this.labelAOCO.Text = co.Name;
                 this.labelAOCO.Font = Language.Current.Surveil.get_GridAO(0).Font;
                 this.panelAOCO.Visible = true;
-                this.exGridAOCO.Font = Language.Current.Surveil.get_GridCO(0).Font;
-                this.exGridAOCO.Columns[0].HeaderText = Language.Current.Surveil.get_GridCO(0).Text;
-                bool value = surveil.get_COInfo(num) != 0;
+                this.exGridAOCO.Font = Language.Current.Surveil[0].Font;
+                this.exGridAOCO.Columns[0].HeaderText = Language.Current.Surveil[0].Text;
+                bool value = surveil[num] != 0;
                 ExGridCheckBoxCell cell = (ExGridCheckBoxCell) this.exGridAOCO.Rows[0].Cells[0];
                 cell.Value = value;
                 this.exGridAOCO.FitSizeing(this.m_GridAOCOSize);
@@ -1530,7 +1530,7 @@ namespace SX2000Etc {
             if (!this.bNoUpdate && (e.RowIndex == 0)) {
                 // The CO grid has a single column, so its one flag is written without a column
                 // index.
-                CurrentDatas.SM.Surveil.set_COInfo(this.m_Num, (byte) (((bool) this.exGridAOCO.Rows[0].Cells[e.ColumnIndex].Value) ? 1 : 0));
+                CurrentDatas.SM.Surveil[this.m_Num] = (byte) (((bool) this.exGridAOCO.Rows[0].Cells[e.ColumnIndex].Value) ? 1 : 0);
             }
         }
 

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using SX2000Ctrl;
 using SX2000Data;
+using EnumAIType = SX2000Data.EnumSoundClass;
 
 namespace SX2000Priority
 {
@@ -453,8 +454,8 @@ namespace SX2000Priority
 
             Column_SM_Pri.Items.Clear();
             Column_SM_Pri.MaxDropDownItems = 16;
-            Column_SM_Pri.TopText = Language.Current.Priority.get_GuideText(0).Text;
-            Column_SM_Pri.BottomText = Language.Current.Priority.get_GuideText(1).Text;
+            Column_SM_Pri.TopText = Language.Current.Priority[0].Text;
+            Column_SM_Pri.BottomText = Language.Current.Priority[1].Text;
             Column_SM_Pri.GradientColor = Color.SkyBlue;
             Column_SM_Pri.GuideVisible = true;
             if(CurrentDatas.ReadOnly)
@@ -467,7 +468,7 @@ namespace SX2000Priority
             for(i=0; i<SX2000DEF.EVMSG_MAX; i++)
             {
                 rec = CurrentDatas.SM.Config.EvMsg[i];
-                if(rec.Type == EnumEvType.None)
+                if(rec.Type == EnumEvType.NoUse)
                 {
                     exGridSM.Rows[i].Visible = false;
                     continue;
@@ -484,22 +485,22 @@ namespace SX2000Priority
                 cell = (DataGridViewTextBoxCell)exGridSM.Rows[i].Cells[2];
                 switch(rec.Type)
                 {
-                    case EnumEvType.CALL:
+                    case EnumEvType.Page:
                         cell.Value = Language.Current.SMUnit.get_cmbEvList(4).Text;
                         cell.Style.BackColor = Color.Cyan;
                         cell.Style.SelectionBackColor = Color.Cyan;
                         break;
-                    case EnumEvType.SND:
+                    case EnumEvType.Alart:
                         cell.Value = Language.Current.SMUnit.get_cmbEvList(1).Text;
                         cell.Style.BackColor = Color.Gold;
                         cell.Style.SelectionBackColor = Color.Gold;
                         break;
-                    case EnumEvType.SND_STOP:
+                    case EnumEvType.Evacuation:
                         cell.Value = Language.Current.SMUnit.get_cmbEvList(2).Text;
                         cell.Style.BackColor = Color.Orange;
                         cell.Style.SelectionBackColor = Color.Orange;
                         break;
-                    case EnumEvType.MSG:
+                    case EnumEvType.Restoration:
                         cell.Value = Language.Current.SMUnit.get_cmbEvList(3).Text;
                         cell.Style.BackColor = Color.White;
                         cell.Style.SelectionBackColor = Color.White;
@@ -513,7 +514,7 @@ namespace SX2000Priority
                 // index. CALL messages use 257..512, so priority 300 is stored as index 43. Other
                 // types use 129..256, so 130 is stored as index 1. A priority below the range
                 // leaves the cell without a value.
-                if(rec.Type == EnumEvType.CALL)
+                if(rec.Type == EnumEvType.Page)
                 {
                     for(j=257; j<=512; j++)
                     {
@@ -585,8 +586,8 @@ namespace SX2000Priority
             exGridAI.RowCount = 0;
 
             Column_AI_Pri.MaxDropDownItems = 16;
-            Column_AI_Pri.TopText = Language.Current.Priority.get_GuideText(0).Text;
-            Column_AI_Pri.BottomText = Language.Current.Priority.get_GuideText(1).Text;
+            Column_AI_Pri.TopText = Language.Current.Priority[0].Text;
+            Column_AI_Pri.BottomText = Language.Current.Priority[1].Text;
             Column_AI_Pri.GradientColor = Color.SkyBlue;
             Column_AI_Pri.GuideVisible = true;
             if(CurrentDatas.ReadOnly)
@@ -646,17 +647,17 @@ namespace SX2000Priority
                     exGridAI.Rows[lnes].Cells[1].Value = p[itm].get_ChNames(i);
                     switch(p[itm].get_Types(i))
                     {
-                        case EnumAIType.Weather:
+                        case EnumAIType.PAGE:
                             exGridAI.Rows[lnes].Cells[2].Value = Language.Current.AIUnit.get_cmbType(0).Text;
                             exGridAI.Rows[lnes].Cells[2].Style.BackColor = Color.Cyan;
                             exGridAI.Rows[lnes].Cells[2].Style.SelectionBackColor = Color.Cyan;
                             break;
-                        case EnumAIType.CycleBell:
+                        case EnumAIType.BGM:
                             exGridAI.Rows[lnes].Cells[2].Value = Language.Current.AIUnit.get_cmbType(1).Text;
                             exGridAI.Rows[lnes].Cells[2].Style.BackColor = Color.Lime;
                             exGridAI.Rows[lnes].Cells[2].Style.SelectionBackColor = Color.Lime;
                             break;
-                        case EnumAIType.RoadMonitor:
+                        case EnumAIType.EMER:
                             exGridAI.Rows[lnes].Cells[2].Value = Language.Current.RMUnit.get_cmbType(2).Text;
                             exGridAI.Rows[lnes].Cells[2].Style.BackColor = Color.Tomato;
                             exGridAI.Rows[lnes].Cells[2].Style.SelectionBackColor = Color.Tomato;
@@ -670,7 +671,7 @@ namespace SX2000Priority
                     // list and no value.
                     if(p[itm].get_Types(i) != EnumAIType.None)
                     {
-                        if(p[itm].get_Types(i) == EnumAIType.RoadMonitor)
+                        if(p[itm].get_Types(i) == EnumAIType.EMER)
                         {
                             for(n=1; n<=128; n++)
                             {
@@ -807,6 +808,29 @@ namespace SX2000Priority
             else
             {
                 p[k1].set_PriInfo(k2, j + 1);
+            }
+        }
+        //---------------------------------------------------------------------
+        private void exGridSM_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (m_bNoUpdate)
+                return;
+            if((e.RowIndex < 0) || (e.ColumnIndex != 3))
+            {
+                return;
+            }
+
+            // Row index = EvMsg index (SetGridSM hides unused rows). The item index is offset by
+            // the first priority of the list SetGridSM built for this type.
+            EvMessage rec = CurrentDatas.SM.Config.EvMsg[e.RowIndex];
+            int	j = (int)exGridSM.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+            if(rec.Type == EnumEvType.Page)
+            {
+                rec.Priority = j + 257;
+            }
+            else
+            {
+                rec.Priority = j + 129;
             }
         }
         //---------------------------------------------------------------------

@@ -329,7 +329,7 @@ namespace SX2000Priority
                 {
                     EvMessage Msg = SMCfg.EvMsg[i];
 
-                    if (Msg.Type != EnumEvType.NON)        // Contrls event output
+                    if (Msg.Type != EnumEvType.NoUse)        // Contrls event output
                     {
                         // The grid grows one row at a time, so RowCount always equals the number
                         // of rows filled so far.
@@ -342,25 +342,25 @@ namespace SX2000Priority
                         // uncoloured, and so does any type not listed here.
                         switch( (int)Msg.Type )
                         {
-                        case (int)EnumEvType.SM:            // Setting control
+                        case (int)EnumEvType.Page:            // General
                             dc.Value = Language.Current.SMUnit.get_cmbEvList(4).Text;
                             dc.Style.BackColor = Color.Cyan;
                             dc.Style.SelectionBackColor = Color.Cyan;
                             break;
-                        case (int)EnumEvType.LINK:          // Linking
-                        case (int)EnumEvType.EXTERM:        // External input
+                        case (int)EnumEvType.Broadcast_select:       // (no type text)
+                        case (int)EnumEvType.Cancel_Page:       
                             break;
-                        case (int)EnumEvType.TRIAL:         // Trial
+                        case (int)EnumEvType.Alart:         // Alert
                             dc.Value = Language.Current.SMUnit.get_cmbEvList(1).Text ;
                             dc.Style.BackColor = Color.Gold;
                             dc.Style.SelectionBackColor = Color.Gold;
                             break;
-                        case (int)EnumEvType.EMER:          // Emergency output
+                        case (int)EnumEvType.Evacuation:       // Evacuation
                             dc.Value = Language.Current.SMUnit.get_cmbEvList(2).Text;
                             dc.Style.BackColor = Color.Orange;
                             dc.Style.SelectionBackColor = Color.Orange;
                             break;
-                        case (int)EnumEvType.WARN:          // Warning, caption
+                        case (int)EnumEvType.Restoration:       // Reset (all clear)
                             dc.Value = Language.Current.SMUnit.get_cmbEvList(3).Text;
                             dc.Style.BackColor = Color.White;
                             dc.Style.SelectionBackColor = Color.White;

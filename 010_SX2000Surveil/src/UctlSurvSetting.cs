@@ -168,7 +168,7 @@ namespace SX2000Surveil
 			gBoxInterval.TabIndex = 0;
 			gBoxInterval.TabStop = false;
 			gBoxInterval.Text = "インターバル設定";
-			CombBatteryInterval.DrawMode = DrawMode.OwnerDrawFixed;
+			CombBatteryInterval.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
 			CombBatteryInterval.DropDownStyle = ComboBoxStyle.DropDownList;
 			CombBatteryInterval.FormattingEnabled = true;
 			CombBatteryInterval.GradientColor = SystemColors.GradientActiveCaption;
@@ -189,7 +189,7 @@ namespace SX2000Surveil
 			lblBatteryInterval.Size = new Size(90, 18);
 			lblBatteryInterval.TabIndex = 13;
 			lblBatteryInterval.Text = "インターバル";
-			CombAmpSPInterval.DrawMode = DrawMode.OwnerDrawFixed;
+			CombAmpSPInterval.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
 			CombAmpSPInterval.DropDownStyle = ComboBoxStyle.DropDownList;
 			CombAmpSPInterval.FormattingEnabled = true;
 			CombAmpSPInterval.GradientColor = SystemColors.GradientActiveCaption;
@@ -212,7 +212,7 @@ namespace SX2000Surveil
 			lblBatteryTitle.TabIndex = 4;
 			lblBatteryTitle.Text = "バッテリーチェックインターバル設定";
 			lblBatteryTitle.TextAlign = ContentAlignment.MiddleLeft;
-			CombAmpSPStart.DrawMode = DrawMode.OwnerDrawFixed;
+			CombAmpSPStart.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
 			CombAmpSPStart.DropDownStyle = ComboBoxStyle.DropDownList;
 			CombAmpSPStart.FormattingEnabled = true;
 			CombAmpSPStart.GradientColor = SystemColors.GradientActiveCaption;
@@ -255,7 +255,7 @@ namespace SX2000Surveil
 			lblAmpSPInterval.Size = new Size(90, 18);
 			lblAmpSPInterval.TabIndex = 10;
 			lblAmpSPInterval.Text = "インターバル";
-			CombAttInterval.DrawMode = DrawMode.OwnerDrawFixed;
+			CombAttInterval.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
 			CombAttInterval.DropDownStyle = ComboBoxStyle.DropDownList;
 			CombAttInterval.FormattingEnabled = true;
 			CombAttInterval.GradientColor = SystemColors.GradientActiveCaption;
@@ -298,7 +298,7 @@ namespace SX2000Surveil
 			lblAttStart.Text = "開始時刻";
 			lblAttStart.TextAlign = ContentAlignment.MiddleLeft;
 			lblAttStart.Visible = false;
-			CombAttStart.DrawMode = DrawMode.OwnerDrawFixed;
+			CombAttStart.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
 			CombAttStart.DropDownStyle = ComboBoxStyle.DropDownList;
 			CombAttStart.FormattingEnabled = true;
 			CombAttStart.GradientColor = SystemColors.GradientActiveCaption;
@@ -344,7 +344,7 @@ namespace SX2000Surveil
 			lblAttTitle.Text = "外部ATT使用ゾーン故障検知インターバル設定(通常時のみ)";
 			lblAttTitle.TextAlign = ContentAlignment.MiddleLeft;
 			lblAttTitle.Visible = false;
-			CombBatteryStart.DrawMode = DrawMode.OwnerDrawFixed;
+			CombBatteryStart.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
 			CombBatteryStart.DropDownStyle = ComboBoxStyle.DropDownList;
 			CombBatteryStart.FormattingEnabled = true;
 			CombBatteryStart.GradientColor = SystemColors.GradientActiveCaption;

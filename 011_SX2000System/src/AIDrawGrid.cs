@@ -132,11 +132,11 @@ namespace SX2000System
 
 			int							w = 0;
 
-			// Columns 0-5 are hidden with zero width. The visible layout is 6 unit connector, 7
-			// connection line, 8 module, 9 channel name.
+			// Columns 0-5 are hidden (at their minimum width; a width below MinimumWidth throws).
+			// The visible layout is 6 unit connector, 7 connection line, 8 module, 9 channel name.
 			for (i = 0; i < ColumnCount; i++) {
 				if (i < 6) {
-					this.Columns[i].Width = 0;
+					this.Columns[i].Width = this.Columns[i].MinimumWidth;
 					this.Columns[i].Visible = false;
 				}
 				else {
@@ -1329,10 +1329,10 @@ namespace SX2000System
 						// 接続ユニットがあるとき、メッセージを出力
 						string			s;
 						if (ai.get_Modules(md) == EnumModule.MSU_ST_MK2) {
-							s = Language.Current.Msg.get_DlgMsg(15).Text;
+							s = Language.Current.Msg[15].Text;
 						}
 						else {
-							s = Language.Current.Msg.get_DlgMsg(14).Text;
+							s = Language.Current.Msg[14].Text;
 						}
 
 						// 削除しても大丈夫ですか？
@@ -1374,7 +1374,7 @@ namespace SX2000System
 
 					if (unit != null && unit.Enabled) {
 						// 接続ユニットがあるとき、メッセージを出力
-						string			s = Language.Current.Msg.get_DlgMsg(15).Text;
+						string			s = Language.Current.Msg[15].Text;
 
 						// 削除しても大丈夫ですか？
 						string sCaption = Language.Current.Msg.DlgTitleMain.Text;

@@ -236,7 +236,7 @@ namespace SX2000System
 			this.gBoxNo.TabIndex = 2;
 			this.gBoxNo.TabStop = false;
 			this.gBoxNo.Text = "Unit Number";
-			this.cmbAIUnitNum.DrawMode = DrawMode.OwnerDrawFixed;
+			this.cmbAIUnitNum.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
 			this.cmbAIUnitNum.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.cmbAIUnitNum.FormattingEnabled = true;
 			this.cmbAIUnitNum.GradientColor = Color.SkyBlue;
@@ -1129,10 +1129,10 @@ namespace SX2000System
 						combineCell.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.Visible;
 					}
 					combineCell.Items.Clear();
-					combineCell.Items.Add(Language.Current.AIUnit.get_cmbMix(0).Text);
+					combineCell.Items.Add(Language.Current.AIUnit[0].Text);
 					// B1 offers items 0 and 2 of the mix list, so cell index 1 means ext_PGM, not
 					// item 1.
-					combineCell.Items.Add(Language.Current.AIUnit.get_cmbMix(2).Text);
+					combineCell.Items.Add(Language.Current.AIUnit[2].Text);
 					if (enumMix == EnumMix.int_PGM)
 					{
 						combineCell.Value = 0;
@@ -1149,8 +1149,8 @@ namespace SX2000System
 						combineCell.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.Visible;
 					}
 					combineCell.Items.Clear();
-					combineCell.Items.Add(Language.Current.AIUnit.get_cmbMix(0).Text);
-					combineCell.Items.Add(Language.Current.AIUnit.get_cmbMix(1).Text);
+					combineCell.Items.Add(Language.Current.AIUnit[0].Text);
+					combineCell.Items.Add(Language.Current.AIUnit[1].Text);
 					if (enumMix == EnumMix.int_PGM)
 					{
 						combineCell.Value = 0;
@@ -1353,7 +1353,7 @@ namespace SX2000System
 						// Leaving class B2 for the first type item asks for confirmation; on No
 						// the cell is set back to the stored class and the fade rows are redrawn
 						// so that the grid and the data stay in step.
-						if (sX2000AI.get_Types(ch) == EnumSoundClass.B2 && (byte)(num + 1) == 1 && MessageBox.Show(Language.Current.Msg.get_DlgMsg(7).Text, Language.Current.Msg.DlgTitleMain.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+						if (sX2000AI.get_Types(ch) == EnumSoundClass.B2 && (byte)(num + 1) == 1 && MessageBox.Show(Language.Current.Msg[7].Text, Language.Current.Msg.DlgTitleMain.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 						{
 							combineCell.Value = (int)sX2000AI.get_Types(ch) - 1;
 							this.DispFadeData(ch, true);

@@ -141,7 +141,7 @@ namespace SX2000System
                     }
                     else
                     {
-                        Columns[i].Width = 0;
+                        Columns[i].Width = Columns[i].MinimumWidth;	// a width below MinimumWidth throws
                         Columns[i].Visible = false;
                     }
 
@@ -272,9 +272,9 @@ namespace SX2000System
 
                 // get_Units is called again each time rather than being cached, so this code
                 // always reads the configuration's current value.
-                if (((ao.get_Units(i) != null) && ao.get_Units(i).Enabled))
+                if (((ao[i] != null) && ao[i].Enabled))
                 {
-                    switch (ao.get_Units(i).Code)
+                    switch (ao[i].Code)
                     {
                         case EnumUnit.CI:
                             m_Units[i] = new SX2000CIDraw();
@@ -287,7 +287,7 @@ namespace SX2000System
 
                 if (m_Units[i] != null)
                 {
-                    m_Units[i].Data = (IUnitData)ao.get_Units(i);
+                    m_Units[i].Data = (IUnitData)ao[i];
                 }
             }
 
@@ -316,7 +316,7 @@ namespace SX2000System
             SX2000AO ao = CurrentDatas.SM.Config.AO[m_No];
 
             //接続されていない場合
-            if ((ao.get_Units(cs) == null) || (!ao.get_Units(cs).Enabled))
+            if ((ao[cs] == null) || (!ao[cs].Enabled))
             {
                 switch (cs)
                 {
@@ -421,7 +421,7 @@ namespace SX2000System
                 r.Y = r.Bottom - m_AODraw.ImageSize.Height;
                 r.Height = m_AODraw.ImageSize.Height;
 
-                if ((ao.get_Units(cs) != null) && ao.get_Units(cs).Enabled)
+                if ((ao[cs] != null) && ao[cs].Enabled)
                 {
                     // m_Units[cs] is set whenever the configured unit is enabled, but only for CI
                     // or CO codes, so this relies on an enabled unit in these slots always being
@@ -754,7 +754,7 @@ namespace SX2000System
                                     // is stored in the configuration.
                                     unit.Data.Connect = connect;
                                     unit.Data.SetDefault();
-                                    aoconfig.set_Units(cs, unit.Data);
+                                    aoconfig[cs] = unit.Data;
 
                                     m_Units[cs] = unit;
 
@@ -804,7 +804,7 @@ namespace SX2000System
                 {
                     SX2000AO aoconfig = CurrentDatas.SM.Config.AO[m_No];
                     int cs = (e.ColumnIndex - 2) / 2;
-                    IUnitData unit = aoconfig.get_Units(cs);
+                    IUnitData unit = aoconfig[cs];
                     if ((unit != null) && unit.Enabled)
                     {
                         Rectangle r = GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
@@ -864,7 +864,7 @@ namespace SX2000System
                 {
                     SX2000AO aoconfig = CurrentDatas.SM.Config.AO[m_No];
                     int cs = (e.ColumnIndex - 2) / 2;
-                    IUnitData unit = aoconfig.get_Units(cs);
+                    IUnitData unit = aoconfig[cs];
                     if ((unit != null) && unit.Enabled)
                     {
                         Rectangle r = GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
@@ -1038,13 +1038,13 @@ namespace SX2000System
                     // Column 2 gives cs 0 and column 4 gives cs 1, the same slots as (column - 2)
                     // / 2.
                     int cs = (info.ColumnIndex - 1) / 2;
-                    IUnitData unit = aoconfig.get_Units(cs);
+                    IUnitData unit = aoconfig[cs];
                     string text;
                     if (info.ColumnIndex == 2)
                     {
-                        text = Language.Current.Msg.get_DlgMsg(16).Text;
+                        text = Language.Current.Msg[16].Text;
                     }else{
-                        text = Language.Current.Msg.get_DlgMsg(17).Text;
+                        text = Language.Current.Msg[17].Text;
                     }
                     string caption = Language.Current.Msg.DlgTitleMain.Text;
 
@@ -1059,7 +1059,7 @@ namespace SX2000System
                             // later drop. Both lists are rebuilt so it no longer appears in
                             // either.
                             m_Units[cs] = null;
-                            aoconfig.get_Units(cs).Enabled = false;
+                            aoconfig[cs].Enabled = false;
                             CurrentDatas.SM.Config.UpdateCIList();
                             CurrentDatas.SM.Config.UpdateCOList();
                         }

@@ -78,6 +78,7 @@ namespace SX2000System
 		private System.Collections.ArrayList m_StbyAmplifier = new System.Collections.ArrayList();
 
 		private System.Windows.Forms.Cursor m_RightArrow;
+		private bool m_bNativeCursor;
 		private SX2000Ctrl.RoundButton btnCopy;
 		private SX2000Ctrl.RoundButton btnPast;
 		private SX2000Ctrl.ExGridExComboBoxColumn Column_STBY_Amp;
@@ -96,11 +97,22 @@ namespace SX2000System
 			SetLang();
 
 			// カーソル
-			hInstance = System.Runtime.InteropServices.Marshal.GetHINSTANCE(System.Reflection.Assembly.GetAssembly(this.GetType()).GetModules()[0]);
-			// Cursor resource 101 is loaded from this assembly's module. It is shown over the row
-			// headers of rows 3 and below.
-			hIcon = new IntPtr((void*)Module1.LoadCursorW(hInstance.ToInt32(), 101));
-			m_RightArrow = new System.Windows.Forms.Cursor(hIcon);
+			try
+			{
+				hInstance = System.Runtime.InteropServices.Marshal.GetHINSTANCE(System.Reflection.Assembly.GetAssembly(this.GetType()).GetModules()[0]);
+				// Cursor resource 101 is loaded from this assembly's module. It is shown over the row
+				// headers of rows 3 and below.
+				hIcon = new IntPtr((void*)Module1.LoadCursorW(hInstance.ToInt32(), 101));
+				m_RightArrow = new System.Windows.Forms.Cursor(hIcon);
+				m_bNativeCursor = true;
+			}
+			catch (Exception)
+			{
+				// Without user32 or the native cursor resource (Mono), a stock arrow pointing
+				// right stands in.
+				m_RightArrow = Cursors.PanEast;
+				m_bNativeCursor = false;
+			}
 
 			// デフォルトのサイズを保存しておく
 			m_MainSize = this.exGrid1.Size;
@@ -137,10 +149,13 @@ namespace SX2000System
 			if( disposing )
 			{
 				// The handle is kept before Dispose so that DestroyCursor can free the native
-				// cursor loaded in the constructor.
-				IntPtr hIcon = m_RightArrow.Handle;
-				((IDisposable)m_RightArrow).Dispose();
-				Module1.DestroyCursor(hIcon.ToInt32());
+				// cursor loaded in the constructor. A stock cursor is shared and stays.
+				if (m_bNativeCursor)
+				{
+					IntPtr hIcon = m_RightArrow.Handle;
+					((IDisposable)m_RightArrow).Dispose();
+					Module1.DestroyCursor(hIcon.ToInt32());
+				}
 
 				if(components != null)
 				{
@@ -1329,8 +1344,8 @@ namespace SX2000System
 				// 行数
 				exGridStby.RowCount = 1;
 
-				exGridStby.Columns[0].HeaderText = Language.Current.AOUnit.get_GridStby(0).Text;
-				exGridStby.Columns[1].HeaderText = Language.Current.AOUnit.get_GridStby(1).Text;
+				exGridStby.Columns[0].HeaderText = Language.Current.AOUnit[0].Text;
+				exGridStby.Columns[1].HeaderText = Language.Current.AOUnit[1].Text;
 
 				ExGridExComboBoxCell excmbcell;
 
@@ -2817,6 +2832,96 @@ namespace SX2000System
 			if (3 <= e.RowIndex && e.ColumnIndex == -1)
 			{
 				exGrid1.Cursor = m_RightArrow;
+			}
+		}
+
+		/// <summary>
+		/// 行ヘッダがクリックされた場合に発生します: a click on the header of an amplifier,
+		/// speaker-line, ATT, EL or PT row (the rows with the right-arrow cursor) copies the
+		/// setting of zone 1 to every other zone whose cell can be changed. Each copy goes through
+		/// exGrid1_CellValueChanged, as if the zone had been set by hand.
+		/// </summary>
+		private void exGrid1_CellMouseClick(object sender, System.Windows.Forms.DataGridViewCellMouseEventArgs e)
+		{
+			if (m_bNoUpdate || CurrentDatas.ReadOnly) return;
+			if (e.Button != MouseButtons.Left || e.ColumnIndex != -1 || e.RowIndex < 3) return;
+			if (this.cmbAOUnitNum.SelectedIndex == -1) return;
+
+			exGrid1.EndEdit();
+
+			object value = exGrid1.Rows[e.RowIndex].Cells[0].Value;
+			if (value == null) return;
+
+			for (int zone = 1; zone < SX2000DEF.ZONE_MAX; zone++)
+			{
+				// Re-read each time: changing the amplifier of one zone can lock other cells.
+				ExGridCombineCell cbncell = (ExGridCombineCell)exGrid1.Rows[e.RowIndex].Cells[zone];
+				if (!cbncell.ReadOnly && (int)value < cbncell.Items.Count && !value.Equals(cbncell.Value))
+				{
+					cbncell.Value = value;
+				}
+			}
+
+			exGrid1.Invalidate();
+		}
+
+		/// <summary>
+		/// ローカル入力の値が変更された場合に発生します。Rows: 0 name, 2 initial volume, 3 fade,
+		/// 4 fade-out time, 5 fade-in time, 6 depth; column 0 is local input 1, column 1 input 2.
+		/// Volume items are read back through their text, as in exGrid1_CellValueChanged.
+		/// </summary>
+		private void exGridLocal_CellValueChanged(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+		{
+			// 更新中は抜ける
+			if (m_bNoUpdate) return;
+
+			// 座標チェック
+			if (e.ColumnIndex < 0 || e.RowIndex < 0) return;
+
+			if (this.cmbAOUnitNum.SelectedIndex == -1) return;
+
+			// ユニットデータ取得
+			LocalInput inp;
+			SX2000AO ao = CurrentDatas.SM.Config.AO[this.cmbAOUnitNum.SelectedIndex];
+
+			if (e.ColumnIndex == 0)
+			{
+				inp = ao.LocalInput1;
+			}
+			else
+			{
+				inp = ao.LocalInput2;
+			}
+
+			ExGridCombineCell cbncell = (ExGridCombineCell)exGridLocal.Rows[e.RowIndex].Cells[e.ColumnIndex];
+
+			switch (e.RowIndex)
+			{
+				// 名称
+				case 0:
+					inp.Name = (string)cbncell.Value;
+					break;
+				// 初期ボリューム
+				case 2:
+					inp.InitGain = (byte)VolumeStrToChar((string)cbncell.Items[(int)cbncell.Value]);
+					break;
+				// フェードチェック
+				case 3:
+					inp.FadeInOut = ((bool)cbncell.Value) ? EnumUsed.Used : EnumUsed.None;
+					DispLocalInputFadeData(e.ColumnIndex, true);
+					break;
+				// Outタイム
+				case 4:
+					inp.FadeOutTime = (EnumFadeTime)(byte)(int)cbncell.Value;
+					break;
+				// Inタイム
+				case 5:
+					inp.FadeInTime = (EnumFadeTime)(byte)(int)cbncell.Value;
+					break;
+				// Depth
+				case 6:
+					inp.Depth = (byte)VolumeStrToChar((string)cbncell.Items[(int)cbncell.Value]);
+					break;
 			}
 		}
 

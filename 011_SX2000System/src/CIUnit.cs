@@ -387,19 +387,19 @@ namespace SX2000System
 		{
 			int i;
 
-			exGridCIInfoL.Font = global::SX2000Data.Language.Current.CIUnit.get_RowTitles(0).Font;
+			exGridCIInfoL.Font = global::SX2000Data.Language.Current.CIUnit[0].Font;
 			exGridCIInfoL.RowCount = 16;
-			exGridCIInfoL.RowColHeaderTitle = SX2000Data.Language.Current.CIUnit.get_RowTitles(0).Text;
-			exGridCIInfoL.Columns[0].HeaderText = global::SX2000Data.Language.Current.CIUnit.get_RowTitles(1).Text;
+			exGridCIInfoL.RowColHeaderTitle = SX2000Data.Language.Current.CIUnit[0].Text;
+			exGridCIInfoL.Columns[0].HeaderText = global::SX2000Data.Language.Current.CIUnit[1].Text;
 			for(i = 0; i < 16; i++)
 			{
 				exGridCIInfoL.Rows[i].HeaderCell.Value = String.Format("{0}", i + 1);
 			}
 
-			exGridCIInfoR.Font = global::SX2000Data.Language.Current.CIUnit.get_RowTitles(0).Font;
+			exGridCIInfoR.Font = global::SX2000Data.Language.Current.CIUnit[0].Font;
 			exGridCIInfoR.RowCount = 16;
-			exGridCIInfoR.RowColHeaderTitle = SX2000Data.Language.Current.CIUnit.get_RowTitles(0).Text;
-			exGridCIInfoR.Columns[0].HeaderText = global::SX2000Data.Language.Current.CIUnit.get_RowTitles(1).Text;
+			exGridCIInfoR.RowColHeaderTitle = SX2000Data.Language.Current.CIUnit[0].Text;
+			exGridCIInfoR.Columns[0].HeaderText = global::SX2000Data.Language.Current.CIUnit[1].Text;
 			for(i = 0; i < 16; i++)
 			{
 				exGridCIInfoR.Rows[i].HeaderCell.Value = String.Format("{0}", i + 17);
@@ -430,11 +430,11 @@ namespace SX2000System
 			this.m_bNoUpdate = true;
 			for(i = 0; i< 16; i++)
 			{
-				exGridCIInfoL.Rows[i].Cells[0].Value = ci.get_Names(i);
+				exGridCIInfoL.Rows[i].Cells[0].Value = ci[i];
 			}
 			for(i = 0; i < 16; i++)
 			{
-				exGridCIInfoR.Rows[i].Cells[0].Value = ci.get_Names(i + 16);
+				exGridCIInfoR.Rows[i].Cells[0].Value = ci[i + 16];
 			}
 			this.m_bNoUpdate = false;
 
@@ -482,7 +482,7 @@ namespace SX2000System
 
 			int SelectNo  = cmbCIUnitNum.SelectedIndex;
 			// The left grid holds channels 1 to 16, so the row index is the name index itself.
-			CurrentDatas.SM.Config.CI[SelectNo].set_Names(e.RowIndex, (string)exGridCIInfoL.Rows[e.RowIndex].Cells[0].Value);
+			CurrentDatas.SM.Config.CI[SelectNo][e.RowIndex] = (string)exGridCIInfoL.Rows[e.RowIndex].Cells[0].Value;
 		}
 
 
@@ -498,7 +498,7 @@ namespace SX2000System
 			int SelectNo  = cmbCIUnitNum.SelectedIndex;
 			// The right grid holds channels 17 to 32, so row r maps to name index r + 16; row 0 is
 			// name 16.
-			CurrentDatas.SM.Config.CI[SelectNo].set_Names(e.RowIndex + 16, (string)exGridCIInfoR.Rows[e.RowIndex].Cells[0].Value);
+			CurrentDatas.SM.Config.CI[SelectNo][e.RowIndex + 16] = (string)exGridCIInfoR.Rows[e.RowIndex].Cells[0].Value;
 		}
 
 		private void cmbCIUnitNum_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -576,7 +576,7 @@ namespace SX2000System
 
 			m_bNoUpdate = true;
 			int SelectNo  = cmbCIUnitNum.SelectedIndex;
-			exGridCIInfoL.Rows[e.RowIndex].Cells[0].Value = CurrentDatas.SM.Config.CI[SelectNo].get_Names(e.RowIndex);
+			exGridCIInfoL.Rows[e.RowIndex].Cells[0].Value = CurrentDatas.SM.Config.CI[SelectNo][e.RowIndex];
 			m_bNoUpdate = false;
 		}
 
@@ -590,7 +590,7 @@ namespace SX2000System
 				return;
 			m_bNoUpdate = true;
 			int SelectNo  = cmbCIUnitNum.SelectedIndex;
-			exGridCIInfoR.Rows[e.RowIndex].Cells[0].Value = CurrentDatas.SM.Config.CI[SelectNo].get_Names(e.RowIndex + 16);
+			exGridCIInfoR.Rows[e.RowIndex].Cells[0].Value = CurrentDatas.SM.Config.CI[SelectNo][e.RowIndex + 16];
 			m_bNoUpdate = false;
 		}
 		#endregion

@@ -476,14 +476,14 @@ namespace SX2000System
             int ii;
 
             // フォントを設定
-            this.exGridCOInfoL.Font = SX2000Data.Language.Current.COUnit.get_RowTitles(0).Font;
+            this.exGridCOInfoL.Font = SX2000Data.Language.Current.COUnit[0].Font;
 
             //CO行数を設定
             this.exGridCOInfoL.RowCount = 16;
 
             // CO列のヘッダを書く
-            exGridCOInfoL.RowColHeaderTitle = SX2000Data.Language.Current.COUnit.get_RowTitles(0).Text;
-            exGridCOInfoL.Columns[0].HeaderText = SX2000Data.Language.Current.COUnit.get_RowTitles(1).Text;
+            exGridCOInfoL.RowColHeaderTitle = SX2000Data.Language.Current.COUnit[0].Text;
+            exGridCOInfoL.Columns[0].HeaderText = SX2000Data.Language.Current.COUnit[1].Text;
 
             for (ii = 0; ii < 16; ii++)
             {
@@ -492,14 +492,14 @@ namespace SX2000System
 
 
             // フォントを設定
-            this.exGridCOInfoR.Font = SX2000Data.Language.Current.COUnit.get_RowTitles(0).Font;
+            this.exGridCOInfoR.Font = SX2000Data.Language.Current.COUnit[0].Font;
 
             //CO行数を設定
             this.exGridCOInfoR.RowCount = 16;
 
             // CO列のヘッダを書く
-            exGridCOInfoR.RowColHeaderTitle = SX2000Data.Language.Current.COUnit.get_RowTitles(0).Text;
-            exGridCOInfoR.Columns[0].HeaderText = SX2000Data.Language.Current.COUnit.get_RowTitles(1).Text;
+            exGridCOInfoR.RowColHeaderTitle = SX2000Data.Language.Current.COUnit[0].Text;
+            exGridCOInfoR.Columns[0].HeaderText = SX2000Data.Language.Current.COUnit[1].Text;
             for (ii = 0; ii < 16; ii++)
             {
                 // Right-grid headers continue the numbering at 17, so its 16 rows read 17-32 after
@@ -545,13 +545,13 @@ namespace SX2000System
             // グリッドへデータ貼り付け
             for (ii = 0; ii < 16; ii++)
             {
-                exGridCOInfoL.Rows[ii].Cells[0].Value = AoUnit.get_Names(ii);
+                exGridCOInfoL.Rows[ii].Cells[0].Value = AoUnit[ii];
             }
             for (ii = 0; ii < 16; ii++)
             {
                 // The right grid holds names 16-31, so row ii shows index 16 + ii; for example row
                 // 0 shows index 16, labelled channel 17.
-                exGridCOInfoR.Rows[ii].Cells[0].Value = AoUnit.get_Names(16 + ii);
+                exGridCOInfoR.Rows[ii].Cells[0].Value = AoUnit[16 + ii];
             }
 
             m_bNoUpdate = false;
@@ -617,7 +617,7 @@ namespace SX2000System
                 {
                     //保持しているユニットを書代える
                     int selNo = this.cmbCOUnitNum.SelectedIndex;
-                    SX2000Data.CurrentDatas.SM.Config.CO[selNo].set_Names(e.RowIndex, (String)exGridCOInfoL.Rows[e.RowIndex].Cells[0].Value);
+                    SX2000Data.CurrentDatas.SM.Config.CO[selNo][e.RowIndex] = (String)exGridCOInfoL.Rows[e.RowIndex].Cells[0].Value;
                 }
 
             }
@@ -636,7 +636,7 @@ namespace SX2000System
                     int selNo = this.cmbCOUnitNum.SelectedIndex;
                     // The right grid shows channels 17-32, so grid row r is stored as name index r
                     // + 16; for example row 3 writes name index 19 (channel 20).
-                    SX2000Data.CurrentDatas.SM.Config.CO[selNo].set_Names(e.RowIndex + 16, (String)exGridCOInfoR.Rows[e.RowIndex].Cells[0].Value);
+                    SX2000Data.CurrentDatas.SM.Config.CO[selNo][e.RowIndex + 16] = (String)exGridCOInfoR.Rows[e.RowIndex].Cells[0].Value;
                 }
 
             }
@@ -747,7 +747,7 @@ namespace SX2000System
                     // Leaving a cell rewrites it from the stored name, so the grid shows whatever
                     // the unit actually holds after set_Names, not the raw typed text. The flag
                     // keeps this write from raising a second store through CellValueChanged.
-                    exGridCOInfoL.Rows[e.RowIndex].Cells[0].Value = AoUnits[selNo].get_Names(e.RowIndex);
+                    exGridCOInfoL.Rows[e.RowIndex].Cells[0].Value = AoUnits[selNo][e.RowIndex];
                     m_bNoUpdate = false;
                 }
             }
@@ -768,7 +768,7 @@ namespace SX2000System
                     m_bNoUpdate = true;
                     // Same reload as the left grid, offset by 16 so that row r reads name index r
                     // + 16.
-                    exGridCOInfoR.Rows[e.RowIndex].Cells[0].Value = AoUnits[selNo].get_Names(e.RowIndex + 16);
+                    exGridCOInfoR.Rows[e.RowIndex].Cells[0].Value = AoUnits[selNo][e.RowIndex + 16];
                     m_bNoUpdate = false;
                 }
             }

@@ -386,11 +386,10 @@ public class RMBox : System.Windows.Forms.Form
 		this.Location = locationPoint;
 
 		int nUnitHeight = m_UnitList.Count * ITEM_HEIGHT;
-		// The window is sized to fit every unit without scrolling, plus the caption bar.
+		// The window is sized to fit every unit without scrolling; the client area is set, since
+		// the caption bar and the borders together are taller than CaptionHeight.
 		int nClientHeight = nUnitHeight;
-		int nCaptionSize = SystemInformation.CaptionHeight;
-		int nWindowHeight = nClientHeight + nCaptionSize;
-		this.Height = nWindowHeight;
+		this.ClientSize = new Size( this.ClientSize.Width, nClientHeight );
 
 		this.PerformLayout();
 	}

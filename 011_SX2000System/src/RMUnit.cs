@@ -684,8 +684,8 @@ namespace SX2000System
 			#endregion
 
 			#region グリッド（キー）
-			exGridKey.Font				 = SX2000Data.Language.Current.RMUnit.get_GridKey( 0 ).Font;
-			exGridKey.Columns[0].HeaderText		 = SX2000Data.Language.Current.RMUnit.get_GridKey( 5 ).Text;
+			exGridKey.Font				 = SX2000Data.Language.Current.RMUnit[0].Font;
+			exGridKey.Columns[0].HeaderText		 = SX2000Data.Language.Current.RMUnit[5].Text;
 			// Fourteen rows: the external switch, three system names, and the first 10 key names.
 			exGridKey.RowCount					 = 14;
 			exGridKey.ReadOnly					 = SX2000Data.CurrentDatas.ReadOnly;
@@ -693,8 +693,8 @@ namespace SX2000System
 			#endregion
 
 			#region グリッド（拡張）
-			exGridExt.Font				 = SX2000Data.Language.Current.RMUnit.get_GridKey( 0 ).Font;
-			exGridExt.Columns[0].HeaderText		 = SX2000Data.Language.Current.RMUnit.get_GridKey( 5 ).Text;
+			exGridExt.Font				 = SX2000Data.Language.Current.RMUnit[0].Font;
+			exGridExt.Columns[0].HeaderText		 = SX2000Data.Language.Current.RMUnit[5].Text;
 			exGridExt.RowCount					 = 10;
 			exGridExt.ReadOnly					 = SX2000Data.CurrentDatas.ReadOnly;
 			exGridExt.FitSizeing(m_ExtSize);
@@ -760,6 +760,121 @@ namespace SX2000System
 		}
 
 		/// <summary>
+		/// 選択RMの情報を表示します: the title line, the nine setting rows, the key names and, through
+		/// SetRMUnitExtCmb, the RM-210 names. Rows whose value the model fixes (type on RM-200S
+		/// and RM-200SF, PTT on RM-200SF and the wireless hand mic) are shown locked.
+		/// </summary>
+		private void DispRMData()
+		{
+			if(cmbRmUnitNum.SelectedIndex < 0)
+			{
+				return;
+			}
+
+			RMSeries rm = SX2000Data.CurrentDatas.SM.Config.RM[cmbRmUnitNum.SelectedIndex];
+			bool ro = SX2000Data.CurrentDatas.ReadOnly;
+			ExGridCombineCell cc;
+
+			string model;
+			int extMax;
+			switch(rm.Code)
+			{
+				case EnumUnit.RM200SA:
+					model = SX2000Data.Language.Current.Comm.RM200SA.Text;
+					extMax = 4;
+					break;
+				case EnumUnit.RM200SF:
+					model = SX2000Data.Language.Current.Comm.RM200SF.Text;
+					extMax = 5;
+					break;
+				default:
+					model = SX2000Data.Language.Current.Comm.RM200S.Text;
+					extMax = 4;
+					break;
+			}
+			lblRMName.Text = String.Format("{0}{1}   {2}{3}   {4}{5}",
+				SX2000Data.Language.Current.RMUnit.get_Info(0).Text, rm.Connect.UnitNo + 1,
+				SX2000Data.Language.Current.RMUnit.get_Info(1).Text, rm.ID,
+				SX2000Data.Language.Current.RMUnit.get_Info(2).Text, model);
+
+			m_bNoUpdate = true;
+
+			// 名称
+			cc = exGridRmInfo.Rows[0].Cells[0] as ExGridCombineCell;
+			cc.Value = rm.Name;
+
+			// 種類
+			cc = exGridRmInfo.Rows[1].Cells[0] as ExGridCombineCell;
+			int type = (int)rm.RMType;
+			cc.Value = (type < cc.Items.Count) ? type : 0;
+			cc.ReadOnly = ro || rm.Code != EnumUnit.RM200SA;
+
+			bool wireless = (rm.RMType == EnumRMType.WirelessHandMic);
+
+			// PTTロック
+			cc = exGridRmInfo.Rows[2].Cells[0] as ExGridCombineCell;
+			cc.Value = (int)rm.KeyType;
+			cc.ReadOnly = ro || wireless || rm.Code == EnumUnit.RM200SF;
+
+			// タイムアウト
+			cc = exGridRmInfo.Rows[3].Cells[0] as ExGridCombineCell;
+			cc.Value = (int)rm.TimeOut;
+			cc.ReadOnly = ro || wireless || rm.KeyType != EnumKeyType.PushSwitch;
+
+			// 開始チャイム・終了チャイム
+			cc = exGridRmInfo.Rows[4].Cells[0] as ExGridCombineCell;
+			cc.Value = (int)rm.StartChime;
+			cc.ReadOnly = ro || wireless;
+			cc = exGridRmInfo.Rows[5].Cells[0] as ExGridCombineCell;
+			cc.Value = (int)rm.EndChime;
+			cc.ReadOnly = ro || wireless;
+
+			// チャイム音量: the item whose text is the gain in dB
+			cc = exGridRmInfo.Rows[6].Cells[0] as ExGridCombineCell;
+			int gain = cc.Items.IndexOf(String.Format("{0}", (sbyte)rm.ChimeGain));
+			cc.Value = (gain < 0) ? 0 : gain;
+			cc.ReadOnly = ro || wireless;
+
+			// 話者間遷移
+			cc = exGridRmInfo.Rows[7].Cells[0] as ExGridCombineCell;
+			cc.Value = (int)rm.Wait;
+
+			// RM-210: item i is i extension units, up to the model's limit
+			cc = exGridRmInfo.Rows[8].Cells[0] as ExGridCombineCell;
+			cc.Items.Clear();
+			for(int i = 0; i <= extMax; ++i)
+			{
+				cc.Items.Add(String.Format("{0}", i));
+			}
+			cc.Value = (int)rm.ExtNums;
+
+			exGridRmInfo.Invalidate();
+
+			// キー: external switch, the three system keys, then the unit's own 10 keys; the
+			// RM-200SF has no keys of its own (its name list starts with the RM-210 keys).
+			exGridKey.Rows[0].HeaderCell.Value = SX2000Data.Language.Current.RMUnit[1].Text;
+			exGridKey.Rows[0].Cells[0].Value = rm.EmrSWName;
+			exGridKey.Rows[1].HeaderCell.Value = SX2000Data.Language.Current.RMUnit[2].Text;
+			exGridKey.Rows[1].Cells[0].Value = rm.SystemName1;
+			exGridKey.Rows[2].HeaderCell.Value = SX2000Data.Language.Current.RMUnit[3].Text;
+			exGridKey.Rows[2].Cells[0].Value = rm.SystemName2;
+			exGridKey.Rows[3].HeaderCell.Value = SX2000Data.Language.Current.RMUnit[4].Text;
+			exGridKey.Rows[3].Cells[0].Value = rm.SystemName3;
+			for(int i = 4; i < exGridKey.RowCount; ++i)
+			{
+				exGridKey.Rows[i].HeaderCell.Value = String.Format("{0}", i - 3);
+				exGridKey.Rows[i].Cells[0].Value = rm[i - 4];
+				exGridKey.Rows[i].Visible = (rm.Code != EnumUnit.RM200SF);
+			}
+			exGridKey.Invalidate();
+
+			m_bNoUpdate = false;
+
+			// RM-210
+			SetRMUnitExtCmb();
+		}
+
+		/// <summary>
 		/// RM210選択情報を表示します
 		/// </summary>
 		private void DispRM210Data()
@@ -780,7 +895,7 @@ namespace SX2000System
 				for(int i=0;i<10;++i)
 				{
 					exGridExt.Rows[i].HeaderCell.Value = String.Format("{0}",N+1);
-					exGridExt.Rows[i].Cells[0].Value = rm.get_Names(N);
+					exGridExt.Rows[i].Cells[0].Value = rm[N];
 					++N;
 				}
 				m_bNoUpdate = false;
@@ -995,7 +1110,7 @@ namespace SX2000System
 					case 2: rm.SystemName2 = name;		break;
 					case 3: rm.SystemName3 = name;		break;
 					default: 
-						rm.set_Names(row-4, name);
+						rm[row-4] = name;
 						break;		//キー１～４０
 				}
 			}
@@ -1013,7 +1128,7 @@ namespace SX2000System
 				if(rm.Code == EnumUnit.RM300 || rm.Code == EnumUnit.RM300H)base1 = 10;
 				int N = cmbRM210.SelectedIndex * 10 + base1;
 				N = e.RowIndex + N;
-				rm.set_Names(N,(String)exGridExt.Rows[e.RowIndex].Cells[0].Value);
+				rm[N] = (String)exGridExt.Rows[e.RowIndex].Cells[0].Value;
 			}
 		}
 
@@ -1136,7 +1251,7 @@ namespace SX2000System
 						name = rm.SystemName3;
 						break;
 					default:					//キー１～４０
-						name = rm.get_Names(row-4);
+						name = rm[row-4];
 						break;
 				}
 				m_bNoUpdate = true;
@@ -1161,7 +1276,7 @@ namespace SX2000System
 				N = e.RowIndex + N;
 
 				m_bNoUpdate = true;
-				exGridExt.Rows[e.RowIndex].Cells[0].Value = rm.get_Names(N);
+				exGridExt.Rows[e.RowIndex].Cells[0].Value = rm[N];
 				m_bNoUpdate = false;
 			}
 		}

@@ -626,8 +626,8 @@ namespace SX2000System
 			// 
 			// ＭＩＸのＣＢリスト作り
 			((DataGridViewComboBoxColumn)this.exGridEv.Columns[6]).Items.Clear();
-			((DataGridViewComboBoxColumn)this.exGridEv.Columns[6]).Items.Add(Language.Current.SMUnit.get_cmbEvMix(0).Text);
-			((DataGridViewComboBoxColumn)this.exGridEv.Columns[6]).Items.Add(Language.Current.SMUnit.get_cmbEvMix(1).Text);
+			((DataGridViewComboBoxColumn)this.exGridEv.Columns[6]).Items.Add(Language.Current.SMUnit[0].Text);
+			((DataGridViewComboBoxColumn)this.exGridEv.Columns[6]).Items.Add(Language.Current.SMUnit[1].Text);
 
 			m_Mixing = new ArrayList();
 			m_Mixing.Add(EnumMix.REPEAT_OFF);
@@ -749,11 +749,10 @@ namespace SX2000System
 			// ＣＯＵＴ欄
 			for(i=0; i<SX2000DEF.SMCTRL_MAX; i++)
 			{
-				((ExGridExTextBoxCell)this.exGridCout.Rows[i].Cells[0]).Value = sm.get_COUT(i);
+				((ExGridExTextBoxCell)this.exGridCout.Rows[i].Cells[0]).Value = sm[i];
 			}
 
-			// Cleared before the EV rows are drawn, so any value change raised by DispEvMessage
-			// reaches exGridEv_CellValueChanged.
+			// DispEvMessage sets the flag itself while it writes the EV rows.
 			m_bNoUpdate = false;
 
 			//
@@ -799,7 +798,7 @@ namespace SX2000System
 					{
 						int no = e.RowIndex;
 						cell = (ExGridExTextBoxCell)this.exGridCout.Rows[e.RowIndex].Cells[e.ColumnIndex];
-						CurrentDatas.SM.Config.set_COUT(no, (string)cell.Value);
+						CurrentDatas.SM.Config[no] = (string)cell.Value;
 					}
 				}
 			}
@@ -959,12 +958,77 @@ namespace SX2000System
 			}
 		}
 
+		/// <summary>
+		/// ＥＶメッセージ欄の１行表示: shows EV message no in its row. Test and Delete work only on
+		/// a registered message; name and type are editable once a file is registered, and the
+		/// playback method and mixing only for a Page message, whose EvMessage keeps them. The
+		/// writes are made with m_bNoUpdate set, so they do not reach exGridEv_CellValueChanged.
+		/// </summary>
+		private void DispEvMessage(int no)
+		{
+			bool bNoUpdate = m_bNoUpdate;
+			m_bNoUpdate = true;
+
+			bool bReadOnly = CurrentDatas.ReadOnly;
+			EvMessage msg = CurrentDatas.SM.Config.EvMsg[no];
+			bool bEntry = msg.IsEntry();
+			DataGridViewRow row = this.exGridEv.Rows[no];
+
+			// Test / Delete
+			((ExGridRoundButtonCell)row.Cells[1]).ReadOnly = !bEntry;
+			((ExGridRoundButtonCell)row.Cells[2]).ReadOnly = bReadOnly || !bEntry;
+
+			// 名前
+			ExGridExTextBoxCell cell = (ExGridExTextBoxCell)row.Cells[3];
+			cell.Value = msg.Msg;
+			cell.ReadOnly = bReadOnly || !bEntry;
+
+			// 種類
+			ExGridExComboBoxCell box = (ExGridExComboBoxCell)row.Cells[4];
+			int ind = m_Types.IndexOf(msg.Type);
+			box.Value = (ind == -1) ? 0 : ind;
+			box.ReadOnly = bReadOnly || !bEntry;
+
+			bool bPage = bEntry && msg.Type == EnumEvType.Page;
+
+			// 繰返し
+			box = (ExGridExComboBoxCell)row.Cells[5];
+			box.Value = (int)(byte)msg.Times;
+			box.ReadOnly = bReadOnly || !bPage;
+
+			// ＭＩＸ
+			box = (ExGridExComboBoxCell)row.Cells[6];
+			ind = m_Mixing.IndexOf(msg.Mixing);
+			box.Value = (ind == -1) ? 0 : ind;
+			box.ReadOnly = bReadOnly || !bPage;
+
+			this.exGridEv.InvalidateRow(no);
+			m_bNoUpdate = bNoUpdate;
+		}
+
+		/// <summary>
+		/// Entryボタンが押された時の処理: the chosen WAV file is copied to Message\EvMsgNNN.wav
+		/// beside the program and registered for the message, named after the file.
+		/// </summary>
+		private void EvEntry(int no)
+		{
+			string name = "";
+			string path = OpenRefBtnClick(ref name, no);
+			if(path != "")
+			{
+				EvMessage msg = CurrentDatas.SM.Config.EvMsg[no];
+				msg.Path = path;
+				msg.Msg = SX2000Lib.AdjustNameLength(name);
+
+				// ＥＶメッセージ欄
+				DispEvMessage(no);
+			}
+		}
+
 		// 参照ボタンが押された時の処理
 		private string OpenRefBtnClick(ref string FileName, int Row)
 		{
-			int i;
 			DirectoryInfo di;
-			string[] oldstrDir;
 			string DestDir = "";
 
 			OpenDialog.InitialDirectory = CurrentDatas.EvEntryPath;
@@ -974,23 +1038,18 @@ namespace SX2000System
 				// フォルダ取得
 				CurrentDatas.EvEntryPath = Path.GetDirectoryName(OpenDialog.FileName);
 
-				string[] strNames = OpenDialog.FileName.Split('\\');
 				Application.DoEvents();
 				// FileName receives the chosen file's name without its folder or extension.
-				FileName = Path.ChangeExtension(strNames[strNames.Length - 1], null);
+				FileName = Path.GetFileNameWithoutExtension(OpenDialog.FileName);
 
-				oldstrDir = Application.ExecutablePath.Split('\\');
-				for(i=0; i<oldstrDir.Length - 1; i++)
-				{
-					DestDir = DestDir + oldstrDir[i] + "\\";
-				}
+				DestDir = Path.GetDirectoryName(Application.ExecutablePath);
 
-				di = new DirectoryInfo(string.Format("{0}\\{1}", DestDir, "Message"));
+				di = new DirectoryInfo(Path.Combine(DestDir, "Message"));
 				if(di.Exists == false)
 				{
 					di.Create();
 				}
-				DestDir = string.Format("{0}\\EvMsg{1:d03}.wav", di.FullName, Row + 1);
+				DestDir = Path.Combine(di.FullName, string.Format("EvMsg{0:d03}.wav", Row + 1));
 
 				// 
 				// WAVファイルの形式をチェック
@@ -1329,7 +1388,7 @@ namespace SX2000System
 			switch(msg.Type)
 			{
 				case EnumEvType.CONTROL:
-					if(MessageBox.Show(Language.Current.Msg.get_DlgMsg(20).Text, Language.Current.Msg.DlgTitleMain.Text, 
+					if(MessageBox.Show(Language.Current.Msg[20].Text, Language.Current.Msg.DlgTitleMain.Text, 
 							MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 					{
 						return false;
@@ -1341,14 +1400,14 @@ namespace SX2000System
 					break;
 				case EnumEvType.EMER3:
 				case EnumEvType.ALRT:
-					if(MessageBox.Show(Language.Current.Msg.get_DlgMsg(5).Text, Language.Current.Msg.DlgTitleMain.Text, 
+					if(MessageBox.Show(Language.Current.Msg[5].Text, Language.Current.Msg.DlgTitleMain.Text, 
 							MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 					{
 						return false;
 					}
 					break;
 				case EnumEvType.PA:
-					if(MessageBox.Show(Language.Current.Msg.get_DlgMsg(6).Text, Language.Current.Msg.DlgTitleMain.Text, 
+					if(MessageBox.Show(Language.Current.Msg[6].Text, Language.Current.Msg.DlgTitleMain.Text, 
 							MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 					{
 						return false;
@@ -1411,7 +1470,7 @@ namespace SX2000System
 				if(e.RowIndex >= 0 && e.RowIndex < SX2000DEF.SMCTRL_MAX)
 				{
 					int no = e.RowIndex;
-					string name = CurrentDatas.SM.Config.get_COUT(no);
+					string name = CurrentDatas.SM.Config[no];
 					cell = (ExGridExTextBoxCell)this.exGridCout.Rows[e.RowIndex].Cells[e.ColumnIndex];
 					cell.Value = name;
 				}

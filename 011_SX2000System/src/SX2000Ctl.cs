@@ -26,4 +26,15 @@ namespace SX2000System
 	/// ユニット情報表示イベントハンドラ
 	/// </summary>
 	public delegate void ShowUnitPropertyEventHandler(object Sender,EnumUnitKind Kind,int no);
+
+	/// <summary>
+	/// Model of the remote microphone on an AI channel, as AIUnit reads it from IUnitData.Code;
+	/// its labels are RMUnitLang.cmbType 0 (General), 1 (Emergency/General), 2 (Emergency).
+	/// </summary>
+	public enum EnumAIModuleMode : byte
+	{
+		SX2000AI = EnumUnit.RM200S,
+		SX2100AI = EnumUnit.RM200SA,
+		XV2100AI = EnumUnit.RM200SF,
+	}
 }

@@ -760,7 +760,7 @@ namespace SX2000System
 			if (role.AI.Count > (ecmbAudioInput.SelectedIndex + 1))
 			{
 				if(MessageBox.Show(
-					SX2000Data.Language.Current.Msg.get_DlgMsg(18).Text, 
+					SX2000Data.Language.Current.Msg[18].Text, 
 					strCaption, 
 					MessageBoxButtons.YesNo, 
                     MessageBoxIcon.Question) == DialogResult.No)
@@ -804,7 +804,7 @@ namespace SX2000System
 			if(role.AO.Count > (ecmbAudioOutput.SelectedIndex + 1))
 			{
 				if(MessageBox.Show(
-					SX2000Data.Language.Current.Msg.get_DlgMsg(18).Text,
+					SX2000Data.Language.Current.Msg[18].Text,
 					strCaption, 
 					MessageBoxButtons.YesNo, 
                     MessageBoxIcon.Question) == DialogResult.No)

@@ -6,6 +6,8 @@ namespace SX2000Utl
     public enum EnumStatusKind
     {
         SM, AI, AO, RM, AMP, CI, CO, DCPowerSM, DCPowerAI, DCPowerAO, DSLinkSM, DSLinkAO,
+        // Must stay last: SystemState sizes its detail window table from it.
+        NONE,
     };
 
     /// <summary>

@@ -1133,10 +1133,10 @@ namespace SX2000Utl
 			// プロパティ設定
 			SystemStatusAOLang	lang	= Language.Current.SysSts.UnitAO;
 
-			this.exGrid6.Font = lang.get_gridSpeakerLineCol(0).Font;
+			this.exGrid6.Font = lang[0].Font;
 			for (int iCol = 0; iCol < this.exGrid6.Columns.Count; iCol++) 
 			{
-				this.exGrid6.Columns[iCol].HeaderText = lang.get_gridSpeakerLineCol(iCol).Text;
+				this.exGrid6.Columns[iCol].HeaderText = lang[iCol].Text;
 			}
 			this.exGrid6.Rows.Clear();
 			// One row per zone, with no extra row, unlike the amplifier grid.

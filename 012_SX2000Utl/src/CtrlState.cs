@@ -385,9 +385,9 @@ namespace SX2000Utl
 					ctrlIOStatusSM.set_CInStatus(i, GetCtrlIOStatusCin(m_Control.SMCin[i]));
 					bChg = true;
 				}
-				if (ctrlIOStatusSM.get_COutStatus(i) != GetCtrlIOStatusCout(m_Control.SMCout[i]))
+				if (ctrlIOStatusSM[i] != GetCtrlIOStatusCout(m_Control.SMCout[i]))
 				{
-					ctrlIOStatusSM.set_COutStatus(i, GetCtrlIOStatusCout(m_Control.SMCout[i]));
+					ctrlIOStatusSM[i] = GetCtrlIOStatusCout(m_Control.SMCout[i]);
 					bChg = true;
 				}
 			}
@@ -436,9 +436,9 @@ namespace SX2000Utl
 							bChg = true;
 						}
 						//出力側
-						if (m_AIs[i].get_COutStatus(ch) != GetCtrlIOStatusCout(m_Control.AICout[i][ch]))
+						if (m_AIs[i][ch] != GetCtrlIOStatusCout(m_Control.AICout[i][ch]))
 						{
-							m_AIs[i].set_COutStatus(ch, GetCtrlIOStatusCout(m_Control.AICout[i][ch]));
+							m_AIs[i][ch] = GetCtrlIOStatusCout(m_Control.AICout[i][ch]);
 							bChg = true;
 						}
 					}//制御数分のループ終了
@@ -471,9 +471,9 @@ namespace SX2000Utl
 						bChg = true;
 					}
 					//出力側
-					if (m_AOs[i].get_COutStatus(ch) != GetCtrlIOStatusCout(m_Control.AOCout[i][ch]))
+					if (m_AOs[i][ch] != GetCtrlIOStatusCout(m_Control.AOCout[i][ch]))
 					{
-						m_AOs[i].set_COutStatus(ch, GetCtrlIOStatusCout(m_Control.AOCout[i][ch]));
+						m_AOs[i][ch] = GetCtrlIOStatusCout(m_Control.AOCout[i][ch]);
 						bChg = true;
 					}
 				}
@@ -537,9 +537,9 @@ namespace SX2000Utl
 					}
 					for (ch = 0; ch < SX2000DEF.COCTRL_MAX; ch++)
 					{
-						if (m_CICOs[i].get_COutStatus(ch) != GetCtrlIOStatusCout(m_Control.COCout[i][(int)SystemDataDef.COSIDE.COCO][ch]))
+						if (m_CICOs[i][ch] != GetCtrlIOStatusCout(m_Control.COCout[i][(int)SystemDataDef.COSIDE.COCO][ch]))
 						{
-							m_CICOs[i].set_COutStatus(ch, GetCtrlIOStatusCout(m_Control.COCout[i][(int)SystemDataDef.COSIDE.COCO][ch]));
+							m_CICOs[i][ch] = GetCtrlIOStatusCout(m_Control.COCout[i][(int)SystemDataDef.COSIDE.COCO][ch]);
 							bChg = true;
 						}
 					}

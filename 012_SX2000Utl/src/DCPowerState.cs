@@ -170,7 +170,7 @@ namespace SX2000Utl
 				P     = m_Failure.SM.DCPower;
 				// The server module's connection comes from the session mode rather than a link
 				// flag. Any mode except None counts as connected.
-				ufCon = (byte)((m_Connect.SM.Mode == FrmMainForm.EnumSessionMode.None) ? 0 : 1);
+				ufCon = (byte)(((FrmMainForm.EnumSessionMode)m_Connect.SM.Mode == FrmMainForm.EnumSessionMode.None) ? 0 : 1);
 				// While the unit is not connected, con is 0 whatever the configuration says, so
 				// every cell is drawn in the unconnected state.
 				con   = (byte)( (ufCon == 0)? 0 : P.Configuration );
@@ -239,7 +239,7 @@ namespace SX2000Utl
 
 			for( row = 0; row < this.exGrid1.RowCount; row++ )
 			{
-				this.exGrid1.Rows[row].HeaderCell.Value = L.get_gridStatusRow(row).Text;
+				this.exGrid1.Rows[row].HeaderCell.Value = L[row].Text;
 			}
 
 			// The grid is sized to its headers plus every visible column and row. For six rows: 20

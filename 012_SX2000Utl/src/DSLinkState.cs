@@ -175,7 +175,7 @@ namespace SX2000Utl
 			case EnumUnitType.SM:
 				SL[0] = m_Failure.SM.DSLink1;
 				SL[1] = m_Failure.SM.DSLink2;
-				uCon = (byte)((m_Connect.SM.Mode == FrmMainForm.EnumSessionMode.None) ? 0 : 1);
+				uCon = (byte)(((FrmMainForm.EnumSessionMode)m_Connect.SM.Mode == FrmMainForm.EnumSessionMode.None) ? 0 : 1);
 				break;
 
 			case EnumUnitType.AO:
@@ -238,7 +238,7 @@ namespace SX2000Utl
 			int row;
 			for( row = 0; row < this.exGrid1.RowCount; row++ )
 			{
-				this.exGrid1.Rows[row].HeaderCell.Value = L.get_gridStatusRow( row ).Text;
+				this.exGrid1.Rows[row].HeaderCell.Value = L[row].Text;
 			}
 
 			// The grid keeps its designer size here, and the form is not resized to fit.

@@ -316,16 +316,16 @@ namespace SX2000Utl {
 						}
 						switch ( this.m_Connect.EV[(int)index].Kind ) {
 							case 1:
-								Type = lang.get_SoundKind(0).Text;
+								Type = lang[0].Text;
 								break;
 							case 17:
-								Type = lang.get_SoundKind(3).Text;
+								Type = lang[3].Text;
 								break;
 							case 18:
-								Type = lang.get_SoundKind(4).Text;
+								Type = lang[4].Text;
 								break;
 							case 19:
-								Type = lang.get_SoundKind(5).Text;
+								Type = lang[5].Text;
 								break;
 						}
 					}
@@ -357,13 +357,13 @@ namespace SX2000Utl {
 						int ch = (int)wk.CH-1;
 						switch ( this.m_Connect.AI[index].SoundKind[ch] ) {
 							case 1:
-								Type = lang.get_SoundKind(0).Text;
+								Type = lang[0].Text;
 								break;
 							case 2:
-								Type = lang.get_SoundKind(1).Text;
+								Type = lang[1].Text;
 								break;
 							case 16:
-								Type = lang.get_SoundKind(2).Text;
+								Type = lang[2].Text;
 								break;
 						}
 					}

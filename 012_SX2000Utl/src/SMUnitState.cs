@@ -462,9 +462,9 @@ namespace SX2000Utl
 		{
 			SX2000Data.SystemStatusSMLang lang = SX2000Data.Language.Current.SysSts.UnitSM;
 
-			this.exGrid3.Font = lang.get_gridCInFailureCol(0).Font;
+			this.exGrid3.Font = lang[0].Font;
 			for(int i=0; i<this.exGrid3.Columns.Count; i++)
-				this.exGrid3.Columns[i].HeaderText = lang.get_gridCInFailureCol(i).Text;
+				this.exGrid3.Columns[i].HeaderText = lang[i].Text;
 			this.exGrid3.Rows.Clear();
 			// The row count must equal the loop bound in DisplayStatusContact, or Rows[i] goes out
 			// of range.
@@ -498,33 +498,33 @@ namespace SX2000Utl
 			// Any AO whose link is connected and whose Emer24V flag is 1 overrides every other
 			// state, including the SM status and mode.
 			for(i=0; i<aoCount; i++)
-				if(sc.AO[i].Link.Connect != 0 && sc.Emer24V[i]==1) return Language.Current.SysSts.get_StatusStatusSM(8).Text;
+				if(sc.AO[i].Link.Connect != 0 && sc.Emer24V[i]==1) return Language.Current.SysSts[8].Text;
 
 			s = sc.SM;
 			//DECK 상태
-			if(s.Status == 1) return Language.Current.SysSts.get_StatusStatusSM(4).Text;
-			else if(s.Status == 2) return Language.Current.SysSts.get_StatusStatusSM(7).Text;
+			if(s.Status == 1) return Language.Current.SysSts[4].Text;
+			else if(s.Status == 2) return Language.Current.SysSts[7].Text;
 
 			//DM MODE 상태
 			byte mode = s.Mode;
 			// The high-nibble tests run before the exact-value tests. A mode such as 0x13 is
 			// caught here and never reaches the mode == 3 branch.
-			if((mode & 0xF0) == 0x10) return Language.Current.SysSts.get_StatusStatusSM(4).Text;
-			else if((mode & 0xF0) == 0x20) return Language.Current.SysSts.get_StatusStatusSM(5).Text;
-			else if(mode == 0xFF) return Language.Current.SysSts.get_StatusStatusSM(6).Text;
-			else if(mode == 1) return Language.Current.SysSts.get_StatusStatusSM(1).Text;
-			else if(mode == 2) return Language.Current.SysSts.get_StatusStatusSM(2).Text;
-			else if(mode == 3) return Language.Current.SysSts.get_StatusStatusSM(3).Text;
+			if((mode & 0xF0) == 0x10) return Language.Current.SysSts[4].Text;
+			else if((mode & 0xF0) == 0x20) return Language.Current.SysSts[5].Text;
+			else if(mode == 0xFF) return Language.Current.SysSts[6].Text;
+			else if(mode == 1) return Language.Current.SysSts[1].Text;
+			else if(mode == 2) return Language.Current.SysSts[2].Text;
+			else if(mode == 3) return Language.Current.SysSts[3].Text;
 
 			// The failure flag is looked at only when neither status nor mode matched above.
-			if(sf.SM.Status == 1) return Language.Current.SysSts.get_StatusStatusSM(9).Text;
+			if(sf.SM.Status == 1) return Language.Current.SysSts[9].Text;
 
 			// 미사용
 			s = sc.SM;
 			// Only status 0 with mode 0 maps to text 0. Any other combination that no earlier
 			// branch matched falls through to an empty string.
 			if(s.Status == 0 && s.Mode == 0)
-				return Language.Current.SysSts.get_StatusStatusSM(0).Text;
+				return Language.Current.SysSts[0].Text;
 
 			return "";
 		}

@@ -6,6 +6,7 @@ using System.Diagnostics;
 using SX2000Com;
 using SX2000Ctrl;
 using SX2000Data;
+using StatusLang = SX2000Data.Lang;
 
 namespace SX2000Utl
 {
@@ -1292,7 +1293,7 @@ namespace SX2000Utl
 					// the unit's own status.
 					if(bViewEnable != 0 && bViewEmerAll == 1)
 					{
-						cell.Text = SuLang.get_StatusStatusSM((int)SSMFailure.eStatus.EMER24).Text;
+						cell.Text = SuLang[(int)SSMFailure.eStatus.EMER24].Text;
 						cell.ControlBackColor = ErrorColor;
 					}
 					else 

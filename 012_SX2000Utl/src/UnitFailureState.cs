@@ -847,12 +847,12 @@ namespace SX2000Utl
                 int cnt = SX2000Data.SX2000DEF.CICTRL_MAX / 2;
 
                 // フォント
-                exGrid2.Font = sysstslang.get_gridCInCol(0).Font;
+                exGrid2.Font = sysstslang[0].Font;
 
                 // 表ヘッダ
                 for (idx = 0;idx < exGrid2.Columns.Count;++idx)
                 {
-                    exGrid2.Columns[idx].HeaderText = sysstslang.get_gridCInCol(idx).Text;
+                    exGrid2.Columns[idx].HeaderText = sysstslang[idx].Text;
                 }
 
                 // クリア
@@ -869,12 +869,12 @@ namespace SX2000Utl
                 }
                 
                 // フォント
-                exGrid3.Font = sysstslang.get_gridCInCol(0).Font;
+                exGrid3.Font = sysstslang[0].Font;
 
                 // 表ヘッダ
                 for (idx = 0;idx < exGrid3.Columns.Count;++idx)
                 {
-                    exGrid3.Columns[idx].HeaderText = sysstslang.get_gridCInCol(idx).Text;
+                    exGrid3.Columns[idx].HeaderText = sysstslang[idx].Text;
                 }
 
                 // クリア

@@ -16,8 +16,6 @@ using SX2000Utl;
 using SX2000Basic;
 using SX2000Surveil;
 using SX2000Priority;
-using WMPLib;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace SX2000Main
 {
@@ -32,11 +30,6 @@ namespace SX2000Main
         /// they are disposed together with the form.
         /// </summary>
         private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.ToolStripMenuItem connectToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem disconnectToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem allLogToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem UnitBoxToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem prioritySettingToolStripMenuItem;
 
 
         /// <summary>

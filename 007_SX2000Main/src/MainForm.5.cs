@@ -7,6 +7,7 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Security.AccessControl;
 using System.Security.Principal;
+using IPAddress = System.Net.IPAddress;
 
 using SX2000Ctrl;
 using SX2000Com;
@@ -95,7 +96,7 @@ namespace SX2000Main
 			}
 			if(m_PrgDlg != null) {
 				m_PrgDlg.CloseDialog();
-				dlg_IPchange = null;
+				m_PrgDlg = null;
 			}
 		}
 
@@ -148,7 +149,7 @@ namespace SX2000Main
 							m_Tcp.Connect(p_IpAddress);
 							dlg = new PrgDialog();
 							dlg.label1.Text=(String)Language.Current.Msg.Communications.Text;
-							dlg.label2.Text=(String)Language.Current.Msg.MsgReading[1].Text;
+							dlg.label2.Text=(String)Language.Current.Msg.get_MsgReading(1).Text;
 							dlg.Text = Language.Current.Msg.DlgTitleMain.Text;
 							//プログレスバーを表示に
 							dlg.progressBar1.Visible = true;
@@ -156,7 +157,7 @@ namespace SX2000Main
 							dlg.progressBar1.Maximum = 100;
 							dlg.StartPosition	= FormStartPosition.CenterParent;
 							try {
-								if(dlg.ShowDialog(this.ParentForm) == DialogResult.Cancel)
+								if(dlg.ShowDialog(this) == DialogResult.Cancel)
 								{
 									Debug.WriteLine("キャンセル押下");
 								}
@@ -236,20 +237,20 @@ namespace SX2000Main
 			//プログレスバーを表示に
 
 			if(bSmd) {
-				prgsWorkerRead.Message1 = Language.Current.Msg.MsgReading[0].Text;
-				prgsWorkerRead.Message2 = Language.Current.Msg.MsgReading[1].Text;
+				prgsWorkerRead.Message1 = Language.Current.Msg.get_MsgReading(0).Text;
+				prgsWorkerRead.Message2 = Language.Current.Msg.get_MsgReading(1).Text;
 				prgsWorkerRead.Title    = Language.Current.Msg.DlgTitleMain.Text;
 				IsOK=(bool)prgsWorkerRead.RunWork(this);
 			} else {
-				prgsWorker1Read.Message1 = Language.Current.Msg.MsgReading[0].Text;
-				prgsWorker1Read.Message2 = Language.Current.Msg.MsgReading[1].Text;
+				prgsWorker1Read.Message1 = Language.Current.Msg.get_MsgReading(0).Text;
+				prgsWorker1Read.Message2 = Language.Current.Msg.get_MsgReading(1).Text;
 				prgsWorker1Read.Title    = Language.Current.Msg.DlgTitleMain.Text;
 				IsOK=(bool)prgsWorker1Read.RunWork(this);
 			}
 
 			if( IsOK == false ){
 				MessageBox.Show(
-					Language.Current.Msg.MsgReading[2].Text,
+					Language.Current.Msg.get_MsgReading(2).Text,
 					Language.Current.Msg.DlgTitleMain.Text,
 					MessageBoxButtons.OK,
 					MessageBoxIcon.Exclamation
@@ -303,13 +304,13 @@ namespace SX2000Main
 
 			String	Message;
 			
-			prgsWorkerWrite.Message1 = Language.Current.Msg.MsgWriting[0].Text;
-			prgsWorkerWrite.Message2 = Language.Current.Msg.MsgWriting[1].Text;
+			prgsWorkerWrite.Message1 = Language.Current.Msg.get_MsgWriting(0).Text;
+			prgsWorkerWrite.Message2 = Language.Current.Msg.get_MsgWriting(1).Text;
 			prgsWorkerWrite.Title    = Language.Current.Msg.DlgTitleMain.Text;
 
 			int result = (int)prgsWorkerWrite.RunWork(this);
 			if(result == -1) {
-				Message = Language.Current.Msg.MsgWriting[2].Text;
+				Message = Language.Current.Msg.get_MsgWriting(2).Text;
 				MessageBox.Show(
 					Message,
 					Language.Current.Msg.DlgTitleMain.Text,
@@ -345,7 +346,7 @@ namespace SX2000Main
 			}
 
 			//完了メッセージ
-			Message = Language.Current.Msg.MsgWriting[3].Text;
+			Message = Language.Current.Msg.get_MsgWriting(3).Text;
 
 			MessageBox.Show(
 				Message,

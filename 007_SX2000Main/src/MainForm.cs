@@ -273,7 +273,6 @@ namespace SX2000Main
         //本体接続からの接続IPアドレス先へ接続
         private SX2000Ctrl.IPAddress iPAddress1;
 
-        private System.ComponentModel.IContainer components;
 
         /// <summary>
         /// コンストラクタ（Ａｐ起動時のデフォルトコンストラクタ）。

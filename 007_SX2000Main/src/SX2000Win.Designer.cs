@@ -39,6 +39,24 @@ namespace SX2000Main
   RootingState,
   CtrlState,
 
-  None = 0
+  None = 0,
+
+		// The same screens under the names MainForm.4.cs uses
+		BaseSetting = BasicSetting,
+		Conf = ConfigSetting,
+		SM = SMSetting,
+		AI = AISetting,
+		AO = AOSetting,
+		RmCont = RMSetting,
+		CI = CISetting,
+		CO = COSetting,
+		Surv = SurvSetting,
+		Event = EventSetting,
+		SystemEvent = SystemEventSetting,
+		OutZone = AOInControlEvent,
+		BGM = BGMPattern,
+		Page = PagePattern,
+		CtrlPattern = CtrlOutPattern,
+		History = FileLog
 	}
 }

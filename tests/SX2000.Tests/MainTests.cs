@@ -1,0 +1,100 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SX2000Data;
+using SX2000Main;
+using Xunit;
+
+namespace SX2000.Tests
+{
+	[Collection("WinForms")]
+	public class MainTests
+	{
+		static T Field<T>(MainForm form, string name)
+		{
+			return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+		}
+
+		// Answers the next MessageBox with the button captioned `answer`; returns its text when done.
+		static Func<string> Answer(string answer)
+		{
+			string text = null;
+			var timer = new Timer { Interval = 100 };
+			timer.Tick += (s, e) =>
+			{
+				Form box = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+				if (box == null) return;
+				timer.Stop();
+				text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box) as string; // Mono's MessageBoxForm
+				box.Controls.OfType<Button>().First(b => b.Text == answer).PerformClick();
+			};
+			timer.Start();
+			return () => { timer.Dispose(); return text; };
+		}
+
+		[Fact]
+		public void ShowWinReachesEveryScreen()
+		{
+			using (var form = new MainForm())
+			{
+				form.Show();
+				var pnlWin = Field<Panel>(form, "pnlWin");
+				foreach (SX2000Win win in Enum.GetValues(typeof(SX2000Win)))
+				{
+					form.ShowWin(win);
+					int shown = pnlWin.Controls.Cast<Control>().Count(c => c.Visible);
+					Assert.True(shown == (win == SX2000Win.None || win == SX2000Win.OutZone ? 0 : 1), win + ": " + shown);
+				}
+			}
+		}
+
+		[Fact]
+		public void GroupButtonReopensLastScreenOfGroup()
+		{
+			using (var form = new MainForm())
+			{
+				form.Show();
+				form.ShowWin(SX2000Win.BGMPattern);
+				form.ShowWin(SX2000Win.AIEventSetting);
+				form.ShowWin(SX2000Win.RootingState);
+				form.ShowWin(SX2000Win.BasicSetting);
+				Field<Button>(form, "btnPattern").PerformClick();
+				Assert.Equal(SX2000Win.BGMPattern, Field<SX2000Win>(form, "m_ShowWin"));
+				Field<Button>(form, "btnEvent").PerformClick();
+				Assert.Equal(SX2000Win.AIEventSetting, Field<SX2000Win>(form, "m_ShowWin"));
+				Field<Button>(form, "btnUtil").PerformClick();
+				Assert.Equal(SX2000Win.RootingState, Field<SX2000Win>(form, "m_ShowWin"));
+				form.ShowWin(SX2000Win.CISetting);
+				Assert.True(Field<Button>(form, "btnBack").Visible);
+				Field<Button>(form, "btnBack").PerformClick();
+				Assert.Equal(SX2000Win.ConfigSetting, Field<SX2000Win>(form, "m_ShowWin"));
+			}
+		}
+
+		[Fact]
+		public void ClosingWhileEditingAsksToSave()
+		{
+			var form = new MainForm();
+			form.Show();
+			try
+			{
+				CurrentDatas.SM.Editing = true;
+				var asked = Answer("Cancel");
+				form.Close();
+				Assert.Contains(Language.Current.Msg.MsgCurSave.Text, asked());
+				Assert.False(form.IsDisposed);
+
+				asked = Answer("No");
+				form.Close();
+				Assert.NotNull(asked());
+				Assert.True(form.IsDisposed);
+			}
+			finally
+			{
+				CurrentDatas.SM.Editing = false;
+				form.Dispose();
+			}
+		}
+	}
+}

@@ -243,7 +243,7 @@ public class RMBox : System.Windows.Forms.Form
 			}
 		}
 
-		this.Text = SX2000Data.Language.Current.SysConf.RMBox.Text;
+		this.Text = BoxTitle;
 	}
 
 	private void panelTop_Click(object sender, System.EventArgs e)
@@ -379,9 +379,9 @@ public class RMBox : System.Windows.Forms.Form
 
 	private void RMBox_Shown(object sender, System.EventArgs e)
 	{
-		Point offsetPoint = new Point( 0, 0 );
-		// SetControl must be called before the form is shown; the window opens at that control's
-		// top left corner on screen.
+		Point offsetPoint = m_ShowOffset;
+		// SetControl must be called before the form is shown; the window opens at m_ShowOffset from
+		// that control's top left corner on screen.
 		Point locationPoint = m_Control.PointToScreen( offsetPoint );
 		this.Location = locationPoint;
 
@@ -394,9 +394,18 @@ public class RMBox : System.Windows.Forms.Form
 		this.PerformLayout();
 	}
 
+	// Where the window opens, relative to the top left corner of the control given to SetControl.
+	protected Point m_ShowOffset = new Point( 0, 0 );
+
+	// The window title; read on every layout, so a change of language shows.
+	protected virtual string BoxTitle
+	{
+		get { return SX2000Data.Language.Current.SysConf.RMBox.Text; }
+	}
+
 	private static int ITEM_HEIGHT = 50;
 	private int m_nTop;
-	private System.Collections.ArrayList m_UnitList;
+	protected System.Collections.ArrayList m_UnitList;
 	private bool m_bUserClosed;
 	private System.Windows.Forms.Control m_Control;
 }

@@ -129,10 +129,10 @@ namespace SX2000Data
 		public Lang()
 		{
 			Name = "Default";
-			// Needs CurrentFont.Fonts to hold at least 4 entries. The same Font objects are
-			// referenced, not copied.
-			Fonts = new Font[4];
-			for (int i = 0; i < 4; ++i) {
+			// Takes every font of CurrentFont.Fonts, which LangInfo.FontNo indexes. The same Font
+			// objects are referenced, not copied.
+			Fonts = new Font[SX2000Data.CurrentFont.Fonts.Length];
+			for (int i = 0; i < Fonts.Length; ++i) {
 				this.Fonts[i] = SX2000Data.CurrentFont.Fonts[i];
 			}
 

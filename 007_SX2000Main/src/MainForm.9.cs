@@ -297,7 +297,13 @@ namespace SX2000Main
 				ShowMsg(Language.Current.Msg.CommunicationErr, MessageBoxIcon.Warning);
 				return;
 			}
+			// 受信した管理局の通信設定は初期値に戻さない
+			SMBasic basic = CurrentDatas.SM.Basic;
 			NewMenuProc();
+			basic.IpAddr.CopyTo(CurrentDatas.SM.Basic.IpAddr, 0);
+			basic.Subnet.CopyTo(CurrentDatas.SM.Basic.Subnet, 0);
+			basic.Gw.CopyTo(CurrentDatas.SM.Basic.Gw, 0);
+			CurrentDatas.SM.Basic.Port = basic.Port;
 			SetConfig(CurrentDatas.SM.Config, m_RcvConnect);
 			SX2000Win saveWin = m_ShowWin;
 			ShowWin(SX2000Win.None);

@@ -25,14 +25,6 @@ namespace SX2000Ctrl
 		}
 
 		[Browsable(true)]
-		[DefaultValue(0)]
-		public int Minimum
-		{
-			get { return this.m_Scrollbar.Minimum; }
-			set { this.m_Scrollbar.Minimum = value; }
-		}
-
-		[Browsable(true)]
 		[DefaultValue(100)]
 		public int Maximum
 		{
@@ -53,7 +45,6 @@ namespace SX2000Ctrl
 		public int Position
 		{
 			get { return this.m_Scrollbar.Position; }
-			set { this.m_Scrollbar.Position = value; }
 		}
 
 		public event EventHandler PositionChanged;

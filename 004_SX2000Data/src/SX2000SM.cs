@@ -9,7 +9,7 @@ namespace SX2000Data
     /// patterns are usable. Unit, zone, channel and pattern numbers passed to the rules are
     /// 1-based; pattern number 0 means "any pattern of that kind".
     /// </summary>
-    public class SX2000SM : IDisposable
+    public class SX2000SM
     {
         // ----------------------------------------------------------
         // 変数宣言
@@ -816,27 +816,6 @@ namespace SX2000Data
             {
                 list.Add(obj);
             }
-        }
-
-        // ----------------------------------------------------------
-        // アンマネージリソース(確保した他のコンポーネント)の削除
-        // ----------------------------------------------------------
-        protected virtual void Dispose(bool bDisposing)
-        {
-            if (bDisposing)
-            {
-                m_Basic.Dispose();
-                m_Config.Dispose();
-                m_Surveil.Dispose();
-                m_Pattern.Dispose();
-                m_Event.Dispose();
-            }
-        }
-
-        public void Dispose()
-        {
-            Dispose(true);
-            System.GC.SuppressFinalize(this);
         }
     }
 }

@@ -579,8 +579,21 @@ namespace SX2000Event
             // 名称取得
             Int32 nUnitIndex = cmbRMUnitName.SelectedIndex;
             RMSeries rmName = CurrentDatas.SM.Config.RM[nUnitIndex];
+            string szData = GetKeyName(rmName, e.RowIndex);
+            // The flag is held true while EvCom.CellLeave handles the left cell, with this row's
+            // stored name passed as the value to restore.
+            bNoUpdate = true;
+            EvCom.CellLeave(sender, e, szData);
+            bNoUpdate = false;
+        }
+
+        /// <summary>
+        /// 行のキー名称 (非常、システム1～3、自由キー)
+        /// </summary>
+        private static string GetKeyName(RMSeries rmName, Int32 row)
+        {
             string szData;
-            switch (e.RowIndex)
+            switch (row)
             {
                 case (Int32)EnumRMPhysicalSW.EMERGENCY:
                     szData = rmName.EmrSWName;
@@ -595,14 +608,10 @@ namespace SX2000Event
                     szData = rmName.SystemName3;
                     break;
                 default:
-                    szData = rmName[e.RowIndex - (Int32)EnumRMPhysicalSWMax.DispMax];  // 自由キー全部
+                    szData = rmName[row - (Int32)EnumRMPhysicalSWMax.DispMax];  // 自由キー全部
                     break;
             }
-            // The flag is held true while EvCom.CellLeave handles the left cell, with this row's
-            // stored name passed as the value to restore.
-            bNoUpdate = true;
-            EvCom.CellLeave(sender, e, szData);
-            bNoUpdate = false;
+            return szData;
         }
 
         /// <summary>
@@ -622,25 +631,7 @@ namespace SX2000Event
                 (rmName.Connect.UnitNo * SX2000DEF.CHANNEL_MAX) +
                 rmName.Connect.Channel;
             EvtFuncKey data = CurrentDatas.SM.Event.RM[nChIndex][e.RowIndex];
-            string szData;
-            switch (e.RowIndex)
-            {
-                case (Int32)EnumRMPhysicalSW.EMERGENCY:
-                    szData = rmName.EmrSWName;
-                    break;
-                case (Int32)EnumRMPhysicalSW.SYSTEM1:
-                    szData = rmName.SystemName1;
-                    break;
-                case (Int32)EnumRMPhysicalSW.SYSTEM2:
-                    szData = rmName.SystemName2;
-                    break;
-                case (Int32)EnumRMPhysicalSW.SYSTEM3:
-                    szData = rmName.SystemName3;
-                    break;
-                default:
-                    szData = rmName[e.RowIndex - (Int32)EnumRMPhysicalSWMax.DispMax];  // 自由キー全部
-                    break;
-            }
+            string szData = GetKeyName(rmName, e.RowIndex);
             // 1行目は m_Key1、それ以外は m_Key の機能一覧
             EvCom.CellValueChanged(sender, e, (e.RowIndex == 0) ? m_Key1 : m_Key, ref szData, data);
             if (e.ColumnIndex == 0)

@@ -54,13 +54,15 @@ namespace SX2000Main
 		/// <summary>編集中なら保存するか尋ねる（Yesなら保存）。falseなら中止</summary>
 		private bool AskSave()
 		{
-			if(!CurrentDatas.SM.Editing)
-			{
-				return true;
-			}
+			return !CurrentDatas.SM.Editing || AskSave(Language.Current.Msg.MsgCurSave);
+		}
+
+		/// <summary>question で保存するか尋ねる（Yesなら保存）。falseなら中止</summary>
+		private bool AskSave(LangInfo question)
+		{
 			DialogResult result = MessageBox.Show(
 				this,
-				Language.Current.Msg.MsgCurSave.Text,
+				question.Text,
 				Language.Current.Msg.DlgTitleMain.Text,
 				MessageBoxButtons.YesNoCancel,
 				MessageBoxIcon.Question

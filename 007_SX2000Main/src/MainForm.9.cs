@@ -28,24 +28,6 @@ namespace SX2000Main
 			MessageBox.Show(this, msg.Text, Language.Current.Msg.DlgTitleMain.Text, MessageBoxButtons.OK, icon);
 		}
 
-		/// <summary>現在のデータは初期値になる：保存するか尋ねる（Yesなら保存）。falseなら中止</summary>
-		private bool AskConfigSave()
-		{
-			DialogResult result = MessageBox.Show(
-				this,
-				Language.Current.Msg.ConfigSaveChk.Text,
-				Language.Current.Msg.DlgTitleMain.Text,
-				MessageBoxButtons.YesNoCancel,
-				MessageBoxIcon.Question
-			);
-			if(result == DialogResult.Yes)
-			{
-				saveAsToolStripMenuItem_Click(this, EventArgs.Empty);
-				return !CurrentDatas.SM.Editing;
-			}
-			return result == DialogResult.No;
-		}
-
 		#region 接続・切断
 
 		private void connectToolStripMenuItem_Click(object sender, EventArgs e)
@@ -69,7 +51,7 @@ namespace SX2000Main
 
 		private void sxtopc_Click(object sender, EventArgs e)
 		{
-			if(!AskConfigSave())
+			if(!AskSave(Language.Current.Msg.ConfigSaveChk))	// 現在のデータは初期値になる
 			{
 				return;
 			}
@@ -270,7 +252,7 @@ namespace SX2000Main
 
 		private void configReceptToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if(!AskConfigSave())
+			if(!AskSave(Language.Current.Msg.ConfigSaveChk))	// 現在のデータは初期値になる
 			{
 				return;
 			}

@@ -10,6 +10,7 @@ using SX2000Data;
 using SX2000System;
 using SX2000Utl;
 using Xunit;
+using static SX2000.Tests.Screens;
 
 namespace SX2000.Tests
 {
@@ -18,22 +19,6 @@ namespace SX2000.Tests
 	public class SystemUtlTests
 	{
 		const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-		static Form Host(Control screen)
-		{
-			Form form = new Form();
-			form.Size = new Size(1100, 780);
-			screen.Dock = DockStyle.Fill;
-			form.Controls.Add(screen);
-			form.Show();
-			Application.DoEvents();
-			return form;
-		}
-
-		static T Find<T>(Control screen, string name) where T : Control
-		{
-			return (T)screen.Controls.Find(name, true)[0];
-		}
 
 		static object Field(object o, string name)
 		{

@@ -7,6 +7,7 @@ using SX2000Data;
 using SX2000Priority;
 using SX2000Surveil;
 using Xunit;
+using static SX2000.Tests.Screens;
 
 namespace SX2000.Tests
 {
@@ -14,22 +15,6 @@ namespace SX2000.Tests
 	[Collection("WinForms")]
 	public class UiEtcTests
 	{
-		static Form Host(Control screen)
-		{
-			Form form = new Form();
-			form.Size = new Size(1100, 780);
-			screen.Dock = DockStyle.Fill;
-			form.Controls.Add(screen);
-			form.Show();
-			Application.DoEvents();
-			return form;
-		}
-
-		static T Find<T>(Control screen, string name) where T : Control
-		{
-			return (T)screen.Controls.Find(name, true)[0];
-		}
-
 		[Fact]
 		public void Surveillance_TickingSMCheck_SetsSMSurveilFlag()
 		{

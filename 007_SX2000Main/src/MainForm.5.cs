@@ -295,73 +295,9 @@ namespace SX2000Main
 			}
 
 			String	file	= resultSaveFile + "\\Sx2k2nd.smd";
-			CurrentDatas.SettingFilePath	= Path.GetDirectoryName(file);
-
-			uctlSMUnit.StopSound();
-			Application.DoEvents();
-
-			SrcFileName		= file;
-
-			String	Message;
-			
-			prgsWorkerWrite.Message1 = Language.Current.Msg.get_MsgWriting(0).Text;
-			prgsWorkerWrite.Message2 = Language.Current.Msg.get_MsgWriting(1).Text;
-			prgsWorkerWrite.Title    = Language.Current.Msg.DlgTitleMain.Text;
-
-			int result = (int)prgsWorkerWrite.RunWork(this);
-			if(result == -1) {
-				Message = Language.Current.Msg.get_MsgWriting(2).Text;
-				MessageBox.Show(
-					Message,
-					Language.Current.Msg.DlgTitleMain.Text,
-					MessageBoxButtons.OK,
-					MessageBoxIcon.Warning
-				);
+			if(!SaveFile(file)) {
 				return null;
 			}
-			if(result == -2) {
-				Message = Language.Current.Msg.SaveNoEvFile.Text;
-				MessageBox.Show(
-					Message,
-					Language.Current.Msg.DlgTitleMain.Text,
-					MessageBoxButtons.OK,
-					MessageBoxIcon.Warning
-				);
-				return null;
-			}
-
-			CurrentDatas.SaveInitialFile();
-
-			// A failed space check only warns; the completion message below is still shown and
-			// Editing is still cleared.
-			if(!CheckDiskSpace(file)) {
-				Message = Language.Current.Msg.MsgFilelessErr.Text;
-
-				MessageBox.Show(
-					Message,
-					Language.Current.Msg.DlgTitleMain.Text,
-					MessageBoxButtons.OK,
-					MessageBoxIcon.Warning
-				);
-			}
-
-			//完了メッセージ
-			Message = Language.Current.Msg.get_MsgWriting(3).Text;
-
-			MessageBox.Show(
-				Message,
-				Language.Current.Msg.DlgTitleMain.Text,
-				MessageBoxButtons.OK,
-			 	MessageBoxIcon.Information
-			);
-
-			CurrentDatas.SM.Editing = false;
-
-			// Switching to None and back forces the current window to be rebuilt from the saved
-			// data.
-			SX2000Win saveWin = m_ShowWin;
-			ShowWin(SX2000Win.None);
-			ShowWin(saveWin);
 
 			return resultSaveFile;
 

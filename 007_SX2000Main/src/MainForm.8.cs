@@ -159,7 +159,7 @@ namespace SX2000Main
 		}
 
 		/// <summary>
-		/// 指定したファイルに保存する（saveFileと同じ流れ）。成功するとEditingを解除する。
+		/// 指定したファイルに保存する（saveFileもTemp1への保存に使う）。成功するとEditingを解除する。
 		/// </summary>
 		private bool SaveFile(string file)
 		{

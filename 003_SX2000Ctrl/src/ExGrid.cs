@@ -273,6 +273,27 @@ namespace SX2000Ctrl
 			return base.RefreshEdit();
 		}
 
+		/// <summary>
+		/// Mono's key of the CellMouseClick handlers (.NET names its key otherwise: null there).
+		/// </summary>
+		private static readonly FieldInfo MonoCellMouseClickEvent = typeof(DataGridView).GetField("CellMouseClickEvent", BindingFlags.NonPublic | BindingFlags.Static);
+
+		/// <summary>
+		/// A header click reaches the CellMouseClick handlers with index -1 for the header, as on
+		/// .NET. Mono raises CellMouseClick for no header, and its OnCellMouseClick can't take -1.
+		/// </summary>
+		protected override void OnMouseClick(MouseEventArgs e)
+		{
+			base.OnMouseClick(e);
+			DataGridView.HitTestInfo hit = this.HitTest(e.X, e.Y);
+			if (MonoCellMouseClickEvent != null && (hit.Type == DataGridViewHitTestType.ColumnHeader || hit.Type == DataGridViewHitTestType.RowHeader || hit.Type == DataGridViewHitTestType.TopLeftHeader))
+			{
+				DataGridViewCellMouseEventHandler handler = this.Events[MonoCellMouseClickEvent.GetValue(null)] as DataGridViewCellMouseEventHandler;
+				if (handler != null)
+					handler(this, new DataGridViewCellMouseEventArgs(hit.ColumnIndex, hit.RowIndex, e.X, e.Y, e));
+			}
+		}
+
 		protected override void OnVisibleChanged(EventArgs e)
 		{
 			base.OnVisibleChanged(e);

@@ -342,9 +342,10 @@ namespace SX2000Ctrl
                 // on it.
                 if (this.HitTest(e.RowIndex, e.Location) && cell.m_bClick)
                 {
-                    object obj = this.GetValue(e.RowIndex);
+                    // A null value (the screens give these cells none) is off; a non-bool value
+                    // becomes true.
+                    object obj = this.GetValue(e.RowIndex) ?? false;
 
-                    // A null value is left unchanged; a non-bool value becomes true.
                     if (obj != null)
                     {
                         bool bEnable;
@@ -438,11 +439,10 @@ namespace SX2000Ctrl
             {
                 ExGridRoundButtonCell cell = (ExGridRoundButtonCell)this.DataGridView.Rows[rowIndex].Cells[this.ColumnIndex];
 
-                // The pressed look is cleared only inside the non-null branch, so a null value
-                // leaves the button drawn pressed until the cell is left.
+                // A null value is off, as for a click.
                 if (e.Modifiers == Keys.None && e.KeyCode == Keys.Space && cell.m_bPress == true)
                 {
-                    object obj = this.GetValue(rowIndex);
+                    object obj = this.GetValue(rowIndex) ?? false;
 
                     if (obj != null)
                     {
@@ -544,7 +544,9 @@ namespace SX2000Ctrl
                         {
                             ExGridRoundButtonCell cell = (ExGridRoundButtonCell)this.DataGridView.CurrentCell;
 
-                            if (cell.m_bClick == true)
+                            // Mono raises this before the cell's OnMouseUp: a release on the
+                            // cell is left to that, which clears the flag itself.
+                            if (cell.m_bClick == true && !this.DataGridView.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false).Contains(e.Location))
                             {
                                 cell.m_bMouse = false;
                                 cell.m_bClick = false;

@@ -381,7 +381,6 @@ namespace SX2000Event
             this.Column_CIN_Contents1.HeaderText = "Contents";
             this.Column_CIN_Contents1.MaxDropDownItems = 16;
             this.Column_CIN_Contents1.Name = "Column_CIN_Contents1";
-            this.Column_CIN_Contents1.ReadOnly = true;
             this.Column_CIN_Contents1.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.DisplayOnlyNow;
             this.Column_CIN_Contents1.Width = 250;
             // 
@@ -392,7 +391,6 @@ namespace SX2000Event
             this.Column_CIN_Contents2.HeaderText = "Contents";
             this.Column_CIN_Contents2.MaxDropDownItems = 16;
             this.Column_CIN_Contents2.Name = "Column_CIN_Contents2";
-            this.Column_CIN_Contents2.ReadOnly = true;
             this.Column_CIN_Contents2.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.DisplayOnlyNow;
             this.Column_CIN_Contents2.Width = 250;
             // 
@@ -490,7 +488,6 @@ namespace SX2000Event
             this.Column_CHK_Contents1.HeaderText = "Contents";
             this.Column_CHK_Contents1.MaxDropDownItems = 16;
             this.Column_CHK_Contents1.Name = "Column_CHK_Contents1";
-            this.Column_CHK_Contents1.ReadOnly = true;
             this.Column_CHK_Contents1.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.DisplayOnlyNow;
             this.Column_CHK_Contents1.Width = 250;
             // 
@@ -501,7 +498,6 @@ namespace SX2000Event
             this.Column_CHK_Contents2.HeaderText = "Contents";
             this.Column_CHK_Contents2.MaxDropDownItems = 16;
             this.Column_CHK_Contents2.Name = "Column_CHK_Contents2";
-            this.Column_CHK_Contents2.ReadOnly = true;
             this.Column_CHK_Contents2.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.DisplayOnlyNow;
             this.Column_CHK_Contents2.Width = 250;
             // 
@@ -599,7 +595,6 @@ namespace SX2000Event
             this.Column_FK_Contents1.HeaderText = "Contents";
             this.Column_FK_Contents1.MaxDropDownItems = 16;
             this.Column_FK_Contents1.Name = "Column_FK_Contents1";
-            this.Column_FK_Contents1.ReadOnly = true;
             this.Column_FK_Contents1.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.DisplayOnlyNow;
             this.Column_FK_Contents1.Width = 250;
             // 
@@ -610,7 +605,6 @@ namespace SX2000Event
             this.Column_FK_Contents2.HeaderText = "Contents";
             this.Column_FK_Contents2.MaxDropDownItems = 16;
             this.Column_FK_Contents2.Name = "Column_FK_Contents2";
-            this.Column_FK_Contents2.ReadOnly = true;
             this.Column_FK_Contents2.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.DisplayOnlyNow;
             this.Column_FK_Contents2.Width = 250;
             // 

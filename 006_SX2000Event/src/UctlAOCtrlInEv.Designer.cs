@@ -171,7 +171,6 @@ namespace SX2000Event
 			this.Column_CHK_Contents1.HeaderText = "Contents";
 			this.Column_CHK_Contents1.MaxDropDownItems = 16;
 			this.Column_CHK_Contents1.Name = "Column_CHK_Contents1";
-			this.Column_CHK_Contents1.ReadOnly = true;
 			this.Column_CHK_Contents1.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.WhenReadOnly;
 			this.Column_CHK_Contents1.Width = 250;
 			// 
@@ -182,7 +181,6 @@ namespace SX2000Event
 			this.Column_CHK_Contents2.HeaderText = "Contents";
 			this.Column_CHK_Contents2.MaxDropDownItems = 16;
 			this.Column_CHK_Contents2.Name = "Column_CHK_Contents2";
-			this.Column_CHK_Contents2.ReadOnly = true;
 			this.Column_CHK_Contents2.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.WhenReadOnly;
 			this.Column_CHK_Contents2.Width = 250;
 			// 
@@ -282,7 +280,6 @@ namespace SX2000Event
 			this.Column_FK_Contents1.HeaderText = "Contents";
 			this.Column_FK_Contents1.MaxDropDownItems = 16;
 			this.Column_FK_Contents1.Name = "Column_FK_Contents1";
-			this.Column_FK_Contents1.ReadOnly = true;
 			this.Column_FK_Contents1.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.WhenReadOnly;
 			this.Column_FK_Contents1.Width = 250;
 			// 
@@ -293,7 +290,6 @@ namespace SX2000Event
 			this.Column_FK_Contents2.HeaderText = "Contents";
 			this.Column_FK_Contents2.MaxDropDownItems = 16;
 			this.Column_FK_Contents2.Name = "Column_FK_Contents2";
-			this.Column_FK_Contents2.ReadOnly = true;
 			this.Column_FK_Contents2.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.WhenReadOnly;
 			this.Column_FK_Contents2.Width = 250;
 			// 
@@ -550,7 +546,6 @@ namespace SX2000Event
 			this.Column_CIN_Contents1.HeaderText = "Contents";
 			this.Column_CIN_Contents1.MaxDropDownItems = 16;
 			this.Column_CIN_Contents1.Name = "Column_CIN_Contents1";
-			this.Column_CIN_Contents1.ReadOnly = true;
 			this.Column_CIN_Contents1.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.WhenReadOnly;
 			this.Column_CIN_Contents1.Width = 250;
 			// 
@@ -561,7 +556,6 @@ namespace SX2000Event
 			this.Column_CIN_Contents2.HeaderText = "Contents";
 			this.Column_CIN_Contents2.MaxDropDownItems = 16;
 			this.Column_CIN_Contents2.Name = "Column_CIN_Contents2";
-			this.Column_CIN_Contents2.ReadOnly = true;
 			this.Column_CIN_Contents2.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.WhenReadOnly;
 			this.Column_CIN_Contents2.Width = 250;
 			// 

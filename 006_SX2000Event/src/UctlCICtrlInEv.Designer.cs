@@ -292,7 +292,6 @@ namespace SX2000Event
             this.Column_CIN_Contents1.HeaderText = "Contents";
             this.Column_CIN_Contents1.MaxDropDownItems = 16;
             this.Column_CIN_Contents1.Name = "Column_CIN_Contents1";
-            this.Column_CIN_Contents1.ReadOnly = true;
             this.Column_CIN_Contents1.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.Normal;
             this.Column_CIN_Contents1.Width = 250;
             // 
@@ -303,7 +302,6 @@ namespace SX2000Event
             this.Column_CIN_Contents2.HeaderText = "Contents";
             this.Column_CIN_Contents2.MaxDropDownItems = 16;
             this.Column_CIN_Contents2.Name = "Column_CIN_Contents2";
-            this.Column_CIN_Contents2.ReadOnly = true;
             this.Column_CIN_Contents2.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.Normal;
             this.Column_CIN_Contents2.Width = 250;
             // 

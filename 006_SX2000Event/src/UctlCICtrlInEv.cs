@@ -160,13 +160,16 @@ namespace SX2000Event
             for (int i = 0; i < SX2000DEF.CICTRL_MAX; i++)
             {
                 exGridCntlIn.Rows[i].HeaderCell.Value = String.Format("{0}", (i + 1));
-                // The two contents columns are always read-only in the grid; SetEventData decides
-                // what they display.
+                // The two contents cells start read-only, on the first list (a list position
+                // left from other data would show a list, not a text, while no CI calls
+                // SetDataGrid); SetEventData decides what they display.
                 ExGridExComboBoxCell cell_cont1 = (ExGridExComboBoxCell)exGridCntlIn.Rows[i].Cells[2];
                 cell_cont1.ReadOnly = true;
+                cell_cont1.ItemsIndex = 0;
                 cell_cont1.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.WithGradient;
                 ExGridExComboBoxCell cell_cont2 = (ExGridExComboBoxCell)exGridCntlIn.Rows[i].Cells[3];
                 cell_cont2.ReadOnly = true;
+                cell_cont2.ItemsIndex = 0;
                 cell_cont2.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.WithGradient;
             }
             // Grid editing follows the global read-only mode, matching the copy/paste buttons

@@ -154,7 +154,6 @@ namespace SX2000Event {
             this.Column_FK_Contents1.HeaderText = "Contents";
             this.Column_FK_Contents1.MaxDropDownItems = 16;
             this.Column_FK_Contents1.Name = "Column_FK_Contents1";
-            this.Column_FK_Contents1.ReadOnly = true;
             this.Column_FK_Contents1.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.READ_ONLY_NORMAL;
             this.Column_FK_Contents1.Width = 250;
             // 
@@ -165,7 +164,6 @@ namespace SX2000Event {
             this.Column_FK_Contents2.HeaderText = "Contents";
             this.Column_FK_Contents2.MaxDropDownItems = 16;
             this.Column_FK_Contents2.Name = "Column_FK_Contents2";
-            this.Column_FK_Contents2.ReadOnly = true;
             this.Column_FK_Contents2.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.READ_ONLY_NORMAL;
             this.Column_FK_Contents2.Width = 250;
             // 

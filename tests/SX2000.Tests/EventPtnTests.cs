@@ -69,7 +69,7 @@ namespace SX2000.Tests
 		}
 
 		[Fact]
-		public void ZonePattern_EditCell_ThenCopyAndPaste()
+		public void ZonePattern_ClickCellAndHeader_ThenCopyAndPaste()
 		{
 			SX2000SM sm = new SX2000SM();
 			sm.Config.AO.Count = 1;
@@ -81,9 +81,11 @@ namespace SX2000.Tests
 				ExGrid grid = Find<ExGrid>(screen, "exGridPtn");
 				ExGridRoundButtonCell cell = (ExGridRoundButtonCell)grid.Rows[0].Cells[2];
 
-				cell.Value = true;												// pattern 1: AO1 zone 3
+				ClickGrid(grid, 2, 0);											// pattern 1: AO1 zone 3
 				Assert.True(ZoneBits.IsON(sm.Pattern.Zone[0].get_Pattern(0), 2));
 				Assert.Equal(Color.Orange, cell.ControlBackColor);
+				ClickGrid(grid, 4, -1);											// the zone 5 heading
+				Assert.True(ZoneBits.IsON(sm.Pattern.Zone[0].get_Pattern(0), 4));
 
 				LeftClick(Find<Control>(screen, "btnCopy"));
 				Find<ComboBox>(screen, "cmbNum").SelectedIndex = 3;				// pattern 4 shows off
@@ -92,6 +94,55 @@ namespace SX2000.Tests
 
 				Assert.Equal(sm.Pattern.Zone[0].get_Pattern(0), sm.Pattern.Zone[3].get_Pattern(0));
 				Assert.Equal(Color.Orange, cell.ControlBackColor);
+			}
+		}
+
+		[Fact]
+		public void AIEvent_AContentsListIsChosenByEditingItsCell()
+		{
+			SX2000SM sm = new SX2000SM();
+			sm.Config.AO.Count = 1;
+			sm.Config.AI.Count = 1;
+			sm.Pattern.Zone[0].set_Pattern(0, ZoneBits.ON(EnumZoneBits.ALLOFF, 0));	// a zone pattern to choose
+			CurrentDatas.SM = sm;
+			using (EvtItemsCtrl items = new EvtItemsCtrl(sm))
+			using (UctlAICtrlInEv screen = new UctlAICtrlInEv())
+			using (Host(screen))
+			{
+				ExGrid grid = Find<ExGrid>(screen, "exGridCntlIn");
+				grid.Rows[0].Cells[1].Value = items.ValidFuncCodes.IndexOf((byte)EvtItemsBase.FUNCTION.VolumePulse);	// control input 1
+
+				grid.CurrentCell = grid.Rows[0].Cells[2];						// entering the cell opens its list
+				Assert.IsAssignableFrom<ComboBox>(grid.EditingControl).SelectedIndex = 1;
+				grid.EndEdit();
+
+				EvtFuncKey key = sm.Event.AI[0][0];
+				Assert.Equal(1, items.IndexOfContents1(key.Function, key.Detail));
+			}
+		}
+
+		[Fact]
+		public void CIEvent_NewDataWithoutCI_StillPaintsTheGrid()
+		{
+			SX2000SM sm = new SX2000SM();
+			sm.Config.AO.Count = 1;
+			sm.Config.AO[0][0] = new SX2000CI { Enabled = true };
+			sm.Config.UpdateCIList();
+			sm.Pattern.Zone[0].set_Pattern(0, ZoneBits.ON(EnumZoneBits.ALLOFF, 0));
+			CurrentDatas.SM = sm;
+			using (UctlCICtrlInEv screen = new UctlCICtrlInEv())
+			using (Host(screen))
+			using (Bitmap bitmap = new Bitmap(800, 600))
+			{
+				ExGrid grid = Find<ExGrid>(screen, "exGridCntlIn");
+				grid.Rows[0].Cells[1].Value = 1;								// control input 1: a function with contents
+				grid.Rows[0].Cells[2].Value = 0;
+
+				screen.Visible = false;											// File > New while the page shows
+				CurrentDatas.SMClear();
+				screen.Visible = true;
+
+				grid.DrawToBitmap(bitmap, new Rectangle(0, 0, 800, 600));
 			}
 		}
 
@@ -118,7 +169,7 @@ namespace SX2000.Tests
 				ExGrid grid = Find<ExGrid>(screen, "exGridPtn");
 				Find<ComboBox>(screen, "cmbSound").SelectedIndex = SX2000DEF.BGM_SOUND_MAX;	// a further source
 
-				int boxes = CloseDialogs(delegate { grid.Rows[4].Cells[0].Value = true; });	// AO3 zone 1
+				int boxes = CloseDialogs(delegate { ClickGrid(grid, 0, 4); });				// AO3 zone 1
 
 				Assert.Equal(1, boxes);
 				Assert.Equal(0, sm.Pattern.BGM[0][2, 0].AI);

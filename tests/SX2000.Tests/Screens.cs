@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace SX2000.Tests
@@ -15,6 +16,15 @@ namespace SX2000.Tests
 			form.Show();
 			Application.DoEvents();
 			return form;
+		}
+
+		/// <summary>A left press and release at the middle of a grid cell (-1: a header), in the order Mono raises them.</summary>
+		public static void ClickGrid(DataGridView grid, int column, int row)
+		{
+			Rectangle r = grid.GetCellDisplayRectangle(column, row, false);
+			MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+			foreach (string name in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
+				typeof(DataGridView).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { e });
 		}
 
 		public static T Find<T>(Control screen, string name) where T : Control

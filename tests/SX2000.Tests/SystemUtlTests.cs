@@ -203,7 +203,7 @@ namespace SX2000.Tests
 				Assert.Equal(Color.Red, ao1.ControlBackColor);
 
 				// A click on AI 1 opens its detail window with the received state.
-				Call(screen, typeof(SystemState), "exGridAI_CellValueChanged", ai, new DataGridViewCellEventArgs(0, 0));
+				ClickGrid(ai, 0, 0);
 				Application.DoEvents();
 				AIUnitState detail = null;
 				foreach (Form f in Application.OpenForms)

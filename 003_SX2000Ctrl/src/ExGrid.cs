@@ -294,6 +294,17 @@ namespace SX2000Ctrl
 			}
 		}
 
+		/// <summary>
+		/// Mono ends an open edit when the handle is made, committing the editor's text, which may
+		/// predate the cell's value; .NET commits nothing there, so the edit is dropped first.
+		/// </summary>
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			if (this.IsCurrentCellInEditMode)
+				this.CancelEdit();
+			base.OnHandleCreated(e);
+		}
+
 		protected override void OnVisibleChanged(EventArgs e)
 		{
 			base.OnVisibleChanged(e);

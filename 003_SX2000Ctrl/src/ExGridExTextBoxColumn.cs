@@ -287,7 +287,6 @@ namespace SX2000Ctrl
                 ExGridExTextBoxEditingControl own = new ExGridExTextBoxEditingControl();
                 typeof(DataGridView).GetProperty("EditingControlInternal", BindingFlags.Instance | BindingFlags.NonPublic)
                     .SetValue(DataGridView, own, null);
-                own.EditingControlDataGridView = DataGridView;
                 own.EditingControlRowIndex = rowIndex;
                 own.ApplyCellStyleToEditingControl(dataGridViewCellStyle);
                 if (!shownBounds.IsEmpty)
@@ -313,6 +312,9 @@ namespace SX2000Ctrl
             {
                 DataGridView.EditingControl.Text = initialFormattedValue as String;
             }
+            // Attached after the cell's own text is set, so that text commits nothing (Mono
+            // raises CellValueChanged for an unchanged value too).
+            ctl.EditingControlDataGridView = DataGridView;
    
             ctl.BorderStyle = BorderStyle.Fixed3D;
             // The byte cap is copied from the cell at the start of each edit, because the grid

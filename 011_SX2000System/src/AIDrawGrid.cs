@@ -1037,6 +1037,8 @@ namespace SX2000System
 						if (hitTestInf.RowIndex > 0 && hitTestInf.ColumnIndex == 6) {
 							int			ch = hitTestInf.RowIndex - 1;
 
+							// Mono may drop after Unit_EndDrag: the dropped unit says what it is.
+							m_DragUnit = (e.Data.GetData(Sender[i]) as IUnitDraw).Code;
 							if (CanUnitDrop(ch)) {
 								IUnitDraw	unit = (e.Data.GetData(Sender[i]) as IUnitDraw);
 								// The connection must be set before SetDefault and before the unit

@@ -738,7 +738,9 @@ namespace SX2000System
                                 // Column 2 gives cs 0 and column 4 gives cs 1.
                                 int cs = (info.ColumnIndex - 2) / 2;
                                 // The check is repeated at drop time because the configuration may
-                                // have changed since the last drag-over.
+                                // have changed since the last drag-over. Mono may drop after
+                                // Unit_EndDrag: the dropped unit says what it is.
+                                m_DragUnit = (e.Data.GetData(formats[i]) as IUnitDraw).Code;
                                 if (CanUnitDrop(cs))
                                 {
                                     IUnitDraw unit = e.Data.GetData(formats[i]) as IUnitDraw;

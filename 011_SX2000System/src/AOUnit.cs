@@ -1598,6 +1598,11 @@ namespace SX2000System
 			// グリッドにデータをセット
 			exGridCin.Invalidate();
 
+			// An open editor shows the loaded name instead of writing its old text back.
+			if (exGridFunc.EditingControl != null) exGridFunc.RefreshEdit();
+			if (exGridCh.EditingControl != null) exGridCh.RefreshEdit();
+			if (exGridCin.EditingControl != null) exGridCin.RefreshEdit();
+
 			m_bNoUpdate = false;
 
 			// COUT名称
@@ -2562,7 +2567,10 @@ namespace SX2000System
 					// selection found again; a stored offset that is no longer in range falls back
 					// to index 0.
 					int selected = SetVolumeItems(num, (sbyte)ao.get_BgmOffsets(zone), GainCell);
+					// Mono raises CellValueChanged on every set: the other cell's handler stays out.
+					m_bNoUpdate = true;
 					GainCell.Value = (object)selected;
+					m_bNoUpdate = false;
 
 					break;
 				}
@@ -2577,7 +2585,10 @@ namespace SX2000System
 					// This mirrors the gain case above: the gain list is rebuilt from the new
 					// offset.
 					int selected = SetVolumeItems(num, (sbyte)ao.get_InitGains(zone), PartyCell);
+					// Mono raises CellValueChanged on every set: the other cell's handler stays out.
+					m_bNoUpdate = true;
 					PartyCell.Value = (object)selected;
+					m_bNoUpdate = false;
 
 					break;
 				}

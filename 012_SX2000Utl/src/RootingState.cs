@@ -56,6 +56,8 @@ namespace SX2000Utl {
 					// Zone columns are cloned from ColumnOther and inserted before it, so
 					// ColumnOther always stays the last column.
 					ExGridCheckMarkColumn col = (ExGridCheckMarkColumn)ColumnOther.Clone();
+					// A header cell of its own (Mono's clone shares ColumnOther's).
+					col.HeaderCell = (DataGridViewColumnHeaderCell)ColumnOther.HeaderCell.Clone();
 					col.Name = string.Format("ColumnAO{0}Zone{1}",i+1,j+1);
 					col.HeaderText = string.Format("AO{0}Zone{1}",i+1,j+1);
 					if ( j == 0 ) {

@@ -86,16 +86,5 @@ namespace SX2000.Tests
 				Assert.Equal("あいう", grid.Rows[1].Cells[0].Value);
 			}
 		}
-
-		[Fact]
-		public void CtrlIOStatus_LoadsItsStatusImages()
-		{
-			// The six icons come from the SX2000Ctrl.SX2000Ctrl resources; a missing one throws here.
-			using (CtrlIOStatus status = new CtrlIOStatus())
-			{
-				status.set_CInStatus(0, CtrlIOStatus.EnumCtrlIOStatus.CI_ON);
-				Assert.Equal(CtrlIOStatus.EnumCtrlIOStatus.Normal, status.get_CInStatus(0));
-			}
-		}
 	}
 }

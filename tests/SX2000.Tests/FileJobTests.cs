@@ -33,7 +33,7 @@ namespace SX2000.Tests
 			rm[0] = "Hall";
 			sm.Config.AI[0].set_Units(0, 0, rm);
 			sm.Config.UpdateRMList();
-			sm.Config.set_CIN(2, "Door");
+			sm.Config.set_CIN(0, "Door");
 			sm.Pattern.Zone[4].Name = "West";
 			sm.Pattern.Zone[4].set_Pattern(0, ZoneBits.ON(EnumZoneBits.ALLOFF, 0));	// AO1 zone 1
 			sm.Basic.IpAddr[3] = 77;
@@ -94,6 +94,8 @@ namespace SX2000.Tests
 			using (MainForm form = NewForm())
 			{
 				SX2000SM saved = CurrentDatas.SM;
+				form.ShowWin(SX2000Win.SM);										// the pages that show SM-CIN1
+				form.ShowWin(SX2000Win.SMEventSetting);
 				string file = Path.Combine(Dir, "Sx2k2nd.smd");
 				Assert.Equal(1, CloseMessages(() => Assert.True((bool)Call(form, "SaveFile", file))));	// "completed"
 				Assert.False(saved.Editing);
@@ -106,6 +108,7 @@ namespace SX2000.Tests
 				Assert.NotSame(saved, read);
 				Assert.Equal(Image(saved), Image(read));
 				Assert.Equal("Lobby", read.Config.RM[0].Name);
+				Assert.Equal("Door", read.Config.get_CIN(0));
 				Assert.Same(read.Config.RM[0], read.Config.AI[0].get_Units(0, 0));
 				Assert.False(read.Editing);
 			}

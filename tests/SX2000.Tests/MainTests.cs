@@ -75,10 +75,13 @@ namespace SX2000.Tests
 		[Fact]
 		public void ClosingWhileEditingAsksToSave()
 		{
+			CurrentDatas.SMClear();
 			var form = new MainForm();
 			form.Show();
 			try
 			{
+				Application.DoEvents();
+				Assert.False(CurrentDatas.SM.Editing);							// a bare start has nothing to save
 				CurrentDatas.SM.Editing = true;
 				var asked = Answer("Cancel");
 				form.Close();

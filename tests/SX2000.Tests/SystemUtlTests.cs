@@ -100,7 +100,7 @@ namespace SX2000.Tests
 		}
 
 		[Fact]
-		public void AOUnit_RowHeaderClickCopiesZone1_ThenCopyAndPasteToTheSecondUnit()
+		public void AOUnit_RowHeaderClickCopiesZone1_AVolumeIsKept_ThenCopyAndPasteToTheSecondUnit()
 		{
 			SX2000SM sm = new SX2000SM();
 			sm.Config.AO.Count = 2;
@@ -115,20 +115,22 @@ namespace SX2000.Tests
 				Assert.Equal(other, sm.Config.AO[0].get_Amplifier(0));
 				Assert.NotEqual(other, sm.Config.AO[0].get_Amplifier(7));
 
-				// A click on the amplifier row header gives every zone zone 1's model (the grid's
-				// handler, as the grid calls it; Mono's OnCellMouseClick cannot be called for -1).
-				Call(screen, typeof(AOUnit), "exGrid1_CellMouseClick", grid,
-					new DataGridViewCellMouseEventArgs(-1, 3, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+				ClickGrid(grid, -1, 3);											// the amplifier row header: zone 1's model everywhere
 				for (int zone = 0; zone < SX2000DEF.ZONE_MAX; zone++)
 				{
 					Assert.Equal(other, sm.Config.AO[0].get_Amplifier(zone));
 				}
+
+				grid.Rows[1].Cells[0].Value = 5;								// zone 1 BGM gain: -5 dB
+				Assert.Equal(-5, (sbyte)sm.Config.AO[0].get_InitGains(0));
 
 				LeftClick(Find<Control>(screen, "btnCopy"));
 				Find<ComboBox>(screen, "cmbAOUnitNum").SelectedIndex = 1;
 				Assert.NotEqual(other, sm.Config.AO[1].get_Amplifier(7));
 				LeftClick(Find<Control>(screen, "btnPast"));
 				Assert.Equal(other, sm.Config.AO[1].get_Amplifier(7));
+				Assert.Equal("AO1-FKEY1", sm.Config.AO[0].get_FuncKeyNames(0));	// not blanked by showing AO1
+				Assert.Equal("AO2-FKEY1", sm.Config.AO[1].get_FuncKeyNames(0));
 			}
 		}
 

@@ -150,7 +150,6 @@ namespace SX2000Basic
 			txtPort.MaxLength = 5;
 			txtPort.Name = "txtPort";
 			txtPort.Size = new Size(60, 19);
-			txtPort.TextChanged += new EventHandler(txtPort_TextChanged);
 			txtPort.Leave += new EventHandler(txtPort_Leave);
 			btnDetection.Location = new Point(400, 20);
 			btnDetection.Name = "btnDetection";
@@ -417,22 +416,17 @@ namespace SX2000Basic
 		}
 
 		/// <summary>
-		/// Only a port of 1 to 65535 is stored; an empty or other entry is refused and leaves
-		/// SMBasic.Port as it was.
+		/// The entry is stored when the field is left (not each prefix typed on the way): only a
+		/// port of 1 to 65535; an empty or other entry leaves SMBasic.Port as it was, and the
+		/// field shows the stored port again.
 		/// </summary>
-		private void txtPort_TextChanged(object sender, EventArgs e)
+		private void txtPort_Leave(object sender, EventArgs e)
 		{
-			if (m_bNoUpdate) return;
 			int port;
 			if (int.TryParse(txtPort.Text, out port) && port >= 1 && port <= 65535)
 			{
 				CurrentDatas.SM.Basic.Port = port;
 			}
-		}
-
-		/// <summary>A refused entry is replaced by the stored port when the field is left.</summary>
-		private void txtPort_Leave(object sender, EventArgs e)
-		{
 			m_bNoUpdate = true;
 			txtPort.Text = CurrentDatas.SM.Basic.Port.ToString();
 			m_bNoUpdate = false;

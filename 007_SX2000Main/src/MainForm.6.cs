@@ -109,6 +109,18 @@ namespace SX2000Main
 		/// <summary>基本設定画面に通信設定の初期値を表示する</summary>
 		private void InitComBasicSetting()
 		{
+			// The network setting stored at the last connection (SX2000Ini.bin) is offered; Yes
+			// puts it into the basic settings, which the connection uses.
+			if(CurrentDatas.NetWorkSetting() &&
+				MessageBox.Show(Language.Current.Msg.NetWorkSettingRead.Text, Language.Current.Msg.DlgTitleMain.Text,
+					MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+			{
+				SMBasic Basic = CurrentDatas.SM.Basic;
+				Array.Copy(CurrentDatas.SMIpAddress.GetAddressBytes(), Basic.IpAddr, 4);
+				Array.Copy(CurrentDatas.SubnetMask.GetAddressBytes(), Basic.Subnet, 4);
+				Array.Copy(CurrentDatas.DefaultGateway.GetAddressBytes(), Basic.Gw, 4);
+				Basic.Port = CurrentDatas.HttpserverPort;
+			}
 			SetCommData();
 		}
 
@@ -417,17 +429,18 @@ namespace SX2000Main
 					uctlAOUnit.CurrentUnitNo = no;
 					ShowWin(SX2000Win.AOSetting);
 					break;
+				// The RM, CI and CO pages fill their unit lists when shown: the unit is chosen after.
 				case EnumUnitKind.RM:
-					uctlRMConf.RMIndex = no;
 					ShowWin(SX2000Win.RMSetting);
+					uctlRMConf.RMIndex = no;
 					break;
 				case EnumUnitKind.CI:
-					uctlCIUnit.CIIndex = no;
 					ShowWin(SX2000Win.CISetting);
+					uctlCIUnit.CIIndex = no;
 					break;
 				case EnumUnitKind.CO:
-					uctlCOUnit.COIndex = no;
 					ShowWin(SX2000Win.COSetting);
+					uctlCOUnit.COIndex = no;
 					break;
 			}
 		}

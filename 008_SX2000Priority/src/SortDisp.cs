@@ -409,7 +409,7 @@ namespace SX2000Priority
                                 case (int)EnumModule.SPCL_SPM:      // SPCモジュール
                                     exGrid.Rows[Row].Cells[0].Value = string.Format("{0}{1}", Language.Current.Priority.get_exGridAI(7).Text, ch + 1);
                                     break;
-                                case (int)EnumModule.NONE:
+                                case (int)EnumModule.AIMM:          // RM channels
                                     if ((null != L[j].get_Units(ch, 0)) && L[j].get_Units(ch, 0).Enabled)
                                     {
                                         // 手動操作アラーム

@@ -868,6 +868,10 @@ namespace SX2000System
 			}
 			exGridKey.Invalidate();
 
+			// An open editor shows the loaded name instead of writing its old text back.
+			if(exGridRmInfo.EditingControl != null) exGridRmInfo.RefreshEdit();
+			if(exGridKey.EditingControl != null) exGridKey.RefreshEdit();
+
 			m_bNoUpdate = false;
 
 			// RM-210

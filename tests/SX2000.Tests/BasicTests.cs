@@ -38,20 +38,25 @@ namespace SX2000.Tests
 		}
 
 		[Fact]
-		public void BasicSetting_EmptyPort_IsRefused()
+		public void BasicSetting_PortOutOfRangeOrEmpty_IsRefused()
 		{
 			CurrentDatas.SM = new SX2000SM();
 			using (UctlBaseSetting screen = new UctlBaseSetting())
 			using (Host(screen))
 			{
 				TextBox port = Find<TextBox>(screen, "txtPort");
-				port.Text = "";
-				Assert.Equal(80, CurrentDatas.SM.Basic.Port);
-				typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance)
-					.Invoke(port, new object[] { EventArgs.Empty });
-				Assert.Equal("80", port.Text);								// the stored port comes back
+				MethodInfo leave = typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance);
+				foreach (string typed in new[] { "", "99999" })
+				{
+					for (int n = 0; n <= typed.Length; n++)
+						port.Text = typed.Substring(0, n);						// typed key by key
+					leave.Invoke(port, new object[] { EventArgs.Empty });
+					Assert.Equal(80, CurrentDatas.SM.Basic.Port);
+					Assert.Equal("80", port.Text);							// the stored port comes back
+				}
 
 				port.Text = "8080";
+				leave.Invoke(port, new object[] { EventArgs.Empty });
 				Assert.Equal(8080, CurrentDatas.SM.Basic.Port);
 			}
 		}

@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using SX2000Data;
@@ -69,6 +71,38 @@ namespace SX2000.Tests
 				Assert.True(Field<Button>(form, "btnBack").Visible);
 				Field<Button>(form, "btnBack").PerformClick();
 				Assert.Equal(SX2000Win.ConfigSetting, Field<SX2000Win>(form, "m_ShowWin"));
+			}
+		}
+
+		[Fact]
+		public void StartQuestion_FillsTheBasicSettingsFromTheSavedInitialFile()
+		{
+			CurrentDatas.SMClear();
+			try
+			{
+				// What a connection keeps (each setter saves SX2000Ini.bin), read back at the next start.
+				CurrentDatas.SMIpAddress = IPAddress.Parse("10.0.0.7");
+				CurrentDatas.SubnetMask = IPAddress.Parse("255.255.0.0");
+				CurrentDatas.DefaultGateway = IPAddress.Parse("10.0.0.1");
+				CurrentDatas.HttpserverPort = 8080;
+				CurrentDatas.PCIpAddress = IPAddress.Parse("10.0.0.2");
+				CurrentDatas.LoadInitialFile();
+
+				var asked = Answer("Yes");
+				using (var form = new MainForm())
+				{
+					Assert.Equal(Language.Current.Msg.NetWorkSettingRead.Text, asked());
+					SMBasic basic = CurrentDatas.SM.Basic;
+					Assert.Equal(new byte[] { 10, 0, 0, 7 }, basic.IpAddr);
+					Assert.Equal(new byte[] { 255, 255, 0, 0 }, basic.Subnet);
+					Assert.Equal(new byte[] { 10, 0, 0, 1 }, basic.Gw);
+					Assert.Equal(8080, basic.Port);
+				}
+			}
+			finally
+			{
+				CurrentDatas.NetWorkDel();
+				File.Delete(Application.StartupPath + "\\SX2000Ini.bin");
 			}
 		}
 

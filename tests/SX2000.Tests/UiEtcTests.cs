@@ -47,12 +47,17 @@ namespace SX2000.Tests
 				msg.Type = EnumEvType.Alart;
 				msg.Priority = 140 + i * 20;									// EV 1: 140, EV 2: 160
 			}
+			sm.Config.AI.Count = 1;
+			sm.Config.AI[0].set_Modules(0, EnumModule.SX200RM);
+			sm.Config.AI[0].set_Units(0, 0, new RM200S { Enabled = true });	// an RM on AI1 channel 1
+			sm.Config.AI[0].set_PriInfo(0, 150);
 			CurrentDatas.SM = sm;
 			using (SortDisp sort = new SortDisp())
 			using (Host(sort))
 			{
 				ExGrid sorted = Find<ExGrid>(sort, "exGrid");
 				Assert.Equal("EV 1", sorted.Rows[0].Cells[0].Value);
+				Assert.Equal(Language.Current.Priority.get_exGridAI(6).Text + "1", sorted.Rows[1].Cells[0].Value);
 
 				using (PrioritySetting screen = new PrioritySetting())
 				using (Host(screen))

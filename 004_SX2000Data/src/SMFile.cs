@@ -132,7 +132,8 @@ namespace SX2000Data
                     Plain(type, v);
                     return;
                 }
-                if (v == null)
+                // A unit that the diagram's Delete disabled (RM, CI, CO) is written as no unit.
+                if (v == null || (v is RMSeries || v is SX2000CI || v is SX2000CO) && !((IUnitData)v).Enabled)
                 {
                     w.Write(TAG_NULL);
                     return;

@@ -82,6 +82,8 @@ namespace SX2000Main
 		private bool OpenFile(string file)
 		{
 			SX2000SM old = CurrentDatas.SM;
+			SX2000Win saveWin = m_ShowWin;
+			ShowWin(SX2000Win.None);	// no screen paints the data while it is read
 			bool ok = expandFile(file);
 			if(!ok)
 			{
@@ -102,9 +104,6 @@ namespace SX2000Main
 				}
 			}
 			m_SMData = CurrentDatas.SM;
-
-			SX2000Win saveWin = m_ShowWin;
-			ShowWin(SX2000Win.None);
 			ShowWin(saveWin);
 			return ok;
 		}

@@ -230,8 +230,11 @@ namespace SX2000Main
 			if(ConnectError == 0)
 			{
 				string dir = g_FileNamePcSave.Replace('\\', Path.DirectorySeparatorChar);
+				SX2000Win saveWin = m_ShowWin;
+				ShowWin(SX2000Win.None);	// no screen paints the data while it is read
 				if(!expandFile(Path.Combine(dir, FtpReadWrite.fname_smd)))
 				{
+					ShowWin(saveWin);
 					return;
 				}
 				// 読込み（NewMenuProc）の後で
@@ -239,8 +242,6 @@ namespace SX2000Main
 				ReadEvMsgSumMax(dir);
 				CopyEvFiles(dir);
 				m_SMData = CurrentDatas.SM;
-				SX2000Win saveWin = m_ShowWin;
-				ShowWin(SX2000Win.None);
 				ShowWin(saveWin);
 			}
 			ShowFtpResult(Language.Current.Msg.CfOnlineReadEnd);

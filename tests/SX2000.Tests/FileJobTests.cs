@@ -94,8 +94,15 @@ namespace SX2000.Tests
 			using (MainForm form = NewForm())
 			{
 				SX2000SM saved = CurrentDatas.SM;
+				SX2000CI ci = new SX2000CI();
+				ci.Enabled = true;
+				saved.Config.AO[0][0] = ci;
+				saved.Config.UpdateCIList();
+				RM200S deleted = new RM200S();									// what the diagram's Delete leaves
+				saved.Config.AI[0].set_Units(1, 0, deleted);
 				form.ShowWin(SX2000Win.SM);										// the pages that show SM-CIN1
 				form.ShowWin(SX2000Win.SMEventSetting);
+				form.ShowWin(SX2000Win.ConfigSetting);							// the diagram repaints while the file is read
 				string file = Path.Combine(Dir, "Sx2k2nd.smd");
 				Assert.Equal(1, CloseMessages(() => Assert.True((bool)Call(form, "SaveFile", file))));	// "completed"
 				Assert.False(saved.Editing);
@@ -110,6 +117,8 @@ namespace SX2000.Tests
 				Assert.Equal("Lobby", read.Config.RM[0].Name);
 				Assert.Equal("Door", read.Config.get_CIN(0));
 				Assert.Same(read.Config.RM[0], read.Config.AI[0].get_Units(0, 0));
+				Assert.True(read.Config.AO[0][0].Enabled);
+				Assert.Null(read.Config.AI[0].get_Units(1, 0));
 				Assert.False(read.Editing);
 			}
 		}

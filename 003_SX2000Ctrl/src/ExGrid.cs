@@ -15,6 +15,7 @@ namespace SX2000Ctrl
 		private bool m_FitGridSize;
 		private string m_RowColHeaderTitle;
 		private bool m_BorderDrawInScrollbar;
+		private object m_EditValue;
 		
 		[Category("ExGrid"), Browsable(true), DefaultValue(false)]
 		public bool FitGridSize
@@ -303,6 +304,29 @@ namespace SX2000Ctrl
 			if (this.IsCurrentCellInEditMode)
 				this.CancelEdit();
 			base.OnHandleCreated(e);
+		}
+
+		protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+		{
+			m_EditValue = this[e.ColumnIndex, e.RowIndex].Value;
+			base.OnCellBeginEdit(e);
+		}
+
+		/// <summary>
+		/// The cell being edited raises CellValueChanged only when its value changes, as on .NET:
+		/// Mono commits an editor that the user left unchanged too, and the pages would store the
+		/// default name that such a cell shows as a name.
+		/// </summary>
+		protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+		{
+			DataGridViewCell cell = this.CurrentCell;
+			if (this.IsCurrentCellInEditMode && cell.ColumnIndex == e.ColumnIndex && cell.RowIndex == e.RowIndex)
+			{
+				if (Equals(cell.Value, m_EditValue))
+					return;
+				m_EditValue = cell.Value;
+			}
+			base.OnCellValueChanged(e);
 		}
 
 		protected override void OnVisibleChanged(EventArgs e)

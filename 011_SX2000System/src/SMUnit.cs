@@ -310,7 +310,6 @@ namespace SX2000System
 			this.Column_EV_Name.HeaderText = "Name";
 			this.Column_EV_Name.MaxByteLength = 32;
 			this.Column_EV_Name.Name = "Column_EV_Name";
-			this.Column_EV_Name.ReadOnly = true;
 			this.Column_EV_Name.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
 			this.Column_EV_Name.Triming = System.Drawing.StringTrimming.EllipsisCharacter;
 			this.Column_EV_Name.Width = 200;
@@ -321,7 +320,6 @@ namespace SX2000System
 			this.Column_EV_Type.GradientColor = System.Drawing.SystemColors.GradientActiveCaption;
 			this.Column_EV_Type.HeaderText = "Type";
 			this.Column_EV_Type.Name = "Column_EV_Type";
-			this.Column_EV_Type.ReadOnly = true;
 			this.Column_EV_Type.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.ControlPanel;
 			this.Column_EV_Type.Width = 120;
 			// 
@@ -331,7 +329,6 @@ namespace SX2000System
 			this.Column_EV_Times.GradientColor = System.Drawing.SystemColors.GradientActiveCaption;
 			this.Column_EV_Times.HeaderText = "Times";
 			this.Column_EV_Times.Name = "Column_EV_Times";
-			this.Column_EV_Times.ReadOnly = true;
 			this.Column_EV_Times.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.DisplayText;
 			this.Column_EV_Times.Width = 120;
 			// 
@@ -341,7 +338,6 @@ namespace SX2000System
 			this.Column_EV_Mix.GradientColor = System.Drawing.SystemColors.GradientActiveCaption;
 			this.Column_EV_Mix.HeaderText = "Mixing";
 			this.Column_EV_Mix.Name = "Column_EV_Mix";
-			this.Column_EV_Mix.ReadOnly = true;
 			this.Column_EV_Mix.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.DisplayText;
 			this.Column_EV_Mix.Width = 120;
 			// 

@@ -86,6 +86,10 @@ namespace SX2000.Tests
 			using (AIUnit screen = new AIUnit())
 			using (Host(screen))
 			{
+				ExGrid keys = Find<ExGrid>(screen, "exGridCh");
+				ClickGrid(keys, 0, 0);											// an editor opened on CH key 1 and left unchanged
+				ClickGrid(keys, 0, 1);
+				Assert.Equal(1, keys.CurrentCell.RowIndex);
 				Find<ExGrid>(screen, "exGridFunc").Rows[0].Cells[0].Value = "Door";
 				Assert.Equal("Door", sm.Config.AI[0].get_FuncKeyNames(0));
 
@@ -96,6 +100,8 @@ namespace SX2000.Tests
 
 				Assert.Equal("Door", sm.Config.AI[1].get_FuncKeyNames(0));
 				Assert.Equal("Door", Find<ExGrid>(screen, "exGridFunc").Rows[0].Cells[0].Value);
+				Assert.Equal("AI2-CHKEY1", sm.Config.AI[1].get_CHKeyNames(0));	// its own default, not AI1's
+				Assert.Equal("AI2-CHKEY1", keys.Rows[0].Cells[0].Value);
 			}
 		}
 
@@ -131,6 +137,36 @@ namespace SX2000.Tests
 				Assert.Equal(other, sm.Config.AO[1].get_Amplifier(7));
 				Assert.Equal("AO1-FKEY1", sm.Config.AO[0].get_FuncKeyNames(0));	// not blanked by showing AO1
 				Assert.Equal("AO2-FKEY1", sm.Config.AO[1].get_FuncKeyNames(0));
+			}
+		}
+
+		[Fact]
+		public void SMUnit_ALoadedEvMessageTakesANameTypeTimesAndMixByEditingItsCells()
+		{
+			SX2000SM sm = new SX2000SM();
+			EvMessage msg = sm.Config.EvMsg[0];
+			msg.Path = "EvMsg001.wav";										// as an opened file holds it
+			msg.Msg = "Chime";
+			CurrentDatas.SM = sm;
+			using (SMUnit screen = new SMUnit())
+			using (Host(screen))
+			{
+				ExGrid grid = Find<ExGrid>(screen, "exGridEv");
+				ClickGrid(grid, 4, 0);
+				Assert.True(grid.IsCurrentCellInEditMode);
+				((ComboBox)grid.EditingControl).SelectedIndex = 1;				// CONTROL, whose times and mix are set
+				Assert.Equal(EnumEvType.CONTROL, msg.Type);
+
+				ClickGrid(grid, 5, 0);
+				((ComboBox)grid.EditingControl).SelectedIndex = 1;
+				ClickGrid(grid, 6, 0);
+				((ComboBox)grid.EditingControl).SelectedIndex = 1;
+				ClickGrid(grid, 3, 0);
+				grid.EditingControl.Text = "Bell";
+				ClickGrid(grid, 4, 0);
+				Assert.Equal(EnumEvTimes.Times1, msg.Times);
+				Assert.Equal(EnumMix.REPEAT_ON, msg.Mixing);
+				Assert.Equal("Bell", msg.Msg);
 			}
 		}
 

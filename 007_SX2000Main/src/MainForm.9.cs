@@ -326,6 +326,7 @@ namespace SX2000Main
 				{
 					if(con.AI[i].RM[ch].Connect.Connect == 1)
 					{
+						ai.set_Modules(ch / 2, EnumModule.SX200RM);	// an RM sits on the SX-200RM module of its slot
 						ai.set_Units(ch, 0, NewUnit(new RM200S(), new ConnectUnit(EnumUnitKind.AI, (byte)i, (byte)ch, 0)));
 					}
 				}

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using SX2000Com;
 using SX2000Ctrl;
 using SX2000Data;
+using SX2000Main;
 using SX2000Utl;
 using IPAddress = System.Net.IPAddress;
 using Xunit;
@@ -195,6 +196,60 @@ namespace SX2000.Tests
 			{
 				File.WriteAllText(Path.Combine(st.Device.Folder, "units.txt"), "AI 1\nAI 2\nAO 1\nCI 1\n");
 				ShowSystemState(delegate(ExGrid ai, ExGrid sm) { return ai.Columns[1].HeaderText == "2"; });
+			}
+		}
+
+		[Fact]
+		public void ConfigurationReceipt_PutsTheConnectedUnitsAndTheRMOnItsModuleIntoTheConfiguration()
+		{
+			CurrentDatas.SMClear();
+			using (Station st = new Station())
+			{
+				File.WriteAllText(Path.Combine(st.Device.Folder, "units.txt"), "AI 1\nAO 1\nRM 1 3\nCI 1\n");
+				Loopback.CopyTo(CurrentDatas.SM.Basic.IpAddr, 0);
+				SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+				int answered = 0;
+				using (MainForm form = new MainForm())
+				using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
+				{
+					form.Show();
+					// "No" to the save question, "OK" to the end message.
+					timer.Interval = 100;
+					timer.Tick += delegate
+					{
+						foreach (Form box in Application.OpenForms)
+						{
+							foreach (Control c in box.Controls)
+							{
+								if (c is Button && (c.Text == "No" || c.Text == "OK") && box.GetType().Name.Contains("MessageBox"))
+								{
+									answered++;
+									((Button)c).PerformClick();
+									return;
+								}
+							}
+						}
+					};
+					timer.Start();
+					try
+					{
+						typeof(MainForm).GetMethod("configReceptToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+					}
+					finally
+					{
+						CommSM.TCP.Disconnect();
+						CurrentDatas.NetWorkDel();									// the connection's setting, asked at the next start
+						File.Delete(Application.StartupPath + "\\SX2000Ini.bin");
+					}
+				}
+				Assert.Equal(2, answered);
+				SMConfig config = CurrentDatas.SM.Config;
+				Assert.Equal(1, config.AI.Count);
+				Assert.Equal(EnumModule.SX200RM, config.AI[0].get_Modules(1));	// channel 3's slot
+				Assert.Same(config.RM[0], config.AI[0].get_Units(2, 0));
+				Assert.True(config.AO[0][0].Enabled);
+				Assert.False(SMDataCheck.InvalidDataClear(CurrentDatas.SM));		// kept at the next Open
+				Assert.Same(config.RM[0], config.AI[0].get_Units(2, 0));
 			}
 		}
 

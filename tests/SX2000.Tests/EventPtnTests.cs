@@ -143,6 +143,7 @@ namespace SX2000.Tests
 				screen.Visible = true;
 
 				grid.DrawToBitmap(bitmap, new Rectangle(0, 0, 800, 600));
+				Assert.Equal("", Convert.ToString(grid.Rows[0].Cells[2].FormattedValue));	// no text of the old data's list
 			}
 		}
 

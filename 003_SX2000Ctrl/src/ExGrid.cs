@@ -315,7 +315,8 @@ namespace SX2000Ctrl
 		/// <summary>
 		/// The cell being edited raises CellValueChanged only when its value changes, as on .NET:
 		/// Mono commits an editor that the user left unchanged too, and the pages would store the
-		/// default name that such a cell shows as a name.
+		/// default name that such a cell shows as a name. A value set from outside the editor (a
+		/// fill) is shown in it, or the editor would commit its old text when it is left.
 		/// </summary>
 		protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
 		{
@@ -325,6 +326,9 @@ namespace SX2000Ctrl
 				if (Equals(cell.Value, m_EditValue))
 					return;
 				m_EditValue = cell.Value;
+				IDataGridViewEditingControl editor = this.EditingControl as IDataGridViewEditingControl;
+				if (editor != null && Convert.ToString(editor.EditingControlFormattedValue) != Convert.ToString(cell.FormattedValue))
+					this.RefreshEdit();
 			}
 			base.OnCellValueChanged(e);
 		}

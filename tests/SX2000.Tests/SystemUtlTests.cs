@@ -96,11 +96,13 @@ namespace SX2000.Tests
 				LeftClick(Find<Control>(screen, "btnCopy"));
 				Find<ComboBox>(screen, "cmbAIUnitNum").SelectedIndex = 1;
 				Assert.NotEqual("Door", Find<ExGrid>(screen, "exGridFunc").Rows[0].Cells[0].Value);
+				ClickGrid(keys, 0, 0);											// leaves the editor that was open on CH key 2
 				LeftClick(Find<Control>(screen, "btnPast"));
 
 				Assert.Equal("Door", sm.Config.AI[1].get_FuncKeyNames(0));
 				Assert.Equal("Door", Find<ExGrid>(screen, "exGridFunc").Rows[0].Cells[0].Value);
-				Assert.Equal("AI2-CHKEY1", sm.Config.AI[1].get_CHKeyNames(0));	// its own default, not AI1's
+				Assert.Equal("AI2-CHKEY1", sm.Config.AI[1].get_CHKeyNames(0));	// its own defaults, not AI1's
+				Assert.Equal("AI2-CHKEY2", sm.Config.AI[1].get_CHKeyNames(1));
 				Assert.Equal("AI2-CHKEY1", keys.Rows[0].Cells[0].Value);
 			}
 		}

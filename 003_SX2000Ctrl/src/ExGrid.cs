@@ -15,7 +15,6 @@ namespace SX2000Ctrl
 		private bool m_FitGridSize;
 		private string m_RowColHeaderTitle;
 		private bool m_BorderDrawInScrollbar;
-		private object m_EditValue;
 		
 		[Category("ExGrid"), Browsable(true), DefaultValue(false)]
 		public bool FitGridSize
@@ -306,30 +305,17 @@ namespace SX2000Ctrl
 			base.OnHandleCreated(e);
 		}
 
-		protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
-		{
-			m_EditValue = this[e.ColumnIndex, e.RowIndex].Value;
-			base.OnCellBeginEdit(e);
-		}
-
 		/// <summary>
-		/// The cell being edited raises CellValueChanged only when its value changes, as on .NET:
-		/// Mono commits an editor that the user left unchanged too, and the pages would store the
-		/// default name that such a cell shows as a name. A value set from outside the editor (a
-		/// fill) is shown in it, or the editor would commit its old text when it is left.
+		/// A value set from outside the open editor (a fill) is shown in it, or the editor would
+		/// commit its old text, such as the previous unit's name, when it is left.
 		/// </summary>
 		protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
 		{
 			DataGridViewCell cell = this.CurrentCell;
-			if (this.IsCurrentCellInEditMode && cell.ColumnIndex == e.ColumnIndex && cell.RowIndex == e.RowIndex)
-			{
-				if (Equals(cell.Value, m_EditValue))
-					return;
-				m_EditValue = cell.Value;
-				IDataGridViewEditingControl editor = this.EditingControl as IDataGridViewEditingControl;
-				if (editor != null && Convert.ToString(editor.EditingControlFormattedValue) != Convert.ToString(cell.FormattedValue))
-					this.RefreshEdit();
-			}
+			IDataGridViewEditingControl editor = this.EditingControl as IDataGridViewEditingControl;
+			if (editor != null && this.IsCurrentCellInEditMode && cell.ColumnIndex == e.ColumnIndex && cell.RowIndex == e.RowIndex
+				&& Convert.ToString(editor.EditingControlFormattedValue) != Convert.ToString(cell.FormattedValue))
+				this.RefreshEdit();
 			base.OnCellValueChanged(e);
 		}
 

@@ -666,6 +666,13 @@ namespace SX2000Ctrl
             {
                 edited = "";
             }
+            // An equal text changes nothing and raises no CellValueChanged, as on .NET; Mono
+            // raises it for an equal string of another instance, such as the text of an editor
+            // left unchanged, and the pages would store the default name it shows as a name.
+            if (Equals(GetValue(rowIndex), edited))
+            {
+                return false;
+            }
             return base.SetValue(rowIndex, edited);
         }
 

@@ -73,6 +73,13 @@ namespace SX2000.Tests
 				e = new DragEventArgs(data, 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.None);
 				Call(grid, typeof(AODrawGrid), "OnDragOver", e);
 				Assert.Equal(DragDropEffects.None, e.Effect);
+
+				// A zone name editor left unchanged stores no name.
+				sm.Editing = false;
+				ClickGrid(grid, 0, 1);
+				ClickGrid(grid, 0, 2);
+				Assert.Equal(2, grid.CurrentCell.RowIndex);
+				Assert.False(sm.Editing);
 			}
 		}
 

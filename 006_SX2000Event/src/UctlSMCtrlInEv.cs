@@ -405,11 +405,6 @@ namespace SX2000Event
             }
 
             exGridCntlIn.Invalidate();
-            // An open editor shows the loaded name instead of writing its old text back.
-            if (exGridCntlIn.EditingControl != null)
-            {
-                exGridCntlIn.RefreshEdit();
-            }
             // Fits the grid against the size recorded in the constructor, not the current size, so
             // repeated shows do not compound a resize.
             exGridCntlIn.FitSizeing(m_CntlInSize);

@@ -1598,11 +1598,6 @@ namespace SX2000System
 			// グリッドにデータをセット
 			exGridCin.Invalidate();
 
-			// An open editor shows the loaded name instead of writing its old text back.
-			if (exGridFunc.EditingControl != null) exGridFunc.RefreshEdit();
-			if (exGridCh.EditingControl != null) exGridCh.RefreshEdit();
-			if (exGridCin.EditingControl != null) exGridCin.RefreshEdit();
-
 			m_bNoUpdate = false;
 
 			// COUT名称

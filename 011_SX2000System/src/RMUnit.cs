@@ -868,10 +868,6 @@ namespace SX2000System
 			}
 			exGridKey.Invalidate();
 
-			// An open editor shows the loaded name instead of writing its old text back.
-			if(exGridRmInfo.EditingControl != null) exGridRmInfo.RefreshEdit();
-			if(exGridKey.EditingControl != null) exGridKey.RefreshEdit();
-
 			m_bNoUpdate = false;
 
 			// RM-210

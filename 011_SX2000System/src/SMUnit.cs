@@ -748,10 +748,6 @@ namespace SX2000System
 				((ExGridExTextBoxCell)this.exGridCout.Rows[i].Cells[0]).Value = sm[i];
 			}
 
-			// An open editor shows the loaded name instead of writing its old text back.
-			if (this.exGridCin.EditingControl != null) this.exGridCin.RefreshEdit();
-			if (this.exGridCout.EditingControl != null) this.exGridCout.RefreshEdit();
-
 			// DispEvMessage sets the flag itself while it writes the EV rows.
 			m_bNoUpdate = false;
 

@@ -3,6 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Text;
 using System.Drawing;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
@@ -184,6 +185,17 @@ namespace SX2000Ctrl
 			}
 		}
 
+		// The editor leaves the grid when the edit ends, as on .NET. Mono's DataGridViewCell leaves it
+		// on the cell (only its own text and combo cells take theirs away), so an edit ended by focus
+		// moving elsewhere left it showing its old text, such as the previous unit's name.
+		public override void DetachEditingControl()
+		{
+			base.DetachEditingControl();
+			PropertyInfo editor = typeof(DataGridView).GetProperty("EditingControlInternal", BindingFlags.Instance | BindingFlags.NonPublic);
+			if (editor != null)
+				editor.SetValue(this.DataGridView, null, null);
+		}
+
 		//保持している値を元に、クライアントが扱う値に変換するメソッドを指定
 		public override object ParseFormattedValue(
 			object formattedValue,
@@ -209,6 +221,18 @@ namespace SX2000Ctrl
 			}
 
 			return retObj;
+		}
+
+		// An equal value changes nothing and raises no CellValueChanged, as on .NET; Mono raises it
+		// for an equal string of another instance, such as the text of an editor left unchanged,
+		// and the pages would store the default name it shows as a name.
+		protected override bool SetValue(int rowIndex, object value)
+		{
+			if (Equals(GetValue(rowIndex), value))
+			{
+				return false;
+			}
+			return base.SetValue(rowIndex, value);
 		}
 
 		//編集コントロールの位置決め

@@ -150,6 +150,57 @@ namespace SX2000.Tests
 		}
 
 		[Fact]
+		public void AOUnit_LocalInputNamesLeftUnchanged_AreNotCopiedAsNames_NorShownOnTheNextUnit()
+		{
+			SX2000SM sm = new SX2000SM();
+			sm.Config.AO.Count = 2;
+			sm.Config.AO[0].AOClass = EnumAOClass.SX2100AO;
+			sm.Config.AO[1].AOClass = EnumAOClass.SX2000AO;
+			CurrentDatas.SM = sm;
+			CurrentDatas.CopyClear();
+			using (AOUnit screen = new AOUnit())
+			using (Host(screen))
+			{
+				ExGrid local = Find<ExGrid>(screen, "exGridLocal");
+				ClickGrid(local, 0, 0);											// into local input 1's name and out
+				ClickGrid(local, 1, 0);											// an editor left open on local input 2
+				LeftClick(Find<Control>(screen, "btnCopy"));
+				Button up = Find<Button>(screen, "btnAOUnitNumUp");
+				up.Focus();														// the click on the unit number's up button
+				up.PerformClick();
+				LeftClick(Find<Control>(screen, "btnPast"));
+
+				Assert.Equal("AO2-LocalIn1", sm.Config.AO[1].LocalInput1.Name);
+				Assert.Equal("AO2-LocalIn2", local.Rows[0].Cells[1].Value);
+				Assert.Null(local.EditingControl);								// no editor left showing AO1's name
+			}
+		}
+
+		[Fact]
+		public void RMUnit_TheNameLeftUnchanged_EditsNothing()
+		{
+			SX2000SM sm = new SX2000SM();
+			sm.Config.AI.Count = 1;
+			sm.Config.AI[0].set_Modules(0, EnumModule.SX200RM);
+			RM200S rm = new RM200S();
+			rm.Enabled = true;
+			sm.Config.AI[0].set_Units(0, 0, rm);
+			sm.Config.UpdateRMList();
+			sm.Editing = false;
+			CurrentDatas.SM = sm;
+			using (RMUnit screen = new RMUnit())
+			using (Host(screen))
+			{
+				screen.RMIndex = 0;												// as the diagram opens it
+				ExGrid info = Find<ExGrid>(screen, "exGridRmInfo");
+				ClickGrid(info, 0, 0);											// into the RM name and out
+				ClickGrid(info, 0, 3);
+				Assert.Equal(3, info.CurrentCell.RowIndex);
+				Assert.False(sm.Editing);
+			}
+		}
+
+		[Fact]
 		public void SMUnit_ALoadedEvMessageTakesANameTypeTimesAndMixByEditingItsCells()
 		{
 			SX2000SM sm = new SX2000SM();

@@ -1452,7 +1452,9 @@ namespace SX2000System
 					int no = e.RowIndex;
 					string name = CurrentDatas.SM.Config.get_CIN(no);
 					cell = (ExGridExTextBoxCell)this.exGridCin.Rows[e.RowIndex].Cells[e.ColumnIndex];
+					m_bNoUpdate = true;
 					cell.Value = name;
+					m_bNoUpdate = false;
 				}
 			}
 		}
@@ -1468,7 +1470,9 @@ namespace SX2000System
 					int no = e.RowIndex;
 					string name = CurrentDatas.SM.Config[no];
 					cell = (ExGridExTextBoxCell)this.exGridCout.Rows[e.RowIndex].Cells[e.ColumnIndex];
+					m_bNoUpdate = true;
 					cell.Value = name;
+					m_bNoUpdate = false;
 				}
 			}
 		}

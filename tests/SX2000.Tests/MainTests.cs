@@ -36,8 +36,9 @@ namespace SX2000.Tests
 		}
 
 		[Fact]
-		public void ShowWinReachesEveryScreen()
+		public void ShowWinReachesEveryScreen_AndShowingOneEditsNothing()
 		{
+			CurrentDatas.SMClear();
 			using (var form = new MainForm())
 			{
 				form.Show();
@@ -47,6 +48,7 @@ namespace SX2000.Tests
 					form.ShowWin(win);
 					int shown = pnlWin.Controls.Cast<Control>().Count(c => c.Visible);
 					Assert.True(shown == (win == SX2000Win.None || win == SX2000Win.OutZone ? 0 : 1), win + ": " + shown);
+					Assert.False(CurrentDatas.SM.Editing, win.ToString());		// Mono's CellLeave at a page's first show
 				}
 			}
 		}

@@ -384,10 +384,11 @@ namespace SX2000Com
 				k = k + 1;
 			}
 
-			// ProgCrc1 runs from index 1 through k + 1, so it also reads the two CRC slots at k
-			// and k + 1. These must still be zero at this point, so the CRC has to be computed
-			// before either CRC byte is written. Example: a 5-byte body puts k at 8, and the CRC
-			// covers indices 1 to 9.
+			// ProgCrc1 runs from index 1 through k + 2, so it also reads the two CRC slots at k
+			// and k + 1 and one more zero byte, the three zero bytes that MkCmd's FCS also covers.
+			// These must still be zero at this point, so the CRC has to be computed before either
+			// CRC byte is written. Example: a 5-byte body puts k at 8, and the CRC covers indices
+			// 1 to 10.
 			temp = ProgCrc1(send_buf, (uint)(1), (uint)k);
 			// The CRC goes high byte first, e.g. 0x1A2B is sent as 0x1A, 0x2B.
 			send_buf[k] = (byte)((int)temp >> 8);
@@ -695,7 +696,7 @@ namespace SX2000Com
 		}
 
 		/// <summary>
-		/// Uses the first address that DNS returns for the local host name. If the lookup throws,
+		/// Uses the first IPv4 address that DNS returns for the local host name. If the lookup throws,
 		/// the exception is logged to the console and 0 is returned as the check value.
 		/// </summary>
 		private int GetHostIPAddr(byte[] sendBytes)
@@ -706,9 +707,9 @@ namespace SX2000Com
 			String strHosName = Dns.GetHostName();
 			try
 			{
-				// Only indexes 0–3 of the address bytes are read later, so the first address must
-				// be at least 4 bytes long.
-				byte[] hostIPArray = Dns.GetHostAddresses(strHosName)[0].GetAddressBytes();
+				// Only indexes 0–3 of the address bytes are read later, so the first IPv4 address
+				// is used.
+				byte[] hostIPArray = Array.Find(Dns.GetHostAddresses(strHosName), a => a.AddressFamily == AddressFamily.InterNetwork).GetAddressBytes();
 
 				magicNo = GetMagicNo(9, sendBytes, hostIPArray);
 			}

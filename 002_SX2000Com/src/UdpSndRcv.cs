@@ -365,7 +365,15 @@ namespace SX2000Com
 			Debug.WriteLine("送信した");
 			UdpSndRcv udp1 = (UdpSndRcv)ar.AsyncState;
 			IPEndPoint remoteIPEndPoint = new IPEndPoint(IPAddress.Any, 35286);
-			udp1.udp.EndSend(ar);
+			try
+			{
+				udp1.udp.EndSend(ar);
+			}
+			catch (Exception e)
+			{
+				ex = e;
+				SX2000Lib.__Debug("Detect:EndSend Error", ex.Message);
+			}
 
 			// Marks when the broadcast left. This starts the 3 s window that DetectToutEvent
 			// measures.
@@ -394,7 +402,15 @@ namespace SX2000Com
 			Debug.WriteLine("変更を送信した");
 			UdpSndRcv udp1 = (UdpSndRcv)ar.AsyncState;
 			IPEndPoint remoteIPEndPoint = new IPEndPoint(IPAddress.Any, 35286);
-			udp1.udp.EndSend(ar);
+			try
+			{
+				udp1.udp.EndSend(ar);
+			}
+			catch (Exception e)
+			{
+				ex = e;
+				SX2000Lib.__Debug("Change:EndSend Error", ex.Message);
+			}
 			try
 			{
 				SX2000Lib.__Debug("Change:BeginReceive");

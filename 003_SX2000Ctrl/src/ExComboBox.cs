@@ -209,10 +209,10 @@ namespace SX2000Ctrl
       {
         if (this.Parent != null)
         {
-          // ToInt32 takes the 32-bit value of each pointer-sized argument.
-          int lParam = m.LParam.ToInt32();
-          int wParam = m.WParam.ToInt32();
-          int parentHandle = this.Parent.Handle.ToInt32();
+          // The low 32 bits of each pointer-sized argument are taken.
+          int lParam = unchecked((int) m.LParam.ToInt64());
+          int wParam = unchecked((int) m.WParam.ToInt64());
+          int parentHandle = unchecked((int) this.Parent.Handle.ToInt64());
           Module1.SendMessage(parentHandle, (uint) m.Msg, (uint) wParam, lParam);
         }
       }
@@ -252,7 +252,8 @@ namespace SX2000Ctrl
     protected override void OnFontChanged(EventArgs e)
     {
       // This override can run while the base constructor is still executing, before m_Guide
-      // exists, hence the null check. base.OnFontChanged is not called.
+      // exists, hence the null check. base.OnFontChanged is called first.
+      base.OnFontChanged(e);
       if (this.m_Guide == null)
         return;
       this.m_Guide.Font = this.Font;

@@ -104,7 +104,7 @@ namespace SX2000Ctrl
 		/// </summary>
 		public override bool Equals(object value)
 		{
-			if (value.GetType() == base.GetType())
+			if (value != null && value.GetType() == base.GetType())
 			{
 				var exGridBorderStyle = (SX2000Ctrl.ExGridBorderStyle)value;
 				System.Drawing.Color color = exGridBorderStyle.m_Color;

@@ -149,6 +149,7 @@ namespace SX2000Ctrl
 					// drawn 1 pixel in from the edge.
 					int offset = styles.m_Left.Width / 2;
 					gr.DrawLine(pen, bounds.Left + offset, bounds.Top, bounds.Left + offset, bounds.Bottom - 1);
+					pen.Dispose();
 				}
 				SX2000Ctrl.ExGridBorderStyle right = styles.m_Right;
 				if (right.Style != SX2000Ctrl.ExGridBorder.None)
@@ -160,6 +161,7 @@ namespace SX2000Ctrl
 					// bounds.Right is one pixel outside the cell, so a 1-pixel right line falls on
 					// the next cell's first column.
 					gr.DrawLine(pen, bounds.Right - offset, bounds.Top, bounds.Right - offset, bounds.Bottom - 1);
+					pen.Dispose();
 				}
 				SX2000Ctrl.ExGridBorderStyle top = styles.m_Top;
 				if (top.Style != SX2000Ctrl.ExGridBorder.None)
@@ -167,6 +169,7 @@ namespace SX2000Ctrl
 					var pen = new System.Drawing.Pen(top.Color, (float)top.Width);
 					int offset = styles.m_Top.Width / 2;
 					gr.DrawLine(pen, bounds.Left, bounds.Top + offset, bounds.Right, bounds.Top + offset);
+					pen.Dispose();
 				}
 				SX2000Ctrl.ExGridBorderStyle bottom = styles.m_Bottom;
 				if (bottom.Style != SX2000Ctrl.ExGridBorder.None)
@@ -177,6 +180,7 @@ namespace SX2000Ctrl
 					// is drawn at Bottom - 2.
 					int bottomOffset = -1 - offset;
 					gr.DrawLine(pen, bounds.Left, bounds.Bottom + bottomOffset, bounds.Right, bounds.Bottom + bottomOffset);
+					pen.Dispose();
 				}
 			}
 		}

@@ -96,9 +96,9 @@ namespace SX2000Ctrl
 					}
 					while (text.Length > 0);
 				}
-				// The parsed text never sets Used, so a side parsed from text stays undrawn until
-				// Used is set some other way.
+				// Non-empty parsed text gives a set with Used true, so the parsed sides are drawn.
 				var exGridCellBorderStyles = new SX2000Ctrl.ExGridCellBorderStyles();
+				exGridCellBorderStyles.Used = true;
 				var braces = new char[]
 				{
 					'{',

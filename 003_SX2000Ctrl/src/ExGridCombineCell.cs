@@ -618,7 +618,7 @@ namespace SX2000Ctrl
 					if ((value != null) && (value.GetType() == typeof(int)))
 					{
 						int idx = (int)value;
-						if (this.Items.Count > idx)
+						if ((idx >= 0) && (this.Items.Count > idx))
 						{
 							retObj = this.Items[idx];
 						}
@@ -1035,8 +1035,11 @@ namespace SX2000Ctrl
 			{
 				this.m_CtrlType = value;
 				// Changing the type changes the value type, editor and drawing, so the cell is
-				// repainted. This needs the cell to be in a grid.
-				this.DataGridView.InvalidateCell(this);
+				// repainted when it is in a grid.
+				if (this.DataGridView != null)
+				{
+					this.DataGridView.InvalidateCell(this);
+				}
 			}
 		}
 		

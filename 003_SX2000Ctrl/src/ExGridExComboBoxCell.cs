@@ -51,8 +51,8 @@ namespace SX2000Ctrl
 
         public override object Clone()
         {
-            // ItemsIndex is not copied, so a clone, such as a new row's cell made from the
-            // template, starts at 0.
+            // ItemsIndex is copied, so a clone, such as a new row's cell made from the
+            // template, keeps the same sub-list.
             ExGridExComboBoxCell cell = (ExGridExComboBoxCell)base.Clone();
             cell.TopText = (string)this.m_TopText.Clone();
             cell.BottomText = (string)this.m_BottomText.Clone();
@@ -60,6 +60,7 @@ namespace SX2000Ctrl
             cell.GuideVisible = this.m_bGuide;
             cell.ControlBackColor = this.m_ControlBackColor;
             cell.ReadOnlyDisplayMode = this.m_Mode;
+            cell.ItemsIndex = this.m_ItemsIndex;
             return cell;
         }
 

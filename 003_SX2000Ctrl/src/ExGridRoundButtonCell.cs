@@ -59,6 +59,7 @@ namespace SX2000Ctrl
             cell.DisableBackColor = this.m_DisableBackColor;
             cell.ControlBackColor = this.m_ControlBackColor;
             cell.ReadOnlyDisplayMode = m_Mode;
+            cell.m_Text = this.m_Text;
             return cell;
         }
 

@@ -427,6 +427,12 @@ namespace SX2000Ctrl
                 = new Rectangle(
                 x, 0, cx, Bounds.Height);
 
+            // With no free track the thumb cannot move, so Position stays as it is.
+            if ( Bounds.Width == cx)
+            {
+                return;
+            }
+
             // Converts the dragged left edge back to a value with truncating integer division.
             // Here x 86 gives 86*100/173 = 49, one below the 50 that produced 86.
             Int32 newValue = x * scrlRange / (Bounds.Width - cx) + m_Minimum;

@@ -235,9 +235,15 @@ namespace SX2000Data
         // クローン取得
         public override IUnitDraw Clone()
         {
-            // A shallow copy: ATT, EL, the speaker and the pens are shared with the original, so
-            // moving the copy also moves the original's parts.
-            return (AmplifierDraw)MemberwiseClone();
+            // The pens are shared with the original; ATT, EL and the speaker are copied, so
+            // moving the copy leaves the original's parts in place.
+            AmplifierDraw clone = (AmplifierDraw)MemberwiseClone();
+            clone.m_Speaker = (SpeakerDraw)m_Speaker.Clone();
+            if(m_ATT != null)
+                clone.m_ATT = (ATTDraw)m_ATT.Clone();
+            if(m_EL != null)
+                clone.m_EL = (ELDraw)m_EL.Clone();
+            return clone;
         }
         // 領域判定種別
         public enum CheckPtType : int

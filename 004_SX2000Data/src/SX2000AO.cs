@@ -47,7 +47,14 @@ namespace SX2000Data
                 }
                 return m_Name;
             }
-            set { m_Name = value; }
+            set
+            {
+                if (m_Name != value)
+                {
+                    m_bEditing = true;
+                }
+                m_Name = value;
+            }
         }
 
         public EnumLocalType Type
@@ -881,14 +888,18 @@ namespace SX2000Data
             get
             {
                 bool bEditing = m_bEditing;
-                // The loop stops at the first edited sub-unit. Local inputs are not part of this
-                // result.
+                // The loop stops at the first edited sub-unit. Both local inputs are also part of
+                // this result.
                 for (int i = 0; i < SX2000DEF.AOUNIT_MAX && !bEditing; i++)
                 {
                     if (m_Units[i] != null && m_Units[i].Editing)
                     {
                         bEditing = true;
                     }
+                }
+                if (m_LocalInput1.Editing || m_LocalInput2.Editing)
+                {
+                    bEditing = true;
                 }
                 return bEditing;
             }
@@ -904,6 +915,8 @@ namespace SX2000Data
                     }
                 }
                 m_bEditing = value;
+                m_LocalInput1.Editing = value;
+                m_LocalInput2.Editing = value;
             }
         }
 
@@ -919,7 +932,7 @@ namespace SX2000Data
                         bInvalid = true;
                     }
                 }
-                // Unlike Editing, the invalid state also includes both local inputs.
+                // As with Editing, the invalid state also includes both local inputs.
                 if (m_LocalInput1.InvalidValue || m_LocalInput2.InvalidValue)
                 {
                     bInvalid = true;

@@ -177,6 +177,24 @@ namespace SX2000.Tests
 		}
 
 		[Fact]
+		public void AOUnit_ALocalInputVolumeChange_MarksTheSettingsEdited()
+		{
+			SX2000SM sm = new SX2000SM();
+			sm.Config.AO.Count = 1;
+			sm.Config.AO[0].AOClass = EnumAOClass.SX2100AO;
+			CurrentDatas.SM = sm;
+			using (AOUnit screen = new AOUnit())
+			using (Host(screen))
+			{
+				sm.Editing = false;
+				byte before = sm.Config.AO[0].LocalInput1.InitGain;
+				Find<ExGrid>(screen, "exGridLocal").Rows[2].Cells[0].Value = 5;	// local input 1's initial volume
+				Assert.NotEqual(before, sm.Config.AO[0].LocalInput1.InitGain);
+				Assert.True(sm.Editing);										// so Exit asks to save it
+			}
+		}
+
+		[Fact]
 		public void RMUnit_TheNameLeftUnchanged_EditsNothing()
 		{
 			SX2000SM sm = new SX2000SM();

@@ -88,6 +88,8 @@ namespace SX2000Etc {
         private Size m_GridAOCI1Size;
         private Size m_GridAOCI2Size;
         private Size m_GridAOCOSize;
+        private bool m_AMPShown = true;
+        private bool m_SPShown = true;
         private Container components;
 
         /// <summary>
@@ -1176,9 +1178,10 @@ namespace SX2000Etc {
             // or shrinks by the grid height plus a 20 pixel gap, and only when visibility actually
             // changes, so calling this again with the same class never adds the height twice.
             if (CurrentDatas.SM.Config.AO[num].AOClass == EnumAOClass.AudioLink) {
-                if (!this.exGridAOAMP.Visible) {
+                if (!this.m_AMPShown) {
                     this.panelAOPara.Height = (this.exGridAOAMP.Height + this.panelAOPara.Height) + 20;
                 }
+                this.m_AMPShown = true;
                 this.exGridAOAMP.Visible = true;
                 this.exGridAOAMP.Font = Language.Current.Surveil.get_GridAMP(0).Font;
                 this.exGridAOAMP.Columns[8].HeaderText = Language.Current.Surveil.get_GridAMP(1).Text;
@@ -1216,15 +1219,17 @@ namespace SX2000Etc {
                 this.exGridAOAMP.FitSizeing(this.m_GridAOAMPSize);
             }
             else {
-                if (this.exGridAOAMP.Visible) {
+                if (this.m_AMPShown) {
                     this.panelAOPara.Height = this.panelAOPara.Height - (this.exGridAOAMP.Height + 20);
                 }
+                this.m_AMPShown = false;
                 this.exGridAOAMP.Visible = false;
             }
             if (CurrentDatas.SM.Config.AO[num].AOClass == EnumAOClass.AudioLink) {
-                if (!this.exGridAOSP.Visible) {
+                if (!this.m_SPShown) {
                     this.panelAOPara.Height = (this.panelAOPara.Height + this.exGridAOSP.Height) + 20;
                 }
+                this.m_SPShown = true;
                 this.exGridAOSP.Visible = true;
                 this.exGridAOSP.Font = Language.Current.Surveil.GridSP.Font;
                 count = 8;
@@ -1256,9 +1261,10 @@ namespace SX2000Etc {
                 this.exGridAOSP.FitSizeing(this.m_GridAOSPSize);
             }
             else {
-                if (this.exGridAOSP.Visible) {
+                if (this.m_SPShown) {
                     this.panelAOPara.Height = this.panelAOPara.Height - (this.exGridAOSP.Height + 20);
                 }
+                this.m_SPShown = false;
                 this.exGridAOSP.Visible = false;
             }
             // A CO or CI that exists but is disabled was nulled above, so its panel is hidden the

@@ -157,11 +157,12 @@ namespace SX2000Event
                         int nFunck = items.IndexOfFunc(data.Function);
                         int nCont1 = (int)((SX2000Ctrl.ExGridExComboBoxCell)grid.Rows[e.RowIndex].Cells[2]).Value;
                         // This is computed from the old detail: if control output was not
-                        // selectable before, it is reset to its initial value, because the stored
-                        // pattern may not belong to the new detail.
+                        // selectable before, or is not selectable with the new detail, it is reset
+                        // to its initial value, because the stored pattern may not belong to the
+                        // new detail.
                         bool bNoSelect2 = items.IsNoSelectContents2(data.Function, data.Detail);
                         data.Detail = (short)items.Contents1FromIndex(data.Function, nCont1);
-                        if (bNoSelect2)
+                        if (bNoSelect2 || items.IsNoSelectContents2(data.Function, data.Detail))
                         {
                             data.CtrlOutPtn = (short)items.InitialContents2(data.Function);
                         }

@@ -116,8 +116,8 @@ namespace SX2000Event
                         szUnitName + "  " +                                               // ユニット名
                         Language.Current.RMUnit.get_RowTitles((Int32)EnumRowTitle.Mode).Text + ":" + // "Mode"
                         szMode;                                                            // Normal, Emergent, Floor
+                    DispCopyButton();
                 }
-                DispCopyButton();
             }
             base.OnVisibleChanged(e);
         }
@@ -200,7 +200,9 @@ namespace SX2000Event
             if ( nMax == 0 )
             {
                 cmbRMUnitName.Items.Add(Language.Current.RMEv.cmbRMUnitName);
+                bNoUpdate = true;
                 cmbRMUnitName.SelectedIndex = 0;
+                bNoUpdate = false;
                 cmbRMUnitName.BackColor = Color.Gold;
                 bResult = false;
             } 

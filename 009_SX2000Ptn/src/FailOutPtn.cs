@@ -1842,9 +1842,8 @@ namespace SX2000Ptn
 		/// </summary>
 		private void exGridSys_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
 		{
-			// Unlike the other grids, this handler does not check ReadOnly. Read-only cells still
-			// receive header clicks here.
-			if (e.ColumnIndex == -1 || e.RowIndex == -1)
+			// Like the other grids, header clicks act only when the data is not read-only.
+			if (CurrentDatas.ReadOnly == false && (e.ColumnIndex == -1 || e.RowIndex == -1))
 			{
 				int CountV;
 				bool blflg = true;

@@ -591,6 +591,8 @@ namespace SX2000Ptn
 				this.DispCopyButton();
 				((DataGridView)this.exGridPtn).ReadOnly = CurrentDatas.ReadOnly;
 				this.tbName.Enabled = !CurrentDatas.ReadOnly;
+				this.btnPast.Visible = !CurrentDatas.ReadOnly;
+				this.btnCopy.Visible = !CurrentDatas.ReadOnly;
 			}
 			base.OnVisibleChanged(e);
 		}

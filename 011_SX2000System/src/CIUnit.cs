@@ -52,10 +52,8 @@ namespace SX2000System
 				}
 				else
 				{
-					// An index at or past the end selects Count, which is one beyond the last item
-					// and fails in ComboBox.SelectedIndex unless the list holds more items than
-					// config.CI.
-					cmbCIUnitNum.SelectedIndex = config.CI.Count;
+					// An index at or past the end selects the last item, Count - 1.
+					cmbCIUnitNum.SelectedIndex = config.CI.Count - 1;
 				}
 			}
 		}

@@ -719,7 +719,7 @@ namespace SX2000System
 			}
 			// With an empty list and no earlier selection, idx is -1, so SelectedIndex is set to
 			// -1 and nothing is selected.
-			if(idx >= listCount)cmbRmUnitNum.SelectedIndex = 0;
+			if(idx >= listCount)cmbRmUnitNum.SelectedIndex = (listCount > 0) ? 0 : -1;
 			else cmbRmUnitNum.SelectedIndex = idx;
 		}
 
@@ -1197,6 +1197,7 @@ namespace SX2000System
 			if(e.Button == MouseButtons.Left)
 			{
 				int idx = cmbRmUnitNum.SelectedIndex;
+				if(idx < 0)return;
 				SX2000Data.RMSeries rm = SX2000Data.CurrentDatas.SM.Config.RM[idx];
 				// Clears any earlier copy buffer before storing a clone of this unit, so later
 				// edits here do not change the copy.

@@ -204,6 +204,7 @@ namespace SX2000Utl
 			else
 			{
 				//非表示設定時
+				this.IntervalTimer.Enabled = false;
 				CommSM.TCP.StopLog();
 
 				//TCP/IP通信取得ハンドル解除
@@ -334,15 +335,16 @@ namespace SX2000Utl
 						break;
 		
 					case TcpConnectSM.ReceiveType.History:
-						// A History notice replaces the whole list: at most one record is read
+						// A History notice replaces the whole list: every queued record is read
 						// here, then the grid is rebound from scratch.
 						m_List.Clear();
 		
 						HistoryData hist;
 						hist = CommSM.TCP.GetReceiveLog();
-						if( hist != null )
+						while( hist != null )
 						{
 							m_List.Add( hist );
+							hist = CommSM.TCP.GetReceiveLog();
 						}
 						
 						//表示更新開始

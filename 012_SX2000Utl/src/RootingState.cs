@@ -527,6 +527,7 @@ namespace SX2000Utl {
 			// in.
 			int nWidth = ColumnOther.Width + m_nAOWidth*SX2000DEF.AO_MAX + m_nHWidth;
 			Graphics g = this.exGrid.CreateGraphics();
+			if ( m_Image != null ) m_Image.Dispose();
 			m_Image = new Bitmap(nWidth, nHeight+1, g);
 			Graphics gp = Graphics.FromImage(m_Image);
 
@@ -616,6 +617,7 @@ namespace SX2000Utl {
 					Rectangle drawRect = new Rectangle(wkRect.X,wkRect.Y,wkRect.Width,wkRect.Height);
 					gp.DrawRectangle(RectPen, drawRect);
 					if ( gp3 != null ) ((IDisposable)gp3).Dispose();
+					imgWk.Dispose();
 					nX += nWidth2;
 				}
 				gp.DrawLine(RectPen, wkRectAO.X+1, wkRectAO.Y, wkRectAO.X+1, nHeight);
@@ -639,6 +641,11 @@ namespace SX2000Utl {
 			gp.DrawRectangle(LinePen, drawRectAO);
 			gp.DrawLine(LinePen, 0,nHeight,nWidth,nHeight);
 			if ( gp2 != null ) ((IDisposable)gp2).Dispose();
+			img.Dispose();
+			BackBrush.Dispose();
+			RectPen.Dispose();
+			ForeBrush.Dispose();
+			LinePen.Dispose();
 			if ( gp != null ) ((IDisposable)gp).Dispose();
 			if ( g != null ) ((IDisposable)g).Dispose();
 		}

@@ -226,7 +226,7 @@ namespace SX2000Ctrl
 		/// </summary>
 		public override bool Equals(object value)
 		{
-			if (value.GetType() == base.GetType())
+			if (value != null && value.GetType() == base.GetType())
 			{
 				var exGridCellBorderStyles = (SX2000Ctrl.ExGridCellBorderStyles)value;
 				if (this.m_Used == exGridCellBorderStyles.m_Used)

@@ -41,7 +41,7 @@ namespace SX2000Main
 
   None = 0,
 
-		// The same screens under the names MainForm.4.cs uses
+		// The same screens under the names MainForm.Screens.cs uses
 		BaseSetting = BasicSetting,
 		Conf = ConfigSetting,
 		SM = SMSetting,

@@ -18,7 +18,7 @@ namespace SX2000Com {
 			return;
 		}
 
-		protected virtual void Dispose(bool flag) {
+		protected virtual void Dispose(bool disposing) {
 			return;
 		}
 

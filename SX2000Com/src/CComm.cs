@@ -38,7 +38,7 @@ namespace SX2000Com
 		private int m_port;
 		private int m_ReadTimeout;
 		private static int m_SendNumber;
-		private ushort[] m_Data;
+		private ushort[] m_CrcTable;
 
 		public enum COMMAND_CODE : int
 		{
@@ -350,14 +350,13 @@ namespace SX2000Com
 			// header bytes, paramLength body bytes and two CRC bytes are written before stuffing,
 			// and any of them can turn into two bytes.
 			byte[] send_buf = new byte[1200];
-			int serialnumber;
-			ushort temp;
-			int dataformat;
+			ushort crc;
+			int value;
 
 			// Index 0 holds zero while the CRC is computed and is replaced by the 0xFE delimiter
 			// only after stuffing, so the delimiter is neither checksummed nor escaped.
-			send_buf[0] = (byte)0;
-			send_buf[1] = (byte)1;
+			send_buf[0] = 0;
+			send_buf[1] = 1;
 
 			// The serial number runs 1, 2, ..., 127, then 0, and starts again. It is static, so
 			// every CComm instance shares one sequence, and the SendNumber property reads and
@@ -368,19 +367,16 @@ namespace SX2000Com
 			}
 			else
 			{
-				int i_Renamed = m_SendNumber;
-				i_Renamed = i_Renamed + 1;
-				m_SendNumber = i_Renamed;
+				m_SendNumber = m_SendNumber + 1;
 			}
-			serialnumber = m_SendNumber;
-			send_buf[2] = (byte) serialnumber;
+			send_buf[2] = (byte)m_SendNumber;
 			k = 3;
 
 			// The body is copied from paramData[0] to paramData[paramLength - 1]. paramData must
 			// hold at least paramLength bytes.
-			for (int i_Renamed = 0; i_Renamed < paramLength; i_Renamed++)
+			for (int i = 0; i < paramLength; i++)
 			{
-				send_buf[k] = paramData[i_Renamed];
+				send_buf[k] = paramData[i];
 				k = k + 1;
 			}
 
@@ -389,11 +385,11 @@ namespace SX2000Com
 			// These must still be zero at this point, so the CRC has to be computed before either
 			// CRC byte is written. Example: a 5-byte body puts k at 8, and the CRC covers indices
 			// 1 to 10.
-			temp = ProgCrc1(send_buf, (uint)(1), (uint)k);
+			crc = ProgCrc1(send_buf, 1, (uint)k);
 			// The CRC goes high byte first, e.g. 0x1A2B is sent as 0x1A, 0x2B.
-			send_buf[k] = (byte)((int)temp >> 8);
+			send_buf[k] = (byte)(crc >> 8);
 			k = k + 1;
-			send_buf[k] = (byte)temp;
+			send_buf[k] = (byte)crc;
 			k = k + 1;
 
 			// Stuffing reads from a copy and writes back into send_buf. The output can grow past
@@ -402,20 +398,20 @@ namespace SX2000Com
 			byte[] sendbuf2 = new byte[1200];
 			send_buf.CopyTo(sendbuf2, 0);
 			int j = 0;
-			for (int i_Renamed = 0; i_Renamed < k; i_Renamed++)
+			for (int i = 0; i < k; i++)
 			{
-				dataformat = sendbuf2[i_Renamed];
+				value = sendbuf2[i];
 				// 0xFE marks frame boundaries and 0xFD starts an escape. Inside the frame they
 				// become FD DE and FD DD, so a raw 0xFE only ever appears at the two ends.
 				// Example: body byte 0xFE costs two bytes on the wire.
-				if (dataformat == 0xfe)
+				if (value == 0xfe)
 				{
 					send_buf[j] = 0xfd;
 					j = j + 1;
 					send_buf[j] = 0xde;
 					j = j + 1;
 				}
-				else if (dataformat == 0xfd)
+				else if (value == 0xfd)
 				{
 					send_buf[j] = 0xfd;
 					j = j + 1;
@@ -424,7 +420,7 @@ namespace SX2000Com
 				}
 				else
 				{
-					send_buf[j] = (byte)dataformat;
+					send_buf[j] = (byte)value;
 					j = j + 1;
 				}
 			}
@@ -475,22 +471,22 @@ namespace SX2000Com
 						// XORed with 0x1021 after shifting.
 						if ((Crc & 0x8000) != 0)
 						{
-							Crc = (ushort)(((int)Crc << 1) ^ 0x1021);
+							Crc = (ushort)((Crc << 1) ^ 0x1021);
 						}
 						else
 						{
-							Crc = (ushort)((int)Crc << 1);
+							Crc = (ushort)(Crc << 1);
 						}
 						// The current message bit is the top bit of LoopCt. If it is set, it goes
 						// into bit 0 of the CRC, and LoopCt is shifted to present the next bit.
 						if ((LoopCt & 0x80) != 0)
 						{
-							LoopCt = (byte)((int)LoopCt << 1);
+							LoopCt = (byte)(LoopCt << 1);
 							Crc ^= 1;
 						}
 						else
 						{
-							LoopCt = (byte)((int)LoopCt << 1);
+							LoopCt = (byte)(LoopCt << 1);
 						}
 						BitCt = (sbyte)(BitCt + 1);
 					} while (BitCt < 8);
@@ -507,14 +503,7 @@ namespace SX2000Com
 		/// </summary>
 		public byte[] TcpDataSend(byte[] message, int byteCnt)
 		{
-			string server;
-			int iport;
-
-			int nReadTime = m_ReadTimeout;
-
-			iport = m_port;
-			server = m_IPAdd;
-			return TCPClientConnect(server, iport, nReadTime, message, byteCnt);
+			return TCPClientConnect(m_IPAdd, m_port, m_ReadTimeout, message, byteCnt);
 		}
 
 		/// <summary>
@@ -526,25 +515,17 @@ namespace SX2000Com
 		{
 			byte[] RecvData = new byte[1024];
 			System.Net.Sockets.NetworkStream stream = null;
-			String responseData = null;
-			ThreadStart thr = null;
-			Thread Trd = null;
-			System.ArgumentNullException argumentNullexc = null;
-			System.Net.Sockets.SocketException socketexc = null;
 
 			try
 			{
 				// Create a TcpClient.
-				System.Net.Sockets.TcpClient tcpClientTmp = new System.Net.Sockets.TcpClient(server, iport);
-				tcpClient = tcpClientTmp;
+				tcpClient = new System.Net.Sockets.TcpClient(server, iport);
 
 
-				stream = tcpClientTmp.GetStream();
+				stream = tcpClient.GetStream();
 
 				// Send the message to the connected TcpServer.
 				stream.Write(message, 0, byteCnt);
-
-				responseData = String.Empty;
 
 				// This is a Windows Forms timer, so its Tick runs on the UI thread and only while
 				// a message loop is running. Windows Forms rejects an Interval below 1, so
@@ -559,20 +540,16 @@ namespace SX2000Com
 				TcpWorkS.recvData = RecvData;
 				TcpWorkS.client = tcpClient;
 
-				thr = new ThreadStart(TcpWorkS.DoMoreWork);
-				Trd = new Thread(thr);
-				Trd.Start();
+				new Thread(new ThreadStart(TcpWorkS.DoMoreWork)).Start();
 
 			}
 			catch (System.ArgumentNullException e)
 			{
-				argumentNullexc = e;
-				System.Windows.Forms.MessageBox.Show(((ArgumentException)argumentNullexc).Message);
+				System.Windows.Forms.MessageBox.Show(e.Message);
 			}
 			catch (System.Net.Sockets.SocketException socketText)
 			{
-				socketexc = socketText;
-				System.Windows.Forms.MessageBox.Show(socketexc.Message);
+				System.Windows.Forms.MessageBox.Show(socketText.Message);
 
 			}
 
@@ -597,11 +574,7 @@ namespace SX2000Com
 		/// </summary>
 		public byte[] UdpDataSend(byte[] message)
 		{
-			int iport = 35286;
-			string server = "255.255.255.255";
-			int nReadTime = m_ReadTimeout;
-
-			return UDPClientConnect(server, iport, nReadTime, message);
+			return UDPClientConnect("255.255.255.255", 35286, m_ReadTimeout, message);
 		}
 
 		/// <summary>
@@ -612,17 +585,11 @@ namespace SX2000Com
 		{
 			byte[] RecvData = new byte[1024];
 			IPEndPoint remoteEndPoint = null;
-			ThreadStart thr = null;
-			Thread Trd = null;
-
-			Exception Exc = null;
-			byte[] sendbuf = null;
 
 			try
 			{
 				udpClient = new UdpClient();
 				remoteEndPoint = new IPEndPoint(IPAddress.Broadcast, iport);
-				sendbuf = message;
 
 				udpClient.Send(message, message.Length, remoteEndPoint);
 
@@ -636,17 +603,13 @@ namespace SX2000Com
 				UdpWorkS.client = udpClient;
 				UdpWorkS.RemoteIpEndPoint = remoteEndPoint;
 
-				thr = new ThreadStart(UdpWorkS.DoMoreWork);
-				Trd = new Thread(thr);
-
-				Trd.Start();
+				new Thread(new ThreadStart(UdpWorkS.DoMoreWork)).Start();
 
 			}
-			catch (Exception ExcTmp)
+			catch (Exception ex)
 			{
-				Exc = ExcTmp;
-				System.Windows.Forms.MessageBox.Show(Exc.Message);
-				Console.WriteLine(Exc.ToString());
+				System.Windows.Forms.MessageBox.Show(ex.Message);
+				Console.WriteLine(ex.ToString());
 			}
 
 
@@ -674,24 +637,22 @@ namespace SX2000Com
 		{
 			byte[] sendbuf = new byte[9];
 
-			sendbuf[0] = (byte)0x9F;
-			sendbuf[1] = (byte)0x38;
-			sendbuf[2] = (byte)0xA5;
-			sendbuf[3] = (byte)0x81;
-			sendbuf[4] = (byte)0x01;
-			sendbuf[5] = (byte)0x00;
-			sendbuf[6] = (byte)0x90;
+			sendbuf[0] = 0x9F;
+			sendbuf[1] = 0x38;
+			sendbuf[2] = 0xA5;
+			sendbuf[3] = 0x81;
+			sendbuf[4] = 0x01;
+			sendbuf[5] = 0x00;
+			sendbuf[6] = 0x90;
 			// The check value must be computed after bytes 0–6 are filled in, because GetMagicNo
 			// reads them.
-			int sendwork = GetHostIPAddr(sendbuf);
+			int checkValue = GetDetectionCheckValue(sendbuf);
 
 			// Splits the check value into high and low bytes, e.g. 0x1234 gives 0x12 then 0x34.
-			sendbuf[7] = (byte)(sendwork / 0x100);
-			sendbuf[8] = (byte)(sendwork % 0x100);
+			sendbuf[7] = (byte)(checkValue / 0x100);
+			sendbuf[8] = (byte)(checkValue % 0x100);
 
-			int nReadTime = m_ReadTimeout;
-
-			return UDPClientConnect("255.255.255.255", 35286, nReadTime, sendbuf);
+			return UDPClientConnect("255.255.255.255", 35286, m_ReadTimeout, sendbuf);
 
 		}
 
@@ -699,17 +660,16 @@ namespace SX2000Com
 		/// Uses the first IPv4 address that DNS returns for the local host name. If the lookup throws,
 		/// the exception is logged to the console and 0 is returned as the check value.
 		/// </summary>
-		private int GetHostIPAddr(byte[] sendBytes)
+		private int GetDetectionCheckValue(byte[] sendBytes)
 		{
-			byte[] serverIPAddress = new byte[4];
 			int magicNo = 0;
 
-			String strHosName = Dns.GetHostName();
+			String hostName = Dns.GetHostName();
 			try
 			{
 				// Only indexes 0–3 of the address bytes are read later, so the first IPv4 address
 				// is used.
-				byte[] hostIPArray = Array.Find(Dns.GetHostAddresses(strHosName), a => a.AddressFamily == AddressFamily.InterNetwork).GetAddressBytes();
+				byte[] hostIPArray = Array.Find(Dns.GetHostAddresses(hostName), a => a.AddressFamily == AddressFamily.InterNetwork).GetAddressBytes();
 
 				magicNo = GetMagicNo(9, sendBytes, hostIPArray);
 			}
@@ -725,7 +685,7 @@ namespace SX2000Com
 			{
 				Console.WriteLine("ArgumentNullException caught!!!");
 				Console.WriteLine("Source : {0}", e.Source);
-				Console.WriteLine("Message : {0}", ((ArgumentException)e).Message);
+				Console.WriteLine("Message : {0}", e.Message);
 			}
 			catch (System.Exception e)
 			{
@@ -768,7 +728,7 @@ namespace SX2000Com
 
 		public void TcpWork_EvRecvDataEnd(byte[] recvdata)
 		{
-			bool retNum = false;
+			bool ok = false;
 
 			if (recvdata[0] != 0xfe)
 			{
@@ -776,21 +736,20 @@ namespace SX2000Com
 				{
 					if (recvdata[1] == 0xc0)
 					{
-						byte comFrom;
-						comFrom = (byte)recvdata[2];
+						byte majorVersion = recvdata[2];
 						// The version is accepted when recvdata[2] is 2 or more, or when it is 1
 						// and recvdata[3] is at least 60. Example: 1,59 gives false and 1,60 gives
 						// true. This reads four bytes, so recvdata must be at least that long.
-						if (comFrom >= 2)
+						if (majorVersion >= 2)
 						{
-							retNum = true;
+							ok = true;
 						}
-						else if (comFrom >= 1 && recvdata[3] >= 60)
+						else if (majorVersion >= 1 && recvdata[3] >= 60)
 						{
-							retNum = true;
+							ok = true;
 						}
 						// 제어기상태 판독(C0_Com_SW)
-						if (EvRecvDataVer != null) EvRecvDataVer(retNum);
+						if (EvRecvDataVer != null) EvRecvDataVer(ok);
 					}
 					// This is tested separately from the 0xC0 case. A second byte of 0xC1 30 with
 					// recvdata[2] == 0 raises a true status, and anything else raises false.
@@ -798,10 +757,10 @@ namespace SX2000Com
 					{
 						if (recvdata[2] == 0)
 						{
-							retNum = true;
+							ok = true;
 						}
 						// 감시기상태 판독(C0_Com_Data)
-						if (EvRecvDataSMState != null) EvRecvDataSMState(retNum);
+						if (EvRecvDataSMState != null) EvRecvDataSMState(ok);
 					}
 				}
 				else
@@ -932,7 +891,7 @@ namespace SX2000Com
 					dataOffset++;
 				}
 				// The port is sent big-endian. Example: 5000 (0x1388) goes as 0x13, 0x88.
-				SendBuffer[dataOffset] = (byte)((int)Port >> 8);
+				SendBuffer[dataOffset] = (byte)(Port >> 8);
 				dataOffset++;
 				SendBuffer[dataOffset] = (byte)Port;
 				dataOffset++;
@@ -2851,7 +2810,7 @@ namespace SX2000Com
 		}
 
 		//優先設定
-		public byte[] CmdPriorityCtrl([MarshalAs(UnmanagedType.U1)] bool SetFlag, byte Contrtol, [MarshalAs(UnmanagedType.U1)] bool CFFlag)
+		public byte[] CmdPriorityCtrl([MarshalAs(UnmanagedType.U1)] bool SetFlag, byte PriCtrl, [MarshalAs(UnmanagedType.U1)] bool CFFlag)
 		{
 			const bool SET = true;
 			byte[] SendBuffer = new byte[1024];
@@ -2876,7 +2835,7 @@ namespace SX2000Com
 			dataOffset = 5;
 			if (SetFlag == SET)
 			{
-				SendBuffer[5] = Contrtol;
+				SendBuffer[5] = PriCtrl;
 				dataOffset = 6;
 			}
 
@@ -3577,7 +3536,7 @@ namespace SX2000Com
 		//Crc算出
 		public ushort ProgCrc11(byte[] Data, uint StartAdr, uint StopAdr)
 		{
-			m_Data = new ushort[256];
+			m_CrcTable = new ushort[256];
 			ushort CrcTmp = 0;
 			ushort Crc;
 			int i;
@@ -3593,32 +3552,31 @@ namespace SX2000Com
 				{
 					if ((Crc & 0x8000) != 0)
 					{
-						Crc = (ushort)(((int)Crc << 1) ^ 0x1021);
+						Crc = (ushort)((Crc << 1) ^ 0x1021);
 					}
 					else
 					{
-						Crc = (ushort)((int)Crc << 1);
+						Crc = (ushort)(Crc << 1);
 					}
 					BitCt = (sbyte)(BitCt + 1);
 				} while (BitCt < 8);
 
-				m_Data[CrcTmp] = Crc;
+				m_CrcTable[CrcTmp] = Crc;
 				CrcTmp = (ushort)(CrcTmp + 1);
 			} while (CrcTmp < 256);
 
-			System.IO.StreamWriter objWriter;
-			objWriter = new System.IO.StreamWriter(System.IO.File.Create("TestFile.txt"), System.Text.Encoding.Default);
+			System.IO.StreamWriter writer = new System.IO.StreamWriter(System.IO.File.Create("TestFile.txt"), System.Text.Encoding.Default);
 
 			for (i = 0; i < 256; i++)
 			{
 				if ((i & 7) == 0)
 				{
-					objWriter.Write("\n");
+					writer.Write("\n");
 				}
-				objWriter.Write(string.Format("0x{0:x4} ", m_Data[i]));
+				writer.Write(string.Format("0x{0:x4} ", m_CrcTable[i]));
 			}
 
-			objWriter.Close();
+			writer.Close();
 
 			return Crc;
 		}
@@ -3641,13 +3599,12 @@ namespace SX2000Com
 			uint StopAdrT = StopAdr + 2;
 			if (StartAdr <= StopAdrT)
 			{
-				Crc = (ushort)(0xffff);
-				ushort[] Data2 = m_Data;
+				Crc = 0xffff;
 				do
 				{
 					// Each step indexes the table with the high byte of the CRC and merges the
 					// next data byte into the low byte after the CRC is shifted left by 8.
-					Crc = (ushort)((int)Data2[Crc >> 8] ^ Data[k] ^ Crc << 8);
+					Crc = (ushort)(m_CrcTable[Crc >> 8] ^ Data[k] ^ Crc << 8);
 					k = k + 1;
 				} while (k <= StopAdrT);
 			}

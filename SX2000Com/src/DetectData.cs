@@ -230,13 +230,10 @@ namespace SX2000Com {
         }
         public String ModelNameString {
             get {
-                String ret_str = null;
-
                 // Reads 32 bytes at offset 38 with the system's default code page, so non-ASCII
                 // names can decode differently on other machines.
-                ret_str += Encoding.Default.GetString(Datas,38,32);
                 // Trims only spaces; NUL padding stays in the string.
-                return ret_str.Trim(@" ".ToCharArray());
+                return Encoding.Default.GetString(Datas,38,32).Trim(@" ".ToCharArray());
             }
         }
     }

@@ -143,7 +143,6 @@ namespace SX2000Com
 
 			gSmip		= ip;
 			gf_DlCancel = false;
-			WebClient	wc1 = new WebClient();
 
 			string Folder_path = null;
 
@@ -363,13 +362,11 @@ namespace SX2000Com
 		//-------------------------------------------------
 		public void DownLoadFileSmdCompleted(object sender, AsyncCompletedEventArgs e)
 		{
-			bool OK = true;
-
 			Object[] aryObject;
 
 			// Cancellation is noticed only when a transfer finishes. The flag is set from outside
 			// and is checked before the result; a cancel ends the chain.
-			if(gf_DlCancel == OK)
+			if(gf_DlCancel)
 			{
 				Debug.WriteLine("キャンセルボタン押下");
 				i_EvIndex = 0;
@@ -423,10 +420,8 @@ namespace SX2000Com
 		//-------------------------------------------------
 		public void DownLoadFileSumCompleted(object sender, AsyncCompletedEventArgs e)
 		{
-			bool OK = true;
-
 			//エラーとキャンセル
-			if(gf_DlCancel == OK)
+			if(gf_DlCancel)
 			{
 				Debug.WriteLine("キャンセルボタン押下");
 				i_EvIndex =  0;
@@ -436,7 +431,7 @@ namespace SX2000Com
 			}
 			else
 			{
-				if(e.Cancelled == OK)
+				if(e.Cancelled)
 					Debug.WriteLine("キャンセルボタン押下1");
 					
 				if(e.Error != null)
@@ -487,10 +482,8 @@ namespace SX2000Com
 		//-------------------------------------------------
 		public void DownLoadFileIPtmpCompleted(object sender, AsyncCompletedEventArgs e)
 		{
-			bool OK = true;
-
 			//エラーとキャンセル
-			if(gf_DlCancel == OK)
+			if(gf_DlCancel)
 			{
 				Debug.WriteLine("キャンセルボタン押下");
 				i_EvIndex = 0;
@@ -565,10 +558,8 @@ namespace SX2000Com
 		//-------------------------------------------------
 		public void DownLoadFileEvMsgCompleted(object sender, AsyncCompletedEventArgs e)
 		{
-			bool OK = true;
-
 			//エラーとキャンセル
-			if(gf_DlCancel == OK)
+			if(gf_DlCancel)
 			{
 				Debug.WriteLine("Ev"+i_EvIndex+"キャンセル");
 				i_EvIndex =  0;
@@ -688,7 +679,6 @@ namespace SX2000Com
 			Debug.WriteLine(FileName);
 
             gf_UlCancel = false;
-            bool OK = true;
             gSmip = sendip;
             gSndFileName = FileName + "\\";
 
@@ -718,7 +708,7 @@ namespace SX2000Com
                 }
                 // True only means the upload was started. The result arrives later through
                 // Complete.
-                return OK;
+                return true;
             }
             else
             {
@@ -732,11 +722,10 @@ namespace SX2000Com
 		/// </summary>
 		public void UpLoadFileSmdCompleted(object sender, UploadFileCompletedEventArgs e)
 		{
-			bool OK = true;
 			Uri uri = null;
 
 			//エラーとキャンセル
-			if(gf_UlCancel == OK)
+			if(gf_UlCancel)
 			{
 				Debug.WriteLine("Sx2k2nd.smdアップデートキャンセル");
 				i_EvIndex = 0;
@@ -783,12 +772,11 @@ namespace SX2000Com
 		//-----------------------------------------
 		public void UpLoadFileSumCompleted(object sender, UploadFileCompletedEventArgs e)
 		{
-			bool OK = true;
 			FtpWebRequest reqFTP = null;
 			FtpWebResponse ftpResponse = null;
 
 			//エラーとキャンセル
-			if(gf_UlCancel == OK)
+			if(gf_UlCancel)
 			{
 				Debug.WriteLine("Sx2k2nd.sumアップデートキャンセル");
 				i_EvIndex = 0;
@@ -839,13 +827,12 @@ namespace SX2000Com
 		/// </summary>
 		public void DelFileIPtmpCompleted(object sender, UploadFileCompletedEventArgs e)
 		{
-			bool OK = true;
 			FtpWebRequest reqFTP = null;
 			Uri uri = null;
 			FtpWebResponse ftpResponse = null;
 
 			//エラーとキャンセル
-			if(gf_UlCancel == OK)
+			if(gf_UlCancel)
 			{
 				Debug.WriteLine("IPaddress.tmp削除キャンセル");
 				i_EvIndex = 0;
@@ -937,11 +924,10 @@ namespace SX2000Com
 		/// </summary>
 		public void UpLoadFileEvMsgCompleted(object sender, UploadFileCompletedEventArgs e)
 		{
-			bool OK = true;
 			Uri uri = null;
 
 			//エラーとキャンセル
-			if(gf_UlCancel == OK)
+			if(gf_UlCancel)
 			{
 				Debug.WriteLine("Sx2k2nd.sumアップデートキャンセル");
 				
@@ -1059,9 +1045,6 @@ namespace SX2000Com
 			StreamReader listStream    = null;
 			StreamReader listStream2   = null;
 
-			Exception exp1 = null;
-			WebException exp2 = null;
-
 			aryObject = new Object[2];
 			aryObject[0] = "FTPListUrl";
 			aryObject[1] = listUrl;
@@ -1166,22 +1149,20 @@ namespace SX2000Com
 			}
 			catch(WebException ex)
 			{
-				exp2 = ex;
 				Object[] aryObject1;
 				aryObject1 = new Object[2];
 				aryObject1[0] = "FTPListError_ex";
-				aryObject1[1] = exp2.ToString();
+				aryObject1[1] = ex.ToString();
 				SX2000Lib.__Debug(aryObject1);
-				Debug.WriteLine(exp2.Message);
+				Debug.WriteLine(ex.Message);
 
 			}
 			catch(Exception ex)
 			{
-				exp1 = ex;
 				Object[] aryObject1;
 				aryObject1 = new Object[2];
 				aryObject1[0] = "FTPListError_e";
-				aryObject1[1] = exp1.ToString();
+				aryObject1[1] = ex.ToString();
 				SX2000Lib.__Debug(aryObject1);
 			}
 			finally
@@ -1215,7 +1196,6 @@ namespace SX2000Com
         public bool FtpAlllogDownlord(string ip, ContainerControl dd, string savePath)
 		{
 			Object[] aryObject;
-			bool OK = true;	//処理結果
 			string temps = null;
 
 			//  ★データ受信
@@ -1230,7 +1210,6 @@ namespace SX2000Com
 			//  ★保存先フォルダ
 			gSmip		= ip;
 			gf_DlCancel = false;
-			WebClient	wc = new WebClient();
 			
 			aryObject = new Object[1];
 			aryObject[0] = "FtpAlllogDownlord_2";
@@ -1304,16 +1283,15 @@ namespace SX2000Com
 
 				return false;
 			}
-			return OK;
+			return true;
 		}
 		//------------------<2007/03/22>----
 		public void DownLoadFileLogOpCompleted(object sender, AsyncCompletedEventArgs e)
 		{
-			bool OK = true;
 			string temps;
 
 			//エラーとキャンセル
-			if(gf_DlCancel == OK)
+			if(gf_DlCancel)
 			{
 				Debug.WriteLine("logOp"+i_EvIndex+"キャンセル");
 				i_EvIndex =  0;
@@ -1487,11 +1465,10 @@ namespace SX2000Com
 		//--------------------------<2007/03/22>----------------------------------------------------   
 		public void DownLoadFileLogFaCompleted(object sender, AsyncCompletedEventArgs e)
 		{
-			bool OK = true;
 			string temps;
             
 			//エラーとキャンセル
-			if(gf_DlCancel == OK)
+			if(gf_DlCancel)
 			{
 				Debug.WriteLine("logFa"+i_EvIndex+"キャンセル");
 				i_EvIndex = 0;
@@ -1630,17 +1607,11 @@ namespace SX2000Com
 			StreamReader listStream = null;
 			StreamReader listStream2 = null;
 
-			Exception exp1 = null;
-			WebException exp2 = null;
-
             //<2007/03/21>
-			string aa = null;
-			string bb = null;
-			string cc = null;
-			int x = 0;
+			string entryName = null;
+			string numberText = null;
+			string monthText = null;
 			int y = 0;
-			int z = 0;
-			int w = 0;
 			//-------- <2007/03/21>
 
 			aryObject = new Object[2];
@@ -1729,26 +1700,25 @@ namespace SX2000Com
 						// The name starts at column 46. For a matching entry the date fields are
 						// read from fixed columns, such as "Mar 28 14:05" or "Mar 28  2006"
 						// starting at column 33.
-						aa = s.Substring(46);
+						entryName = s.Substring(46);
 
 						for(j = 0; j < 32; j++)
 						{
-							bb = string.Format("{0:D2}.",j+1);
-							if(string.Compare(aa,fname_Sx2kOp + bb + fname_s2l)==0)
+							numberText = string.Format("{0:D2}.",j+1);
+							if(string.Compare(entryName,fname_Sx2kOp + numberText + fname_s2l)==0)
 							{
 								glogOp[j] = true;
 
 								// If the three letters match no entry in tb_month, monthOp keeps
 								// its earlier value. A month of 0 later makes the DateTime
 								// constructor throw, and the timestamp step skips that file.
-								cc = s.Substring(33,3);
+								monthText = s.Substring(33,3);
 
 								for(y=0; y < 12; y++)
 								{
-									if(cc == tb_month[y])
+									if(monthText == tb_month[y])
 									{
-										z = y + 1;
-										monthOp[j]= z;
+										monthOp[j] = y + 1;
 									}
 								}
 
@@ -1771,12 +1741,11 @@ namespace SX2000Com
 									hourOp[j] = int.Parse(s.Substring(40,2));
 									minuteOp[j] = int.Parse(s.Substring(43,2));
 									//年がないのは25時間以内 
-									w = System.DateTime.Now.Year;
-									yearOp[j]= w;
+									yearOp[j] = System.DateTime.Now.Year;
 								}
 							}
 						}
-						Debug.WriteLine(aa+"_log2");
+						Debug.WriteLine(entryName+"_log2");
 					}
 				}
                 
@@ -1799,12 +1768,12 @@ namespace SX2000Com
 						aryObject2[1] = s;
 						SX2000Lib.__Debug(aryObject2);
 
-						aa = s.Substring(46);
+						entryName = s.Substring(46);
 
 						for(j = 0; j < 32; j++)
 						{
-							bb = string.Format("{0:D2}.",j+1);
-							if(string.Compare(aa,fname_Sx2kFa + bb + fname_s2l)==0)
+							numberText = string.Format("{0:D2}.",j+1);
+							if(string.Compare(entryName,fname_Sx2kFa + numberText + fname_s2l)==0)
 							{
 								glogFa[j] = true;
 
@@ -1812,13 +1781,12 @@ namespace SX2000Com
 								// already set, so the file is still downloaded.
 								try
 								{
-									cc = s.Substring(33,3);
+									monthText = s.Substring(33,3);
 									for(y=0; y < 12; y++)
 									{
-										if(cc == tb_month[y])
+										if(monthText == tb_month[y])
 										{
-											x = y + 1;
-											monthFa[j]= x;
+											monthFa[j] = y + 1;
 										}
 									}
 									dayFa[j] = int.Parse(s.Substring(37,2));
@@ -1833,8 +1801,7 @@ namespace SX2000Com
 										minuteFa[j] = int.Parse(s.Substring(43,2));
 
 										//年がないのは25時間以内 
-										w = System.DateTime.Now.Year;
-										yearFa[j] = w;
+										yearFa[j] = System.DateTime.Now.Year;
 									}
 								}
 								catch(Exception)
@@ -1849,21 +1816,19 @@ namespace SX2000Com
 			}
 			catch(WebException ex)
 			{
-				exp2 = ex;
 				Object[] aryObject1;
 				aryObject1 = new Object[2];
 				aryObject1[0] = "FTPListLogError_ex";
-				aryObject1[1] = exp2.ToString();
+				aryObject1[1] = ex.ToString();
 				SX2000Lib.__Debug(aryObject1);
-				Debug.WriteLine(exp2.Message);
+				Debug.WriteLine(ex.Message);
 			}
 			catch(Exception ex)
 			{
-				exp1 = ex;
 				Object[] aryObject1;
 				aryObject1 = new Object[2];
 				aryObject1[0] = "FTPListLogError_e";
-				aryObject1[1] = exp1.ToString();
+				aryObject1[1] = ex.ToString();
 				SX2000Lib.__Debug(aryObject1);
 			}
 			finally

@@ -56,8 +56,7 @@ using System.EnterpriseServices;
 				// Fills the caller-supplied recvData array in place, so it must be set before the
 				// call. Only one read is made and the count is discarded, so listeners get the
 				// whole array however many bytes arrived.
-				byte[]  buffer = recvData;
-				int size = stream.Read(buffer,0,buffer.Length);
+				stream.Read(recvData,0,recvData.Length);
 			}
 			catch(IOException e){
 				Console.WriteLine(e.Message);

@@ -573,7 +573,7 @@ namespace SX2000Com
             public string Name()
             {
                 string s = SX2000Lib.EncodeGetNameString(m_Data, m_Pos);
-                m_Pos += 34;
+                m_Pos += SX2000DEF.NAME_LENGTH;
                 return s;
             }
 

@@ -16,8 +16,7 @@ namespace SX2000Com
     public class TcpSM : IDisposable
     {
         /// <summary>
-        /// Number of timestamps in one bank of a GetTimeStampEx reply. Analyze uses the literal 50
-        /// for the same count.
+        /// Number of timestamps in one bank of a GetTimeStampEx reply.
         /// </summary>
         public static int LOGTIMESTAMP_NUM_INBANK=50;
 
@@ -103,9 +102,9 @@ namespace SX2000Com
         /// <summary>
         /// Type and bank sent by GetTimeStampExSync. Analyze checks that the reply echoes them.
         /// </summary>
-        private byte m_Data1;
+        private byte m_TimeStampType;
 
-        private byte m_Data2;
+        private byte m_TimeStampBank;
 
         /// <summary>
         /// Creates the client on first use, binding to the shared local address if one is set.
@@ -268,7 +267,7 @@ namespace SX2000Com
                 byte[] SndCmd = SX2000Data.MkCmd.MkOnlineForwardRequest(code, type);
                 SX2000Data.SX2000Lib.__Debug("Send:", SndCmd);
 
-                IAsyncResult meResult = m_NStream.BeginWrite(SndCmd, 0, SndCmd.Length, new AsyncCallback(WriteCallback), this);
+                m_NStream.BeginWrite(SndCmd, 0, SndCmd.Length, new AsyncCallback(WriteCallback), this);
             }
         }
 
@@ -330,8 +329,7 @@ namespace SX2000Com
             }
 
             Array.Resize(ref Rcev, readCount);
-            ret = Analyze(Rcev);
-            return ret;       
+            return Analyze(Rcev);
         }
         #endregion
 
@@ -355,8 +353,7 @@ namespace SX2000Com
             if (datacount < 4) { ret.Status = ActionStatus.Error; return ret; }  //data length error
             if (recvdata[0] != 0xFE) { ret.Status = ActionStatus.Error; return ret; } //STX err
 
-            int ax = datacount - 1;
-            if (recvdata[ax] != 0xFE) { ret.Status = ActionStatus.Error; return ret; }	//ETX err
+            if (recvdata[datacount - 1] != 0xFE) { ret.Status = ActionStatus.Error; return ret; }	//ETX err
 
             // The unescaped data is at most datacount - 2 bytes, so work[workcount] below is still
             // in range.
@@ -390,15 +387,15 @@ namespace SX2000Com
 
             // The last two unescaped bytes are the CRC, high byte first, so 12 34 reads as 0x1234.
             // c0 is taken before those bytes are cleared.
-            int wdc = workcount - 2;
-            int seek1 = workcount - 1;
+            int crcHigh = workcount - 2;
+            int crcLow = workcount - 1;
 
             //CRC Check
-            ushort c0 = (ushort)(((ushort)work[wdc]) * 256 + ((ushort)work[seek1]));
+            ushort c0 = (ushort)(work[crcHigh] * 256 + work[crcLow]);
 
             // The CRC is computed only over the bytes before these cleared ones.
-            work[wdc] = 0;
-            work[seek1] = 0;
+            work[crcHigh] = 0;
+            work[crcLow] = 0;
             work[workcount] = 0;
 
             ushort c1 = CComm.ProgCrc1(work, 0, (uint)(workcount - 2));
@@ -421,10 +418,8 @@ namespace SX2000Com
 
             // Payload length, high byte first, at bytes 2 and 3. The header is four bytes and the
             // CRC two, hence dc - 6. The payload starts at work[4].
-            ushort c2;
-            c2 = work[2];
-            c2 = (ushort)(work[3] + c2 * 256);
-            if (c2 != dc - 6)
+            ushort payloadLength = (ushort)(work[2] * 256 + work[3]);
+            if (payloadLength != dc - 6)
             {
                 ret.Status = ActionStatus.Error;//data length error
             }
@@ -437,7 +432,7 @@ namespace SX2000Com
                 // Forward replies echo the code (work[7]) and type (work[8]) that
                 // OnlineForwardRequest sent. Data is the result byte in work[9], boxed.
                 case ActionType.StartCFRead:
-                    if (c2 != 6) { ret.Status = ActionStatus.Error; return ret; }
+                    if (payloadLength != 6) { ret.Status = ActionStatus.Error; return ret; }
                     if (work[4] != 0x07 || work[5] != 0x0C || work[6] != 0x00) {
                         ret.Status = ActionStatus.Error;
                         return ret;
@@ -448,7 +443,7 @@ namespace SX2000Com
                     break;
 
                 case ActionType.EndCFRead:
-                    if (c2 != 6) { ret.Status = ActionStatus.Error; return ret; }
+                    if (payloadLength != 6) { ret.Status = ActionStatus.Error; return ret; }
                     if (work[4] != 0x07 || work[5] != 0x0C || work[6] != 0x00) {
                         ret.Status = ActionStatus.Error;
                         return ret;
@@ -459,7 +454,7 @@ namespace SX2000Com
                     break;
 
                 case ActionType.StartCFWrite:
-                    if (c2 != 6) { ret.Status = ActionStatus.Error; return ret; }
+                    if (payloadLength != 6) { ret.Status = ActionStatus.Error; return ret; }
                     if (work[4] != 0x07 || work[5] != 0x0C || work[6] != 0x00) {
                         ret.Status = ActionStatus.Error;
                         return ret;
@@ -470,7 +465,7 @@ namespace SX2000Com
                     break;
 
                 case ActionType.EndCFWrite:
-                    if (c2 != 6) { ret.Status = ActionStatus.Error; return ret; }
+                    if (payloadLength != 6) { ret.Status = ActionStatus.Error; return ret; }
                     if (work[4] != 0x07 || work[5] != 0x0C || work[6] != 0x00) {
                         ret.Status = ActionStatus.Error;
                         return ret;
@@ -481,7 +476,7 @@ namespace SX2000Com
                     break;
 
                 case ActionType.StartLogFile:
-                    if (c2 != 6) { ret.Status = ActionStatus.Error; return ret; }
+                    if (payloadLength != 6) { ret.Status = ActionStatus.Error; return ret; }
                     if (work[4] != 0x07 || work[5] != 0x0C || work[6] != 0x00) {
                         ret.Status = ActionStatus.Error;
                         return ret;
@@ -492,7 +487,7 @@ namespace SX2000Com
                     break;
 
                 case ActionType.EndLogFile:
-                    if (c2 != 6) { ret.Status = ActionStatus.Error; return ret; }
+                    if (payloadLength != 6) { ret.Status = ActionStatus.Error; return ret; }
                     if (work[4] != 0x07 || work[5] != 0x0C || work[6] != 0x00) {
                         ret.Status = ActionStatus.Error;
                         return ret;
@@ -503,7 +498,7 @@ namespace SX2000Com
                     break;
 
                 case ActionType.GetSMMode:
-                    if (c2 != 5) { ret.Status = ActionStatus.Error; return ret; }
+                    if (payloadLength != 5) { ret.Status = ActionStatus.Error; return ret; }
                     if (work[4] != 0x07 || work[5] != 0x0C || work[6] != 0x01) {
                         ret.Status = ActionStatus.Error;
                         return ret;
@@ -515,7 +510,7 @@ namespace SX2000Com
 
                 case ActionType.GetTimeStamp:
                     // Four header bytes plus 32 entries of 7 bytes: 4 + 224 = 228.
-                    if (c2 != 228) { ret.Status = ActionStatus.Error; return ret; }
+                    if (payloadLength != 228) { ret.Status = ActionStatus.Error; return ret; }
                     if (work[4] != 0x07 || work[5] != 0x0C || work[6] != 0x02) {
                         ret.Status = ActionStatus.Error;
                         return ret;
@@ -529,8 +524,7 @@ namespace SX2000Com
                             {
                                 // Each entry holds the year as two bytes, low first (34 12 gives
                                 // 0x1234), then month, day, hour, minute and second.
-                                DateTime r = new DateTime(((((int)work[pt + 1]) * 256) + ((int)work[pt])), (int)work[pt + 2], (int)work[pt + 3], (int)work[pt + 4], (int)work[pt + 5], (int)work[pt + 6]);
-                                dt[i] = r;
+                                dt[i] = new DateTime(work[pt + 1] * 256 + work[pt], work[pt + 2], work[pt + 3], work[pt + 4], work[pt + 5], work[pt + 6]);
                             }
                             catch (Exception)
                             {
@@ -548,7 +542,7 @@ namespace SX2000Com
 
                 case ActionType.GetSMError:
                     // The payload is 07 0C 03, a 01 byte, then a four-byte error code.
-                    if (c2 != 8) { ret.Status = ActionStatus.Error; return ret; }
+                    if (payloadLength != 8) { ret.Status = ActionStatus.Error; return ret; }
                     if (work[4] != 0x07 || work[5] != 0x0C || work[6] != 0x03) {
                         ret.Status = ActionStatus.Error;
                         return ret;
@@ -573,26 +567,26 @@ namespace SX2000Com
                 case ActionType.GetTimeStampEx:
                     // Only the header is needed to recognise the end marker. The full length is
                     // checked after the bank check.
-                    if (c2 < 5) { ret.Status = ActionStatus.Error; return ret; }
+                    if (payloadLength < 5) { ret.Status = ActionStatus.Error; return ret; }
                     if (work[4] != 0x07 || work[5] != 0x0C || work[6] != 0x04) {
                         ret.Status = ActionStatus.Error;
                         return ret;
                     }
-                    if (work[7] != m_Data1) //type
+                    if (work[7] != m_TimeStampType) //type
                     {
                         ret.Status = ActionStatus.Error;
                         return ret;
                     }
                     {
-                        byte ba = work[8];
+                        byte bank = work[8];
                         // A bank byte of FF means the unit has no more banks. The reply then
                         // carries SucsessEnd with null Data.
-                        if (ba == 0xff) //enf of data
+                        if (bank == 0xff) //enf of data
                         {
                             ret.Status = ActionStatus.SucsessEnd;
                             return ret;
                         }
-                        else if (ba != m_Data2)
+                        else if (bank != m_TimeStampBank)
                         {
                             ret.Status = ActionStatus.Error;
                             return ret;
@@ -601,15 +595,15 @@ namespace SX2000Com
 
                         // Five header bytes plus 50 entries of 7 bytes, so at least 355. Entries
                         // start at work[9].
-                        if (c2 < 5 + (7 * 50)) { ret.Status = ActionStatus.Error; return ret; }
+                        if (payloadLength < 5 + (7 * LOGTIMESTAMP_NUM_INBANK)) { ret.Status = ActionStatus.Error; return ret; }
                         ArrayList ar = new ArrayList();
                         int pt = 9;
-                        for (i = 0; i < 50; i++)
+                        for (i = 0; i < LOGTIMESTAMP_NUM_INBANK; i++)
                         {
                             DateTime dt = DateTime.MinValue;
                             try
                             {
-                                dt = new DateTime((((int)work[pt + 1]) * 256) + ((int)work[pt]), (int)work[pt + 2], (int)work[pt + 3], (int)work[pt + 4], (int)work[pt + 5], (int)work[pt + 6]);
+                                dt = new DateTime(work[pt + 1] * 256 + work[pt], work[pt + 2], work[pt + 3], work[pt + 4], work[pt + 5], work[pt + 6]);
                             }
                             catch (Exception)
                             {
@@ -643,46 +637,46 @@ namespace SX2000Com
         /// </summary>
         private static void ConnectCallback(IAsyncResult ar)
         {
-            TcpSM But = (TcpSM)ar.AsyncState;
+            TcpSM sm = (TcpSM)ar.AsyncState;
             try
             {
-                But.m_Socket.EndConnect(ar);
-                But.m_bConnect = true;
-                switch (But.m_CurAction)
+                sm.m_Socket.EndConnect(ar);
+                sm.m_bConnect = true;
+                switch (sm.m_CurAction)
                 {
                     case ActionType.Connect:
-                        But.SendComplete(new ComleteEventArgs(ActionType.Connect, ActionStatus.Sucsess, null));
+                        sm.SendComplete(new ComleteEventArgs(ActionType.Connect, ActionStatus.Sucsess, null));
                         break;
 
                     case ActionType.Disconnect:
                         break;
 
                     case ActionType.StartCFRead:
-                        But.StartCFRead();
+                        sm.StartCFRead();
                         break;
 
                     case ActionType.EndCFRead:
-                        But.EndCFRead();
+                        sm.EndCFRead();
                         break;
 
                     case ActionType.StartCFWrite:
-                        But.StartCFWrite();
+                        sm.StartCFWrite();
                         break;
 
                     case ActionType.EndCFWrite:
-                        But.EndCFWrite();
+                        sm.EndCFWrite();
                         break;
 
                     case ActionType.StartLogFile:
-                        But.StartLogFile();
+                        sm.StartLogFile();
                         break;
 
                     case ActionType.EndLogFile:
-                        But.EndLogFile();
+                        sm.EndLogFile();
                         break;
 
                     case ActionType.GetSMMode:
-                        But.GetSMMode();
+                        sm.GetSMMode();
                         break;
 
                 }
@@ -690,65 +684,63 @@ namespace SX2000Com
             }
             catch (Exception Ex)//Connect Error
             {
-                But.SendComplete(new ComleteEventArgs(But.m_CurAction, ActionStatus.Error, null));
+                sm.SendComplete(new ComleteEventArgs(sm.m_CurAction, ActionStatus.Error, null));
                 System.Diagnostics.Debug.WriteLine(Ex.Message);
             }
         }
 
         private static void WriteCallback(IAsyncResult ar)
         {
-            TcpSM But = (TcpSM)ar.AsyncState;
+            TcpSM sm = (TcpSM)ar.AsyncState;
             try
             {
-                TcpClient tempSkt = But.m_Socket;
-                if (But.m_NStream == null)
+                if (sm.m_NStream == null)
                 {
-                    But.m_NStream = tempSkt.GetStream();
+                    sm.m_NStream = sm.m_Socket.GetStream();
                 }
 
-                But.m_NStream.EndWrite(ar);
+                sm.m_NStream.EndWrite(ar);
 
                 // A fresh buffer is used for each read. A reply longer than 128 bytes is cut off
                 // and fails the checks. The asynchronous calls here only request short replies.
-                But.m_RecvData = new byte[128];
-                byte[] dt = But.m_RecvData;
+                sm.m_RecvData = new byte[128];
+                byte[] dt = sm.m_RecvData;
 
-                IAsyncResult meResult = But.m_NStream.BeginRead(dt, 0, dt.Length, new AsyncCallback(ReadCallback), But);
+                sm.m_NStream.BeginRead(dt, 0, dt.Length, new AsyncCallback(ReadCallback), sm);
 
             }
             catch (Exception Ex)
             {
                 System.Diagnostics.Debug.WriteLine(Ex.Message);
-                But.SendComplete(new ComleteEventArgs(But.m_CurAction, ActionStatus.Error, null));
+                sm.SendComplete(new ComleteEventArgs(sm.m_CurAction, ActionStatus.Error, null));
             }
         }
 
         private static void ReadCallback(IAsyncResult ar)
         {
-            TcpSM But = (TcpSM)ar.AsyncState;
+            TcpSM sm = (TcpSM)ar.AsyncState;
             try
             {
-                TcpClient tempSkt = But.m_Socket;
-                if (But.m_NStream == null)
+                if (sm.m_NStream == null)
                 {
-                    But.m_NStream = tempSkt.GetStream();
+                    sm.m_NStream = sm.m_Socket.GetStream();
                 }
 
 
-                int ret = But.m_NStream.EndRead(ar);
+                int ret = sm.m_NStream.EndRead(ar);
                 // Trims the buffer to the bytes actually received, so Analyze finds the frame end
                 // at the last byte.
-                Array.Resize<byte>(ref But.m_RecvData, ret);
+                Array.Resize<byte>(ref sm.m_RecvData, ret);
 
-                ComleteEventArgs args = But.Analyze(But.m_RecvData);
-                But.SendComplete(args);
+                ComleteEventArgs args = sm.Analyze(sm.m_RecvData);
+                sm.SendComplete(args);
 
 
             }
             catch (Exception Err)
             {
                 System.Diagnostics.Debug.WriteLine(Err.Message);
-                But.SendComplete(new ComleteEventArgs(But.m_CurAction, ActionStatus.Error, null));
+                sm.SendComplete(new ComleteEventArgs(sm.m_CurAction, ActionStatus.Error, null));
             }
 
         }
@@ -911,7 +903,7 @@ namespace SX2000Com
 
             byte[] SndCmd = SX2000Data.MkCmd.MkSMMode(1);
             SX2000Data.SX2000Lib.__Debug("Send:", SndCmd);
-            IAsyncResult meResult = m_NStream.BeginWrite(SndCmd, 0, SndCmd.Length, new AsyncCallback(WriteCallback), this);
+            m_NStream.BeginWrite(SndCmd, 0, SndCmd.Length, new AsyncCallback(WriteCallback), this);
         }
 
 
@@ -1127,8 +1119,9 @@ namespace SX2000Com
         }
 
         /// <summary>
-        /// m_Data1 and m_Data2 must be set before sending, because Analyze rejects replies whose
-        /// type or bank differ. On success, Data is an ArrayList of 50 DateTime values.
+        /// m_TimeStampType and m_TimeStampBank must be set before sending, because Analyze
+        /// rejects replies whose type or bank differ. On success, Data is an ArrayList of 50
+        /// DateTime values.
         /// </summary>
         public ComleteEventArgs GetTimeStampExSync(byte type, byte bank)
         {
@@ -1137,8 +1130,8 @@ namespace SX2000Com
             byte[] Rcev = null;
 
             m_CurAction = ActionType.GetTimeStampEx;
-            m_Data1 = type;
-            m_Data2 = bank;
+            m_TimeStampType = type;
+            m_TimeStampBank = bank;
 
             ret = new ComleteEventArgs(ActionType.GetTimeStampEx, ActionStatus.Error, null);
 

@@ -113,16 +113,12 @@ namespace SX2000Com
         //---------------------------------------
 		// 探索
 		//---------------------------------------
-		public  int UdpDetection( int i_LocalPort, ContainerControl dd, IPAddress address)
+		public  int UdpDetection( int i_LocalPort, ContainerControl owner, IPAddress address)
 		{
 			Byte[] sendMng;						// 送信データ
-			byte[] ip = new byte[4];			// IPAddress
 			byte[] ucip;
-			int iReq;							// 送信データ長
-			int iRcv;							// 受信データ長
 			String remoteHost;					// 送信先ホスト
 
-			Exception ex = null;
 			SX2000Lib.__Debug("Detect:i_LocalPort = ", i_LocalPort.ToString());
 			// address is the local interface to bind to. Its four bytes also seed the checksum, so
 			// it must be an IPv4 address; GetMagicNo reads exactly indexes 0 to 3.
@@ -131,7 +127,6 @@ namespace SX2000Com
 			remoteHost = BroadcastAddress;
 
 			// IPアドレスをバイト列に変換
-			ip = new byte[4];
 			ucip = address.GetAddressBytes();
 
 			// バインドする（際に失敗すると例外が発生する）
@@ -143,8 +138,7 @@ namespace SX2000Com
 			}
 			catch (Exception e)
 			{
-				ex = e;
-				SX2000Lib.__Debug("Detect:bind Error:", ex.Message);
+				SX2000Lib.__Debug("Detect:bind Error:", e.Message);
 				Debug.WriteLine("バインド失敗");
 				return -1;
 			}
@@ -175,8 +169,7 @@ namespace SX2000Com
 			}
 			catch (Exception e)
 			{
-				ex = e;
-				SX2000Lib.__Debug("Detect:BeginSend Error", ex.Message);
+				SX2000Lib.__Debug("Detect:BeginSend Error", e.Message);
 				Debug.WriteLine("コマンド送信失敗");
 				return -1;
 			}
@@ -190,7 +183,7 @@ namespace SX2000Com
 			dlg.StartPosition = FormStartPosition.CenterParent;
 			// -2 means the user cancelled. In that case the timer is stopped and the socket closed
 			// without raising ReceiveDetect.
-			if( dlg.ShowDialog(dd.ParentForm) ==  DialogResult.Cancel)
+			if( dlg.ShowDialog(owner.ParentForm) ==  DialogResult.Cancel)
 			{
 				aTimer.Enabled = false;
 				udp.Close();
@@ -207,11 +200,8 @@ namespace SX2000Com
 								  IPAddress address)
 		{
 			Byte[] sndMng;
-			byte[] ucMac;
 			byte[] ucip;
-			int iReq;
 			string remoteHost;
-			Exception ex = null;
 
 			SX2000Lib.__Debug( "Change:i_LocalPort = ", i_LocalPort.ToString());
 			SX2000Lib.__Debug( "Change:smData = ", smData);
@@ -223,7 +213,7 @@ namespace SX2000Com
 			remoteHost = BroadcastAddress;
 
 			// IPアドレスをバイト列に変換
-			ucMac = address.GetAddressBytes();
+			ucip = address.GetAddressBytes();
 			// バインドする（際に失敗すると例外が発生する）
 			try
 			{
@@ -238,7 +228,7 @@ namespace SX2000Com
 			// 102 bytes: a 7-byte header, 93 bytes of payload and a 2-byte checksum at offsets 100
 			// and 101.
 			sndMng = new Byte[102];
-			if ( !CmdMakeChange( sndMng, smData, ip, sub, gw, port, ucMac) )
+			if ( !CmdMakeChange( sndMng, smData, ip, sub, gw, port, ucip) )
 			{
 				Debug.WriteLine("コマンド作成失敗");
 				return false;
@@ -257,8 +247,7 @@ namespace SX2000Com
 			}
 			catch (Exception e)
 			{
-				ex = e;
-				SX2000Lib.__Debug("Change:BeginSend Error", ex.Message);
+				SX2000Lib.__Debug("Change:BeginSend Error", e.Message);
 				return false;
 			}
 			return true;
@@ -271,12 +260,8 @@ namespace SX2000Com
 		public bool UdpReset( int i_LocalPort, Byte[] smData, IPAddress address)
 		{
 			Byte[] sndMng;
-			byte[] ip = new byte[4];			// IPAddress
-			byte[] ucMac;
 			byte[] ucip;
-			int iReq;
 			string remoteHost;
-			Exception ex = null;
 
 			SX2000Lib.__Debug("Reset:i_LocalPort = ", i_LocalPort.ToString());
 			SX2000Lib.__Debug("Reset:smData = ", smData);
@@ -284,9 +269,8 @@ namespace SX2000Com
 			remoteHost = BroadcastAddress;
 
 			// IPアドレスをバイト列に変換
-			ip = new byte[4];
 			address.GetAddressBytes();
-			ucMac = address.GetAddressBytes();
+			ucip = address.GetAddressBytes();
 
 			// バインドする（際に失敗すると例外が発生する）
 			try
@@ -300,7 +284,7 @@ namespace SX2000Com
 			}
 			// 16 bytes: an 8-byte header, a 6-byte MAC and a 2-byte checksum.
 			sndMng = new Byte[16];
-			if ( !CmdMakeReset( sndMng, smData, ucMac) )
+			if ( !CmdMakeReset( sndMng, smData, ucip) )
 			{
 				Debug.WriteLine("コマンド作成失敗");
 				return false;
@@ -318,8 +302,7 @@ namespace SX2000Com
 			}
 			catch (Exception e)
 			{
-				ex = e;
-				SX2000Lib.__Debug("Reset:CmdMakeReset BeginSend Error:", ex.Message);
+				SX2000Lib.__Debug("Reset:CmdMakeReset BeginSend Error:", e.Message);
 				return false;
 			}
 			return true;
@@ -360,19 +343,16 @@ namespace SX2000Com
 		private static void SendCallback( IAsyncResult ar)
 		{
 			SX2000Lib.__Debug("Detect:SendCallback");
-			Exception ex = null;
 
 			Debug.WriteLine("送信した");
 			UdpSndRcv udp1 = (UdpSndRcv)ar.AsyncState;
-			IPEndPoint remoteIPEndPoint = new IPEndPoint(IPAddress.Any, 35286);
 			try
 			{
 				udp1.udp.EndSend(ar);
 			}
 			catch (Exception e)
 			{
-				ex = e;
-				SX2000Lib.__Debug("Detect:EndSend Error", ex.Message);
+				SX2000Lib.__Debug("Detect:EndSend Error", e.Message);
 			}
 
 			// Marks when the broadcast left. This starts the 3 s window that DetectToutEvent
@@ -385,8 +365,7 @@ namespace SX2000Com
 			}
 			catch( Exception e)
 			{
-				ex = e;
-				SX2000Lib.__Debug("Detect:BeginReceive Error:", ex.Message);
+				SX2000Lib.__Debug("Detect:BeginReceive Error:", e.Message);
 				Debug.WriteLine("受信失敗");
 			}
 		}
@@ -395,21 +374,17 @@ namespace SX2000Com
 		//  送信完了
 		private static void SndCallbackChange(IAsyncResult ar)
 		{
-			Exception ex = null;
-
 			SX2000Lib.__Debug("Change:SndCallbackChange");
 			
 			Debug.WriteLine("変更を送信した");
 			UdpSndRcv udp1 = (UdpSndRcv)ar.AsyncState;
-			IPEndPoint remoteIPEndPoint = new IPEndPoint(IPAddress.Any, 35286);
 			try
 			{
 				udp1.udp.EndSend(ar);
 			}
 			catch (Exception e)
 			{
-				ex = e;
-				SX2000Lib.__Debug("Change:EndSend Error", ex.Message);
+				SX2000Lib.__Debug("Change:EndSend Error", e.Message);
 			}
 			try
 			{
@@ -419,8 +394,7 @@ namespace SX2000Com
 			}
 			catch (Exception e)
 			{
-				ex = e;
-				SX2000Lib.__Debug("Change:BeginReceive Error:", ex.Message);
+				SX2000Lib.__Debug("Change:BeginReceive Error:", e.Message);
 				Debug.WriteLine("受信失敗");
 			}
 		}
@@ -428,14 +402,10 @@ namespace SX2000Com
 		//--------------------------------
 		private static void SndCallbackReset(IAsyncResult ar)
 		{
-			Exception ex = null;
-			Exception ex1 = null;
-
 			SX2000Lib.__Debug("Reset:SndCallbackReset");
 			
 			Debug.WriteLine("リセットを送信した");
 			UdpSndRcv udp1 = (UdpSndRcv)ar.AsyncState;
-			IPEndPoint remoteIPEndPoint = new IPEndPoint(IPAddress.Any, 35286);
 			try
 			{
 				int i = udp1.udp.EndSend(ar);
@@ -443,8 +413,7 @@ namespace SX2000Com
 			}
 			catch (Exception e)
 			{
-				ex = e;
-				SX2000Lib.__Debug("Reset:EndSend Error", ex.Message);
+				SX2000Lib.__Debug("Reset:EndSend Error", e.Message);
 			}
 			try
 			{
@@ -454,8 +423,7 @@ namespace SX2000Com
 			}
 			catch (Exception e)
 			{
-				ex1 = e;
-				SX2000Lib.__Debug("Reset:BeginReceive Error:", ex1.Message);
+				SX2000Lib.__Debug("Reset:BeginReceive Error:", e.Message);
 				Debug.WriteLine("受信失敗");
 			}
 		}
@@ -466,8 +434,7 @@ namespace SX2000Com
 		{
 			SX2000Lib.__Debug("Detect:ReceiveCallback", DateTime.Now.ToString());
 
-			Boolean flag = true;
-			Boolean res;
+			Boolean isNew;
 
 			// AsyncStateにUdpReceiveオブジェクトが帰ってくるようにしたので、データの取り出し方法を
 			// 変更しています
@@ -475,7 +442,7 @@ namespace SX2000Com
 
 			// Replies are only accepted while the timer is enabled. Once a timeout has disabled
 			// it, the socket is closed and the receive loop is not re-armed.
-			if(udp1.aTimer.Enabled == flag)
+			if(udp1.aTimer.Enabled)
 			{
 				DetectData wdata = new DetectData();
 
@@ -491,7 +458,7 @@ namespace SX2000Com
 				//アンプのみ探索する。
 				if(wdata.ModelNameString.CompareTo("SX-2000SM") == 0)
 				{
-					res = true;
+					isNew = true;
 					int array_cnt = udp1.RcvDetect.Length;
 
 					//すでに探索したかを確認する。
@@ -503,12 +470,12 @@ namespace SX2000Com
 						{
 							if( 0 == string.Compare(wdata.MacAddressString, udp1.RcvDetect[ic].MacAddressString) )
 							{
-								res = false;
+								isNew = false;
 							}
 						}
 					}
 
-					if( res )
+					if( isNew )
 					{
 						SX2000Lib.__Debug("Detect:Save wdata");
 						// データ保存
@@ -525,14 +492,13 @@ namespace SX2000Com
 		//-v01-00　すべてstaticへ-----------------------
 		private static void ReceiveCallbackChange( IAsyncResult ar)
 		{
-			Boolean flag = true;
 			// AsyncStateにUdpReceiveオブジェクトが帰ってくるようにしたので、
 			// データの取り出し方法を変更しています
 			UdpSndRcv udp1 = (UdpSndRcv)ar.AsyncState;
 
 			SX2000Lib.__Debug("Change:ReceiveCallbackChange");
 			
-			if(udp1.aTimer.Enabled == flag)
+			if(udp1.aTimer.Enabled)
 			{
 				Debug.WriteLine("受信した");
 				// 受信者側の情報を保持する変数
@@ -558,14 +524,13 @@ namespace SX2000Com
 		//---------------------------------
 		private static void ReceiveCallbackReset( IAsyncResult ar)
 		{
-			Boolean flag = true;
 			// AsyncStateにUdpReceiveオブジェクトが帰ってくるようにしたので、
 			// データの取り出し方法を変更しています
 			UdpSndRcv udp1 = (UdpSndRcv)ar.AsyncState;
 
 			SX2000Lib.__Debug("Reset:ReceiveCallbackReset");
 			
-			if(udp1.aTimer.Enabled == flag)
+			if(udp1.aTimer.Enabled)
 			{
 				Debug.WriteLine("受信した");
 				// 受信者側の情報を保持する変数
@@ -760,33 +725,30 @@ namespace SX2000Com
 		//	共通
 		private static int GetMagicNo(Byte[] cmd, int iCmdLen, byte[] addr)
 		{
-			uint    uiMagic;
 			int     i;
 
 			SX2000Lib.__Debug("GetMagicNo addr = ", addr);
 			SX2000Lib.__Debug("GetMagicNo cmd = ", cmd);
 
-			uint uMacAll = (uint)addr[3] + (uint)addr[2] + (uint)addr[1] + (uint)addr[0];
+			uint magic = (uint)addr[3] + (uint)addr[2] + (uint)addr[1] + (uint)addr[0];
 
 			for (i = 0; i < 4; i++)
 			{
 				// Masking to 16 bits keeps the value in the range 0 to 65535, so it fits the two
 				// checksum bytes in the frame.
-				uMacAll = (uint)((addr[i] + uMacAll * 11035) & 0xffff);
+				magic = (addr[i] + magic * 11035) & 0xffff;
 			}
 
 			// 本来のマジックNoを取得する
 			iCmdLen = iCmdLen - 2;
 			for ( i = 0; i < iCmdLen; ++i )
 			{
-				uMacAll = (uint)((cmd[i] + uMacAll * 11035) & 0xffff);
+				magic = (cmd[i] + magic * 11035) & 0xffff;
 			}
 
-			uiMagic = uMacAll;
+			SX2000Lib.__Debug("GetMagicNo iMagicNo = ", magic.ToString());
 
-			SX2000Lib.__Debug("GetMagicNo iMagicNo = ", uiMagic.ToString());
-
-			return (int)uiMagic;
+			return (int)magic;
 		}
 		#endregion
 

@@ -276,10 +276,10 @@ namespace SX2000Basic
 
 		private void SetIPText(SX2000Ctrl.IPAddress ip, string text)
 		{
-			bool b = m_bNoUpdate;
+			bool wasNoUpdate = m_bNoUpdate;
 			m_bNoUpdate = true;
 			ip.Text = text;
-			m_bNoUpdate = b;
+			m_bNoUpdate = wasNoUpdate;
 		}
 		#endregion
 

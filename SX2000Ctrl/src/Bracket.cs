@@ -10,7 +10,7 @@ namespace SX2000Ctrl
     /// <summary> 
     /// 必要なデザイナ変数です。
     /// </summary>
-    private System.ComponentModel.Container components = (System.ComponentModel.Container) null;
+    private System.ComponentModel.Container components = null;
 
     public Bracket()
     {
@@ -54,7 +54,7 @@ namespace SX2000Ctrl
     /// </summary>
     private void Bracket_Paint(object sender, PaintEventArgs e)
     {
-      System.Drawing.Pen pen = new System.Drawing.Pen(this.ForeColor, (float) 2.0);
+      System.Drawing.Pen pen = new System.Drawing.Pen(this.ForeColor, 2f);
       // Width and height are reduced by 2 so that the 2px pen stays inside the control at the
       // right and bottom edges.
       Rectangle area = new Rectangle(0, 0, this.Width - 2, this.Height - 2);

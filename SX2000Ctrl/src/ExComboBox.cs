@@ -14,7 +14,7 @@ namespace SX2000Ctrl
     /// <summary> 
     /// 必要なデザイナ変数です。
     /// </summary>
-    private System.ComponentModel.Container components = (System.ComponentModel.Container) null;
+    private System.ComponentModel.Container components = null;
 
     /// <summary>
     /// The guide is created once per combo box and kept hidden until it is shown; closing the
@@ -29,9 +29,8 @@ namespace SX2000Ctrl
     {
       this.InitializeComponent();
 
-      PopupGuide guide = new PopupGuide();
-      this.m_Guide = guide;
-      guide.Hide();
+      this.m_Guide = new PopupGuide();
+      this.m_Guide.Hide();
 
       // These captions match the DefaultValue attributes on TopText and BottomText below.
       this.m_Guide.TopText = "高";
@@ -44,7 +43,7 @@ namespace SX2000Ctrl
       base.DropDownStyle = ComboBoxStyle.DropDownList;
       // FindForm is called from within the constructor, before this control has been added to any
       // form.
-      this.m_Guide.Parent = (Control) this.FindForm();
+      this.m_Guide.Parent = this.FindForm();
       this.m_bUseMouseWheel = true;
     }
 
@@ -205,7 +204,7 @@ namespace SX2000Ctrl
       // When UseMouseWheel is false, message 522 is not handled by the combo box. If there is a
       // parent, the message is sent on to it with the same parameters; with no parent it is simply
       // dropped.
-      if ((int) m.Msg == 522 && !this.m_bUseMouseWheel)
+      if (m.Msg == 522 && !this.m_bUseMouseWheel)
       {
         if (this.Parent != null)
         {

@@ -79,46 +79,32 @@ namespace SX2000Ctrl
 			this.AllowUserToDeleteRows = false;
 			this.AllowUserToResizeColumns = false;
 			this.AllowUserToResizeRows = false;
-			Color white = Color.White;
-			base.BackgroundColor = white;
+			base.BackgroundColor = Color.White;
 			base.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
 			base.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-			Color color = Color.White;
-			base.DefaultCellStyle.BackColor = color;
-			Color color2 = Color.Black;
-			base.DefaultCellStyle.ForeColor = color2;
-			Color color3 = Color.White;
-			base.DefaultCellStyle.SelectionBackColor = color3;
-			Color color4 = Color.Black;
-			base.DefaultCellStyle.SelectionForeColor = color4;
+			base.DefaultCellStyle.BackColor = Color.White;
+			base.DefaultCellStyle.ForeColor = Color.Black;
+			base.DefaultCellStyle.SelectionBackColor = Color.White;
+			base.DefaultCellStyle.SelectionForeColor = Color.Black;
 			base.DefaultCellStyle.WrapMode = DataGridViewTriState.False;
 			base.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-			Color lightBlue = Color.LightBlue;
-			base.ColumnHeadersDefaultCellStyle.BackColor = lightBlue;
-			Color windowText = SystemColors.WindowText;
-			base.ColumnHeadersDefaultCellStyle.ForeColor = windowText;
-			Color highlight = SystemColors.Highlight;
-			base.ColumnHeadersDefaultCellStyle.SelectionBackColor = highlight;
-			Color highlightText = SystemColors.HighlightText;
-			base.ColumnHeadersDefaultCellStyle.SelectionForeColor = highlightText;
+			base.ColumnHeadersDefaultCellStyle.BackColor = Color.LightBlue;
+			base.ColumnHeadersDefaultCellStyle.ForeColor = SystemColors.WindowText;
+			base.ColumnHeadersDefaultCellStyle.SelectionBackColor = SystemColors.Highlight;
+			base.ColumnHeadersDefaultCellStyle.SelectionForeColor = SystemColors.HighlightText;
 			base.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.True;
 			base.ColumnHeadersHeight = 22;
 			base.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
 			base.EnableHeadersVisualStyles = false;
-			Color black = Color.Black;
-			base.GridColor = black;
+			base.GridColor = Color.Black;
 			base.RowTemplate.Height = 27;
 			base.SelectionMode = DataGridViewSelectionMode.CellSelect;
 			base.EditMode = DataGridViewEditMode.EditOnEnter;
 			base.RowHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-			Color lightBlue2 = Color.LightBlue;
-			base.RowHeadersDefaultCellStyle.BackColor = lightBlue2;
-			Color windowText2 = SystemColors.WindowText;
-			base.RowHeadersDefaultCellStyle.ForeColor = windowText2;
-			Color highlight2 = SystemColors.Highlight;
-			base.RowHeadersDefaultCellStyle.SelectionBackColor = highlight2;
-			Color highlightText2 = SystemColors.HighlightText;
-			base.RowHeadersDefaultCellStyle.SelectionForeColor = highlightText2;
+			base.RowHeadersDefaultCellStyle.BackColor = Color.LightBlue;
+			base.RowHeadersDefaultCellStyle.ForeColor = SystemColors.WindowText;
+			base.RowHeadersDefaultCellStyle.SelectionBackColor = SystemColors.Highlight;
+			base.RowHeadersDefaultCellStyle.SelectionForeColor = SystemColors.HighlightText;
 			base.RowHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.True;
 			base.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
 			base.RowHeadersWidth = 100;
@@ -161,8 +147,7 @@ namespace SX2000Ctrl
 				Brush fontBrush = new SolidBrush(e.CellStyle.ForeColor);
 				if (value != null)
 				{
-					RectangleF layoutRectangle2 = layoutRectangle;
-					graphics.DrawString(value, e.CellStyle.Font, fontBrush, layoutRectangle2, stringFormat);
+					graphics.DrawString(value, e.CellStyle.Font, fontBrush, layoutRectangle, stringFormat);
 				}
 				e.Handled = true;
 			}
@@ -174,20 +159,16 @@ namespace SX2000Ctrl
 			// The base paint goes to an off-screen buffer the size of the client area, so the
 			// border lines are drawn over it before a single copy to the screen.
 			BufferedGraphics bufferedGraphics = BufferedGraphicsManager.Current.Allocate(e.Graphics, clientRectangle);
-			Rectangle clipRectangle = e.ClipRectangle;
-			bufferedGraphics.Graphics.Clip = new Region(clipRectangle);
-			Rectangle clipRectangle2 = e.ClipRectangle;
-			PaintEventArgs pe = new PaintEventArgs(bufferedGraphics.Graphics, clipRectangle2);
+			bufferedGraphics.Graphics.Clip = new Region(e.ClipRectangle);
+			PaintEventArgs pe = new PaintEventArgs(bufferedGraphics.Graphics, e.ClipRectangle);
 			base.OnPaint(pe);
 			if (this.m_BorderDrawInScrollbar)
 			{
-				Rectangle clipRectangle3 = e.ClipRectangle;
-				Rectangle clipRectangle4 = e.ClipRectangle;
 				// The border corner starts beyond the clip rectangle and is moved to the bottom of
 				// the last visible row and the right of the last visible column, but only if those
 				// are currently displayed.
-				Point point = new Point(clipRectangle4.Right + 1, clipRectangle3.Bottom + 1);
-				bool flag = false;
+				Point point = new Point(e.ClipRectangle.Right + 1, e.ClipRectangle.Bottom + 1);
+				bool lastRowDisplayed = false;
 				// Only the last visible row is checked; if it is scrolled out of view, no bottom
 				// line is drawn.
 				for (int i = this.RowCount - 1; i >= 0; i--)
@@ -198,12 +179,12 @@ namespace SX2000Ctrl
 						{
 							Rectangle cellDisplayRectangle = this.GetCellDisplayRectangle(this.RowHeadersVisible ? -1 : 0, i, false);
 							point.Y = cellDisplayRectangle.Bottom;
-							flag = true;
+							lastRowDisplayed = true;
 						}
 						break;
 					}
 				}
-				bool flag2 = false;
+				bool lastColumnDisplayed = false;
 				for (int i = this.ColumnCount - 1; i >= 0; i--)
 				{
 					if (this.Columns[i].Visible)
@@ -212,42 +193,36 @@ namespace SX2000Ctrl
 						{
 							Rectangle cellDisplayRectangle = this.GetCellDisplayRectangle(i, this.ColumnHeadersVisible ? -1 : 0, false);
 							point.X = cellDisplayRectangle.Right;
-							flag2 = true;
+							lastColumnDisplayed = true;
 						}
 						break;
 					}
 				}
 				Pen pen = new Pen(Color.Black, 2f);
-				Rectangle clipRectangle5 = e.ClipRectangle;
 				// Top and left lines are always drawn at 1 so the 2-pixel pen stays inside the
 				// control.
-				pe.Graphics.DrawLine(pen, clipRectangle5.Left, 1, point.X, 1);
-				if (flag)
+				pe.Graphics.DrawLine(pen, e.ClipRectangle.Left, 1, point.X, 1);
+				if (lastRowDisplayed)
 				{
-					Rectangle displayRectangle = this.DisplayRectangle;
 					// The bottom and right lines are drawn one pixel inside the last row or column
 					// edge and only when that edge lies within the display rectangle.
-					if (point.Y - 1 <= displayRectangle.Bottom)
+					if (point.Y - 1 <= this.DisplayRectangle.Bottom)
 					{
-						Rectangle clipRectangle6 = e.ClipRectangle;
-						pe.Graphics.DrawLine(pen, clipRectangle6.Left, point.Y - 1, point.X, point.Y - 1);
+						pe.Graphics.DrawLine(pen, e.ClipRectangle.Left, point.Y - 1, point.X, point.Y - 1);
 					}
 				}
-				Rectangle clipRectangle7 = e.ClipRectangle;
-				pe.Graphics.DrawLine(pen, 1, clipRectangle7.Top, 1, point.Y);
-				if (flag2)
+				pe.Graphics.DrawLine(pen, 1, e.ClipRectangle.Top, 1, point.Y);
+				if (lastColumnDisplayed)
 				{
-					Rectangle displayRectangle2 = this.DisplayRectangle;
-					if (point.X - 1 <= displayRectangle2.Right)
+					if (point.X - 1 <= this.DisplayRectangle.Right)
 					{
-						Rectangle clipRectangle8 = e.ClipRectangle;
-						pe.Graphics.DrawLine(pen, point.X - 1, clipRectangle8.Top, point.X - 1, point.Y);
+						pe.Graphics.DrawLine(pen, point.X - 1, e.ClipRectangle.Top, point.X - 1, point.Y);
 					}
 				}
 			}
 			bufferedGraphics.Render(e.Graphics);
 			if (bufferedGraphics != null)
-				((IDisposable)bufferedGraphics).Dispose();
+				bufferedGraphics.Dispose();
 		}
 		
 		protected override void OnLayout(LayoutEventArgs e)
@@ -460,16 +435,12 @@ namespace SX2000Ctrl
 		{
 			Size necessarySize;
 			Size clientSize;
-			Point l;
-			Point p;
 
 			if (!DesignMode && m_FitGridSize == true && Parent != null)
 			{
 				clientSize = Parent.Size;
-				p = Location;
-				clientSize.Width = clientSize.Width - p.X;
-				l = Location;
-				clientSize.Height = clientSize.Height - l.Y;
+				clientSize.Width -= Location.X;
+				clientSize.Height -= Location.Y;
 				necessarySize = GetNecessarySize();
 				int num;
 				if (clientSize.Width < necessarySize.Width)

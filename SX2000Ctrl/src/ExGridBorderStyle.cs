@@ -35,8 +35,7 @@ namespace SX2000Ctrl
 		/// </summary>
 		public ExGridBorderStyle()
 		{
-			System.Drawing.Color black = System.Drawing.Color.Black;
-			this.m_Color = black;
+			this.m_Color = System.Drawing.Color.Black;
 			this.m_Width = 1;
 			this.m_Style = SX2000Ctrl.ExGridBorder.Solid;
 		}
@@ -88,8 +87,7 @@ namespace SX2000Ctrl
 		/// </summary>
 		public override string ToString()
 		{
-			int width = this.m_Width;
-			return string.Format("{0}, {1}, {2}", this.m_Color.Name, width.ToString(), ((SX2000Ctrl.ExGridBorder)this.m_Style).ToString());
+			return string.Format("{0}, {1}, {2}", this.m_Color.Name, this.m_Width.ToString(), this.m_Style.ToString());
 		}
 		/// <summary>
 		/// A shallow copy is a full copy here because every field is a value type.
@@ -107,8 +105,7 @@ namespace SX2000Ctrl
 			if (value != null && value.GetType() == base.GetType())
 			{
 				var exGridBorderStyle = (SX2000Ctrl.ExGridBorderStyle)value;
-				System.Drawing.Color color = exGridBorderStyle.m_Color;
-				if (this.m_Color == color && this.m_Width == exGridBorderStyle.m_Width && this.m_Style == exGridBorderStyle.m_Style)
+				if (this.m_Color == exGridBorderStyle.m_Color && this.m_Width == exGridBorderStyle.m_Width && this.m_Style == exGridBorderStyle.m_Style)
 				{
 					return true;
 				}

@@ -53,8 +53,7 @@ namespace SX2000Ctrl
 				var exGridBorderStyle = new SX2000Ctrl.ExGridBorderStyle();
 				// Color.FromName gives a colour with all-zero channels for an unknown name; a
 				// missing comma makes the parts index throw.
-				System.Drawing.Color color = System.Drawing.Color.FromName(parts[0]);
-				exGridBorderStyle.Color = color;
+				exGridBorderStyle.Color = System.Drawing.Color.FromName(parts[0]);
 				// int.Parse throws on a non-number width.
 				exGridBorderStyle.Width = int.Parse(parts[1]);
 				exGridBorderStyle.Style = (SX2000Ctrl.ExGridBorder)TypeDescriptor.GetConverter(typeof(SX2000Ctrl.ExGridBorder)).ConvertFrom(parts[2]);
@@ -70,7 +69,7 @@ namespace SX2000Ctrl
 			}
 			if (destinationType == typeof(System.ComponentModel.Design.Serialization.InstanceDescriptor))
 			{
-				var type = new Type[]
+				var parameterTypes = new Type[]
 				{
 					typeof(System.Drawing.Color),
 					typeof(int),
@@ -78,7 +77,7 @@ namespace SX2000Ctrl
 				};
 				// Finds the (Color, int, ExGridBorder) constructor; its argument order must match
 				// the array below.
-				var constructor = typeof(SX2000Ctrl.ExGridBorderStyle).GetConstructor(type);
+				var constructor = typeof(SX2000Ctrl.ExGridBorderStyle).GetConstructor(parameterTypes);
 				var exGridBorderStyle = (SX2000Ctrl.ExGridBorderStyle)value;
 				var arguments = new object[]
 				{

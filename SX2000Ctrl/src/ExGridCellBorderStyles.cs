@@ -200,12 +200,7 @@ namespace SX2000Ctrl
 			// Doubled braces are literal braces, giving text such as "Left{Black, 1, Solid},
 			// Right{...}, ...".
 			var format = "Left{{{0}}}, Right{{{1}}}, Top{{{2}}}, Bottom{{{3}}}";
-			object[] array = new object[4];
-			array[0] = this.m_Left.ToString();
-			array[1] = this.m_Right.ToString();
-			array[2] = this.m_Top.ToString();
-			array[3] = this.m_Bottom.ToString();
-			return string.Format(format, array);
+			return string.Format(format, this.m_Left.ToString(), this.m_Right.ToString(), this.m_Top.ToString(), this.m_Bottom.ToString());
 		}
 		
 		/// <summary>
@@ -231,17 +226,13 @@ namespace SX2000Ctrl
 				var exGridCellBorderStyles = (SX2000Ctrl.ExGridCellBorderStyles)value;
 				if (this.m_Used == exGridCellBorderStyles.m_Used)
 				{
-					SX2000Ctrl.ExGridBorderStyle left = exGridCellBorderStyles.m_Left;
-					if (this.m_Left.Equals(left))
+					if (this.m_Left.Equals(exGridCellBorderStyles.m_Left))
 					{
-						SX2000Ctrl.ExGridBorderStyle right = exGridCellBorderStyles.m_Right;
-						if (this.m_Right.Equals(right))
+						if (this.m_Right.Equals(exGridCellBorderStyles.m_Right))
 						{
-							SX2000Ctrl.ExGridBorderStyle top = exGridCellBorderStyles.m_Top;
-							if (this.m_Top.Equals(top))
+							if (this.m_Top.Equals(exGridCellBorderStyles.m_Top))
 							{
-								SX2000Ctrl.ExGridBorderStyle bottom = exGridCellBorderStyles.m_Bottom;
-								if (this.m_Bottom.Equals(bottom))
+								if (this.m_Bottom.Equals(exGridCellBorderStyles.m_Bottom))
 								{
 									return true;
 								}

@@ -159,7 +159,7 @@ namespace SX2000Ctrl
 			}
 			if (destinationType == typeof(System.ComponentModel.Design.Serialization.InstanceDescriptor))
 			{
-				var type = new Type[]
+				var parameterTypes = new Type[]
 				{
 					typeof(bool),
 					typeof(SX2000Ctrl.ExGridBorderStyle),
@@ -169,7 +169,7 @@ namespace SX2000Ctrl
 				};
 				// Finds the five-argument constructor; the order Used, Left, Right, Top, Bottom
 				// must match it.
-				var constructor = typeof(SX2000Ctrl.ExGridCellBorderStyles).GetConstructor(type);
+				var constructor = typeof(SX2000Ctrl.ExGridCellBorderStyles).GetConstructor(parameterTypes);
 				var exGridCellBorderStyles = (SX2000Ctrl.ExGridCellBorderStyles)value;
 				var arguments = new object[]
 				{

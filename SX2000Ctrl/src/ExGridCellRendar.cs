@@ -45,9 +45,7 @@ namespace SX2000Ctrl
 					bounds.X++;
 					bounds.Width--;
 				}
-				System.Drawing.Color selectionBackColor = cellStyle.SelectionBackColor;
-				System.Drawing.Color selectionForeColor = cellStyle.SelectionForeColor;
-				System.Windows.Forms.ControlPaint.DrawFocusRectangle(gr, bounds, selectionForeColor, selectionBackColor);
+				System.Windows.Forms.ControlPaint.DrawFocusRectangle(gr, bounds, cellStyle.SelectionForeColor, cellStyle.SelectionBackColor);
 			}
 		}
 		
@@ -152,8 +150,7 @@ namespace SX2000Ctrl
 			// shows.
 			rectangle.Width -= cellStyle.Padding.Left + cellStyle.Padding.Right;
 			rectangle.Height -= cellStyle.Padding.Top + cellStyle.Padding.Bottom;
-			var layoutRectangle = rectangle;
-			gr.DrawString(text, cellStyle.Font, brush, layoutRectangle, stringFormat);
+			gr.DrawString(text, cellStyle.Font, brush, rectangle, stringFormat);
 		}
 		
 		/// <summary>

@@ -39,14 +39,14 @@ namespace SX2000Ctrl
                 // drawn; Hidden and editable cells use the normal check box paint.
                 if (cell.ReadOnly && cell.ReadOnlyDisplayMode != EnumReadOnlyDisplayMode.Hidden)
                 {
-                    bool b = false;
+                    bool isFirstCell = false;
 
                     if (this.DataGridView.RowHeadersVisible == false && displayIndex == 0)
                     {
-                        b = true;
+                        isFirstCell = true;
                     }
 
-                    ExGridCellRendar.BackGround(buffer.Graphics, b, cell.ReadOnly, this.DataGridView.Focused, cellBounds, cell.AccessibilityObject.State, cellStyle);
+                    ExGridCellRendar.BackGround(buffer.Graphics, isFirstCell, cell.ReadOnly, this.DataGridView.Focused, cellBounds, cell.AccessibilityObject.State, cellStyle);
                     PaintBorder(buffer.Graphics, clipBounds, cellBounds, cellStyle, advancedBorderStyle);
                 }
                 else

@@ -47,14 +47,13 @@ namespace SX2000Ctrl
 			exGridCellBorderStyles = this.m_CellBorderStyles;
 			if (exGridCellBorderStyles != null)
 				clone.BorderStyles = (ExGridCellBorderStyles)exGridCellBorderStyles.Clone();
-			return (object)clone;
+			return clone;
 		}
 		
 		protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates cellState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
 		{
 			ExGridCheckMarkCell cell;
 			bool isFirstCell;
-			ExGridCellBorderStyles cbs;
 			Rectangle checkBoxBounds;
 
 			// The cell is looked up through the row again so ReadOnly, Value and accessibility
@@ -69,13 +68,12 @@ namespace SX2000Ctrl
 			ExGridCellRendar.BackGround(graphics, isFirstCell, cell.ReadOnly, this.DataGridView.Focused, cellBounds, cell.AccessibilityObject.State, cellStyle);
 			checkBoxBounds = cellBounds;
 			this.PaintBorder(graphics, clipBounds, cellBounds, cellStyle, advancedBorderStyle);
-			cbs = this.m_CellBorderStyles;
 			// When custom borders are used, the glyph area shrinks by each side's border width;
 			// e.g. Left 2 and Right 3 on a 40 wide cell leave 35 wide starting at X+2. Otherwise
 			// it shrinks by 1 on every side.
-			if (cbs.Used)
+			if (this.m_CellBorderStyles.Used)
 			{
-				checkBoxBounds.X += cbs.Left.Width;
+				checkBoxBounds.X += this.m_CellBorderStyles.Left.Width;
 				checkBoxBounds.Y += this.m_CellBorderStyles.Top.Width;
 				checkBoxBounds.Width -= this.m_CellBorderStyles.Left.Width + this.m_CellBorderStyles.Right.Width;
 				checkBoxBounds.Height -= this.m_CellBorderStyles.Top.Width + this.m_CellBorderStyles.Bottom.Width;
@@ -105,10 +103,10 @@ namespace SX2000Ctrl
 					}
 					
 				}
-				int di = this.DataGridView.Columns[this.ColumnIndex].DisplayIndex;
+				int displayIndex = this.DataGridView.Columns[this.ColumnIndex].DisplayIndex;
 				// In the last column, with no right border from the grid, the width is cut by one
 				// so the right edge stays inside the control.
-				if (advancedBorderStyle.Right == DataGridViewAdvancedCellBorderStyle.None && di + 1 == this.DataGridView.ColumnCount)
+				if (advancedBorderStyle.Right == DataGridViewAdvancedCellBorderStyle.None && displayIndex + 1 == this.DataGridView.ColumnCount)
 					bounds.Width--;
 				ExGridCellBorderStyles.DrawCellBorder(graphics, this.m_CellBorderStyles, bounds);
 			}

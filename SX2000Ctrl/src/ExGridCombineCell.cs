@@ -135,11 +135,9 @@ namespace SX2000Ctrl
 				xtbEditor.BorderStyle = BorderStyle.Fixed3D;
 				xtbEditor.Font = dataGridViewCellStyle.Font;
                 
-				Color ForeColor = dataGridViewCellStyle.ForeColor;
-                xtbEditor.ForeColor = ForeColor;
+                xtbEditor.ForeColor = dataGridViewCellStyle.ForeColor;
 
-				Color BackColor = dataGridViewCellStyle.BackColor;
-                xtbEditor.BackColor = BackColor;
+                xtbEditor.BackColor = dataGridViewCellStyle.BackColor;
 				
 				xtbEditor.TextAlign = ContentAlignmentToH(dataGridViewCellStyle.Alignment);
 			}
@@ -158,11 +156,9 @@ namespace SX2000Ctrl
 				
 				xcbEditor.Font = dataGridViewCellStyle.Font;
 
-				Color ForeColor = dataGridViewCellStyle.ForeColor;
-                xcbEditor.ForeColor = ForeColor;
+                xcbEditor.ForeColor = dataGridViewCellStyle.ForeColor;
 
-				Color BackColor = dataGridViewCellStyle.BackColor;
-                xcbEditor.BackColor = BackColor;
+                xcbEditor.BackColor = dataGridViewCellStyle.BackColor;
 				
 				xcbEditor.TextAlignment = ContentAlignmentToH(dataGridViewCellStyle.Alignment);
 
@@ -170,11 +166,9 @@ namespace SX2000Ctrl
 				xcbEditor.Sorted = false;
 				xcbEditor.Text = initialFormattedValue as string;
 
-				Color bColor = this.ControlBackColor;
-
 				// ControlBackColor overrides the cell style back colour set just above, so the
 				// editor matches the colour Paint uses for the box.
-				xcbEditor.BackColor = bColor;
+				xcbEditor.BackColor = this.ControlBackColor;
 				
 				xcbEditor.TopText = this.m_TopText;
 				xcbEditor.BottomText = this.m_BottomText;
@@ -320,7 +314,7 @@ namespace SX2000Ctrl
 			DataGridViewAdvancedBorderStyle advancedBorderStyle, 
 			DataGridViewPaintParts paintParts)
 		{
-			CheckBoxState	cChkStaus = new CheckBoxState();
+			CheckBoxState	checkBoxState = new CheckBoxState();
 			Rectangle					control;
 
 			ComboBoxState			cbState;
@@ -397,21 +391,21 @@ namespace SX2000Ctrl
 					bound = GetControlRect(this.CtrlType, cellBounds, this.Style, true);
 				
 					//チェックボックスの状態を取得
-					if ((bool)GetBoolValue(this)== true)
+					if (GetBoolValue(this))
 					{
 						switch (this.m_BtnState)
 						{
 							case BTNSTATE.Normal:
-								cChkStaus = CheckBoxState.CheckedNormal;   //チェックボックス チェック済み 通常
+								checkBoxState = CheckBoxState.CheckedNormal;   //チェックボックス チェック済み 通常
 								break;
 							case BTNSTATE.MouseON:
-								cChkStaus = CheckBoxState.CheckedHot;   //チェックボックス チェック済み 共有(Hot)								
+								checkBoxState = CheckBoxState.CheckedHot;   //チェックボックス チェック済み 共有(Hot)								
 								break;
 							case BTNSTATE.Click:
-								cChkStaus = CheckBoxState.CheckedNormal;
+								checkBoxState = CheckBoxState.CheckedNormal;
 								break;
 							case BTNSTATE.Press:
-								cChkStaus = CheckBoxState.CheckedPressed;   //チェックボックス チェック済み 共有(Pressed)
+								checkBoxState = CheckBoxState.CheckedPressed;   //チェックボックス チェック済み 共有(Pressed)
 								break;
 							default:                        //初期状態
 								break;
@@ -422,16 +416,16 @@ namespace SX2000Ctrl
 						switch (this.m_BtnState)
 						{
 							case BTNSTATE.Normal:
-								cChkStaus = CheckBoxState.UncheckedNormal;   //チェックボックス非チェック済み 通常
+								checkBoxState = CheckBoxState.UncheckedNormal;   //チェックボックス非チェック済み 通常
 								break;	
 							case BTNSTATE.MouseON:
-								cChkStaus = CheckBoxState.UncheckedHot;   //チェックボックス非チェック済み 共有(Hot)
+								checkBoxState = CheckBoxState.UncheckedHot;   //チェックボックス非チェック済み 共有(Hot)
 								break;
 							case BTNSTATE.Click:
-								cChkStaus = CheckBoxState.UncheckedNormal;
+								checkBoxState = CheckBoxState.UncheckedNormal;
 								break;
 							case BTNSTATE.Press:
-								cChkStaus = CheckBoxState.UncheckedPressed;   //チェックボックス非チェック済み 共有(Pressed)
+								checkBoxState = CheckBoxState.UncheckedPressed;   //チェックボックス非チェック済み 共有(Pressed)
 								break;
 							default:                        //初期状態
 								break;
@@ -443,7 +437,7 @@ namespace SX2000Ctrl
 					if ((this.ReadOnly == false) || ((this.ReadOnly == true) && (this.ReadOnlyDisplayMode != EnumReadOnlyDisplayMode.Space )))
                     {
 						Point startPoint = bound.Location;
-						CheckBoxRenderer.DrawCheckBox(g, startPoint, cChkStaus);
+						CheckBoxRenderer.DrawCheckBox(g, startPoint, checkBoxState);
 					}
 
 					break;
@@ -588,7 +582,7 @@ namespace SX2000Ctrl
 			// Render must run before Dispose, because disposing the buffer discards what was drawn
 			// into it.
 			bg.Render(graphics);
-			if (bg != null)  ((IDisposable)bg).Dispose();
+			if (bg != null)  bg.Dispose();
 		}
 
 		//セルの書式情報を有した保持値を最初にフォーマットします。											
@@ -811,9 +805,7 @@ namespace SX2000Ctrl
 					// Flips the stored bool only when the button is released over the glyph. A
 					// press that is dragged off the box and released elsewhere clears Click
 					// without changing the value.
-					int checkdValue = (this.GetBoolValue(cCell) == true) ? 0 : 1;
-
-					cCell.Value = (checkdValue == 0) ? false : true;
+					cCell.Value = !this.GetBoolValue(cCell);
 				}
 
 				// Click is cleared and capture is released whether or not the release was over the

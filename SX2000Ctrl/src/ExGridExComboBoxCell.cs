@@ -27,7 +27,7 @@ namespace SX2000Ctrl
 
         public ExGridExComboBoxCell()
         {
-            bool flag = false;
+            bool initialized = false;
             try
             {
                 // Defaults match the DefaultValue attributes on TopText and BottomText below.
@@ -37,12 +37,12 @@ namespace SX2000Ctrl
                 this.m_bGuide = false;
                 this.m_ControlBackColor = SystemColors.Window;
                 this.m_bHot = false;
-                flag = true;
+                initialized = true;
             }
             finally
             {
                 // Disposes the cell only when a field assignment above has thrown.
-                if (!flag)
+                if (!initialized)
                 {
                     base.Dispose(true);
                 }
@@ -68,19 +68,15 @@ namespace SX2000Ctrl
         {
             // The box height is the font height plus 8 pixels, falling back to the grid's default
             // font when the style has none; with a 12 px font it is 20.
-            int val = (cellStyle.Font == null) ? (this.DataGridView.DefaultCellStyle.Font.Height + 8) : (cellStyle.Font.Height + 8);
+            int boxHeight = (cellStyle.Font == null) ? (this.DataGridView.DefaultCellStyle.Font.Height + 8) : (cellStyle.Font.Height + 8);
             // bEdge removes padding and grid lines from raw cell bounds; the panel rectangle
             // passed in from PositionEditingPanel already has them removed.
             if (bEdge)
             {
-                Padding padding = cellStyle.Padding;
-                cellBounds.X += padding.Left;
-                padding = cellStyle.Padding;
-                cellBounds.Width -= padding.Horizontal;
-                padding = cellStyle.Padding;
-                cellBounds.Y += padding.Top;
-                padding = cellStyle.Padding;
-                cellBounds.Height -= padding.Vertical;
+                cellBounds.X += cellStyle.Padding.Left;
+                cellBounds.Width -= cellStyle.Padding.Horizontal;
+                cellBounds.Y += cellStyle.Padding.Top;
+                cellBounds.Height -= cellStyle.Padding.Vertical;
                 if (this.DataGridView.CellBorderStyle != System.Windows.Forms.DataGridViewCellBorderStyle.None)
                 {
                     // In the first shown column with no row headers, and in the first row with no
@@ -103,10 +99,9 @@ namespace SX2000Ctrl
             // The box is indented 3 px on each side and centred vertically. For example, a 30 px
             // tall cell with a 20 px box gives Y += 5.
             cellBounds.X += 3;
-            int num2 = (cellBounds.Height - val) / 2;
-            cellBounds.Y += num2;
+            cellBounds.Y += (cellBounds.Height - boxHeight) / 2;
             cellBounds.Width -= 6;
-            cellBounds.Height = val;
+            cellBounds.Height = boxHeight;
             return cellBounds;
         }
 
@@ -115,37 +110,36 @@ namespace SX2000Ctrl
             base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             // The cell is fetched by row from the grid because a shared cell's own fields may not
             // hold this row's ItemsIndex.
-            ExGridExComboBoxCell item = (ExGridExComboBoxCell)this.DataGridView.Rows[rowIndex].Cells[base.ColumnIndex];
+            ExGridExComboBoxCell cell = (ExGridExComboBoxCell)this.DataGridView.Rows[rowIndex].Cells[base.ColumnIndex];
             ExGridExComboBoxEditingControl editingControl = this.DataGridView.EditingControl as ExGridExComboBoxEditingControl;
             editingControl.Items.Clear();
             // This row has its own list only when ItemsIndex is in range and the entry there is an
             // ArrayList; otherwise every item is copied across.
-            if ((item.Items.Count > item.ItemsIndex) && (item.Items[item.ItemsIndex].GetType() == typeof(ArrayList)))
+            if ((cell.Items.Count > cell.ItemsIndex) && (cell.Items[cell.ItemsIndex].GetType() == typeof(ArrayList)))
             {
-                ArrayList list = (ArrayList)item.Items[item.ItemsIndex];
+                ArrayList list = (ArrayList)cell.Items[cell.ItemsIndex];
                 editingControl.Items.AddRange(list.ToArray());
             }
             else
             {
-                int num = 0;
-                if (0 < item.Items.Count)
+                int i = 0;
+                if (0 < cell.Items.Count)
                 {
                     do
                     {
-                        editingControl.Items.Add(item.Items[num]);
-                        num++;
+                        editingControl.Items.Add(cell.Items[i]);
+                        i++;
                     }
-                    while (num < item.Items.Count);
+                    while (i < cell.Items.Count);
                 }
             }
             editingControl.Font = dataGridViewCellStyle.Font;
-            editingControl.MaxDropDownItems = item.MaxDropDownItems;
-            editingControl.Sorted = item.Sorted;
+            editingControl.MaxDropDownItems = cell.MaxDropDownItems;
+            editingControl.Sorted = cell.Sorted;
             // Text is set after the items are filled so the control can match the text to an
             // entry.
             editingControl.Text = initialFormattedValue as string;
-            Color controlBackColor = item.ControlBackColor;
-            editingControl.BackColor = controlBackColor;
+            editingControl.BackColor = cell.ControlBackColor;
             editingControl.TopText = this.m_TopText;
             editingControl.BottomText = this.m_BottomText;
             editingControl.GradientColor = this.m_GradientColor;
@@ -207,8 +201,7 @@ namespace SX2000Ctrl
                 Rectangle cellDisplayRectangle = this.DataGridView.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
                 // The display rectangle is moved to 0,0 because e.X and e.Y are relative to the
                 // cell.
-                Point point = new Point(0, 0);
-                cellDisplayRectangle.Location = point;
+                cellDisplayRectangle.Location = new Point(0, 0);
                 cellDisplayRectangle = this.GetControlRect(cellDisplayRectangle, cell.Style, true);
                 // The list is opened only for a left click inside the box while this grid's
                 // editing control is of this type, that is, once editing has begun.
@@ -271,21 +264,21 @@ namespace SX2000Ctrl
 
         protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates cellState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
         {
-            bool cellSelected;
+            bool isFirstCell;
             string str;
             ExGridExComboBoxCell cell = (ExGridExComboBoxCell)this.DataGridView.Rows[rowIndex].Cells[base.ColumnIndex];
             int displayIndex = this.DataGridView.Columns[this.ColumnIndex].DisplayIndex;
             // The cell is drawn off-screen first and copied over at the end, which avoids flicker
             // while hovering.
-            BufferedGraphics graphics2 = ExGridCellRendar.AllocateBuffer(graphics, cellBounds);
+            BufferedGraphics buffer = ExGridCellRendar.AllocateBuffer(graphics, cellBounds);
             Graphics targetGraphics = graphics;
-            graphics = graphics2.Graphics;
+            graphics = buffer.Graphics;
             if ((paintParts & DataGridViewPaintParts.Background) == DataGridViewPaintParts.Background)
             {
-                // In the first shown column with no row headers, BackGround is told the cell is
-                // selected.
-                cellSelected = (!this.DataGridView.RowHeadersVisible && (displayIndex == 0)) ? true : false;
-                ExGridCellRendar.BackGround(graphics, cellSelected, cell.ReadOnly, this.DataGridView.Focused, cellBounds, cell.AccessibilityObject.State, cellStyle);
+                // In the first shown column with no row headers, BackGround is told this is the
+                // leftmost cell.
+                isFirstCell = !this.DataGridView.RowHeadersVisible && (displayIndex == 0);
+                ExGridCellRendar.BackGround(graphics, isFirstCell, cell.ReadOnly, this.DataGridView.Focused, cellBounds, cell.AccessibilityObject.State, cellStyle);
                 this.PaintBorder(graphics, clipBounds, cellBounds, cellStyle, advancedBorderStyle);
             }
             // A read-only cell draws text only in Flat mode, draws nothing past the background in
@@ -297,16 +290,16 @@ namespace SX2000Ctrl
             }
             else if (!cell.ReadOnly || (cell.ReadOnlyDisplayMode != EnumReadOnlyDisplayMode.Space))
             {
-                ComboBoxState disabled = ComboBoxState.Normal;
+                ComboBoxState comboState = ComboBoxState.Normal;
                 if (cell.m_bHot)
                 {
-                    disabled = ComboBoxState.Hot;
+                    comboState = ComboBoxState.Hot;
                 }
                 Rectangle controlRect = this.GetControlRect(cellBounds, cellStyle, true);
                 int verticalScrollBarWidth = SystemInformation.VerticalScrollBarWidth;
                 if (ComboBoxRenderer.IsSupported)
                 {
-                    ComboBoxRenderer.DrawTextBox(graphics, controlRect, disabled);
+                    ComboBoxRenderer.DrawTextBox(graphics, controlRect, comboState);
                 }
                 else
                 {
@@ -314,7 +307,7 @@ namespace SX2000Ctrl
                 }
                 SolidBrush brush = new SolidBrush(this.m_ControlBackColor);
                 // The fill leaves a 2 px frame and the width of the drop-down button free.
-                graphics.FillRectangle(brush, (int)(controlRect.Left + 2), (int)(controlRect.Top + 2), (int)((controlRect.Width - 4) - verticalScrollBarWidth), (int)(controlRect.Height - 4));
+                graphics.FillRectangle(brush, controlRect.Left + 2, controlRect.Top + 2, (controlRect.Width - 4) - verticalScrollBarWidth, controlRect.Height - 4);
                 StringFormat format = new StringFormat();
                 SolidBrush brush2 = new SolidBrush(cellStyle.ForeColor);
                 RectangleF layoutRectangle = new RectangleF(((float)controlRect.X) + 3f, ((float)controlRect.Y) + 4f, (float)((controlRect.Width - verticalScrollBarWidth) - 6), (float)(controlRect.Height - 6));
@@ -355,7 +348,7 @@ namespace SX2000Ctrl
                 controlRect.Height -= 2;
                 if (ComboBoxRenderer.IsSupported)
                 {
-                    ComboBoxRenderer.DrawDropDownButton(graphics, controlRect, disabled);
+                    ComboBoxRenderer.DrawDropDownButton(graphics, controlRect, comboState);
                 }
                 else
                 {
@@ -367,10 +360,10 @@ namespace SX2000Ctrl
             }
             // The buffer is disposed after it has been drawn to the real surface; the null check
             // that follows can never be false at that point.
-            graphics2.Render(targetGraphics);
-            if (graphics2 != null)
+            buffer.Render(targetGraphics);
+            if (buffer != null)
             {
-                graphics2.Dispose();
+                buffer.Dispose();
             }
         }
 
@@ -380,8 +373,7 @@ namespace SX2000Ctrl
         /// </summary>
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
         {
-            int num = this.m_ItemsIndex;
-            if ((base.Items.Count > num) && (base.Items[num].GetType() == typeof(ArrayList)))
+            if ((base.Items.Count > this.m_ItemsIndex) && (base.Items[this.m_ItemsIndex].GetType() == typeof(ArrayList)))
             {
                 return ((ArrayList)base.Items[this.m_ItemsIndex]).IndexOf(formattedValue);
             }

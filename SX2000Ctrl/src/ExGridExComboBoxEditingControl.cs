@@ -19,17 +19,17 @@ namespace SX2000Ctrl
         {
             // The flag stays false only if a field assignment throws, so the partly built control
             // is disposed instead of being leaked.
-            bool flag = false;
+            bool initialized = false;
             try
             {
                 this.m_DataGridView = null;
                 this.m_RowIndex = -1;
                 this.m_ValueChanged = false;
-                flag = true;
+                initialized = true;
             }
             finally
             {
-                if (!flag)
+                if (!initialized)
                 {
                     base.Dispose(true);
                 }
@@ -60,11 +60,9 @@ namespace SX2000Ctrl
                     base.TextAlignment = HorizontalAlignment.Right;
                     break;
             }
-            Color backColor = dataGridViewCellStyle.BackColor;
-            base.BackColor = backColor;
+            base.BackColor = dataGridViewCellStyle.BackColor;
             this.Font = dataGridViewCellStyle.Font;
-            Color foreColor = dataGridViewCellStyle.ForeColor;
-            base.ForeColor = foreColor;
+            base.ForeColor = dataGridViewCellStyle.ForeColor;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]

@@ -96,13 +96,9 @@ namespace SX2000Ctrl
                     break;
 
             }
-            Color tmpColor = dataGridViewCellStyle.BackColor;
-            
-            BackColor = tmpColor;
+            BackColor = dataGridViewCellStyle.BackColor;
             Font = dataGridViewCellStyle.Font;
-            Color tmpColor2 = dataGridViewCellStyle.ForeColor;
-            
-            ForeColor = tmpColor2;
+            ForeColor = dataGridViewCellStyle.ForeColor;
             switch (dataGridViewCellStyle.WrapMode)
             {
                 case DataGridViewTriState.NotSet:

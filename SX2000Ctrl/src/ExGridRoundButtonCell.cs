@@ -125,16 +125,16 @@ namespace SX2000Ctrl
 
                 if ((paintParts & DataGridViewPaintParts.Background) == DataGridViewPaintParts.Background)
                 {
-                    bool b = false;
+                    bool isFirstCell = false;
 
                     // With row headers hidden, the cell shown first is marked for the renderer as
                     // the leftmost one.
                     if (this.DataGridView.RowHeadersVisible == false && displayIndex == 0)
                     {
-                        b = true;
+                        isFirstCell = true;
                     }
 
-                    ExGridCellRendar.BackGround(g, b, cell.ReadOnly, this.DataGridView.Focused, cellBounds, cell.AccessibilityObject.State, cellStyle);
+                    ExGridCellRendar.BackGround(g, isFirstCell, cell.ReadOnly, this.DataGridView.Focused, cellBounds, cell.AccessibilityObject.State, cellStyle);
                     PaintBorder(g, clipBounds, cellBounds, cellStyle, advancedBorderStyle);
                 }
                 
@@ -175,7 +175,7 @@ namespace SX2000Ctrl
 
                 PushButtonState buttonState = PushButtonState.Normal;
                 Color backColor = cell.ControlBackColor;
-                bool bFlat = false;
+                bool pressed = false;
                 bool bFocus = false;
 
                 // The current cell is asked for directly: Mono's cell accessibility state calls
@@ -196,12 +196,12 @@ namespace SX2000Ctrl
                 {
                     if (cell.m_bPress)
                     {
-                        bFlat = true;
+                        pressed = true;
                         buttonState = PushButtonState.Pressed;
                     }
                     else if (cell.m_bClick && cell.m_bMouse)
                     {
-                        bFlat = true;
+                        pressed = true;
                         buttonState = PushButtonState.Pressed;
                     }
                     else if(cell.m_bMouse)
@@ -270,16 +270,14 @@ namespace SX2000Ctrl
                     switch (cell.ReadOnlyDisplayMode)
                     {
                         case EnumReadOnlyDisplayMode.Flat:
-                            Color foreColorF = cellStyle.ForeColor;
-                            RoundButton.DrawButtonText(g, rect, cell.Text, cellStyle.Font, align, bFlat, foreColorF);
+                            RoundButton.DrawButtonText(g, rect, cell.Text, cellStyle.Font, align, pressed, cellStyle.ForeColor);
                             break;
                     }
                 }
                 else
                 {
                     RoundButton.DrawButton(g, rect, cell.Round, bFocus, buttonState, backColor);
-                    Color foreColor = cellStyle.ForeColor;
-                    RoundButton.DrawButtonText(g, rect, cell.Text, cellStyle.Font, align, bFlat, foreColor);
+                    RoundButton.DrawButtonText(g, rect, cell.Text, cellStyle.Font, align, pressed, cellStyle.ForeColor);
                 }
 
                 buffer.Render(graphics);
@@ -314,11 +312,11 @@ namespace SX2000Ctrl
                 ExGridRoundButtonCell cell = (ExGridRoundButtonCell)this.DataGridView.Rows[e.RowIndex].Cells[this.ColumnIndex];
 
                 // Pressing outside the padded button area does not arm the click.
-                bool bFlag = this.HitTest(e.RowIndex, e.Location);
+                bool onButton = this.HitTest(e.RowIndex, e.Location);
 
-                if (bFlag == true && cell.m_bClick == false)
+                if (onButton == true && cell.m_bClick == false)
                 {
-                    cell.m_bClick = bFlag;
+                    cell.m_bClick = onButton;
 
                     if (this.DataGridView != null)
                     {
@@ -387,12 +385,12 @@ namespace SX2000Ctrl
             {
                 ExGridRoundButtonCell cell = (ExGridRoundButtonCell)this.DataGridView.Rows[e.RowIndex].Cells[this.ColumnIndex];
 
-                bool bFlag = this.HitTest(e.RowIndex, e.Location);
+                bool onButton = this.HitTest(e.RowIndex, e.Location);
 
                 // Repaints only when the pointer crosses the button edge, not on every move.
-                if (cell.m_bMouse != bFlag)
+                if (cell.m_bMouse != onButton)
                 {
-                    cell.m_bMouse = bFlag;
+                    cell.m_bMouse = onButton;
                     this.DataGridView.UpdateCellValue(e.ColumnIndex, e.RowIndex);
                 }
 
@@ -518,14 +516,14 @@ namespace SX2000Ctrl
                 rect.Width = rect.Width - 1;
             }
             
-            bool bFlag = false;
+            bool onButton = false;
 
             if (rect.Left <= pt.X && pt.X <= rect.Right && rect.Top <= pt.Y && pt.Y <= rect.Bottom)
             {
-                bFlag = true;
+                onButton = true;
             }
 
-            return bFlag;
+            return onButton;
         }
 
         /// <summary>

@@ -52,10 +52,8 @@ namespace SX2000Ctrl
 							rectangle.Height = clientRectangle.Height - SystemInformation.HorizontalScrollBarHeight;
 						// AutoScrollPosition is zero or negative, so subtracting it turns the
 						// on-screen location into a position in the scrolled content.
-						Point autoScrollPosition = this.AutoScrollPosition;
-						rectangle.X -= autoScrollPosition.X;
-						Point autoScrollPosition2 = this.AutoScrollPosition;
-						rectangle.Y -= autoScrollPosition2.Y;
+						rectangle.X -= this.AutoScrollPosition.X;
+						rectangle.Y -= this.AutoScrollPosition.Y;
 						if (rectangle.Right > extent.Width)
 							extent.Width = rectangle.Right;
 						if (rectangle.Bottom > extent.Height)

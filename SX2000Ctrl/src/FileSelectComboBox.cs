@@ -136,8 +136,7 @@ namespace SX2000Ctrl
 			else if((0 == (e.State & DrawItemState.Focus)) && (0 == (e.State & DrawItemState.Selected)))
 			{
 				//選択状態でないとき、ウィンドウ色で描画
-				Rectangle DispArea = e.Bounds;
-				e.Graphics.FillRectangle(SystemBrushes.Window,DispArea);	// ウィンドウ色で塗りつぶし 6-Aug-05
+				e.Graphics.FillRectangle(SystemBrushes.Window,e.Bounds);	// ウィンドウ色で塗りつぶし 6-Aug-05
 			}
 			else
 			{
@@ -158,7 +157,7 @@ namespace SX2000Ctrl
 			StringF.HotkeyPrefix = HotkeyPrefix.None;
 			StringF.Trimming = StringTrimming.EllipsisCharacter;
 
-			RectangleF RectF = (RectangleF)e.Bounds;
+			RectangleF RectF = e.Bounds;
 
 			//テキストを描画する矩形の横幅を得る.
 			string	String_File = "";	// 空白
@@ -168,21 +167,21 @@ namespace SX2000Ctrl
 				String_File = (string)Items[e.Index];
 				// This only works because SetFileList fills Items and m_FileInfoList in the same
 				// sorted order. Adding to Items anywhere else breaks the index match.
-				DateTime indexfile = ((FileInfo)m_FileInfoList[e.Index]).LastWriteTime;
-				String_Date = indexfile.ToString(m_DateFormat);
+				DateTime lastWrite = ((FileInfo)m_FileInfoList[e.Index]).LastWriteTime;
+				String_Date = lastWrite.ToString(m_DateFormat);
 			}
 
 			// The date column width comes from a fixed sample pattern, not from DateFormat. A
 			// longer format is cut off with an ellipsis.
-			SizeF TempSf = e.Graphics.MeasureString("9999/99/99 99:99:99", e.Font);
+			SizeF dateSize = e.Graphics.MeasureString("9999/99/99 99:99:99", e.Font);
 
-			RectF.Width = TempSf.Width;
+			RectF.Width = dateSize.Width;
 			e.Graphics.DrawString(String_Date, e.Font, DrawBrush, RectF, StringF);
 
 			// The name column starts 10 pixels right of the date column and takes the remaining
 			// width.
 			RectF.X = RectF.Right+10;
-			RectF.Width = e.Bounds.Width - (TempSf.Width+10);
+			RectF.Width = e.Bounds.Width - (dateSize.Width+10);
 			e.Graphics.DrawString(String_File, e.Font, DrawBrush, RectF, StringF);
 
 			//フォーカスの表示
@@ -272,9 +271,9 @@ namespace SX2000Ctrl
 		{
 			int IComparer.Compare(object x, object y)
 			{
-				FileInfo x2 = (FileInfo)x;
-				FileInfo y2 = (FileInfo)y;
-				return DateTime.Compare(x2.LastWriteTime, y2.LastWriteTime);
+				FileInfo fileX = (FileInfo)x;
+				FileInfo fileY = (FileInfo)y;
+				return DateTime.Compare(fileX.LastWriteTime, fileY.LastWriteTime);
 			}
 
 		}

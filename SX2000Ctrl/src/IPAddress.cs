@@ -229,12 +229,12 @@ namespace SX2000Ctrl
 			// The last field has no next field, so a '.' here is simply rejected.
 			ChkInputText(sender,e);
 		}
-		private void txtIPFocus(char KeyNo,TextBox IP1,TextBox IP2)
+		private void txtIPFocus(char keyChar,TextBox current,TextBox next)
 		{
-			if(KeyNo == '.')
+			if(keyChar == '.')
 			{
-				IP2.Focus();
-				IP2.SelectAll();
+				next.Focus();
+				next.SelectAll();
 			}
 		}
 		//入力文字チェック

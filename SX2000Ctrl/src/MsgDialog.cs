@@ -19,7 +19,7 @@ namespace SX2000Ctrl
 		private static string MESSAGEBOX_CLASS  = "#32770";
 		private static string LABEL_CLASS  = "Static";
 
-		private Form m_ParentFrom;
+		private Form m_ParentForm;
 		private string m_Text;
 		private string m_Caption;
 
@@ -27,7 +27,7 @@ namespace SX2000Ctrl
 		private DialogResult m_Result;
 
 		//見つかったフラグ
-		private bool m_bText;
+		private bool m_bTextFound;
 
 		// 表示中のメッセージボックス(Mono: MessageBox is a managed Form that user32 cannot find)
 		private Form m_Dialog;
@@ -42,7 +42,7 @@ namespace SX2000Ctrl
 		/// </summary>
 		public DialogResult Show(Form frm, string text, string caption,MessageBoxButtons btn, MessageBoxIcon icon)
 		{
-			m_ParentFrom = frm;
+			m_ParentForm = frm;
 			m_Text = text;
 			m_Caption = caption;
 
@@ -62,7 +62,7 @@ namespace SX2000Ctrl
 		/// </summary>
 		public DialogResult Show(Form frm, string text, string caption,MessageBoxButtons btn)
 		{
-			m_ParentFrom = frm;
+			m_ParentForm = frm;
 			m_Text = text;
 			m_Caption = caption;
 
@@ -80,7 +80,7 @@ namespace SX2000Ctrl
 		/// </summary>
 		public DialogResult Show(Form frm, string text, string caption)
 		{
-			m_ParentFrom = frm;
+			m_ParentForm = frm;
 			m_Text = text;
 			m_Caption = caption;
 
@@ -99,7 +99,7 @@ namespace SX2000Ctrl
 		/// <param name="result">閉じる際、返すDialogResult</param>
 		public void Close(DialogResult result)
 		{
-			if(m_ParentFrom != null)
+			if(m_ParentForm != null)
 			{
 				// Only the first top-level box whose caption and label text both exactly match the
 				// last Show call is destroyed.
@@ -118,7 +118,7 @@ namespace SX2000Ctrl
 		public void Close()
 		{
 			// Without a result, the pending Show returns DialogResult.None.
-			if(m_ParentFrom != null)
+			if(m_ParentForm != null)
 			{
 				Module1.EnumWindows(new SX2000Ctrl.WinLib.CallbackWNDENUMPROC(WndEnumProc), 0);
 
@@ -137,7 +137,7 @@ namespace SX2000Ctrl
 			m_Dialog = null;
 			foreach(Form form in Application.OpenForms)
 			{
-				if(form != m_ParentFrom && form.Modal && form.Text == m_Caption)
+				if(form != m_ParentForm && form.Modal && form.Text == m_Caption)
 				{
 					m_Dialog = form;
 				}
@@ -173,12 +173,12 @@ namespace SX2000Ctrl
 					SX2000Ctrl.WinLib.CallbackWNDENUMPROC fn = new SX2000Ctrl.WinLib.CallbackWNDENUMPROC(WndEnumChildProc);
 
 					//目的のテキストかどうか見つかっていないとき
-					m_bText = false;
+					m_bTextFound = false;
 
 					Module1.EnumChildWindows(hwnd, fn, 0);
 
 					//テキストと一致したとき
-					if(m_bText)
+					if(m_bTextFound)
 					{
 						System.Diagnostics.Debug.WriteLine("メッセージボックスを発見！！");
 
@@ -204,7 +204,7 @@ namespace SX2000Ctrl
 				Module1.GetWindowTextW(hwnd, str, 256);
 				if(String.Compare(str.ToString(), m_Text) == 0)
 				{
-					m_bText = true;
+					m_bTextFound = true;
 
 					return 0;
 				}

@@ -249,18 +249,14 @@ namespace SX2000Ctrl
 
             if ( ScrollBarRenderer.IsSupported)
             {
-                Rectangle scrollBarRectangle = e.ClipRectangle;
-                ScrollBarRenderer.DrawRightHorizontalTrack( e.Graphics, scrollBarRectangle, state);
+                ScrollBarRenderer.DrawRightHorizontalTrack( e.Graphics, e.ClipRectangle, state);
             }
             else
             {
-                Color col1 = Color.White;
-                Color col2 = SystemColors.ScrollBar;
                 Brush brush
                     = new System.Drawing.Drawing2D.HatchBrush(
-                    System.Drawing.Drawing2D.HatchStyle.Percent50, col2, col1);
-                Rectangle bounds = e.ClipRectangle;
-                e.Graphics.FillRectangle( brush, bounds);
+                    System.Drawing.Drawing2D.HatchStyle.Percent50, SystemColors.ScrollBar, Color.White);
+                e.Graphics.FillRectangle( brush, e.ClipRectangle);
             }
 
             ScrollBarState barState = !m_bSelected ? ScrollBarState.Normal : ScrollBarState.Hot;
@@ -461,7 +457,6 @@ namespace SX2000Ctrl
         /// <param name="pt"></param>
         private void SubMouseMove( Point pt)
         {
-            Boolean bXSelect = true;
             Boolean bReDraw = false;
             if ( pt.X >= m_BtnRect.Left && pt.X <= m_BtnRect.Right &&
                 pt.Y >= m_BtnRect.Top && pt.Y <= m_BtnRect.Bottom)
@@ -472,7 +467,7 @@ namespace SX2000Ctrl
                     bReDraw = true;
                 }
             }
-            else if ( m_bSelected == bXSelect)
+            else if ( m_bSelected)
             {
                 m_bSelected = false;
                 bReDraw = true;

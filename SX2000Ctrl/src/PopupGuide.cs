@@ -14,7 +14,7 @@ namespace SX2000Ctrl
     /// <summary> 
     /// 必要なデザイナ変数です。
     /// </summary>
-    private System.ComponentModel.Container components = (System.ComponentModel.Container) null;
+    private System.ComponentModel.Container components = null;
     private string m_TopText;
     private string m_BottomText;
     private Color m_GradColor;
@@ -26,8 +26,7 @@ namespace SX2000Ctrl
 
       this.m_TopText = "";
       this.m_BottomText = "";
-      Color gradColor = SystemColors.GradientActiveCaption;
-      this.m_GradColor = gradColor;
+      this.m_GradColor = SystemColors.GradientActiveCaption;
     }
 
     /// <summary> 
@@ -115,18 +114,16 @@ namespace SX2000Ctrl
     public int GetWidth()
     {
       Graphics g = this.CreateGraphics();
-      SizeF topMeasure = g.MeasureString(this.m_TopText, this.Font);
-      System.Drawing.Size topSize = topMeasure.ToSize();
-      SizeF bottomMeasure = g.MeasureString(this.m_BottomText, this.Font);
-      System.Drawing.Size bottomSize = bottomMeasure.ToSize();
+      System.Drawing.Size topSize = g.MeasureString(this.m_TopText, this.Font).ToSize();
+      System.Drawing.Size bottomSize = g.MeasureString(this.m_BottomText, this.Font).ToSize();
       return topSize.Width < bottomSize.Width ? bottomSize.Width + 4 : topSize.Width + 4;
     }
 
     private void PopupGuide_Paint(object sender, PaintEventArgs e)
     {
-      Rectangle ButtonArea = new Rectangle(0, 0, this.Width, this.Height);
-      e.Graphics.FillRectangle(Brushes.White, ButtonArea);
-      System.Drawing.Drawing2D.LinearGradientBrush shadeBrush = new System.Drawing.Drawing2D.LinearGradientBrush(ButtonArea, m_GradColor, Color.White, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
+      Rectangle area = new Rectangle(0, 0, this.Width, this.Height);
+      e.Graphics.FillRectangle(Brushes.White, area);
+      System.Drawing.Drawing2D.LinearGradientBrush shadeBrush = new System.Drawing.Drawing2D.LinearGradientBrush(area, m_GradColor, Color.White, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
       Point origin = new Point(0, 0);
       Point topCenter = new Point(this.Width / 2, 0);
       Point bottomCenter = new Point(this.Width / 2, this.Height);
@@ -135,15 +132,14 @@ namespace SX2000Ctrl
       // bottom centre points, so the white fill shows through the bottom corners.
       Point[] leftShade = new Point[] { origin, topCenter, bottomCenter, origin };
       Point[] rightShade = new Point[] { topRight, topCenter, bottomCenter, topRight };
-      e.Graphics.FillPolygon((Brush)shadeBrush, leftShade);
-      e.Graphics.FillPolygon((Brush)shadeBrush, rightShade);
-      SizeF StrMeasure = e.Graphics.MeasureString(this.m_BottomText, this.Font);
-      System.Drawing.Size DownTextSize = StrMeasure.ToSize();
+      e.Graphics.FillPolygon(shadeBrush, leftShade);
+      e.Graphics.FillPolygon(shadeBrush, rightShade);
+      System.Drawing.Size bottomTextSize = e.Graphics.MeasureString(this.m_BottomText, this.Font).ToSize();
       e.Graphics.DrawString(this.m_TopText, this.Font, Brushes.Black, 2f, 2f);
       float height = (float)this.Height;
       // The bottom caption is placed so that its measured height plus a 2px margin ends at the
       // bottom edge.
-      e.Graphics.DrawString(this.m_BottomText, this.Font, Brushes.Black, 2f, height - (float)(DownTextSize.Height + 2));
+      e.Graphics.DrawString(this.m_BottomText, this.Font, Brushes.Black, 2f, height - (float)(bottomTextSize.Height + 2));
     }
 
     protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -21,20 +21,20 @@ namespace SX2000Ctrl
 		private System.Windows.Forms.Button btnOK;
 
 		// CloseDialog came before the dialog was shown
-		private bool m_bClose;
+		private bool m_bClosePending;
 		private Size m_ClientSize;
 
 		public PrgDialog() : this(false)
 		{
 		}
 
-		/// <param name="bClose">true shows the OK button, so the user can close the dialog</param>
-		public PrgDialog(bool bClose)
+		/// <param name="showOkButton">true shows the OK button, so the user can close the dialog</param>
+		public PrgDialog(bool showOkButton)
 		{
 			InitializeComponent();
 			this.m_ClientSize = this.ClientSize;
-			this.btnOK.Visible = bClose;
-			this.m_bClose = false;
+			this.btnOK.Visible = showOkButton;
+			this.m_bClosePending = false;
 		}
 
 		#region Windows フォーム デザイナで生成されたコード
@@ -147,7 +147,7 @@ namespace SX2000Ctrl
 				this.BeginInvoke(new MethodInvoker(this.CloseDialog));
 				return;
 			}
-			this.m_bClose = true;
+			this.m_bClosePending = true;
 			if (this.Visible)
 			{
 				this.DialogResult = DialogResult.OK;
@@ -166,7 +166,7 @@ namespace SX2000Ctrl
 		protected override void OnShown(EventArgs e)
 		{
 			base.OnShown(e);
-			if (this.m_bClose)
+			if (this.m_bClosePending)
 				this.CloseDialog();
 		}
 

@@ -57,8 +57,8 @@ namespace SX2000Ctrl
 
     private static int OPENING_W = 3;  // opening
     /// <summary>
-    /// The grid pitch is hard-coded as 15 in the paint and sizing code; changing these fields alone
-    /// moves nothing.
+    /// Paint uses these fields for the box size and pitch, but FitSizing and the name rows still
+    /// hard-code 15 and 3, so changing these fields alone breaks the layout.
     /// </summary>
     private static int STATUS_H = 15;  // height
     private static int STATUS_W = 15;  // width
@@ -322,7 +322,7 @@ namespace SX2000Ctrl
       {
         System.Drawing.Font currentFont = this.m_UnitNameFont;
         // A null current font always takes the new value.
-        if (currentFont == null || !currentFont.Equals((object) value))
+        if (currentFont == null || !currentFont.Equals(value))
           this.m_UnitNameFont = value;
       }
     }
@@ -394,9 +394,9 @@ namespace SX2000Ctrl
       TextFormat.Alignment = StringAlignment.Near;
       TextFormat.LineAlignment = StringAlignment.Center;
       SolidBrush backBrush = new SolidBrush(Color.White);
-      Brush outBrush = new SolidBrush(Color.Black);
-      SolidBrush inBrush = new SolidBrush(Color.Green);
-      SolidBrush offBrush = new SolidBrush(Color.Blue);
+      Brush textBrush = new SolidBrush(Color.Black);
+      SolidBrush inNameBrush = new SolidBrush(Color.Green);
+      SolidBrush outNameBrush = new SolidBrush(Color.Blue);
       Pen framePen = new Pen(Color.Black);
       
       int ux = 0;
@@ -407,7 +407,7 @@ namespace SX2000Ctrl
       if (!string.IsNullOrEmpty(this.m_UnitName))
       {
         NameBox = new Rectangle(0, 15, m_UnitNameWidth, 30);
-        g.DrawString(this.m_UnitName, this.m_UnitNameFont, outBrush, (RectangleF) NameBox, TextFormat);
+        g.DrawString(this.m_UnitName, this.m_UnitNameFont, textBrush, NameBox, TextFormat);
         // The unit name box is always UnitNameWidth wide, so the columns shift right by that
         // amount only when a unit name is shown.
         ux = NameBox.Width;
@@ -425,14 +425,14 @@ namespace SX2000Ctrl
       // IO名表示
       NameBox = new Rectangle(ux, 15, longestNameSize, 15);
       if (m_bCInVisible)
-        g.DrawString(m_CInName, this.Font, inBrush, (RectangleF)NameBox, TextFormat);
+        g.DrawString(m_CInName, this.Font, inNameBrush, NameBox, TextFormat);
 
       NameBox = new Rectangle(ux, 30, longestNameSize, 15);
       if (m_bCOutVisible)
-        g.DrawString(m_COutName, this.Font, offBrush, (RectangleF)NameBox, TextFormat);
+        g.DrawString(m_COutName, this.Font, outNameBrush, NameBox, TextFormat);
 
       // bit番号
-      Rectangle Area = new Rectangle(longestNameSize + ux, 0, 15, 15);
+      Rectangle Area = new Rectangle(longestNameSize + ux, 0, STATUS_W, STATUS_H);
       // Bit numbers are centred horizontally and drawn at the bottom of the top row.
       TextFormat.Alignment = StringAlignment.Center;
       TextFormat.LineAlignment = StringAlignment.Far;
@@ -442,8 +442,8 @@ namespace SX2000Ctrl
         // The bit number is drawn if either row is visible. A hidden row leaves its 15px band
         // blank rather than collapsing it.
         if (m_bCInVisible || m_bCOutVisible)
-          g.DrawString(string.Format("{0}", i+1), this.Font, outBrush, (RectangleF)Area, TextFormat);
-        Area.Y += 15;
+          g.DrawString(string.Format("{0}", i+1), this.Font, textBrush, Area, TextFormat);
+        Area.Y += STATUS_H;
 
         // 入力ステイタス
         if (m_bCInVisible)
@@ -466,7 +466,7 @@ namespace SX2000Ctrl
           }
         }
 
-        Area.Y += 15;
+        Area.Y += STATUS_H;
         if (m_bCOutVisible)
         {
           // 出力状態
@@ -487,12 +487,12 @@ namespace SX2000Ctrl
           }
         }
 
-        Area.X += 15;
+        Area.X += STATUS_W;
         // After each bit, Y returns to the number row. Every 8 bits an extra 3px gap is added: 8
         // bits take 8*15+3 = 123 px.
         Area.Y = 0;
         if ((i + 1) % 8 == 0)
-          Area.X += 3; 
+          Area.X += OPENING_W; 
       }
     }
     #endregion

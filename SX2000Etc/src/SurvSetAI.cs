@@ -34,8 +34,7 @@ namespace SX2000Etc
 		{
 			InitializeComponent();
 			//	dataGrid•ÛŠÇ
-			Size wkSize	= exGridAI.Size;
-			m_GridSize	= wkSize;
+			m_GridSize	= exGridAI.Size;
 			exGridAI.RowCount	= 1;
 			//	ƒpƒ‰ƒ[ƒ^ƒZƒbƒg
 			bNoUpdate = false;
@@ -43,7 +42,7 @@ namespace SX2000Etc
 		/// <summary>
 		///	—˜—p’†‚Ì‚·‚×‚Ä‚ÌƒŠƒ\[ƒX‚ğƒNƒŠ[ƒ“ƒAƒbƒv‚µ‚Ü‚·B
 		/// </summary>
-		private void dw()
+		private void DisposeComponents()
 		{
 			if(components != null)
 			{
@@ -337,13 +336,12 @@ namespace SX2000Etc
 				int					i;
 				Rectangle			rect1		= new Rectangle();			//	@@@	 [CH1][CH2]ˆÀè‰»—p
 				Rectangle			rect2		= new Rectangle();
-				AccessibleStates	settingstat;
-				int					wkY;									//	[^‚ñ’†
-				string				wkText;
-				string				wkText2;
+				AccessibleStates	headerState;
+				string				headerText;
+				string				groupText;
 				//	ƒOƒŠƒbƒvƒwƒbƒ_ˆê‚Â–Ú‚Ì•¶š—ñ
-				wkText	= exGridAI.Columns[e.ColumnIndex].HeaderText;
-				settingstat	= exGridAI.Columns[e.ColumnIndex].HeaderCell.AccessibilityObject.State;
+				headerText	= exGridAI.Columns[e.ColumnIndex].HeaderText;
+				headerState	= exGridAI.Columns[e.ColumnIndex].HeaderCell.AccessibilityObject.State;
 				//	ƒO•¶š—ñ‚Ì•`‰æˆÊ’u‚Ì—èˆÍ‚ğæ“¾
 				rect1	= exGridAI.GetCellDisplayRectangle(3, e.RowIndex, false);
 
@@ -355,28 +353,27 @@ namespace SX2000Etc
 				// s‚Ì‚‚³‚ğ”¼•ª‚É‚·‚é
 				rect1.Height /= 2;
 				//	ƒfƒUƒCƒ“’†
-				wkText2	= SX2000Data.Language.Current.Surveil.get_GridAI(5).Text;
+				groupText	= SX2000Data.Language.Current.Surveil.get_GridAI(5).Text;
 				//	[CH1][CH2]‚Ì•`‰æˆÊ’u‚Ì—èˆÍ‚ğæ“¾
 				rect2	= exGridAI.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
 				//	‹­‘Šè‚Ì•`‰æˆÊ’ug3,g4,g5‚ğ‚»‚ÌŒã‚Ìs‚É‚·‚é
-				wkY		= rect2.Height / 2;
 				// The unit's own header moves down into the lower half. With a header height of
-				// 40, wkY is 20, so the text sits from Y+20 with height 20.
-				rect2.Y			+= wkY;
+				// 40, the half height is 20, so the text sits from Y+20 with height 20.
+				rect2.Y			+= rect2.Height / 2;
 				rect2.Height	= rect2.Height / 2;
 				//	—ƒy“h‚è‚Â‚Ô‚µ‚Ì—ÌˆæC˜Aƒ`ƒFƒbƒNƒ{ƒbƒNƒX‚ÌÏ‚İd‚Ë
-				SX2000Ctrl.ExGridCellRendar.BackGround(e.Graphics, false, true, true, rect1, settingstat, e.CellStyle);
+				SX2000Ctrl.ExGridCellRendar.BackGround(e.Graphics, false, true, true, rect1, headerState, e.CellStyle);
 				//	        Ì[ƒfƒUƒCƒ“’†]
-				SX2000Ctrl.ExGridCellRendar.DrawText(e.Graphics, wkText2, rect1, e.State, e.CellStyle);
+				SX2000Ctrl.ExGridCellRendar.DrawText(e.Graphics, groupText, rect1, e.State, e.CellStyle);
 				// The border is shifted by one pixel so it overlaps the grid lines of the
 				// neighbouring cells instead of leaving a double line.
 				rect1.X	-= 1;
 				rect1.Height -= 1;
 				e.Graphics.DrawRectangle(Pens.Black, rect1);
 				//	—ƒy“h‚è‚Â‚Ô‚µ
-				SX2000Ctrl.ExGridCellRendar.BackGround(e.Graphics, false, true, true, rect2 , settingstat, e.CellStyle);
+				SX2000Ctrl.ExGridCellRendar.BackGround(e.Graphics, false, true, true, rect2 , headerState, e.CellStyle);
 				//	Ì[CH1]
-				SX2000Ctrl.ExGridCellRendar.DrawText(e.Graphics, wkText, rect2, e.State, e.CellStyle);
+				SX2000Ctrl.ExGridCellRendar.DrawText(e.Graphics, headerText, rect2, e.State, e.CellStyle);
 				rect2.X	-= 1;
 				rect2.Y	-= 1;
 				e.Graphics.DrawRectangle(Pens.Black, rect2);
@@ -459,7 +456,7 @@ namespace SX2000Etc
 		{
 			if( disposing ){
 				try{
-					dw();
+					DisposeComponents();
 				}finally{
 					base.Dispose( true );
 				}

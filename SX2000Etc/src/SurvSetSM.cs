@@ -165,16 +165,16 @@ namespace SX2000Etc
 					rect1.Width += exGridSM.GetCellDisplayRectangle(i, e.RowIndex, false).Width;
 				}
 				rect1.Height /= 2;
-				AccessibleStates settingstat = exGridSM.Columns[e.ColumnIndex].HeaderCell.AccessibilityObject.State;
+				AccessibleStates headerState = exGridSM.Columns[e.ColumnIndex].HeaderCell.AccessibilityObject.State;
 				Rectangle rect2 = exGridSM.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
 				rect2.Y += rect2.Height / 2;
 				rect2.Height = rect2.Height / 2;
-				SX2000Ctrl.ExGridCellRendar.BackGround(e.Graphics, false, true, true, rect1, settingstat, e.CellStyle);
+				SX2000Ctrl.ExGridCellRendar.BackGround(e.Graphics, false, true, true, rect1, headerState, e.CellStyle);
 				SX2000Ctrl.ExGridCellRendar.DrawText(e.Graphics, SX2000Data.Language.Current.Surveil.get_GridSM(6).Text, rect1, e.State, e.CellStyle);
 				rect1.X -= 1;
 				rect1.Height -= 1;
 				e.Graphics.DrawRectangle(Pens.Black, rect1);
-				SX2000Ctrl.ExGridCellRendar.BackGround(e.Graphics, false, true, true, rect2, settingstat, e.CellStyle);
+				SX2000Ctrl.ExGridCellRendar.BackGround(e.Graphics, false, true, true, rect2, headerState, e.CellStyle);
 				SX2000Ctrl.ExGridCellRendar.DrawText(e.Graphics, exGridSM.Columns[e.ColumnIndex].HeaderText, rect2, e.State, e.CellStyle);
 				rect2.X -= 1;
 				rect2.Y -= 1;

@@ -58,12 +58,12 @@ namespace SX2000Surveil
 					do
 					{
 						survSetAIs[num] = new SurvSetAI();
-						((Control)survSetAIs[num]).Dock = DockStyle.Top;
+						survSetAIs[num].Dock = DockStyle.Top;
 						// Input rows get TabIndex values from 10 upward and names from 1 upward.
 						// Row 0 becomes survSetAI1 with TabIndex 10.
 						num2 = 10 + num;
-						((Control)survSetAIs[num]).Name = string.Format("survSetAI{0}", (object)(num2 - 9));
-						((Control)survSetAIs[num]).TabIndex = num2;
+						survSetAIs[num].Name = string.Format("survSetAI{0}", num2 - 9);
+						survSetAIs[num].TabIndex = num2;
 						num = num + 1;
 					}
 					while (num < SX2000DEF.AI_MAX);
@@ -78,12 +78,12 @@ namespace SX2000Surveil
 				do
 				{
 					survSetAOs[num] = new SurvSetAO();
-					((Control)survSetAOs[num]).Dock = DockStyle.Top;
+					survSetAOs[num].Dock = DockStyle.Top;
 					// Output rows get TabIndex values from 20 upward. Row 0 becomes survSetAO1
 					// with TabIndex 20.
 					num3 = 20 + num;
-					((Control)survSetAOs[num]).Name = string.Format("survSetAO{0}", (object)(num3 - 19));
-					((Control)survSetAOs[num]).TabIndex = num3;
+					survSetAOs[num].Name = string.Format("survSetAO{0}", num3 - 19);
+					survSetAOs[num].TabIndex = num3;
 					num = num + 1;
 				}
 				while (num < SX2000DEF.AO_MAX);
@@ -97,12 +97,12 @@ namespace SX2000Surveil
 			}
 		}
 
-		private void dw()
+		private void DisposeComponents()
 		{
 			Container container = components;
 			if (container != null)
 			{
-				((IDisposable)container).Dispose();
+				container.Dispose();
 			}
 		}
 
@@ -493,7 +493,7 @@ namespace SX2000Surveil
 			int num = 0;
 			do
 			{
-				CombBatteryStart.Items.Add(string.Format("{0:d2}:00", (object)num));
+				CombBatteryStart.Items.Add(string.Format("{0:d2}:00", num));
 				num++;
 			}
 			while (num < 24);
@@ -503,7 +503,7 @@ namespace SX2000Surveil
 			int num2 = 0;
 			do
 			{
-				CombAttStart.Items.Add(string.Format("{0:d2}:00", (object)num2));
+				CombAttStart.Items.Add(string.Format("{0:d2}:00", num2));
 				num2++;
 			}
 			while (num2 < 24);
@@ -513,7 +513,7 @@ namespace SX2000Surveil
 			int num3 = 0;
 			do
 			{
-				CombAmpSPStart.Items.Add(string.Format("{0:d2}:00", (object)num3));
+				CombAmpSPStart.Items.Add(string.Format("{0:d2}:00", num3));
 				num3++;
 			}
 			while (num3 < 24);
@@ -605,7 +605,7 @@ namespace SX2000Surveil
 			// The guard is cleared before the per-device rows are filled, so only the interval
 			// combos above are shielded from writing back.
 			m_bNoUpdate = false;
-			int num = 0;
+			int totalHeight = 0;
 			// Child controls docked Top stack so that the last one added sits highest. Adding
 			// outputs, then inputs, then survSetSM1, each in reverse index order, puts survSetSM1
 			// at the top, then inputs 0..n-1, then outputs 0..n-1.
@@ -613,21 +613,21 @@ namespace SX2000Surveil
 			{
 				survSetAOs[i].SetAOSurvData(i);
 				pnSurvSetting.Controls.Add(survSetAOs[i]);
-				num = ((Control)survSetAOs[i]).Height + num;
+				totalHeight = survSetAOs[i].Height + totalHeight;
 			}
 			for (int j = CurrentDatas.SM.Config.AI.Count - 1; j >= 0; j--)
 			{
 				survSetAIs[j].SetAISurvData(j);
 				pnSurvSetting.Controls.Add(survSetAIs[j]);
-				num = ((Control)survSetAIs[j]).Height + num;
+				totalHeight = survSetAIs[j].Height + totalHeight;
 			}
 			survSetSM1.SetSMSurvData();
 			pnSurvSetting.Controls.Add(survSetSM1);
-			num = ((Control)survSetSM1).Height + num;
+			totalHeight = survSetSM1.Height + totalHeight;
 			// The panel height is the sum of the child heights, so the outer scrolling panel sees
 			// the full list. For example, with survSetSM1 at 84 plus two rows of 30 each, the
 			// height is 144.
-			pnSurvSetting.Height = num;
+			pnSurvSetting.Height = totalHeight;
 			ResumeLayout(true);
 		}
 
@@ -846,7 +846,7 @@ namespace SX2000Surveil
 			{
 				try
 				{
-					dw();
+					DisposeComponents();
 				}
 				finally
 				{

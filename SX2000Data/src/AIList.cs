@@ -34,7 +34,7 @@ namespace SX2000Data
             this.m_Count = 1;
             // The list always holds exactly 8 items. Count, its setter and every loop in this
             // class rely on that length.
-            this.m_Items = new SX2000AI[8];
+            this.m_Items = new SX2000AI[SX2000DEF.AI_MAX];
 
             for (Int32 i = 0; i < this.m_Items.Length; i++)
             {
@@ -99,15 +99,15 @@ namespace SX2000Data
                 {
                     value = 1;
                 }
-                else if (value > 8)
+                else if (value > SX2000DEF.AI_MAX)
                 {
-                    value = 8;
+                    value = SX2000DEF.AI_MAX;
                     this.m_InvalidValue = true;
                 }
                 this.m_Count = value;
                 // Items 0 to Count-1 are enabled and the rest disabled; with Count 3, items 0, 1
                 // and 2 are enabled.
-                for (Int32 i = 0; i < 8; i++)
+                for (Int32 i = 0; i < SX2000DEF.AI_MAX; i++)
                 {
                     // Enabled反映
                     this.m_Items[i].Enabled = (i < m_Count);

@@ -34,7 +34,7 @@ namespace SX2000Data
             this.m_Count = 1;
             // The list always holds exactly 32 items, and Count, its setter and the loops here
             // depend on that length.
-            this.m_Items = new SX2000AO[32];
+            this.m_Items = new SX2000AO[SX2000DEF.AO_MAX];
 
             for (Int32 i = 0; i < this.m_Items.Length; i++)
             {
@@ -98,15 +98,15 @@ namespace SX2000Data
                 {
                     value = 1;
                 }
-                else if (value > 32)
+                else if (value > SX2000DEF.AO_MAX)
                 {
-                    value = 32;
+                    value = SX2000DEF.AO_MAX;
                     this.m_InvalidValue = true;
                 }
                 this.m_Count = value;
                 // Items below Count are enabled and the rest disabled; with Count 4, items 0 to 3
                 // are enabled and 4 to 31 are not.
-                for (Int32 i = 0; i < 32; i++)
+                for (Int32 i = 0; i < SX2000DEF.AO_MAX; i++)
                 {
                     // Enabled反映
                     this.m_Items[i].Enabled = (i < m_Count);

@@ -405,9 +405,9 @@ namespace SX2000Data
 		}
 		public RootingStatus()
 		{
-			Bus = new BusRootingStatus[16];
-			PageOut = new OutputRootingStatus[32, 8];
-			BGMOut = new OutputRootingStatus[32, 8];
+			Bus = new BusRootingStatus[SX2000DEF.INPUT_BUS_MAX];
+			PageOut = new OutputRootingStatus[SX2000DEF.AO_MAX, SX2000DEF.ZONE_MAX];
+			BGMOut = new OutputRootingStatus[SX2000DEF.AO_MAX, SX2000DEF.ZONE_MAX];
 		}
 		/// <summary>
 		/// Clear allocates new arrays instead of zeroing the old ones. Anything still holding the
@@ -415,9 +415,9 @@ namespace SX2000Data
 		/// </summary>
 		public void Clear()
 		{
-			Bus = new BusRootingStatus[16];
-			PageOut = new OutputRootingStatus[32, 8];
-			BGMOut = new OutputRootingStatus[32, 8];
+			Bus = new BusRootingStatus[SX2000DEF.INPUT_BUS_MAX];
+			PageOut = new OutputRootingStatus[SX2000DEF.AO_MAX, SX2000DEF.ZONE_MAX];
+			BGMOut = new OutputRootingStatus[SX2000DEF.AO_MAX, SX2000DEF.ZONE_MAX];
 		}
 	}
 }

@@ -44,8 +44,7 @@ namespace SX2000Data
             LoadImage();
 
             // ブラシを設定
-            Color BlackColor = Color.Black;
-            m_Brush = new SolidBrush(BlackColor);
+            m_Brush = new SolidBrush(Color.Black);
 
             // スピーカーは内部で作成
             m_Speaker = new SpeakerDraw();
@@ -179,8 +178,7 @@ namespace SX2000Data
                             // 消去
                             Rectangle rc2 = new Rectangle(rc.X + 1, rc.Y + 1, rc.Width - 2, rc.Height - 2);
                             gr.DrawRectangle(m_PenWhite, rc2);
-                            Rectangle rc3 = new Rectangle(rc.X, rc.Y, rc.Width, rc.Height);
-                            gr.DrawRectangle(m_PenRed1, rc3);
+                            gr.DrawRectangle(m_PenRed1, rc);
                             m_bDropRect = false;
                         }
                     }
@@ -198,7 +196,7 @@ namespace SX2000Data
                     rc = m_Speaker.Rect;
                     // EL描画位置を計算
                     rc = new Rectangle(
-                        rc.Right + 20,
+                        rc.Right + CONNECTLINE_WIDTH,
                         m_Location.Y + (nHeight - 30) / 2,
                         CONNECTUNIT_WIDTH,
                         30
@@ -220,8 +218,7 @@ namespace SX2000Data
                             // 消去
                             Rectangle rc2 = new Rectangle(rc.X + 1, rc.Y + 1, rc.Width - 2, rc.Height - 2);
                             gr.DrawRectangle(m_PenWhite, rc2);
-                            Rectangle rc3 = new Rectangle(rc.X, rc.Y, rc.Width, rc.Height);
-                            gr.DrawRectangle(m_PenRed1, rc3);
+                            gr.DrawRectangle(m_PenRed1, rc);
                             m_bDropRect = false;
                         }
                     }
@@ -336,12 +333,12 @@ namespace SX2000Data
                     {
                         // EL描画位置を計算
                         Rectangle rcSpeaker = m_Speaker.Rect;
-                        Rectangle rcTra = Rect;
+                        Rectangle rcAmp = Rect;
                         // The same rectangle as in DrawDropRect, tied to the speaker's current
                         // position.
                         Rectangle rc = new Rectangle(
-                            rcSpeaker.Right + 20,
-                            m_Location.Y + (rcTra.Height - 30) / 2,
+                            rcSpeaker.Right + CONNECTLINE_WIDTH,
+                            m_Location.Y + (rcAmp.Height - 30) / 2,
                             CONNECTUNIT_WIDTH,
                             30
                         );
@@ -370,7 +367,7 @@ namespace SX2000Data
             int y;
 
             // -------- 初期位置
-            ptSpeaker = new Point(m_Location.X + m_Image.Width + 20,
+            ptSpeaker = new Point(m_Location.X + m_Image.Width + CONNECTLINE_WIDTH,
                                 m_Location.Y);
             // -------- ATT,Speaker,EL,原点から配置
             // ATTを配置
@@ -384,13 +381,13 @@ namespace SX2000Data
                 m_ATT.Location = ptATT;
 
                 // The next part starts 20 pixels past the ATT's right edge.
-                ptSpeaker.X = rc1.Width + ptSpeaker.X + 20;
+                ptSpeaker.X = rc1.Width + ptSpeaker.X + CONNECTLINE_WIDTH;
             }
             else
             {
                 // With no ATT the speaker starts 50 pixels past the image, which leaves room for
                 // the empty drop slot that begins 5 pixels past the image.
-                ptSpeaker.X = m_Location.X + m_Image.Width + 50;
+                ptSpeaker.X = m_Location.X + m_Image.Width + CONNECTLINE_WIDTH2;
             }
 
             // Speaker
@@ -399,7 +396,7 @@ namespace SX2000Data
             // Setting Location runs the speaker's own RecalcLayout, which does nothing, so only
             // the position changes.
             m_Speaker.Location = new Point(ptSpeaker.X, ptSpeaker.Y + y);
-            ptSpeaker.X = rc1.Width + ptSpeaker.X + 20;
+            ptSpeaker.X = rc1.Width + ptSpeaker.X + CONNECTLINE_WIDTH;
 
             // EL
             ELDraw el = m_EL;

@@ -24,39 +24,39 @@ namespace SX2000Data
       bool result = false;
       switch (data[0]) // Category 
       {
-      case 0: /* basic */
+      case (byte)EnumCategory.Basic:
         result = AnaBasic(sm, data);
         break;
-      case 1: /* system management */
+      case (byte)EnumCategory.System:
         switch(data[1])  // command
         {
-        case 1: // SM
+        case (byte)EnumCommand.SM:
           break;
-        case 2: // AI
+        case (byte)EnumCommand.AI:
           break;
-        case 3: // AO
+        case (byte)EnumCommand.AO:
           break;
-        case 4: // RM
+        case (byte)EnumCommand.RM:
           break;
-        case 5: // CI
+        case (byte)EnumCommand.CI:
           break;
-        case 6: // CO
+        case (byte)EnumCommand.CO:
           break;
         }
         // System management messages are recognized but not acted on.
         result = false;
         break;
-      case 2: /* event */
+      case (byte)EnumCategory.Event:
         result = AnaEvent(sm, data);
         break;
-      case 3: /* pattern */
+      case (byte)EnumCategory.Pattern:
         result = AnaPattern(sm, data);
         break;
-      case 4: /* priority */
+      case (byte)EnumCategory.Priority:
         int a = data[1];
         result = false;
         break;
-      case 5: /* surveil */
+      case (byte)EnumCategory.Surveil:
         switch (data[1]) // commad
         {
         case 0:
@@ -100,19 +100,19 @@ namespace SX2000Data
       }
       switch (data[2])
       {
-      case 0:
+      case (byte)EnumSubCommand.BasicName:
         result = AnaBasicName(sm, data);
         break;
-      case 1:
+      case (byte)EnumSubCommand.BasicVersion:
         result = AnaBasicVersion(sm, data);
         break;
-      case 2:
+      case (byte)EnumSubCommand.BasicCommunicate:
         result = AnaBasicCommunicate(sm, data);
         break;
-      case 3:
+      case (byte)EnumSubCommand.BasicTime:
         result = AnaBasicTime(sm, data);
         break;
-      case 4:
+      case (byte)EnumSubCommand.BasicCommon:
         result = AnaBasicCommon(sm, data);
         break;
       }
@@ -354,7 +354,7 @@ namespace SX2000Data
         return false;
       }
       int ch = data[3];
-      if (ch >= 1 && ch <= 32)
+      if (ch >= 1 && ch <= SX2000DEF.AO_MAX)
       {
         // Channels are numbered from 1 on the wire, so channel 1 maps to AO[0] and channel 32 to
         // AO[31].

@@ -60,8 +60,7 @@ namespace SX2000Data
         {
             get
             {
-                Rectangle rc = new Rectangle(m_Location, m_Image.Size);
-                return rc;
+                return new Rectangle(m_Location, m_Image.Size);
             }
         }
     }

@@ -54,8 +54,7 @@ namespace SX2000Data
                 format.Alignment = StringAlignment.Near;
                 format.LineAlignment = StringAlignment.Center;
 
-                PointF ptFloat = (PointF)ptDraw;
-                gr.DrawString(DispName, Language.DefaultFont, m_Brush, ptFloat, format);
+                gr.DrawString(DispName, Language.DefaultFont, m_Brush, ptDraw, format);
             }
             else
             {
@@ -68,8 +67,7 @@ namespace SX2000Data
         {
             get
             {
-                Rectangle rc = new Rectangle(m_Location, m_Image.Size);
-                return rc;
+                return new Rectangle(m_Location, m_Image.Size);
             }
         }
     }

@@ -5,13 +5,13 @@ namespace SX2000Data {
     public class EvMessageList : IDisposable {
 
         public EvMessageList() {
-            m_Items = new EvMessage[32];
+            m_Items = new EvMessage[SX2000DEF.EVMSG_MAX];
             int i = 0;
             do {
                 // The index on the left is evaluated before ++i, so slot 0 gets number 1 and slot
                 // 31 gets number 32.
                 m_Items[i] = new EvMessage(++i);
-            } while(i < 32);
+            } while(i < SX2000DEF.EVMSG_MAX);
             // Clears the Editing flag left on each slot by construction.
             Editing = false;
         }
@@ -93,13 +93,13 @@ namespace SX2000Data {
                 // Delete raises Editing on each slot it actually changes.
                 m_Items[i].Delete(); 
                 i++;
-            } while(i < 32);
+            } while(i < SX2000DEF.EVMSG_MAX);
         }
 
         public int GetEntryMaxNumber() {
 	        // Scans down from slot 32 and returns the 1-based number of the highest slot with a
 	        // Path, or 0 if none. Gaps below are ignored: entries at 3 and 10 give 10.
-	        int i = 32;
+	        int i = SX2000DEF.EVMSG_MAX;
 	        do {
 		        if(m_Items[i - 1].IsEntry()) {
 			        return i;

@@ -855,7 +855,7 @@ namespace SX2000Data
 
 				case CONTENTS.EmrSequence:	// 全火災放送ｼｰｹﾝｽ
 					// Gives 1, the first entry of the fixed 1 to 4 sequence list.
-					ret = iZero + 1;
+					ret = 1;
 					break;
 
 				case CONTENTS.EvMsg:		// ｲﾍﾞﾝﾄﾒｯｾｰｼﾞ
@@ -908,9 +908,9 @@ namespace SX2000Data
 				// and 5 give {0, 1, 6}.
 				case CONTENTS.EmrPattern:	// 全火災区分
 					list = new ArrayList();
-					list.Add(iZero);
+					list.Add(0);
 					// Scans the 128 pattern slots.
-					for (i=0; i<128; i++)
+					for (i=0; i<SX2000DEF.EMSEQZONEPTN_MAX; i++)
 					{
 						if (sm.Pattern.EMSeqZone[i].IsValid())
 						{
@@ -930,7 +930,7 @@ namespace SX2000Data
 				case CONTENTS.EmrSequence:	// 全火災放送ｼｰｹﾝｽ
 					list = new ArrayList();
 					// Fixed codes 1 to 4 that do not depend on the setup.
-					for (i=0; i<4; i++)
+					for (i=0; i<SX2000DEF.EMSEQSOUNDPTN_MAX; i++)
 					{
 						list.Add(i+1);
 					}
@@ -953,7 +953,7 @@ namespace SX2000Data
 					// 21 codes from +10 down to -10, so index 0 is +10 and index 20 is -10.
 					for (i=10; i>=-10; i--)
 					{
-						list.Add((object)i);
+						list.Add(i);
 					}
 					break;
 
@@ -961,7 +961,7 @@ namespace SX2000Data
 					list = new ArrayList();
 					for (i=0; i<TblVolume2.Length; i++)
 					{
-						list.Add((object)TblVolume2[i]);
+						list.Add(TblVolume2[i]);
 					}
 					break;
 
@@ -976,7 +976,7 @@ namespace SX2000Data
 						// Packs the AO number into the high byte and the zone number into the low
 						// byte, e.g. AONo 2 and ZoneNo 5 give 0x205 = 517. Codes stay unique only
 						// while ZoneNo is below 256.
-						list.Add((object)((zoneValid[i].AONo << 8) + zoneValid[i].ZoneNo));
+						list.Add((zoneValid[i].AONo << 8) + zoneValid[i].ZoneNo);
 					}
 					break;
 
@@ -984,7 +984,7 @@ namespace SX2000Data
 					list = new ArrayList();
 					// Two fixed codes, 0 and 1, matched by the two names built in
 					// GetContentsNameList.
-					list.Add(iZero);
+					list.Add(0);
 					list.Add(1);
 					break;
 
@@ -992,7 +992,7 @@ namespace SX2000Data
 				// is the first valid slot.
 				case CONTENTS.EmrStop:		// 全火災放送種別
 					list = new ArrayList();
-					for (i=0; i<128; i++)
+					for (i=0; i<SX2000DEF.EMSEQZONEPTN_MAX; i++)
 					{
 						if (sm.Pattern.EMSeqZone[i].IsValid())
 						{
@@ -1153,10 +1153,10 @@ namespace SX2000Data
 		//==================
 
 		//Dispose
-		protected virtual void Dispose(bool bDispose)
+		protected virtual void Dispose(bool disposing)
 		{
 			// The cleanup runs only when called with true.
-			if(bDispose == true) { disposeme(); }
+			if(disposing == true) { disposeme(); }
 		}
 
 		//実際の処理
@@ -1205,7 +1205,6 @@ namespace SX2000Data
 		{
 			-1, -2, -3, -6, -10, -20, -40, -70
 		};
-		private static int iZero = 0;
 		private static short sZero = 0;
 	}
 }

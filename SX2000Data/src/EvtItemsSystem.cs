@@ -10,33 +10,33 @@ namespace SX2000Data {
 		public override byte[] FuncCodes {
 			get {
 				byte[] funcs = {
-					  0x00	// ﹛Щ
-					, 0x0F	// CTRL is Open
-					, 0x01	// CTRL Setpoint Change
-					, 0x02	// CTRL PID Mode 
-					, 0x03	// CTRL PID Constants
-					, 0x0D	// CTRL MAN Mode
-					, 0x04	// SAFE CLEAR
-					, 0x08	// HUMID AUTO
-					, 0x09	// RH DATA CLEAR
-					, 0x0A	// TEMP AUTO
-					, 0x0B	// TEMP DATA CLEAR
-					, 0x0C	// TEMP OVER DATA CLEAR
-					, 0x05	// DATE CHANGE
-					, 0x06	// TIME CHANGE
-					, 0x07	// POWER OK
+					  (byte)FUNCTION.None
+					, (byte)FUNCTION.WorkingPulse
+					, (byte)FUNCTION.Working
+					, (byte)FUNCTION.Bgm
+					, (byte)FUNCTION.VolumePulse
+					, (byte)FUNCTION.VolumeLevel
+					, (byte)FUNCTION.Time
+					, (byte)FUNCTION.EmarStart
+					, (byte)FUNCTION.EmarPtnStop
+					, (byte)FUNCTION.EmarStop
+					, (byte)FUNCTION.EmarPhase
+					, (byte)FUNCTION.EmarRecover
+					, (byte)FUNCTION.SurvAck
+					, (byte)FUNCTION.SurvReset
+					, (byte)FUNCTION.SurvIn
 				};
 				return funcs;
 			}
 		}
 		/// <summary>
-		/// Only code 0x01 gets the dedicated setpoint-change label from lang.Func[96]; every other
-		/// code falls back to the base name, so that entry must exist in each language.
+		/// Only FUNCTION.Working gets the label "General broadcast(Level)" from lang.Func[96]; every
+		/// other code falls back to the base name, so that entry must exist in each language.
 		/// </summary>
 		public override string GetFuncName(byte func) {
 			Lang lang = Language.Current;
-			if (func == 0x01) {
-				// CTRL Setpoint Change
+			if (func == (byte)FUNCTION.Working) {
+				// General broadcast(Level)
 				return lang.Func[96].Text;
 			} else {
 				return base.GetFuncName(func);
@@ -50,28 +50,28 @@ namespace SX2000Data {
 		public override byte[] FuncCodes {
 			get {
 				byte[] funcs = {
-					  0x00	// ﹛Щ
-					, 0x0F	// CTRL is Open
-					, 0x01	// CTRL Setpoint Change
-					, 0x02	// CTRL PID Mode 
-					, 0x03	// CTRL PID Constants
-					, 0x0D	// CTRL MAN Mode
-					, 0x08	// HUMID AUTO
-					, 0x09	// RH DATA CLEAR
-					, 0x0A	// TEMP AUTO
-					, 0x0B	// TEMP DATA CLEAR
-					, 0x0C	// TEMP OVER DATA CLEAR
-					, 0x05	// DATE CHANGE
-					, 0x06	// TIME CHANGE
-					, 0x07	// POWER OK
+					  (byte)FUNCTION.None
+					, (byte)FUNCTION.WorkingPulse
+					, (byte)FUNCTION.Working
+					, (byte)FUNCTION.Bgm
+					, (byte)FUNCTION.VolumePulse
+					, (byte)FUNCTION.VolumeLevel
+					, (byte)FUNCTION.EmarStart
+					, (byte)FUNCTION.EmarPtnStop
+					, (byte)FUNCTION.EmarStop
+					, (byte)FUNCTION.EmarPhase
+					, (byte)FUNCTION.EmarRecover
+					, (byte)FUNCTION.SurvAck
+					, (byte)FUNCTION.SurvReset
+					, (byte)FUNCTION.SurvIn
 				};
 				return funcs;
 			}
 		}
 		public override string GetFuncName(byte func) {
 			Lang lang = Language.Current;
-			if (func == 0x01) {
-				// CTRL Setpoint Change
+			if (func == (byte)FUNCTION.Working) {
+				// General broadcast(Level)
 				return lang.Func[96].Text;
 			} else {
 				return base.GetFuncName(func);
@@ -81,14 +81,14 @@ namespace SX2000Data {
 	public class EvtItemsFunc : EvtItemsBase {
 		public EvtItemsFunc(SX2000SM sm) : base(sm) { }
 		/// <summary>
-		/// Here 0x01 means HUMID AUTO, not a setpoint change, so this class keeps the base naming.
+		/// Here FUNCTION.Working keeps the base name; this class does not override GetFuncName.
 		/// </summary>
 		public override byte[] FuncCodes {
 			get {
 				byte[] funcs = {
-					  0x00	// ﹛Щ
-					, 0x01	// HUMID AUTO
-					, 0x02	// HUMID DATA CLEAR
+					  (byte)FUNCTION.None
+					, (byte)FUNCTION.Working
+					, (byte)FUNCTION.Bgm
 				};
 				return funcs;
 			}
@@ -98,11 +98,11 @@ namespace SX2000Data {
 		public EvtItemsCh(SX2000SM sm) : base(sm) { }
 		public override byte[] FuncCodes {
 			get {
-				// Code 0x0E is only listed for channels.
+				// FUNCTION.Channel is only listed for channels.
 				byte[] funcs = {
-					  0x00	// ﹛Щ
-					, 0x01	// HUMID AUTO
-					, 0x0E	// HUMID END OF SCHEDULE
+					  (byte)FUNCTION.None
+					, (byte)FUNCTION.Working
+					, (byte)FUNCTION.Channel
 				};
 				return funcs;
 			}

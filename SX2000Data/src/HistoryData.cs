@@ -295,8 +295,7 @@ namespace SX2000Data
 				{
 					// new DateTime(0) equals the default value left by the parameterless
 					// constructor. Such an entry shows an empty date, mode and event.
-					DateTime dt = new DateTime(0);
-					if (this.m_Date != dt)
+					if (this.m_Date != new DateTime(0))
 					{
 						// A bad format string or a failed lookup gives an empty string instead of
 						// an exception, so a list or CSV row can still be built.
@@ -320,8 +319,7 @@ namespace SX2000Data
 				string str = "";
 				try
 				{
-					DateTime dt = new DateTime(0);
-					if (this.m_Date != dt)
+					if (this.m_Date != new DateTime(0))
 					{
 						str = Language.Current.His.GetModeString(this.m_Mode);
 					}
@@ -343,8 +341,7 @@ namespace SX2000Data
 				string str = "";
 				try
 				{
-					DateTime dt = new DateTime(0);
-					if (this.m_Date != dt)
+					if (this.m_Date != new DateTime(0))
 					{
 						str = Language.Current.His.GetEventString(this.m_Event);
 					}
@@ -501,26 +498,25 @@ namespace SX2000Data
 		/// </summary>
 		/// <param name="src">比較先</param>
 		/// <returns></returns>
-		public bool op_Equality(HistoryData src)
+		public bool IsSameRecord(HistoryData src)
 		{
 			// This is an ordinary method, not an operator overload, so == on two HistoryData
 			// values still compares references. Equal means all twelve fields match; src must not
 			// be null.
-			bool exist = true;
-			DateTime dt = src.m_Date;
-			if (this.m_Date != dt) exist = false;
-			if (this.m_Mode != src.m_Mode) exist = false;
-			if (this.m_Event != src.m_Event) exist = false;
-			if (this.m_Kind != src.m_Kind) exist = false;
-			if (this.m_Equipment != src.m_Equipment) exist = false;
-			if (this.m_AddressL != src.m_AddressL) exist = false;
-			if (this.m_AddressH != src.m_AddressH) exist = false;
-			if (this.m_Factor != src.m_Factor) exist = false;
-			if (this.m_Function != src.m_Function) exist = false;
-			if (this.m_Contents1 != src.m_Contents1) exist = false;
-			if (this.m_Contents2 != src.m_Contents2) exist = false;
-			if (this.m_Action != src.m_Action) exist = false;
-			return exist;
+			bool same = true;
+			if (this.m_Date != src.m_Date) same = false;
+			if (this.m_Mode != src.m_Mode) same = false;
+			if (this.m_Event != src.m_Event) same = false;
+			if (this.m_Kind != src.m_Kind) same = false;
+			if (this.m_Equipment != src.m_Equipment) same = false;
+			if (this.m_AddressL != src.m_AddressL) same = false;
+			if (this.m_AddressH != src.m_AddressH) same = false;
+			if (this.m_Factor != src.m_Factor) same = false;
+			if (this.m_Function != src.m_Function) same = false;
+			if (this.m_Contents1 != src.m_Contents1) same = false;
+			if (this.m_Contents2 != src.m_Contents2) same = false;
+			if (this.m_Action != src.m_Action) same = false;
+			return same;
 		}
 
 		#endregion

@@ -536,11 +536,9 @@ namespace SX2000Data
 			MaxIndex = -6 - this.m_Items.Length + aryStr.Length;
 			if (MaxIndex > 0) {
 				for (; MaxIndex > 0; --MaxIndex) {
-					Lang pLang = new Lang();
-
 					outLength = this.m_Items.Length;
 					System.Array.Resize(ref this.m_Items, outLength + 1);
-					this.m_Items[outLength] = pLang;
+					this.m_Items[outLength] = new Lang();
 				}
 			}
 
@@ -565,10 +563,10 @@ namespace SX2000Data
 			int Index;
 			int i;
 			int MaxLength;
-			bool Flag = false;
+			bool hasStyleKeyword = false;
 
 			// フォント番号.
-			if ((aryStr[5] != System.Convert.ToString(null)) && (aryStr[5].Length != 0)) {
+			if ((aryStr[5] != null) && (aryStr[5].Length != 0)) {
 				try {
 					FontNo = System.Convert.ToInt32(aryStr[5]);
 				}
@@ -588,7 +586,7 @@ namespace SX2000Data
 				}
 
 				for (i = oldLength; i < this.m_Items[Index].Fonts.Length; ++i) {
-					this.m_Items[Index].Fonts[i] = SX2000Data.CurrentFont.Fonts[0];
+					this.m_Items[Index].Fonts[i] = SX2000Data.CurrentFont.Fonts[LangFontSet.Default];
 				}
 			}
 
@@ -625,33 +623,33 @@ namespace SX2000Data
 				}
 				FontName = FontName.Substring(Num + 1);
 
-				Flag = false;
+				hasStyleKeyword = false;
 				if (FontName.Length == 0) {
 					continue;
 				}
 
 				// "Regular", "Bold", "Italic", "Strikeout", "Underline" のいずれか.
 				if (FontName.IndexOf("Regular") != -1) {
-					Flag = true;
+					hasStyleKeyword = true;
 				}
 				if (FontName.IndexOf("Bold") != -1) {
 					Style = Style | FontStyle.Bold;
-					Flag = true;
+					hasStyleKeyword = true;
 				}
 				if (FontName.IndexOf("Italic") != -1) {
 					Style = Style | FontStyle.Italic;
-					Flag = true;
+					hasStyleKeyword = true;
 				}
 				if (FontName.IndexOf("Strikeout") != -1) {
 					Style = Style | FontStyle.Strikeout;
-					Flag = true;
+					hasStyleKeyword = true;
 				}
 				// Underline alone is accepted. A cell with no known keyword is skipped.
 				if (FontName.IndexOf("Underline") != -1) {
 					Style = Style | FontStyle.Underline;
 				}
 				else {
-					if (!Flag) {
+					if (!hasStyleKeyword) {
 						continue;
 					}
 				}
@@ -666,7 +664,6 @@ namespace SX2000Data
 		/// <param name="aryStr">CSV array.</param>
 		private void LoadString(string[] aryStr)
 		{
-			Lang[] AryLang;
 			int i;
 			int MinLength;
 			int Length;
@@ -674,7 +671,7 @@ namespace SX2000Data
 			int Index = 0;
 
 			// Index.
-			if ((aryStr[4] != System.Convert.ToString(null)) && (aryStr[4].Length != 0)) {
+			if ((aryStr[4] != null) && (aryStr[4].Length != 0)) {
 				try {
 					Index = System.Convert.ToInt32(aryStr[4]);
 				}
@@ -682,7 +679,7 @@ namespace SX2000Data
 				}
 			}
 			// フォント番号.
-			if ((aryStr[5] != System.Convert.ToString(null)) && (aryStr[5].Length != 0)) {
+			if ((aryStr[5] != null) && (aryStr[5].Length != 0)) {
 				try {
 					FontNo = System.Convert.ToInt32(aryStr[5]);
 				}
@@ -692,10 +689,8 @@ namespace SX2000Data
 
 			Length = aryStr.Length;
 			if (Length < 7) {
-				i = 0;
-				AryLang = this.m_Items;
-				for (;i < AryLang.Length; ++i) {
-					AryLang[i].SetLang(aryStr[1], aryStr[2], aryStr[3], Index, FontNo, "");
+				for (i = 0; i < this.m_Items.Length; ++i) {
+					this.m_Items[i].SetLang(aryStr[1], aryStr[2], aryStr[3], Index, FontNo, "");
 				}
 			}
 			else {
@@ -707,7 +702,7 @@ namespace SX2000Data
 				if (MinLength > 0) {
 					for (i = 6; (i - 6) < MinLength; ++i) {
 						// An empty cell leaves that language's current text unchanged.
-						if ((aryStr[i] != System.Convert.ToString(null)) && (aryStr[i].Length != 0)) {
+						if ((aryStr[i] != null) && (aryStr[i].Length != 0)) {
 							this.m_Items[i - 6].SetLang(aryStr[1], aryStr[2], aryStr[3], Index, FontNo, aryStr[i]);
 						}
 					}
@@ -726,7 +721,7 @@ namespace SX2000Data
 			int i;
 			int n;
 			// The second separator is the double quote.
-			char[] ch = { ',', (char)0x22 };
+			char[] ch = { ',', '"' };
 
 			// A trailing comma adds no empty field, so "a,b," gives 2 fields. A leading comma
 			// gives an empty first field. An empty input returns an empty array.
@@ -745,12 +740,11 @@ namespace SX2000Data
 					// the opening quote and after the closing quote, up to the next comma, is
 					// dropped. If there is no closing quote, no field is added.
 					int x = src.IndexOf(ch[1], n + 1);
-					int m = n + 1, o;
+					int m = n + 1;
 					if (x != -1) {
 						i =  aryS.Length;
-						o = i;
 						System.Array.Resize(ref aryS, i + 1);
-						aryS[o] = src.Substring(n + 1, x - n - 1);
+						aryS[i] = src.Substring(n + 1, x - n - 1);
 						m = x + 1;
 					}
 
@@ -764,9 +758,8 @@ namespace SX2000Data
 				}
 				else {
 					i =  aryS.Length;
-					n = i;
 					System.Array.Resize(ref aryS, i + 1);
-					aryS[n] = src;
+					aryS[i] = src;
 					src = "";
 				}
 			}

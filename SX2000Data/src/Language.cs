@@ -18,7 +18,7 @@ namespace SX2000Data {
         }
         public static Font DefaultFont {
             get {
-                return CurrentFont.Fonts[0];
+                return CurrentFont.Fonts[LangFontSet.Default];
             }
         }
 
@@ -39,8 +39,7 @@ namespace SX2000Data {
         public static string[] GetLangNames() {
             string[] Lines=new string[List.Count];
             for(int i=0; i<List.Count; i++) {
-                Lang lang=List[i];
-                Lines[i]=lang.Name;
+                Lines[i]=List[i].Name;
             }
             return Lines;
         }

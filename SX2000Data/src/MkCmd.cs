@@ -29,10 +29,10 @@ namespace SX2000Data
 			/// </summary>
 			MkTypeNotify	= 2
 		}
-		static byte	Flag	= 0xfe;		// 開始フラグ
-		static byte	Flag1	= 0xfd;		// 制御キャラクタ
-		static byte	Flag2	= 0xde;		// 制御キャラクタ（FEを受信）
-		static byte	Flag3	= 0xdd;		// 制御キャラクタ（FDを受信）
+		static byte	FrameFlag	= 0xfe;		// 開始フラグ
+		static byte	EscapeChar	= 0xfd;		// 制御キャラクタ
+		static byte	EscapedFE	= 0xde;		// 制御キャラクタ（FEを受信）
+		static byte	EscapedFD	= 0xdd;		// 制御キャラクタ（FDを受信）
 		static byte	Msgtype	= 0x00;		// メッセージタイプ
 		static byte	Zero	= 0x00;		// 訂正パターン
 		/// <summary>
@@ -134,7 +134,7 @@ namespace SX2000Data
 
 			// An aoid outside 1 to 32 returns null before MkSendData runs, so no sequence number
 			// is used. AO is indexed from 0, hence aoid-1.
-			if (1 <= aoid && aoid <= 32)
+			if (1 <= aoid && aoid <= SX2000DEF.AO_MAX)
 			{
 				data[3]	= (byte)aoid;
 				data[4]	= (byte)sm.Config.AO[aoid-1].PT;
@@ -183,7 +183,7 @@ namespace SX2000Data
 			// Increments, then keeps 7 bits: 127 becomes 128 and wraps to 0, so frames count 1, 2,
 			// ... 127, 0, 1.
 			Number = (byte)(++Number & 0x7f);
-			send.Add((byte)Number);
+			send.Add(Number);
 
 			// Length holds 14 bits. The high byte is masked to 0x3F, and bit 7 is set for setting
 			// messages. A 5-byte setting payload gives 0x80, 0x05; a notify payload gives 0x00,
@@ -213,11 +213,11 @@ namespace SX2000Data
 			send[fcs_idx]	= (byte)(fcs >> 8);							// FCSの算出
 			fcs_idx	+= 1;
 			send[fcs_idx]	= (byte)fcs;
-			send[fcs_idx+1]	= Flag;										// 終了フラグ格納
+			send[fcs_idx+1]	= FrameFlag;										// 終了フラグ格納
 
 
 			// Inserted after the checksum, so the start flag is not covered by it.
-			send.Insert(0, Flag);										// 開始フラグ格納
+			send.Insert(0, FrameFlag);										// 開始フラグ格納
 
 			//制御キャラクタ文字挿入処理
 			int	    Search	  = 1;										// 先頭の0xfeは開始フラグ
@@ -226,22 +226,22 @@ namespace SX2000Data
 			// inserted FD is skipped, not rescanned.
 			while((Search)<=(send.Count-2))								// 配列後から1つ前を0xfeかどうかチェック
 			{
-				if ((byte)send[Search] == 0xfe)
+				if ((byte)send[Search] == FrameFlag)
 				{
-					send.Insert(Search, Flag1);							// 対象手前に制御キャラクタ挿入
+					send.Insert(Search, EscapeChar);							// 対象手前に制御キャラクタ挿入
 					Search = Search + 1;								// インデックス加算
-					send[Search] = Flag2;								// 後続の0xfeを0xdeに置換え
+					send[Search] = EscapedFE;								// 後続の0xfeを0xdeに置換え
 				}
-				else if ((byte)send[Search] == 0xfd)
+				else if ((byte)send[Search] == EscapeChar)
 				{
-					send.Insert(Search, Flag1);							// 対象手前に制御キャラクタ挿入
+					send.Insert(Search, EscapeChar);							// 対象手前に制御キャラクタ挿入
 					Search = Search + 1;								// インデックス加算
-					send[Search] = Flag3;								// 後続の0xfdを0xddに置換え
+					send[Search] = EscapedFD;								// 後続の0xfdを0xddに置換え
 				}
 				Search = Search + 1;									// インデックス加算
 			}
 			// Every element added above is a byte, which ToArray with System.Byte requires.
-			return (byte[])send.ToArray(Type.GetType("System.Byte"));
+			return (byte[])send.ToArray(typeof(byte));
 		}
 
 		/// <summary>

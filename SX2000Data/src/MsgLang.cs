@@ -36,7 +36,7 @@ public class MsgLang : IDisposable{
       m_DlgFileName[4] = new LangInfo("EvMsg.sum",0);
       m_DlgFileName[5] = new LangInfo("labelTemplate.xls",0);
 
-      m_MsgReading =new LangInfo[5];
+      m_MsgReading =new LangInfo[MSG_MAX];
       m_MsgReading[0] = new LangInfo("Setting data file reading",0);
       m_MsgReading[1] = new LangInfo("Please wait for a moment.",0);
       m_MsgReading[2] = new LangInfo("Reading of setting data failed.",0);
@@ -47,21 +47,21 @@ public class MsgLang : IDisposable{
       // ArgumentException.
       m_MsgReading[4] = new LangInfo("SMD files (*.SMD)|*.SMD|S2D files (*.S2D)|*.S2D",0);
 
-      m_MsgWriting =new LangInfo[5];
+      m_MsgWriting =new LangInfo[MSG_MAX];
       m_MsgWriting[0] = new LangInfo("Writing setting data file",0);
       m_MsgWriting[1] = new LangInfo("Please wait for a moment.",0);
       m_MsgWriting[2] = new LangInfo("Writing of setting data failed. ",0);
       m_MsgWriting[3] = new LangInfo("Writing of setting data completed.",0);
       m_MsgWriting[4] = new LangInfo("SMD files (*.SMD)|*.SMD",0);
 
-      m_MsgRMLabel =new LangInfo[5];
+      m_MsgRMLabel =new LangInfo[MSG_MAX];
       m_MsgRMLabel[0] = new LangInfo("The RM label is being output.",0);
       m_MsgRMLabel[1] = new LangInfo("Please wait for a moment.",0);
       m_MsgRMLabel[2] = new LangInfo("The RM label export failed.",0);
       m_MsgRMLabel[3] = new LangInfo("RM label export completed.",0);
       m_MsgRMLabel[4] = new LangInfo("xls files (*.xls)|*.xls|All files (*.*)|*.*",0);
 
-      m_MsgCsvOut =new LangInfo[5];
+      m_MsgCsvOut =new LangInfo[MSG_MAX];
       m_MsgCsvOut[0] = new LangInfo("Exporting the CSV file ...",0);
       m_MsgCsvOut[1] = new LangInfo("Please wait for a moment.",0);
       m_MsgCsvOut[2] = new LangInfo("The CSV file export failed.",0);
@@ -76,7 +76,7 @@ public class MsgLang : IDisposable{
       m_CsvOut[2] = new LangInfo("Item",0);
       m_CsvOut[3] = new LangInfo("Value",0);
 
-      m_MsgEV = new LangInfo[5];
+      m_MsgEV = new LangInfo[MSG_MAX];
       m_MsgEV[0] = new LangInfo("The EV file is registered.",0);
       m_MsgEV[1] = new LangInfo("Please wait for a moment.",0);
       m_MsgEV[2] = new LangInfo("Registration of the EV file failed.",0);
@@ -442,7 +442,6 @@ public class MsgLang : IDisposable{
     /// font 0.
     /// </summary>
     public LangInfo get_MsgReading(int idx){
-      const int MSG_MAX = 5;
       if(0<=idx && idx<MSG_MAX){
         return m_MsgReading[idx];
       } else {
@@ -454,14 +453,12 @@ public class MsgLang : IDisposable{
     /// A write outside 0 to 4 is dropped without error, like the other set_ methods.
     /// </summary>
     public void set_MsgReading(int idx, LangInfo str){
-      const int MSG_MAX = 5;
       if(0<=idx && idx<MSG_MAX){
         m_MsgReading[idx] = str;
       }
     }
 
     public LangInfo get_MsgWriting(int idx){
-      const int MSG_MAX = 5;
       if(0<=idx && idx<MSG_MAX){
         return m_MsgWriting[idx];
       } else {
@@ -470,14 +467,12 @@ public class MsgLang : IDisposable{
     }
 
     public void set_MsgWriting(int idx, LangInfo str){
-      const int MSG_MAX = 5;
       if(0<=idx && idx<MSG_MAX){
         m_MsgWriting[idx] = str;
       }
     }
 
     public LangInfo get_MsgRMLabel(int idx){
-      const int MSG_MAX = 5;
       if(0<=idx && idx<MSG_MAX){
         return m_MsgRMLabel[idx];
       } else {
@@ -486,14 +481,12 @@ public class MsgLang : IDisposable{
     }
 
     public void set_MsgRMLabel(int idx, LangInfo str){
-      const int MSG_MAX = 5;
       if(0<=idx && idx<MSG_MAX){
         m_MsgRMLabel[idx] = str;
       }
     }
 
     public LangInfo get_MsgCsvOut(int idx){
-      const int MSG_MAX = 5;
       if(0<=idx && idx<MSG_MAX){
         return m_MsgCsvOut[idx];
       } else {
@@ -502,7 +495,6 @@ public class MsgLang : IDisposable{
     }
 
     public void set_MsgCsvOut(int idx, LangInfo str){
-      const int MSG_MAX = 5;
       if(0<=idx && idx<MSG_MAX){
         m_MsgCsvOut[idx] = str;
       }
@@ -527,7 +519,6 @@ public class MsgLang : IDisposable{
     }
 
     public LangInfo get_MsgEv(int idx){
-      const int MSG_MAX = 5;
       if(0<=idx && idx<MSG_MAX){
         return m_MsgEV[idx];
       } else {
@@ -536,7 +527,6 @@ public class MsgLang : IDisposable{
     }
 
     public void set_MsgEv(int idx, LangInfo str){
-      const int MSG_MAX = 5;
       if(0<=idx && idx<MSG_MAX){
         m_MsgEV[idx] = str;
       }
@@ -573,8 +563,7 @@ public class MsgLang : IDisposable{
          } else {
            // An out-of-range read returns a fresh entry with no text and font 0 rather than
            // throwing.
-           LangInfo nul = new LangInfo("", 0);
-           return nul;
+           return new LangInfo("", 0);
          }
       }
       set {
@@ -593,8 +582,8 @@ public class MsgLang : IDisposable{
    /// </summary>
    public LangInfo Check {
      get {
-        LangInfo Str = CheckReset[0];
-        return new LangInfo(Str.Text+CheckReset[1].Text,Str.FontNo);
+        LangInfo first = CheckReset[0];
+        return new LangInfo(first.Text+CheckReset[1].Text,first.FontNo);
      }
    }
 

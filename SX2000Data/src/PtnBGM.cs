@@ -56,12 +56,11 @@ namespace SX2000Data
 					m_bInvalidValue = true;
 					return;
 				}
-				byte aI = value.AI;
-				if (m_Pattern[ao, zone].AI != aI || m_Pattern[ao, zone].CH != value.CH)
+				if (m_Pattern[ao, zone].AI != value.AI || m_Pattern[ao, zone].CH != value.CH)
 				{
 					m_bEditing = true;
 				}
-				if (aI > 8 || value.CH > 8)
+				if (value.AI > SX2000DEF.AI_MAX || value.CH > SX2000DEF.CHANNEL_MAX)
 				{
 					m_bInvalidValue = true;
 					value = default(PtnAICHZone);
@@ -101,7 +100,7 @@ namespace SX2000Data
 		public PtnBGM(int no)
 		{
 			m_No = no;
-			m_Pattern = new PtnAICHZone[32, 8];
+			m_Pattern = new PtnAICHZone[SX2000DEF.AO_MAX, SX2000DEF.ZONE_MAX];
 		}
 
 		public void Copy(PtnBGM src)
@@ -119,10 +118,10 @@ namespace SX2000Data
 					m_Pattern[num, num2] = src.m_Pattern[num, num2];
 					num2++;
 				}
-				while (num2 < 8);
+				while (num2 < SX2000DEF.ZONE_MAX);
 				num++;
 			}
-			while (num < 32);
+			while (num < SX2000DEF.AO_MAX);
 		}
 
 		public PtnBGM Clone()
@@ -139,22 +138,22 @@ namespace SX2000Data
 					ptnBGM.m_Pattern[num, num2] = m_Pattern[num, num2];
 					num2++;
 				}
-				while (num2 < 8);
+				while (num2 < SX2000DEF.ZONE_MAX);
 				num++;
 			}
-			while (num < 32);
+			while (num < SX2000DEF.AO_MAX);
 			return ptnBGM;
 		}
 
 		public byte[] GetName()
 		{
-			byte[] array = new byte[34];
-			Array.Clear(array, 0, 34);
+			byte[] name = new byte[SX2000DEF.NAME_LENGTH];
+			Array.Clear(name, 0, SX2000DEF.NAME_LENGTH);
 			if (!string.IsNullOrEmpty(m_Name))
 			{
-				Encoding.Default.GetBytes(m_Name, 0, m_Name.Length, array, 0);
+				Encoding.Default.GetBytes(m_Name, 0, m_Name.Length, name, 0);
 			}
-			return array;
+			return name;
 		}
 
 		public string GetDefaultName()

@@ -32,9 +32,9 @@ namespace SX2000Data
 		{
 			// Sizes (AI 8, AO 32, CO 32) match the bounds checked by the accessors below.
 			m_No = no;
-			m_AI = new EnumCtrlBits16[8];
-			m_AO = new EnumCtrlBits8[32];
-			m_CO = new EnumCtrlBits32[32];
+			m_AI = new EnumCtrlBits16[SX2000DEF.AI_MAX];
+			m_AO = new EnumCtrlBits8[SX2000DEF.AO_MAX];
+			m_CO = new EnumCtrlBits32[SX2000DEF.CO_MAX];
 		}
 
 		#region プロパティ
@@ -79,7 +79,7 @@ namespace SX2000Data
 		/// <summary>外部接点入力(共有モニタ)</summary>
 		public EnumCtrlBits16 get_AI(int idx)
 		{
-			if(0 <= idx && idx < 8)
+			if(0 <= idx && idx < SX2000DEF.AI_MAX)
 			{
 				return m_AI[idx]; 
 			}
@@ -92,7 +92,7 @@ namespace SX2000Data
 		/// <summary>外部接点入力(共有モニタ)</summary>
 		public void set_AI(int idx, EnumCtrlBits16 value)
 		{ 
-			if(0 <= idx && idx < 8)
+			if(0 <= idx && idx < SX2000DEF.AI_MAX)
 			{
 				if(m_AI[idx] != value)
 				{
@@ -111,7 +111,7 @@ namespace SX2000Data
 		/// <summary>外部接点出力</summary>
 		public EnumCtrlBits8 get_AO(int idx)
 		{
-			if(0 <= idx && idx < 32)
+			if(0 <= idx && idx < SX2000DEF.AO_MAX)
 			{
 				return m_AO[idx]; 
 			}
@@ -124,7 +124,7 @@ namespace SX2000Data
 		/// <summary>外部接点出力</summary>
 		public void set_AO(int idx, EnumCtrlBits8 value)
 		{ 
-			if(0 <= idx && idx < 32)
+			if(0 <= idx && idx < SX2000DEF.AO_MAX)
 			{
 				if(m_AO[idx] != value)
 				{
@@ -144,7 +144,7 @@ namespace SX2000Data
 		{
 			get
 			{
-				if(0 <= idx && idx < 32)
+				if(0 <= idx && idx < SX2000DEF.CO_MAX)
 				{
 					return m_CO[idx]; 
 				}
@@ -155,7 +155,7 @@ namespace SX2000Data
 			}
 			set
 			{ 
-				if(0 <= idx && idx < 32)
+				if(0 <= idx && idx < SX2000DEF.CO_MAX)
 				{
 					if(m_CO[idx] != value)
 					{
@@ -240,7 +240,7 @@ namespace SX2000Data
 		{
 			// The fixed 34-byte field is zero-padded. A name longer than 34 encoded bytes makes
 			// GetBytes throw.
-			byte[]	name = new byte[34];
+			byte[]	name = new byte[SX2000DEF.NAME_LENGTH];
 
 			System.Array.Clear(name, 0, name.Length);
 			if(!string.IsNullOrEmpty(m_Name))

@@ -56,17 +56,16 @@ namespace SX2000Data
 				m_bInvalidValue = true;
 				return;
 			}
-			byte[] evMsg = m_EvMsg;
-			if (evMsg[idx] != value)
+			if (m_EvMsg[idx] != value)
 			{
 				m_bEditing = true;
 			}
-			if (value > 32)
+			if (value > SX2000DEF.EVMSG_MAX)
 			{
 				value = 0;
 				m_bInvalidValue = true;
 			}
-			evMsg[idx] = value;
+			m_EvMsg[idx] = value;
 		}
 
 		[IndexerName("PhaseTime")]
@@ -87,17 +86,16 @@ namespace SX2000Data
 					m_bInvalidValue = true;
 					return;
 				}
-				byte[] phaseTime = m_PhaseTime;
-				if (phaseTime[idx] != value)
+				if (m_PhaseTime[idx] != value)
 				{
 					m_bEditing = true;
 				}
-				if (value > 20)
+				if (value > SX2000DEF.PHASE_TIME_MAX)
 				{
 					value = 0;
 					m_bInvalidValue = true;
 				}
-				phaseTime[idx] = value;
+				m_PhaseTime[idx] = value;
 			}
 		}
 
@@ -132,8 +130,8 @@ namespace SX2000Data
 		public PtnEMSeqSound(int no)
 		{
 			m_No = no;
-			m_EvMsg = new byte[3];
-			m_PhaseTime = new byte[3];
+			m_EvMsg = new byte[SX2000DEF.EMSEQ_FHASE_MAX];
+			m_PhaseTime = new byte[SX2000DEF.EMSEQ_FHASE_MAX];
 		}
 
 		public void Copy(PtnEMSeqSound src)
@@ -167,13 +165,13 @@ namespace SX2000Data
 
 		public byte[] GetName()
 		{
-			byte[] array = new byte[34];
-			Array.Clear(array, 0, 34);
+			byte[] name = new byte[SX2000DEF.NAME_LENGTH];
+			Array.Clear(name, 0, SX2000DEF.NAME_LENGTH);
 			if (!string.IsNullOrEmpty(m_Name))
 			{
-				Encoding.Default.GetBytes(m_Name, 0, m_Name.Length, array, 0);
+				Encoding.Default.GetBytes(m_Name, 0, m_Name.Length, name, 0);
 			}
-			return array;
+			return name;
 		}
 
 		public string GetDefaultName()

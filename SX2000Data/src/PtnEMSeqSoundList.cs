@@ -16,9 +16,9 @@ namespace SX2000Data
         public PtnEMSeqSoundList()
         {
 			// Holds 4 sound entries numbered 1 to 4.
-			m_EMSeqSound	= new PtnEMSeqSound[4];
+			m_EMSeqSound	= new PtnEMSeqSound[SX2000DEF.EMSEQSOUNDPTN_MAX];
 
-			for(int i=0; i<4; i++)
+			for(int i=0; i<SX2000DEF.EMSEQSOUNDPTN_MAX; i++)
 			{
 				m_EMSeqSound[i] = new PtnEMSeqSound(1 + i);
 			}
@@ -140,7 +140,7 @@ namespace SX2000Data
 				valid[idx] = m_EMSeqSound[no];
 				no = no + 1;
 			}
-			while( no < 4 );
+			while( no < SX2000DEF.EMSEQSOUNDPTN_MAX );
 			return valid;
 		}
 
@@ -163,7 +163,7 @@ namespace SX2000Data
 				ar.Add(string.Format("{0:d3}: {1}", noPlus1, m_EMSeqSound[no].Name));
 				no = noPlus1;
 			}
-			while( no < 4 );
+			while( no < SX2000DEF.EMSEQSOUNDPTN_MAX );
 			return ar;
 		}
 		#region IDisposable メンバ

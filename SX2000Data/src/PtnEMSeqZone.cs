@@ -60,7 +60,7 @@ namespace SX2000Data
 				{
 					m_bEditing = true;
 				}
-				if (value > 4)
+				if (value > SX2000DEF.EMSEQSOUNDPTN_MAX)
 				{
 					value = 0;
 					m_bInvalidValue = true;
@@ -85,8 +85,7 @@ namespace SX2000Data
 				m_bInvalidValue = true;
 				return;
 			}
-			EnumZoneSelect[] kind = m_Kind;
-			if (kind[idx] != value)
+			if (m_Kind[idx] != value)
 			{
 				m_bEditing = true;
 			}
@@ -100,7 +99,7 @@ namespace SX2000Data
 				m_bInvalidValue = true;
 				break;
 			}
-			kind[idx] = value;
+			m_Kind[idx] = value;
 		}
 
 		public short get_Pattern(int idx)
@@ -119,17 +118,16 @@ namespace SX2000Data
 				m_bInvalidValue = true;
 				return;
 			}
-			short[] pattern = m_Pattern;
-			if (pattern[idx] != value)
+			if (m_Pattern[idx] != value)
 			{
 				m_bEditing = true;
 			}
-			if (value < 0 || value > 128)
+			if (value < 0 || value > SX2000DEF.ZONEPTN_MAX)
 			{
 				value = 0;
 				m_bInvalidValue = true;
 			}
-			pattern[idx] = value;
+			m_Pattern[idx] = value;
 		}
 
 		public byte get_AO(int idx)
@@ -148,17 +146,16 @@ namespace SX2000Data
 				m_bInvalidValue = true;
 				return;
 			}
-			byte[] array = m_AO;
-			if (array[idx] != value)
+			if (m_AO[idx] != value)
 			{
 				m_bEditing = true;
 			}
-			if (value > 32)
+			if (value > SX2000DEF.AO_MAX)
 			{
 				value = 0;
 				m_bInvalidValue = true;
 			}
-			array[idx] = value;
+			m_AO[idx] = value;
 		}
 
 		public byte get_Zone(int idx)
@@ -177,17 +174,16 @@ namespace SX2000Data
 				m_bInvalidValue = true;
 				return;
 			}
-			byte[] zone = m_Zone;
-			if (zone[idx] != value)
+			if (m_Zone[idx] != value)
 			{
 				m_bEditing = true;
 			}
-			if (value > 8)
+			if (value > SX2000DEF.ZONE_MAX)
 			{
 				value = 0;
 				m_bInvalidValue = true;
 			}
-			zone[idx] = value;
+			m_Zone[idx] = value;
 		}
 
 		[IndexerName("CtrlOutput")]
@@ -208,17 +204,16 @@ namespace SX2000Data
 					m_bInvalidValue = true;
 					return;
 				}
-				short[] ctrlOutput = m_CtrlOutput;
-				if (ctrlOutput[idx] != value)
+				if (m_CtrlOutput[idx] != value)
 				{
 					m_bEditing = true;
 				}
-				if (value < 0 || value > 256)
+				if (value < 0 || value > SX2000DEF.CTRLOUTPTN_MAX)
 				{
 					value = 0;
 					m_bInvalidValue = true;
 				}
-				ctrlOutput[idx] = value;
+				m_CtrlOutput[idx] = value;
 			}
 		}
 
@@ -253,18 +248,18 @@ namespace SX2000Data
 		public PtnEMSeqZone(int no)
 		{
 			m_No = no;
-			m_Kind = new EnumZoneSelect[3];
-			m_Pattern = new short[3];
-			m_AO = new byte[3];
-			m_Zone = new byte[3];
-			m_CtrlOutput = new short[3];
-			int num = 0;
+			m_Kind = new EnumZoneSelect[SX2000DEF.EMSEQ_FHASE_MAX];
+			m_Pattern = new short[SX2000DEF.EMSEQ_FHASE_MAX];
+			m_AO = new byte[SX2000DEF.EMSEQ_FHASE_MAX];
+			m_Zone = new byte[SX2000DEF.EMSEQ_FHASE_MAX];
+			m_CtrlOutput = new short[SX2000DEF.EMSEQ_FHASE_MAX];
+			int phase = 0;
 			do
 			{
-				m_Kind[num] = EnumZoneSelect.Pattern;
-				num++;
+				m_Kind[phase] = EnumZoneSelect.Pattern;
+				phase++;
 			}
-			while (num < 3);
+			while (phase < SX2000DEF.EMSEQ_FHASE_MAX);
 		}
 
 		public void Copy(PtnEMSeqZone src)
@@ -311,13 +306,13 @@ namespace SX2000Data
 
 		public byte[] GetName()
 		{
-			byte[] array = new byte[34];
-			Array.Clear(array, 0, 34);
+			byte[] name = new byte[SX2000DEF.NAME_LENGTH];
+			Array.Clear(name, 0, SX2000DEF.NAME_LENGTH);
 			if (!string.IsNullOrEmpty(m_Name))
 			{
-				Encoding.Default.GetBytes(m_Name, 0, m_Name.Length, array, 0);
+				Encoding.Default.GetBytes(m_Name, 0, m_Name.Length, name, 0);
 			}
-			return array;
+			return name;
 		}
 
 		public string GetDefaultName()

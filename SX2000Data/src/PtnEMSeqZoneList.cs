@@ -16,9 +16,9 @@ namespace SX2000Data
         public PtnEMSeqZoneList()
         {
             // Holds 128 sequences numbered 1 to 128, so index 0 holds sequence 1.
-            m_EMSeqZone	= new PtnEMSeqZone[128];
+            m_EMSeqZone	= new PtnEMSeqZone[SX2000DEF.EMSEQZONEPTN_MAX];
 
-            for(int i=0; i<128; i++)
+            for(int i=0; i<SX2000DEF.EMSEQZONEPTN_MAX; i++)
             {
                 m_EMSeqZone[i] = new PtnEMSeqZone(1 + i);
             }
@@ -111,7 +111,7 @@ namespace SX2000Data
 		public bool IsValidPattern()
 		{
 			// True as soon as any one of the 128 entries is valid; false only when none are.
-			for(int no=0; no<128; no++)
+			for(int no=0; no<SX2000DEF.EMSEQZONEPTN_MAX; no++)
 			{
 				PtnEMSeqZone	emSeq = m_EMSeqZone[no];
 				if(emSeq.IsValid())
@@ -142,7 +142,7 @@ namespace SX2000Data
 				valid[0].Name = Language.Current.Comm.None.Text;
 			}
 
-			for(no=0; no<128; no++)
+			for(no=0; no<SX2000DEF.EMSEQZONEPTN_MAX; no++)
 			{
 				PtnEMSeqZone	emSeq = m_EMSeqZone[no];
 				if(emSeq.IsValid())
@@ -167,7 +167,7 @@ namespace SX2000Data
 			{
 				ar.Add(Language.Current.Comm.None.Text);	// 先頭は[none]
 			}
-			for(no=0; no<128; no++)
+			for(no=0; no<SX2000DEF.EMSEQZONEPTN_MAX; no++)
 			{
 				PtnEMSeqZone	emSeq = m_EMSeqZone[no];
 				if(emSeq.IsValid())

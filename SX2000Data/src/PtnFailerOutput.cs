@@ -47,11 +47,11 @@ namespace SX2000Data
 			// Array sizes here (AI 8, AO 32, RM 8, Amp 32, SPLine 32) are the same bounds every
 			// getter and setter checks, so a size change must be matched there.
 			m_No		= no;
-			m_AI		= new EnumSwitch[8];
-			m_AO		= new EnumSwitch[32];
-			m_RM		= new EnumChannelBits[8];
-			m_Amp		= new EnumZoneStbyBits[32];
-			m_SPLine	= new EnumZoneBits[32];
+			m_AI		= new EnumSwitch[SX2000DEF.AI_MAX];
+			m_AO		= new EnumSwitch[SX2000DEF.AO_MAX];
+			m_RM		= new EnumChannelBits[SX2000DEF.AI_MAX];
+			m_Amp		= new EnumZoneStbyBits[SX2000DEF.AO_MAX];
+			m_SPLine	= new EnumZoneBits[SX2000DEF.AO_MAX];
 		}
 
 		#region プロパティ
@@ -127,7 +127,7 @@ namespace SX2000Data
 		/// <summary>アンプインジケーター(0:ALLOFF, 非0:ON)</summary>
 		public EnumSwitch get_AI(int idx)
 		{
-			if(0 <= idx && idx < 8)
+			if(0 <= idx && idx < SX2000DEF.AI_MAX)
 			{
 				return this.m_AI[idx]; 
 			}
@@ -140,7 +140,7 @@ namespace SX2000Data
 		/// <summary>アンプインジケーター(0:ALLOFF, 非0:ON)</summary>
 		public void set_AI(int idx, EnumSwitch value)
 		{
-			if(0 <= idx && idx < 8)
+			if(0 <= idx && idx < SX2000DEF.AI_MAX)
 			{
 				// The change check compares the raw value, before an out-of-range switch is forced
 				// to OFF.
@@ -172,7 +172,7 @@ namespace SX2000Data
 		/// <summary>アンプ FAIL出力(0:ALLOFF, 非0:ON)</summary>
 		public EnumSwitch get_AO(int idx)
 		{
-			if (0 <= idx && idx < 32)
+			if (0 <= idx && idx < SX2000DEF.AO_MAX)
 			{
 				return this.m_AO[idx]; 
 			}
@@ -185,7 +185,7 @@ namespace SX2000Data
 		/// <summary>アンプ FAIL出力(0:ALLOFF, 非0:ON)</summary>
 		public void set_AO(int idx, EnumSwitch value)
 		{ 
-			if(0 <= idx && idx < 32)
+			if(0 <= idx && idx < SX2000DEF.AO_MAX)
 			{
 				if(m_AO[idx] != value) 
 				{
@@ -214,7 +214,7 @@ namespace SX2000Data
 		/// <summary>受信モニタ</summary>
 		public EnumChannelBits get_RM(int idx)
 		{
-			if(0 <= idx && idx < 8)
+			if(0 <= idx && idx < SX2000DEF.AI_MAX)
 			{
 				return this.m_RM[idx]; 
 			}
@@ -227,7 +227,7 @@ namespace SX2000Data
 		/// <summary>受信モニタ</summary>
 		public void set_RM(int idx, EnumChannelBits value)
 		{
-			if(0 <= idx && idx < 8)
+			if(0 <= idx && idx < SX2000DEF.AI_MAX)
 			{
 				if(m_RM[idx] != value) 
 				{
@@ -245,7 +245,7 @@ namespace SX2000Data
 		/// <summary>アンプ交流出力</summary>
 		public EnumZoneStbyBits get_Amp(int idx)
 		{
-			if(0 <= idx && idx < 32)
+			if(0 <= idx && idx < SX2000DEF.AO_MAX)
 			{
 				return this.m_Amp[idx];
 			}
@@ -258,7 +258,7 @@ namespace SX2000Data
 		/// <summary>アンプ交流出力</summary>
 		public void set_Amp(int idx, EnumZoneStbyBits value)
 		{
-			if(0 <= idx && idx < 32)
+			if(0 <= idx && idx < SX2000DEF.AO_MAX)
 			{
 				if(m_Amp[idx] != value) 
 				{
@@ -279,7 +279,7 @@ namespace SX2000Data
 		{
 			get
 			{
-				if(0 <= idx && idx < 32)
+				if(0 <= idx && idx < SX2000DEF.AO_MAX)
 				{
 					return this.m_SPLine[idx]; 
 				}
@@ -290,7 +290,7 @@ namespace SX2000Data
 			}
 			set
 			{
-				if(0 <= idx && idx < 32)
+				if(0 <= idx && idx < SX2000DEF.AO_MAX)
 				{
 					if(m_SPLine[idx] != value) 
 					{
@@ -444,7 +444,7 @@ namespace SX2000Data
 			{ 
 				if(m_OutNo != value) m_bEditing = true;
 				// The accepted range is 0 to 256 inclusive; -1 or 257 is stored as 0 and flagged.
-				if(value<0 || 256<value)
+				if(value<0 || SX2000DEF.CTRLOUTPTN_MAX<value)
 				{
 					value = 0; 
 					m_bInvalidValue = true; 
@@ -541,7 +541,7 @@ namespace SX2000Data
 		{
 			// The name field is a fixed 34 bytes in the system default encoding, zero-padded.
 			// GetBytes throws if the name encodes to more than 34 bytes.
-			byte[]	name = new byte[34];
+			byte[]	name = new byte[SX2000DEF.NAME_LENGTH];
 
 			System.Array.Clear(name, 0, name.Length);
 			if(!string.IsNullOrEmpty(m_Name))

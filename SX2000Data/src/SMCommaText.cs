@@ -4922,7 +4922,7 @@ namespace SX2000Data
 			int wIndex;
 			SX2000CI ci;
 			EvtFuncKey clky;
-			string wCoutName, work;
+			string wCinName, work;
 
 			// Csv文字列保存オブジェクト
 			CommaText cText = new CommaText();
@@ -4967,9 +4967,9 @@ namespace SX2000Data
 					cText.Add(wIndex, minCi1);
 					cText.Add(wIndex, String.Format("{0}", wLoopCnt2 + 1));
 
-					wCoutName = ci[wLoopCnt2];
-					if (!(String.IsNullOrEmpty(wCoutName))) wCoutName = "'" + wCoutName;
-					cText.Add(wIndex, wCoutName);
+					wCinName = ci[wLoopCnt2];
+					if (!(String.IsNullOrEmpty(wCinName))) wCinName = "'" + wCinName;
+					cText.Add(wIndex, wCinName);
 					cText.Add(wIndex, evCtCtrl.GetFuncName(clky.Function));
 
 					work = evCtCtrl.GetContents1Name(clky.Function, clky.Detail);

@@ -168,7 +168,7 @@ namespace SX2000Data
 
             for (i = 0; i < sm.Config.AI.Count; i++)
             {
-                if (sm.Config.AI[i].InvalidDataClaer())
+                if (sm.Config.AI[i].InvalidDataClear())
                 { flag = true; }
             }
 
@@ -207,9 +207,9 @@ namespace SX2000Data
 
                 for (n = 0; n < 8; n++)
                 {
-                    // The unit's InvalidDataClaer() is called once for each of the 8 zones, not
+                    // The unit's InvalidDataClear() is called once for each of the 8 zones, not
                     // once per unit.
-                    if (unt.InvalidDataClaer())
+                    if (unt.InvalidDataClear())
                     {
                         flag = true;
                     }

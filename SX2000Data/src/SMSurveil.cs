@@ -510,7 +510,7 @@ namespace SX2000Data
 		public byte get_CIInfo(int idx , int idx2)
 		{
 			//レンジチェック
-			//<こちらの添え字は、0スタート	No3.00.21 2005.02.09>
+			//<こちらの添え字は、0スタート>
 			if ((idx < 0x00 || idx > 0x1F) || (idx2 < 0x00 || idx2 > 0x20))
 			{
 				//処理なし
@@ -521,7 +521,7 @@ namespace SX2000Data
 		public void set_CIInfo(int idx , int idx2, byte value)
 		{
 			//レンジチェック
-			//<こちらの添え字は、0スタート	No3.00.21 2005.02.09>
+			//<こちらの添え字は、0スタート>
 			if ((idx < 0x00 || idx > 0x1F) || (idx2 < 0x00 || idx2 > 0x20))
 			{
 				//処理なし
@@ -645,7 +645,7 @@ namespace SX2000Data
 		public bool InvalidDataClear()
 		{	
 			//訂正したかのフラグ
-			bool bCLFLAG = false;
+			bool bCorrected = false;
 
 			//Battery監視の問題のチェック
 			if (m_BatteryStart == 0xFF && m_BatteryInterval != 4)
@@ -654,27 +654,27 @@ namespace SX2000Data
                 // and InvalidValue are left unchanged. The method returns true if any of the three
                 // intervals changed.
                 m_BatteryInterval = 4;
-				bCLFLAG = true;
+				bCorrected = true;
 			}
 			//ATT監視の問題のチェック
 			if (m_ATTStart == 0xFF && m_ATTInterval != 1)
 			{
                 m_ATTInterval = 1;
-				bCLFLAG = true;
+				bCorrected = true;
 			}
 			//A/M,PS監視の問題のチェック
 			if (m_AMPSPStart == 0xFF && m_AMPSPInterval != 1)
 			{
                 m_AMPSPInterval = 1;
-				bCLFLAG = true;
+				bCorrected = true;
 			}
 
 			//訂正のフラグを返す
-			return bCLFLAG;
+			return bCorrected;
 		}
-        protected virtual void Dispose(bool bFinal)
+        protected virtual void Dispose(bool disposing)
         {
-            if (bFinal)
+            if (disposing)
             {
             }
             else

@@ -700,7 +700,7 @@ namespace SX2000Data
         /// Detaches units that are attached but disabled, and units on a channel whose module
         /// slot is empty. Returns true if anything changed.
         /// </summary>
-        public bool InvalidDataClaer()
+        public bool InvalidDataClear()
         {
             bool bCleared = false;
             for (int ch = 0; ch < SX2000DEF.CHANNEL_MAX; ch++)

@@ -199,7 +199,7 @@ namespace SX2000Data
         /// Acts only for SX2000AO, where name and gain are reset to null and 0. Returns whether
         /// anything changed.
         /// </summary>
-        public bool InvalidDataClaer()
+        public bool InvalidDataClear()
         {
             bool bCleared = false;
             if (m_AOClass == EnumAOClass.SX2000AO)
@@ -1152,7 +1152,7 @@ namespace SX2000Data
         /// Returns true if at least one value was changed, so the caller can tell whether the data
         /// was altered.
         /// </summary>
-        public bool InvalidDataClaer()
+        public bool InvalidDataClear()
         {
             bool bCleared = false;
             for (int i = 0; i < 8; i++)
@@ -1178,14 +1178,14 @@ namespace SX2000Data
                 }
             }
             // Local input values are cleared only for the SX2000AO class, matching
-            // LocalInput.InvalidDataClaer, which also acts only for that class.
+            // LocalInput.InvalidDataClear, which also acts only for that class.
             if (m_AOClass == EnumAOClass.SX2000AO)
             {
-                if (m_LocalInput1.InvalidDataClaer())
+                if (m_LocalInput1.InvalidDataClear())
                 {
                     bCleared = true;
                 }
-                if (m_LocalInput2.InvalidDataClaer())
+                if (m_LocalInput2.InvalidDataClear())
                 {
                     bCleared = true;
                 }

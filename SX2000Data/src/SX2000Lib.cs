@@ -93,7 +93,7 @@ namespace SX2000Data
         public static void __Debug(params object[] args)
         {
             String text = null;
-            String strExePath = null;
+            String strLogDir = null;
             try
             {
                 for (int i = 0; i < args.Length; i++)
@@ -123,17 +123,17 @@ namespace SX2000Data
                 // e.g. DEBUG20240101_093000.TXT.
                 if (sw == null)
                 {
-                    strExePath = Application.StartupPath + "\\DebugLog";
-                    if (Directory.Exists(strExePath) == false)
+                    strLogDir = Application.StartupPath + "\\DebugLog";
+                    if (Directory.Exists(strLogDir) == false)
                     {
-                        Directory.CreateDirectory(strExePath);
+                        Directory.CreateDirectory(strLogDir);
                     }
                     DateTime d = DateTime.Now;
 
                     String strFileName = "";
                     strFileName = String.Format("DEBUG{0}.TXT", d.ToString("yyyyMMdd_HHmmss"));
 
-                    m_DebugFileName = strExePath + "\\" + strFileName;
+                    m_DebugFileName = strLogDir + "\\" + strFileName;
 
                     sw = new StreamWriter(m_DebugFileName);
                 }

@@ -346,7 +346,7 @@ namespace SX2000Data
 		/// There is nothing to release here. Subclasses override this, and Dispose() always passes
 		/// true.
 		/// </summary>
-		protected virtual void Dispose(bool lpCallbackData)
+		protected virtual void Dispose(bool disposing)
 		{
 		}
 

@@ -91,7 +91,7 @@ namespace SX2000Data
 			}
 		}
 
-		protected virtual void Dispose(bool lpCallbackData)
+		protected virtual void Dispose(bool disposing)
 		{
 		}
 

@@ -110,7 +110,7 @@ namespace SX2000Data
 			}
 		}
 
-		protected virtual void Dispose(bool lpCallbackData)
+		protected virtual void Dispose(bool disposing)
 		{
 		}
 

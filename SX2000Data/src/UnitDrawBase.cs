@@ -28,8 +28,7 @@ namespace SX2000Data
             m_Name = null;
 
             // ブラシを設定
-            Color BlackColor = Color.Black;
-            m_Brush = new SolidBrush(BlackColor);
+            m_Brush = new SolidBrush(Color.Black);
         }
 
 
@@ -105,7 +104,7 @@ namespace SX2000Data
                     // The threshold 30 is a fixed row height: with an image 20 high and text 13
                     // high, 20 > 17, so the label goes to the right of the image; a 10-high image
                     // would take the stacked layout instead.
-                    if(im.Height > 30 - stringSize.Height)    // │文字列│描画が、Imageの 高さ を超えていたら
+                    if(im.Height > SX2000DEF.UNIT_HEIGHT - stringSize.Height)    // │文字列│描画が、Imageの 高さ を超えていたら
                                                               //     ┏━━━━━━━┓          「文字列  」┃
                                                               //     ┃Image       ┃        右にずらす  ┃
                                                               //     ┗━━━━━━━┛          「        」┃
@@ -152,7 +151,7 @@ namespace SX2000Data
                 Image im = m_Image;
                 if(im != null)
                 {
-                    if(im.Height > 30 - stringSize.Height)    // │文字列│描画が、Imageの 高さ を超えていたら
+                    if(im.Height > SX2000DEF.UNIT_HEIGHT - stringSize.Height)    // │文字列│描画が、Imageの 高さ を超えていたら
                                                               //     ┏━━━━━━━┓          「文字列  」┃
                                                               //     ┃Image       ┃        右にずらす  ┃
                                                               //     ┗━━━━━━━┛          「        」┃
@@ -207,7 +206,6 @@ namespace SX2000Data
             // ----- ユニット選択画面描画
             if(mode == DrawMode.Root)
             {
-                int nAddX;
                 SizeF stringSize;
 
                 // 表示文字列のサイズを取得
@@ -216,7 +214,7 @@ namespace SX2000Data
                 Image im = m_Image;
                 if(im != null)
                 {
-                    if(im.Height > 30 - stringSize.Height)    // │文字列│描画が、Imageの 高さ を超えていたら
+                    if(im.Height > SX2000DEF.UNIT_HEIGHT - stringSize.Height)    // │文字列│描画が、Imageの 高さ を超えていたら
                                                               //     ┏━━━━━━━┓          「文字列  」┃
                                                               //     ┃Image       ┃        右にずらす  ┃
                                                               //     ┗━━━━━━━┛          「        」┃
@@ -233,8 +231,7 @@ namespace SX2000Data
                         format.Alignment = StringAlignment.Near;
                         format.LineAlignment = StringAlignment.Center;
 
-                        PointF ptFloat = (PointF)ptDraw;
-                        gr.DrawString(DispName, Language.DefaultFont, m_Brush, ptFloat, format);
+                        gr.DrawString(DispName, Language.DefaultFont, m_Brush, ptDraw, format);
                     }
                     else                            // │文字列│描画が、Imageの 高さ を超えていなければ
                                                     //    「　　　┏━━━━━━━━━┓」
@@ -243,9 +240,7 @@ namespace SX2000Data
                     {
                         // The 15-pixel indent in the unit list is shared with ATTDraw, ELDraw,
                         // SpeakerDraw and CDDraw, so the images line up in one column.
-                        nAddX = m_Location.X + 15;
-
-                        ptDraw.X = nAddX;
+                        ptDraw.X = m_Location.X + 15;
                         // The image is pushed down by the text height, and the label is drawn with
                         // LineAlignment.Far at the image's top edge, so the text sits in the gap
                         // above the image.
@@ -253,14 +248,12 @@ namespace SX2000Data
 
                         gr.DrawImage(m_Image, ptDraw);
 
-                        int nWidth = m_Image.Size.Width / 2;
-                        ptDraw.X = ptDraw.X + nWidth;
+                        ptDraw.X = ptDraw.X + m_Image.Size.Width / 2;
 
                         format.Alignment = StringAlignment.Center;
                         format.LineAlignment = StringAlignment.Far;
 
-                        PointF ptFloat = (PointF)ptDraw;
-                        gr.DrawString(DispName, Language.DefaultFont, m_Brush, ptFloat, format);
+                        gr.DrawString(DispName, Language.DefaultFont, m_Brush, ptDraw, format);
                     }
                 }
                 else
@@ -270,21 +263,18 @@ namespace SX2000Data
                     format.Alignment = StringAlignment.Near;
                     format.LineAlignment = StringAlignment.Near;
 
-                    PointF ptFloat = (PointF)ptDraw;
-                    gr.DrawString(DispName, Language.DefaultFont, m_Brush, ptFloat, format);
+                    gr.DrawString(DispName, Language.DefaultFont, m_Brush, ptDraw, format);
                 }
             }
             // ----- ユニット調整画面描画
             else
             {
-                int nWidth;
-
                 // 文字列のピクセルサイズを取得　テキストの高さが固定されているため、実質幅を返します。
                 Size stringSize = TextRenderer.MeasureText(ConnectDispName, Language.DefaultFont);
 
                 if(m_Image != null)
                 {
-                    if(m_Image.Height > 30 - stringSize.Height)    // │文字列│描画が、Imageの 高さ を超えていたら
+                    if(m_Image.Height > SX2000DEF.UNIT_HEIGHT - stringSize.Height)    // │文字列│描画が、Imageの 高さ を超えていたら
                                                                    //     ┏━━━━━━━┓          「文字列  」┃
                                                                    //     ┃Image       ┃        右にずらす  ┃
                                                                    //     ┗━━━━━━━┛          「        」┃
@@ -302,8 +292,7 @@ namespace SX2000Data
                         format.Alignment = StringAlignment.Near;
                         format.LineAlignment = StringAlignment.Center;
 
-                        PointF ptFloat = (PointF)ptDraw;
-                        gr.DrawString(ConnectDispName, Language.DefaultFont, m_Brush, ptFloat, format);
+                        gr.DrawString(ConnectDispName, Language.DefaultFont, m_Brush, ptDraw, format);
                     }
                     else
                     {
@@ -312,14 +301,12 @@ namespace SX2000Data
 
                         gr.DrawImage(m_Image, ptDraw);
 
-                        nWidth = m_Image.Size.Width / 2;
-                        ptDraw.X = ptDraw.X + nWidth;
+                        ptDraw.X = ptDraw.X + m_Image.Size.Width / 2;
 
                         format.Alignment = StringAlignment.Center;
                         format.LineAlignment = StringAlignment.Far;
 
-                        PointF ptFloat = (PointF)ptDraw;
-                        gr.DrawString(ConnectDispName, Language.DefaultFont, m_Brush, ptFloat, format);
+                        gr.DrawString(ConnectDispName, Language.DefaultFont, m_Brush, ptDraw, format);
                     }
                 }
                 else
@@ -329,10 +316,9 @@ namespace SX2000Data
                     format.Alignment = StringAlignment.Near;
                     format.LineAlignment = StringAlignment.Near;
 
-                    PointF ptFloat = (PointF)ptDraw;
                     // With no image, the label drawn here is DispName, while ConnectRect measures
                     // ConnectDispName, so the painted text and the hit area can differ.
-                    gr.DrawString(DispName, Language.DefaultFont, m_Brush, ptFloat, format);
+                    gr.DrawString(DispName, Language.DefaultFont, m_Brush, ptDraw, format);
                 }
 
             }

@@ -82,21 +82,21 @@ namespace SX2000Event
         {
             // Only the header cells of columns 2 and 3 are painted here; both draw the same
             // two-column rectangle, so painting either one covers the merged title.
-            if ((e.RowIndex == -1) && (e.ColumnIndex >= 2) && (e.ColumnIndex <= 3))
+            if ((e.RowIndex == -1) && (e.ColumnIndex >= (int)EnumGridColumn.Contents1) && (e.ColumnIndex <= (int)EnumGridColumn.Contents2))
             {
                 SX2000Ctrl.ExGrid grid = sender as SX2000Ctrl.ExGrid;
 
                 // 規定の描画を止める
                 e.Handled = true;
 
-                Rectangle rcTitle = grid.GetCellDisplayRectangle(2, e.RowIndex, false);
-                Rectangle rcContents = grid.GetCellDisplayRectangle(3, e.RowIndex, false);
+                Rectangle rcTitle = grid.GetCellDisplayRectangle((int)EnumGridColumn.Contents1, e.RowIndex, false);
+                Rectangle rcContents = grid.GetCellDisplayRectangle((int)EnumGridColumn.Contents2, e.RowIndex, false);
 
                 // タイトルセルの表示領域は2列分
                 rcTitle.Width = rcContents.Width + rcTitle.Width;
 
                 SX2000Ctrl.ExGridCellRendar.BackGround(e.Graphics, true, true, true, rcTitle,
-                    grid.Columns[2].HeaderCell.AccessibilityObject.State, e.CellStyle);
+                    grid.Columns[(int)EnumGridColumn.Contents1].HeaderCell.AccessibilityObject.State, e.CellStyle);
 
                 SX2000Ctrl.ExGridCellRendar.DrawText(e.Graphics, title, rcTitle,
                     e.State, e.CellStyle);
@@ -115,10 +115,10 @@ namespace SX2000Event
             SX2000Ctrl.ExGrid grid = sender as SX2000Ctrl.ExGrid;
 
             // RowCount is checked because the cell may be left after its row is gone.
-            if (e.ColumnIndex == 0 && 0 <= e.RowIndex && e.RowIndex < grid.RowCount)
+            if (e.ColumnIndex == (int)EnumGridColumn.KeyName && 0 <= e.RowIndex && e.RowIndex < grid.RowCount)
             {
                 // ×を編集する際に値が変わるので値の設定
-                grid.Rows[e.RowIndex].Cells[0].Value = name;
+                grid.Rows[e.RowIndex].Cells[(int)EnumGridColumn.KeyName].Value = name;
             }
         }
 
@@ -131,31 +131,31 @@ namespace SX2000Event
                 SX2000Ctrl.ExGrid grid = sender as SX2000Ctrl.ExGrid;
                 switch (e.ColumnIndex)
                 {
-                    case 0:
-                        name = (string)grid.Rows[e.RowIndex].Cells[0].Value;
+                    case (int)EnumGridColumn.KeyName:
+                        name = (string)grid.Rows[e.RowIndex].Cells[(int)EnumGridColumn.KeyName].Value;
                         break;
-                    case 1: // 呼出機能
+                    case (int)EnumGridColumn.Function: // 呼出機能
                         // Value holds the list index, not the code; it is mapped to a code through
                         // the valid-code list.
-                        int nFunc = (int)((SX2000Ctrl.ExGridExComboBoxCell)grid.Rows[e.RowIndex].Cells[1]).Value;
+                        int nFunc = (int)((SX2000Ctrl.ExGridExComboBoxCell)grid.Rows[e.RowIndex].Cells[(int)EnumGridColumn.Function]).Value;
                         data.Function = items[nFunc];
                         // Changing the function resets action and control output to that
                         // function's initial values before the combos are refilled, so data never
                         // keeps a detail from another function.
                         data.Detail = (short)items.InitialContents1(data.Function);
                         int nIndex1 = items.IndexOfContents1(data.Function, data.Detail);
-                        SetComboItemIndex((SX2000Ctrl.ExGridExComboBoxCell)grid.Rows[e.RowIndex].Cells[2], nFunc, nIndex1, false);
+                        SetComboItemIndex((SX2000Ctrl.ExGridExComboBoxCell)grid.Rows[e.RowIndex].Cells[(int)EnumGridColumn.Contents1], nFunc, nIndex1, false);
                         bool bNoSelect = items.IsNoSelectContents2(data.Function, data.Detail);
                         data.CtrlOutPtn = (short)items.InitialContents2(data.Function);
                         int nIndex2 = items.IndexOfContents2(data.Function, data.CtrlOutPtn);
-                        SetComboItemIndex((SX2000Ctrl.ExGridExComboBoxCell)grid.Rows[e.RowIndex].Cells[3], nFunc, nIndex2, bNoSelect);
+                        SetComboItemIndex((SX2000Ctrl.ExGridExComboBoxCell)grid.Rows[e.RowIndex].Cells[(int)EnumGridColumn.Contents2], nFunc, nIndex2, bNoSelect);
 
-                        grid.InvalidateCell(2, e.RowIndex);
-                        grid.InvalidateCell(3, e.RowIndex);
+                        grid.InvalidateCell((int)EnumGridColumn.Contents1, e.RowIndex);
+                        grid.InvalidateCell((int)EnumGridColumn.Contents2, e.RowIndex);
                         break;
-                    case 2: // 動作
-                        int nFunck = items.IndexOfFunc(data.Function);
-                        int nCont1 = (int)((SX2000Ctrl.ExGridExComboBoxCell)grid.Rows[e.RowIndex].Cells[2]).Value;
+                    case (int)EnumGridColumn.Contents1: // 動作
+                        int nFuncIndex = items.IndexOfFunc(data.Function);
+                        int nCont1 = (int)((SX2000Ctrl.ExGridExComboBoxCell)grid.Rows[e.RowIndex].Cells[(int)EnumGridColumn.Contents1]).Value;
                         // This is computed from the old detail: if control output was not
                         // selectable before, or is not selectable with the new detail, it is reset
                         // to its initial value, because the stored pattern may not belong to the
@@ -170,12 +170,12 @@ namespace SX2000Event
                         // combo is now locked.
                         bool bNoSelect3 = items.IsNoSelectContents2(data.Function, data.Detail);
                         int nIndex = items.IndexOfContents2(data.Function, data.CtrlOutPtn);
-                        SetComboItemIndex((SX2000Ctrl.ExGridExComboBoxCell)grid.Rows[e.RowIndex].Cells[3], nFunck, nIndex, bNoSelect3);
+                        SetComboItemIndex((SX2000Ctrl.ExGridExComboBoxCell)grid.Rows[e.RowIndex].Cells[(int)EnumGridColumn.Contents2], nFuncIndex, nIndex, bNoSelect3);
 
-                        grid.InvalidateCell(3, e.RowIndex);
+                        grid.InvalidateCell((int)EnumGridColumn.Contents2, e.RowIndex);
                         break;
-                    case 3: // 制御出力
-                        int nCont2 = (int)((SX2000Ctrl.ExGridExComboBoxCell)grid.Rows[e.RowIndex].Cells[3]).Value;
+                    case (int)EnumGridColumn.Contents2: // 制御出力
+                        int nCont2 = (int)((SX2000Ctrl.ExGridExComboBoxCell)grid.Rows[e.RowIndex].Cells[(int)EnumGridColumn.Contents2]).Value;
                         data.CtrlOutPtn = (short)items.Contents2FromIndex(data.Function, nCont2);
                         break;
                 }

@@ -44,19 +44,16 @@ namespace SX2000Event
                 // この呼出しは、Windows.Forms フォーム デザイナで必要です。
                 InitializeComponent();
                 bNoUpdate = false;
-                ((System.Windows.Forms.Control)btnPast).Visible = (SX2000Data.CurrentDatas.ReadOnly == false);
-                ((System.Windows.Forms.Control)btnCopy).Visible = (SX2000Data.CurrentDatas.ReadOnly == false);
+                btnPast.Visible = (SX2000Data.CurrentDatas.ReadOnly == false);
+                btnCopy.Visible = (SX2000Data.CurrentDatas.ReadOnly == false);
 
                 // The designer sizes are kept so each FitSizeing call sizes from the original
                 // layout rather than from a size already fitted.
-                System.Drawing.Size _FuncKeySze = ((System.Windows.Forms.Control)exGridFuncKey).Size;
-                m_FuncKeySize = _FuncKeySze;
+                m_FuncKeySize = exGridFuncKey.Size;
 
-                System.Drawing.Size _ChKeySze = ((System.Windows.Forms.Control)exGridChKey).Size;
-                m_ChKeySize = _ChKeySze;
+                m_ChKeySize = exGridChKey.Size;
 
-                System.Drawing.Size _CntlInSze = ((System.Windows.Forms.Control)exGridCntlIn).Size;
-                m_CntlInSize = _CntlInSze;
+                m_CntlInSize = exGridCntlIn.Size;
 
                 _Initialized = true;
             }
@@ -73,7 +70,7 @@ namespace SX2000Event
         }
 
         #region UserControl overrides
-        private void dw()
+        private void DisposeComponents()
         {
             // UserControl をオーバーライドして、コンポーネント一覧に後処理を実行します。
 
@@ -702,52 +699,51 @@ namespace SX2000Event
         private void InitGridAIFunc()
         {
             //指定  
-            ((System.Windows.Forms.DataGridView)exGridFuncKey).Font = SX2000Data.Language.Current.AIEv.get_exGridF(0).Font;
+            exGridFuncKey.Font = SX2000Data.Language.Current.AIEv.get_exGridF(0).Font;
             exGridFuncKey.RowColHeaderTitle = SX2000Data.Language.Current.AIEv.get_exGridF(0).Text;
-            ((System.Windows.Forms.DataGridView)exGridFuncKey).Columns[0].HeaderText = SX2000Data.Language.Current.AIEv.get_exGridF(1).Text;
-            ((System.Windows.Forms.DataGridView)exGridFuncKey).Columns[1].HeaderText = SX2000Data.Language.Current.AIEv.get_exGridF(2).Text;
-            ((System.Windows.Forms.DataGridView)exGridFuncKey).Columns[2].HeaderText = SX2000Data.Language.Current.AIEv.get_exGridF(3).Text;
-            ((System.Windows.Forms.DataGridView)exGridFuncKey).Columns[3].HeaderText = SX2000Data.Language.Current.AIEv.get_exGridF(3).Text;
+            exGridFuncKey.Columns[0].HeaderText = SX2000Data.Language.Current.AIEv.get_exGridF(1).Text;
+            exGridFuncKey.Columns[1].HeaderText = SX2000Data.Language.Current.AIEv.get_exGridF(2).Text;
+            exGridFuncKey.Columns[2].HeaderText = SX2000Data.Language.Current.AIEv.get_exGridF(3).Text;
+            exGridFuncKey.Columns[3].HeaderText = SX2000Data.Language.Current.AIEv.get_exGridF(3).Text;
 
             //初期化  
             if (!(m_Func == null))
-                ((System.IDisposable)m_Func).Dispose();
+                m_Func.Dispose();
 
             //コンボボックス初期化  
             // Func  
             m_Func = new SX2000Data.EvtItemsFunc(SX2000Data.CurrentDatas.SM);
-            ((System.Windows.Forms.DataGridViewComboBoxColumn)Column_FK_Function).Items.Clear();
-            ((System.Windows.Forms.DataGridViewComboBoxColumn)Column_FK_Function).Items.AddRange((object[])((SX2000Data.EvtItemsBase)m_Func).ValidFuncNames.ToArray());
-            ((System.Windows.Forms.DataGridViewComboBoxColumn)Column_FK_Contents1).Items.Clear();
-            ((System.Windows.Forms.DataGridViewComboBoxColumn)Column_FK_Contents1).Items.AddRange((object[])((SX2000Data.EvtItemsBase)m_Func).ValidContents1Names.ToArray());
-            ((System.Windows.Forms.DataGridViewComboBoxColumn)Column_FK_Contents2).Items.Clear();
-            ((System.Windows.Forms.DataGridViewComboBoxColumn)Column_FK_Contents2).Items.AddRange((object[])((SX2000Data.EvtItemsBase)m_Func).ValidContents2Names.ToArray());
+            Column_FK_Function.Items.Clear();
+            Column_FK_Function.Items.AddRange(m_Func.ValidFuncNames.ToArray());
+            Column_FK_Contents1.Items.Clear();
+            Column_FK_Contents1.Items.AddRange(m_Func.ValidContents1Names.ToArray());
+            Column_FK_Contents2.Items.Clear();
+            Column_FK_Contents2.Items.AddRange(m_Func.ValidContents2Names.ToArray());
 
             // 行数追加  
-            ((System.Windows.Forms.DataGridView)exGridFuncKey).RowCount = SX2000Data.SX2000DEF.AIFUNCKEY_MAX;
+            exGridFuncKey.RowCount = SX2000Data.SX2000DEF.AIFUNCKEY_MAX;
 
             // 行番号指定  
             for (int _Row = 0; _Row < SX2000Data.SX2000DEF.AIFUNCKEY_MAX; _Row++)
             {
                 //行番号指定  
-                int _RowIndex = _Row + (int)1;
-                ((System.Windows.Forms.DataGridView)exGridFuncKey).Rows[_Row].HeaderCell.Value = string.Format("{0}", _RowIndex);
+                exGridFuncKey.Rows[_Row].HeaderCell.Value = string.Format("{0}", _Row + 1);
 
                 // Both contents cells start read-only, drawn with the read-only color; SetDataGrid
                 // and the shared event code decide what they show per function.
-                SX2000Ctrl.ExGridExComboBoxCell _NameCell;
-                _NameCell = (SX2000Ctrl.ExGridExComboBoxCell)((System.Windows.Forms.DataGridView)exGridFuncKey).Rows[_Row].Cells[2];
-                _NameCell.ReadOnly = true;
-                _NameCell.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.ReadOnlyForColor;
+                SX2000Ctrl.ExGridExComboBoxCell _Contents1Cell;
+                _Contents1Cell = (SX2000Ctrl.ExGridExComboBoxCell)exGridFuncKey.Rows[_Row].Cells[2];
+                _Contents1Cell.ReadOnly = true;
+                _Contents1Cell.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.ReadOnlyForColor;
 
-                SX2000Ctrl.ExGridExComboBoxCell _Money;
-                _Money = (SX2000Ctrl.ExGridExComboBoxCell)((System.Windows.Forms.DataGridView)exGridFuncKey).Rows[_Row].Cells[3];
-                _Money.ReadOnly = true;
-                _Money.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.ReadOnlyForColor;
+                SX2000Ctrl.ExGridExComboBoxCell _Contents2Cell;
+                _Contents2Cell = (SX2000Ctrl.ExGridExComboBoxCell)exGridFuncKey.Rows[_Row].Cells[3];
+                _Contents2Cell.ReadOnly = true;
+                _Contents2Cell.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.ReadOnlyForColor;
             }    //追加2006.10.19  
 
             // 読み込み専用対応  
-            ((System.Windows.Forms.DataGridView)exGridFuncKey).ReadOnly = SX2000Data.CurrentDatas.ReadOnly;
+            exGridFuncKey.ReadOnly = SX2000Data.CurrentDatas.ReadOnly;
 
             // サイズ調整  
             exGridFuncKey.FitSizeing(m_FuncKeySize);
@@ -780,50 +776,49 @@ namespace SX2000Event
         private void InitGridAIChSw()
         {
             //指定  
-            ((System.Windows.Forms.DataGridView)exGridChKey).Font = SX2000Data.Language.Current.AIEv.get_exGridCH(0).Font;
+            exGridChKey.Font = SX2000Data.Language.Current.AIEv.get_exGridCH(0).Font;
             exGridChKey.RowColHeaderTitle = SX2000Data.Language.Current.AIEv.get_exGridCH(0).Text;
-            ((System.Windows.Forms.DataGridView)exGridChKey).Columns[0].HeaderText = SX2000Data.Language.Current.AIEv.get_exGridCH(1).Text;
-            ((System.Windows.Forms.DataGridView)exGridChKey).Columns[1].HeaderText = SX2000Data.Language.Current.AIEv.get_exGridCH(2).Text;
-            ((System.Windows.Forms.DataGridView)exGridChKey).Columns[2].HeaderText = SX2000Data.Language.Current.AIEv.get_exGridCH(3).Text;
-            ((System.Windows.Forms.DataGridView)exGridChKey).Columns[3].HeaderText = SX2000Data.Language.Current.AIEv.get_exGridCH(3).Text;
+            exGridChKey.Columns[0].HeaderText = SX2000Data.Language.Current.AIEv.get_exGridCH(1).Text;
+            exGridChKey.Columns[1].HeaderText = SX2000Data.Language.Current.AIEv.get_exGridCH(2).Text;
+            exGridChKey.Columns[2].HeaderText = SX2000Data.Language.Current.AIEv.get_exGridCH(3).Text;
+            exGridChKey.Columns[3].HeaderText = SX2000Data.Language.Current.AIEv.get_exGridCH(3).Text;
 
             //初期化  
             if (!(m_Ch == null))
-                ((System.IDisposable)m_Ch).Dispose();
+                m_Ch.Dispose();
 
             //コンボボックス初期化  
             m_Ch = new SX2000Data.EvtItemsCh(SX2000Data.CurrentDatas.SM);
 
-            ((System.Windows.Forms.DataGridViewComboBoxColumn)Column_CHK_Function).Items.Clear();
-            ((System.Windows.Forms.DataGridViewComboBoxColumn)Column_CHK_Function).Items.AddRange((object[])((SX2000Data.EvtItemsBase)m_Ch).ValidFuncNames.ToArray());
-            ((System.Windows.Forms.DataGridViewComboBoxColumn)Column_CHK_Contents1).Items.Clear();
-            ((System.Windows.Forms.DataGridViewComboBoxColumn)Column_CHK_Contents1).Items.AddRange((object[])((SX2000Data.EvtItemsBase)m_Ch).ValidContents1Names.ToArray());
-            ((System.Windows.Forms.DataGridViewComboBoxColumn)Column_CHK_Contents2).Items.Clear();
-            ((System.Windows.Forms.DataGridViewComboBoxColumn)Column_CHK_Contents2).Items.AddRange((object[])((SX2000Data.EvtItemsBase)m_Ch).ValidContents2Names.ToArray());
+            Column_CHK_Function.Items.Clear();
+            Column_CHK_Function.Items.AddRange(m_Ch.ValidFuncNames.ToArray());
+            Column_CHK_Contents1.Items.Clear();
+            Column_CHK_Contents1.Items.AddRange(m_Ch.ValidContents1Names.ToArray());
+            Column_CHK_Contents2.Items.Clear();
+            Column_CHK_Contents2.Items.AddRange(m_Ch.ValidContents2Names.ToArray());
 
             // 行数追加  
-            ((System.Windows.Forms.DataGridView)exGridChKey).RowCount = SX2000Data.SX2000DEF.AICHKEY_MAX;
+            exGridChKey.RowCount = SX2000Data.SX2000DEF.AICHKEY_MAX;
 
             // 行番号指定  
             for (int _Row = 0; _Row < SX2000Data.SX2000DEF.AICHKEY_MAX; _Row++)
             {
                 //行番号指定  
-                int _RowIndex = _Row + (int)1;
-                ((System.Windows.Forms.DataGridView)exGridChKey).Rows[_Row].HeaderCell.Value = string.Format("{0}", _RowIndex);
+                exGridChKey.Rows[_Row].HeaderCell.Value = string.Format("{0}", _Row + 1);
 
-                SX2000Ctrl.ExGridExComboBoxCell _NameCell;
-                _NameCell = (SX2000Ctrl.ExGridExComboBoxCell)((System.Windows.Forms.DataGridView)exGridChKey).Rows[_Row].Cells[2];
-                _NameCell.ReadOnly = true;
-                _NameCell.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.ReadOnlyForColor;
+                SX2000Ctrl.ExGridExComboBoxCell _Contents1Cell;
+                _Contents1Cell = (SX2000Ctrl.ExGridExComboBoxCell)exGridChKey.Rows[_Row].Cells[2];
+                _Contents1Cell.ReadOnly = true;
+                _Contents1Cell.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.ReadOnlyForColor;
 
-                SX2000Ctrl.ExGridExComboBoxCell _Money;
-                _Money = (SX2000Ctrl.ExGridExComboBoxCell)((System.Windows.Forms.DataGridView)exGridChKey).Rows[_Row].Cells[3];
-                _Money.ReadOnly = true;
-                _Money.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.ReadOnlyForColor;
+                SX2000Ctrl.ExGridExComboBoxCell _Contents2Cell;
+                _Contents2Cell = (SX2000Ctrl.ExGridExComboBoxCell)exGridChKey.Rows[_Row].Cells[3];
+                _Contents2Cell.ReadOnly = true;
+                _Contents2Cell.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.ReadOnlyForColor;
             }    //追加2006.10.19  
 
             // 読み込み専用対応  
-            ((System.Windows.Forms.DataGridView)exGridChKey).ReadOnly = SX2000Data.CurrentDatas.ReadOnly;
+            exGridChKey.ReadOnly = SX2000Data.CurrentDatas.ReadOnly;
 
             // サイズ調整  
             exGridChKey.FitSizeing(m_ChKeySize);
@@ -834,50 +829,49 @@ namespace SX2000Event
         private void InitGridAICtrlIn()
         {
             //指定  
-            ((System.Windows.Forms.DataGridView)exGridCntlIn).Font = SX2000Data.Language.Current.AIEv[0].Font;
+            exGridCntlIn.Font = SX2000Data.Language.Current.AIEv[0].Font;
             exGridCntlIn.RowColHeaderTitle = SX2000Data.Language.Current.AIEv[0].Text;
-            ((System.Windows.Forms.DataGridView)exGridCntlIn).Columns[0].HeaderText = SX2000Data.Language.Current.AIEv[1].Text;
-            ((System.Windows.Forms.DataGridView)exGridCntlIn).Columns[1].HeaderText = SX2000Data.Language.Current.AIEv[2].Text;
-            ((System.Windows.Forms.DataGridView)exGridCntlIn).Columns[2].HeaderText = SX2000Data.Language.Current.AIEv[3].Text;
-            ((System.Windows.Forms.DataGridView)exGridCntlIn).Columns[3].HeaderText = SX2000Data.Language.Current.AIEv[3].Text;
+            exGridCntlIn.Columns[0].HeaderText = SX2000Data.Language.Current.AIEv[1].Text;
+            exGridCntlIn.Columns[1].HeaderText = SX2000Data.Language.Current.AIEv[2].Text;
+            exGridCntlIn.Columns[2].HeaderText = SX2000Data.Language.Current.AIEv[3].Text;
+            exGridCntlIn.Columns[3].HeaderText = SX2000Data.Language.Current.AIEv[3].Text;
 
             //初期化  
             if (!(m_Ctrl == null))
-                ((System.IDisposable)m_Ctrl).Dispose();
+                m_Ctrl.Dispose();
 
             //コンボボックス初期化  
             m_Ctrl = new SX2000Data.EvtItemsCtrl(SX2000Data.CurrentDatas.SM);
 
-            ((System.Windows.Forms.DataGridViewComboBoxColumn)Column_CIN_Function).Items.Clear();
-            ((System.Windows.Forms.DataGridViewComboBoxColumn)Column_CIN_Function).Items.AddRange((object[])((SX2000Data.EvtItemsBase)m_Ctrl).ValidFuncNames.ToArray());
-            ((System.Windows.Forms.DataGridViewComboBoxColumn)Column_CIN_Contents1).Items.Clear();
-            ((System.Windows.Forms.DataGridViewComboBoxColumn)Column_CIN_Contents1).Items.AddRange((object[])((SX2000Data.EvtItemsBase)m_Ctrl).ValidContents1Names.ToArray());
-            ((System.Windows.Forms.DataGridViewComboBoxColumn)Column_CIN_Contents2).Items.Clear();
-            ((System.Windows.Forms.DataGridViewComboBoxColumn)Column_CIN_Contents2).Items.AddRange((object[])((SX2000Data.EvtItemsBase)m_Ctrl).ValidContents2Names.ToArray());
+            Column_CIN_Function.Items.Clear();
+            Column_CIN_Function.Items.AddRange(m_Ctrl.ValidFuncNames.ToArray());
+            Column_CIN_Contents1.Items.Clear();
+            Column_CIN_Contents1.Items.AddRange(m_Ctrl.ValidContents1Names.ToArray());
+            Column_CIN_Contents2.Items.Clear();
+            Column_CIN_Contents2.Items.AddRange(m_Ctrl.ValidContents2Names.ToArray());
 
             // 行数追加  
-            ((System.Windows.Forms.DataGridView)exGridCntlIn).RowCount = SX2000Data.SX2000DEF.AICTRL_MAX;
+            exGridCntlIn.RowCount = SX2000Data.SX2000DEF.AICTRL_MAX;
 
             // 行番号指定  
             for (int _Row = 0; _Row < SX2000Data.SX2000DEF.AICTRL_MAX; _Row++)
             {
                 //行番号指定  
-                int _RowIndex = _Row + (int)1;
-                ((System.Windows.Forms.DataGridView)exGridCntlIn).Rows[_Row].HeaderCell.Value = string.Format("{0}", _RowIndex);
+                exGridCntlIn.Rows[_Row].HeaderCell.Value = string.Format("{0}", _Row + 1);
 
-                SX2000Ctrl.ExGridExComboBoxCell _NameCell;
-                _NameCell = (SX2000Ctrl.ExGridExComboBoxCell)((System.Windows.Forms.DataGridView)exGridCntlIn).Rows[_Row].Cells[2];
-                _NameCell.ReadOnly = true;
-                _NameCell.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.ReadOnlyForColor;
+                SX2000Ctrl.ExGridExComboBoxCell _Contents1Cell;
+                _Contents1Cell = (SX2000Ctrl.ExGridExComboBoxCell)exGridCntlIn.Rows[_Row].Cells[2];
+                _Contents1Cell.ReadOnly = true;
+                _Contents1Cell.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.ReadOnlyForColor;
 
-                SX2000Ctrl.ExGridExComboBoxCell _Money;
-                _Money = (SX2000Ctrl.ExGridExComboBoxCell)((System.Windows.Forms.DataGridView)exGridCntlIn).Rows[_Row].Cells[3];
-                _Money.ReadOnly = true;
-                _Money.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.ReadOnlyForColor;
+                SX2000Ctrl.ExGridExComboBoxCell _Contents2Cell;
+                _Contents2Cell = (SX2000Ctrl.ExGridExComboBoxCell)exGridCntlIn.Rows[_Row].Cells[3];
+                _Contents2Cell.ReadOnly = true;
+                _Contents2Cell.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.ReadOnlyForColor;
             }    //追加2006.10.19  
 
             // 読み込み専用対応  
-            ((System.Windows.Forms.DataGridView)exGridCntlIn).ReadOnly = SX2000Data.CurrentDatas.ReadOnly;
+            exGridCntlIn.ReadOnly = SX2000Data.CurrentDatas.ReadOnly;
 
             // サイズ調整  
             exGridCntlIn.FitSizeing(m_CntlInSize);
@@ -888,28 +882,27 @@ namespace SX2000Event
         private void SetCmbData()
         {
             //AIユニット数
-            int _AiUnit = (int)SX2000Data.CurrentDatas.SM.Config.AI.Count;
+            int _AiUnit = SX2000Data.CurrentDatas.SM.Config.AI.Count;
 
             // 前の選択番号取得  
-            int _SelectedIndex = ((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex;
+            int _SelectedIndex = cmbAIUnitNum.SelectedIndex;
 
             // AIユニット数コンボ初期化  
-            ((System.Windows.Forms.ComboBox)cmbAIUnitNum).Items.Clear();
+            cmbAIUnitNum.Items.Clear();
             for (int _Row = 0; _Row < _AiUnit; _Row++)
             {
-                int _RowIndex = _Row + (int)1;
-                ((System.Windows.Forms.ComboBox)cmbAIUnitNum).Items.Add(string.Format("{0}", _RowIndex));
+                cmbAIUnitNum.Items.Add(string.Format("{0}", _Row + 1));
             }
 
             // A previous index of -1 is passed through unchanged, which leaves the combo
             // unselected.
             if (_SelectedIndex >= SX2000Data.CurrentDatas.SM.Config.AI.Count)
             {
-                ((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex = 0;
+                cmbAIUnitNum.SelectedIndex = 0;
             }
             else
             {
-                ((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex = _SelectedIndex;
+                cmbAIUnitNum.SelectedIndex = _SelectedIndex;
             }
         }
 
@@ -921,7 +914,7 @@ namespace SX2000Event
         private void SetDataGrid()
         {
             //機能キー  
-            int _UnitIndex = ((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex;
+            int _UnitIndex = cmbAIUnitNum.SelectedIndex;
             SX2000Data.SX2000AI _Unit = SX2000Data.CurrentDatas.SM.Config.AI[_UnitIndex];
             SX2000Data.EvtAI _Evt = SX2000Data.CurrentDatas.SM.Event.AI[_UnitIndex];
 
@@ -929,32 +922,32 @@ namespace SX2000Event
             {
                 // Set before the name cell is written, since that write raises CellValueChanged.
                 bNoUpdate = true;
-                ((System.Windows.Forms.DataGridView)exGridFuncKey).Rows[_EvtNum].Cells[0].Value = _Unit.get_FuncKeyNames(_EvtNum);
+                exGridFuncKey.Rows[_EvtNum].Cells[0].Value = _Unit.get_FuncKeyNames(_EvtNum);
                 SX2000Data.EvtFuncKey _KeyValue = _Evt.get_Function(_EvtNum);
 
                 // ユーザー以外の設定対応  
-                EvCom.SetEventData((SX2000Ctrl.ExGridExComboBoxCell)((System.Windows.Forms.DataGridView)exGridFuncKey).Rows[_EvtNum].Cells[1], (SX2000Ctrl.ExGridExComboBoxCell)((System.Windows.Forms.DataGridView)exGridFuncKey).Rows[_EvtNum].Cells[2], (SX2000Ctrl.ExGridExComboBoxCell)((System.Windows.Forms.DataGridView)exGridFuncKey).Rows[_EvtNum].Cells[3], m_Func, _KeyValue);
+                EvCom.SetEventData((SX2000Ctrl.ExGridExComboBoxCell)exGridFuncKey.Rows[_EvtNum].Cells[1], (SX2000Ctrl.ExGridExComboBoxCell)exGridFuncKey.Rows[_EvtNum].Cells[2], (SX2000Ctrl.ExGridExComboBoxCell)exGridFuncKey.Rows[_EvtNum].Cells[3], m_Func, _KeyValue);
                 bNoUpdate = false;
             }
-            ((System.Windows.Forms.DataGridView)exGridFuncKey).Invalidate();
+            exGridFuncKey.Invalidate();
             // RefreshEdit is called only when a cell is in edit mode, so an open editor shows the
             // reloaded value instead of the previous unit's.
-            if (!(((System.Windows.Forms.DataGridView)exGridFuncKey).EditingControl == null))
+            if (!(exGridFuncKey.EditingControl == null))
                 ((System.Windows.Forms.DataGridView)exGridFuncKey).RefreshEdit();
 
             // チャンネルキー  
             for (int _EvtNum = 0; _EvtNum < SX2000Data.SX2000DEF.AICHKEY_MAX; _EvtNum++)
             {
                 bNoUpdate = true;
-                ((System.Windows.Forms.DataGridView)exGridChKey).Rows[_EvtNum].Cells[0].Value = _Unit.get_CHKeyNames(_EvtNum);
+                exGridChKey.Rows[_EvtNum].Cells[0].Value = _Unit.get_CHKeyNames(_EvtNum);
                 SX2000Data.EvtFuncKey _KeyValue = _Evt.get_Channel(_EvtNum);
 
                 // ユーザー以外の設定対応  
-                EvCom.SetEventData((SX2000Ctrl.ExGridExComboBoxCell)((System.Windows.Forms.DataGridView)exGridChKey).Rows[_EvtNum].Cells[1], (SX2000Ctrl.ExGridExComboBoxCell)((System.Windows.Forms.DataGridView)exGridChKey).Rows[_EvtNum].Cells[2], (SX2000Ctrl.ExGridExComboBoxCell)((System.Windows.Forms.DataGridView)exGridChKey).Rows[_EvtNum].Cells[3], m_Ch, _KeyValue);
+                EvCom.SetEventData((SX2000Ctrl.ExGridExComboBoxCell)exGridChKey.Rows[_EvtNum].Cells[1], (SX2000Ctrl.ExGridExComboBoxCell)exGridChKey.Rows[_EvtNum].Cells[2], (SX2000Ctrl.ExGridExComboBoxCell)exGridChKey.Rows[_EvtNum].Cells[3], m_Ch, _KeyValue);
                 bNoUpdate = false;
             }
-            ((System.Windows.Forms.DataGridView)exGridChKey).Invalidate();
-            if (!(((System.Windows.Forms.DataGridView)exGridChKey).EditingControl == null))
+            exGridChKey.Invalidate();
+            if (!(exGridChKey.EditingControl == null))
                 ((System.Windows.Forms.DataGridView)exGridChKey).RefreshEdit();
 
             //制御入力  
@@ -964,7 +957,7 @@ namespace SX2000Event
                 lblCInTitle.Visible = false;
 
                 // Grid非表示  
-                ((System.Windows.Forms.Control)exGridCntlIn).Visible = false;
+                exGridCntlIn.Visible = false;
             }
             else if (_Unit.AIClass == SX2000Data.EnumAIClass.Ctrl)
             {
@@ -972,22 +965,22 @@ namespace SX2000Event
                 lblCInTitle.Visible = true;
 
                 // Grid表示  
-                ((System.Windows.Forms.Control)exGridCntlIn).Visible = true;
+                exGridCntlIn.Visible = true;
 
                 // 制御入力  
                 for (int _EvtNum = 0; _EvtNum < SX2000Data.SX2000DEF.AICTRL_MAX; _EvtNum++)
                 {
                     bNoUpdate = true;
-                    ((System.Windows.Forms.DataGridView)exGridCntlIn).Rows[_EvtNum].Cells[0].Value = _Unit.get_CInNames(_EvtNum);
+                    exGridCntlIn.Rows[_EvtNum].Cells[0].Value = _Unit.get_CInNames(_EvtNum);
                     SX2000Data.EvtFuncKey _KeyValue = _Evt[_EvtNum];
 
                     // ユーザー以外の設定対応  
-                    EvCom.SetEventData((SX2000Ctrl.ExGridExComboBoxCell)((System.Windows.Forms.DataGridView)exGridCntlIn).Rows[_EvtNum].Cells[1], (SX2000Ctrl.ExGridExComboBoxCell)((System.Windows.Forms.DataGridView)exGridCntlIn).Rows[_EvtNum].Cells[2], (SX2000Ctrl.ExGridExComboBoxCell)((System.Windows.Forms.DataGridView)exGridCntlIn).Rows[_EvtNum].Cells[3], m_Ctrl, _KeyValue);
+                    EvCom.SetEventData((SX2000Ctrl.ExGridExComboBoxCell)exGridCntlIn.Rows[_EvtNum].Cells[1], (SX2000Ctrl.ExGridExComboBoxCell)exGridCntlIn.Rows[_EvtNum].Cells[2], (SX2000Ctrl.ExGridExComboBoxCell)exGridCntlIn.Rows[_EvtNum].Cells[3], m_Ctrl, _KeyValue);
                     bNoUpdate = false;
 
                 } // for
-                ((System.Windows.Forms.DataGridView)exGridCntlIn).Invalidate();
-                if (!(((System.Windows.Forms.DataGridView)exGridCntlIn).EditingControl == null))
+                exGridCntlIn.Invalidate();
+                if (!(exGridCntlIn.EditingControl == null))
                     ((System.Windows.Forms.DataGridView)exGridCntlIn).RefreshEdit();
             } // if
         }
@@ -1002,9 +995,9 @@ namespace SX2000Event
             bNoUpdate = true;
 
             // 表示状態:UI変更対応  
-            if ((((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex >= SX2000Data.CurrentDatas.SM.Config.AI.Count) || (((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex < 0))
+            if ((cmbAIUnitNum.SelectedIndex >= SX2000Data.CurrentDatas.SM.Config.AI.Count) || (cmbAIUnitNum.SelectedIndex < 0))
             {
-                ((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex = 0;
+                cmbAIUnitNum.SelectedIndex = 0;
             }
 
             bNoUpdate = false;
@@ -1020,18 +1013,18 @@ namespace SX2000Event
         /// </summary>
         private void btnAIUnitNumDown_Click(object sender, System.EventArgs e)
         {
-            if (((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex > 0)
+            if (cmbAIUnitNum.SelectedIndex > 0)
             {
-                ((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex = ((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex - 1;
+                cmbAIUnitNum.SelectedIndex = cmbAIUnitNum.SelectedIndex - 1;
             }
         }
 
         private void btnAIUnitNumUp_Click(object sender, System.EventArgs e)
         {
-            int _MaxIndex = ((System.Windows.Forms.ComboBox)cmbAIUnitNum).Items.Count - 1;
-            if (((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex < _MaxIndex)
+            int _MaxIndex = cmbAIUnitNum.Items.Count - 1;
+            if (cmbAIUnitNum.SelectedIndex < _MaxIndex)
             {
-                ((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex = ((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex + 1;
+                cmbAIUnitNum.SelectedIndex = cmbAIUnitNum.SelectedIndex + 1;
             }
         }
 
@@ -1046,7 +1039,7 @@ namespace SX2000Event
             if (!(bNoUpdate))
             {
                 // 未選択時は処理しない  
-                if (((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex != -1)
+                if (cmbAIUnitNum.SelectedIndex != -1)
                 {
                     SetDataGrid();
                 }
@@ -1064,13 +1057,13 @@ namespace SX2000Event
         {
             if (SX2000Data.CurrentDatas.CopyEvtAI == null)
             {
-                ((System.Windows.Forms.Control)btnPast).Enabled = false;
+                btnPast.Enabled = false;
                 Color _minColor = System.Drawing.Color.DarkGray;
                 ((System.Windows.Forms.Control)btnPast).ForeColor = _minColor;
             }
             else
             {
-                ((System.Windows.Forms.Control)btnPast).Enabled = true;
+                btnPast.Enabled = true;
                 Color _minColor = System.Drawing.SystemColors.ControlText;
                 ((System.Windows.Forms.Control)btnPast).ForeColor = _minColor;
             }
@@ -1086,7 +1079,7 @@ namespace SX2000Event
             // are reloaded.
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
-                int _Index = ((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex;
+                int _Index = cmbAIUnitNum.SelectedIndex;
                 SX2000Data.CurrentDatas.SM.Event.AI[_Index].Copy(SX2000Data.CurrentDatas.CopyEvtAI);
                 SX2000Data.CurrentDatas.SM.Config.AI[_Index].EvtNamesCopy(SX2000Data.CurrentDatas.CopyNameAI);
                 SetDataGrid();
@@ -1100,7 +1093,7 @@ namespace SX2000Event
             // paste takes names from it. DispCopyButton runs last so Paste becomes enabled.
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
-                int _Index = ((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex;
+                int _Index = cmbAIUnitNum.SelectedIndex;
                 SX2000Data.EvtAI _Copy = SX2000Data.CurrentDatas.SM.Event.AI[_Index];
                 SX2000Data.CurrentDatas.CopyClear();
 
@@ -1130,21 +1123,21 @@ namespace SX2000Event
             // CellLeave may write cell values, so updates are suppressed while the shared handler
             // runs; the current unit's stored name for this row is passed to it.
             bNoUpdate = true;
-            EvCom.CellLeave(sender, e, SX2000Data.CurrentDatas.SM.Config.AI[((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex].get_FuncKeyNames(e.RowIndex));
+            EvCom.CellLeave(sender, e, SX2000Data.CurrentDatas.SM.Config.AI[cmbAIUnitNum.SelectedIndex].get_FuncKeyNames(e.RowIndex));
             bNoUpdate = false;
         }
 
         private void exGridChKey_CellLeave(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
             bNoUpdate = true;
-            EvCom.CellLeave(sender, e, SX2000Data.CurrentDatas.SM.Config.AI[((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex].get_CHKeyNames(e.RowIndex));
+            EvCom.CellLeave(sender, e, SX2000Data.CurrentDatas.SM.Config.AI[cmbAIUnitNum.SelectedIndex].get_CHKeyNames(e.RowIndex));
             bNoUpdate = false;
         }
 
         private void exGridCntlIn_CellLeave(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
             bNoUpdate = true;
-            EvCom.CellLeave(sender, e, SX2000Data.CurrentDatas.SM.Config.AI[((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex].get_CInNames(e.RowIndex));
+            EvCom.CellLeave(sender, e, SX2000Data.CurrentDatas.SM.Config.AI[cmbAIUnitNum.SelectedIndex].get_CInNames(e.RowIndex));
             bNoUpdate = false;
         }
 
@@ -1153,11 +1146,11 @@ namespace SX2000Event
             // 初期化処理中は処理しない  
             if (!(bNoUpdate) && e.RowIndex >= 0)
             {
-                int _UnitIndex = ((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex;
+                int _UnitIndex = cmbAIUnitNum.SelectedIndex;
                 SX2000Data.SX2000AI _Unit = SX2000Data.CurrentDatas.SM.Config.AI[_UnitIndex];
                 string _Name = _Unit.get_FuncKeyNames(e.RowIndex);
                 EvCom.CellValueChanged(sender, e, m_Func, ref _Name, SX2000Data.CurrentDatas.SM.Event.AI[_UnitIndex].get_Function(e.RowIndex));
-                if (e.ColumnIndex == 0)
+                if (e.ColumnIndex == (int)EnumGridColumn.KeyName)
                     _Unit.set_FuncKeyNames(e.RowIndex, _Name);
             }
         }
@@ -1166,11 +1159,11 @@ namespace SX2000Event
         {
             if (!(bNoUpdate) && e.RowIndex >= 0)
             {
-                int _UnitIndex = ((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex;
+                int _UnitIndex = cmbAIUnitNum.SelectedIndex;
                 SX2000Data.SX2000AI _Unit = SX2000Data.CurrentDatas.SM.Config.AI[_UnitIndex];
                 string _Name = _Unit.get_CHKeyNames(e.RowIndex);
                 EvCom.CellValueChanged(sender, e, m_Ch, ref _Name, SX2000Data.CurrentDatas.SM.Event.AI[_UnitIndex].get_Channel(e.RowIndex));
-                if (e.ColumnIndex == 0)
+                if (e.ColumnIndex == (int)EnumGridColumn.KeyName)
                     _Unit.set_CHKeyNames(e.RowIndex, _Name);
             }
         }
@@ -1179,11 +1172,11 @@ namespace SX2000Event
         {
             if (!(bNoUpdate) && e.RowIndex >= 0)
             {
-                int _UnitIndex = ((System.Windows.Forms.ComboBox)cmbAIUnitNum).SelectedIndex;
+                int _UnitIndex = cmbAIUnitNum.SelectedIndex;
                 SX2000Data.SX2000AI _Unit = SX2000Data.CurrentDatas.SM.Config.AI[_UnitIndex];
                 string _Name = _Unit.get_CInNames(e.RowIndex);
                 EvCom.CellValueChanged(sender, e, m_Ctrl, ref _Name, SX2000Data.CurrentDatas.SM.Event.AI[_UnitIndex][e.RowIndex]);
-                if (e.ColumnIndex == 0)
+                if (e.ColumnIndex == (int)EnumGridColumn.KeyName)
                     _Unit.set_CInNames(e.RowIndex, _Name);
             }
         }
@@ -1200,7 +1193,7 @@ namespace SX2000Event
             {
                 try
                 {
-                    dw();
+                    DisposeComponents();
                 }
                 finally
                 {

@@ -267,12 +267,10 @@ namespace SX2000Event
 				this.exGridLocalInput.Rows[iRow].HeaderCell.Value = string.Format("{0}", iRow + 1);
 				// The name cell gets equal padding. The zone buttons below get one pixel less at
 				// the bottom.
-				Padding padKeyName = new Padding(2, 2, 2, 2);
-				this.exGridLocalInput.Rows[iRow].Cells[(int)EnumGridColumnLocal.KeyName].Style.Padding = padKeyName;
+				this.exGridLocalInput.Rows[iRow].Cells[(int)EnumGridColumnLocal.KeyName].Style.Padding = new Padding(2, 2, 2, 2);
 				for (int iCell = 0; iCell < SX2000DEF.ZONE_MAX; iCell++)
 				{
-					Padding pad = new Padding(2, 2, 2, 1);
-					this.exGridLocalInput.Rows[iRow].Cells[iCell + 1].Style.Padding = pad;
+					this.exGridLocalInput.Rows[iRow].Cells[iCell + 1].Style.Padding = new Padding(2, 2, 2, 1);
 				}
 			}
 
@@ -300,7 +298,7 @@ namespace SX2000Event
 					if (e.ColumnIndex == (int)EnumGridColumnLocal.KeyName)
 					{
 						// Row 0 is local input 1; any other row is treated as local input 2.
-						if (e.RowIndex == 0)
+						if (e.RowIndex == (int)EnumAOLocalRow.Row1)
 						{
 							ao.LocalInput1.Name = (String)exGridLocalInput.Rows[e.RowIndex].Cells[(int)EnumGridColumnLocal.KeyName].Value;
 						}
@@ -318,7 +316,7 @@ namespace SX2000Event
 						// toggles bit 2.
 						iBitPos = e.ColumnIndex - 1;
 
-						if (e.RowIndex == 0)
+						if (e.RowIndex == (int)EnumAOLocalRow.Row1)
 						{
 							if (ZoneBits.IsON(ao_Func.LocalOutput1, iBitPos))
 							{
@@ -369,8 +367,7 @@ namespace SX2000Event
 
 			for (int iAO = 0; iAO < iAOMax; iAO++)
 			{
-				int iAONum = iAO + 1;
-				cmbAOUnitNum.Items.Add(string.Format("{0}", iAONum));
+				cmbAOUnitNum.Items.Add(string.Format("{0}", iAO + 1));
 			}
 
 			// If units were removed and the old index is now out of range, fall back to the first
@@ -484,7 +481,7 @@ namespace SX2000Event
 				bNoUpdate = true;
 				for (int i = 0; i < SX2000DEF.ZONE_MAX; i++)
 				{
-					ExGridRoundButtonCell gridCellInput1 = (ExGridRoundButtonCell)this.exGridLocalInput.Rows[0].Cells[i + 1];
+					ExGridRoundButtonCell gridCellInput1 = (ExGridRoundButtonCell)this.exGridLocalInput.Rows[(int)EnumAOLocalRow.Row1].Cells[i + 1];
 					if (ZoneBits.IsON(AOEvent.LocalOutput1, i))
 					{
 						gridCellInput1.ControlBackColor = Color.Orange;
@@ -509,7 +506,7 @@ namespace SX2000Event
 						gridCellInput1.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.WhenReadOnly;
 					}
 
-					ExGridRoundButtonCell gridCellInput2 = (ExGridRoundButtonCell)this.exGridLocalInput.Rows[1].Cells[i + 1];
+					ExGridRoundButtonCell gridCellInput2 = (ExGridRoundButtonCell)this.exGridLocalInput.Rows[(int)EnumAOLocalRow.Row2].Cells[i + 1];
 					if (ZoneBits.IsON(AOEvent.LocalOutput2, i))
 					{
 						gridCellInput2.ControlBackColor = Color.Orange;
@@ -532,8 +529,8 @@ namespace SX2000Event
 					}
 				}
 
-				this.exGridLocalInput.Rows[0].Cells[(int)EnumGridColumnLocal.KeyName].Value = ao.LocalInput1.Name;
-				this.exGridLocalInput.Rows[1].Cells[(int)EnumGridColumnLocal.KeyName].Value = ao.LocalInput2.Name;
+				this.exGridLocalInput.Rows[(int)EnumAOLocalRow.Row1].Cells[(int)EnumGridColumnLocal.KeyName].Value = ao.LocalInput1.Name;
+				this.exGridLocalInput.Rows[(int)EnumAOLocalRow.Row2].Cells[(int)EnumGridColumnLocal.KeyName].Value = ao.LocalInput2.Name;
 				bNoUpdate = false;
 			}
 			this.exGridLocalInput.Invalidate();
@@ -629,10 +626,10 @@ namespace SX2000Event
 			// the selected unit, then the grids are reloaded from the data.
 			if (e.Button == MouseButtons.Left)
 			{
-				int iAOMax = cmbAOUnitNum.SelectedIndex;
+				int iSelAO = cmbAOUnitNum.SelectedIndex;
 
-				CurrentDatas.SM.Event.AO[iAOMax].Copy(CurrentDatas.CopyEvtAO);
-				CurrentDatas.SM.Config.AO[iAOMax].EvtNamesCopy(CurrentDatas.CopyNameAO);
+				CurrentDatas.SM.Event.AO[iSelAO].Copy(CurrentDatas.CopyEvtAO);
+				CurrentDatas.SM.Config.AO[iSelAO].EvtNamesCopy(CurrentDatas.CopyNameAO);
 
 				SetDataGrid();
 			}
@@ -647,9 +644,9 @@ namespace SX2000Event
 			// created on first use and then reused.
 			if (e.Button == MouseButtons.Left)
 			{
-				int iAOMax = cmbAOUnitNum.SelectedIndex;
+				int iSelAO = cmbAOUnitNum.SelectedIndex;
 
-				EvtAO ao_Func = CurrentDatas.SM.Event.AO[iAOMax];
+				EvtAO ao_Func = CurrentDatas.SM.Event.AO[iSelAO];
 
 				CurrentDatas.CopyClear();
 
@@ -659,7 +656,7 @@ namespace SX2000Event
 				}
 				CurrentDatas.CopyEvtAO.Copy(ao_Func);
 
-				CurrentDatas.CopyNameAO = CurrentDatas.SM.Config.AO[iAOMax];
+				CurrentDatas.CopyNameAO = CurrentDatas.SM.Config.AO[iSelAO];
 
 				DispCopyButton();
 			}
@@ -759,11 +756,11 @@ namespace SX2000Event
 				int iSelAO = cmbAOUnitNum.SelectedIndex;
 				SX2000AO ao = CurrentDatas.SM.Config.AO[iSelAO];
 
-				if (e.RowIndex == 0)	// Name1行目
+				if (e.RowIndex == (int)EnumAOLocalRow.Row1)	// Name1行目
 				{
 					exGridLocalInput.Rows[(int)EnumAOLocalRow.Row1].Cells[(int)EnumGridColumnLocal.KeyName].Value = ao.LocalInput1.Name;
 				}
-				else if (e.RowIndex == 1)	// Name2行目
+				else if (e.RowIndex == (int)EnumAOLocalRow.Row2)	// Name2行目
 				{
 					exGridLocalInput.Rows[(int)EnumAOLocalRow.Row2].Cells[(int)EnumGridColumnLocal.KeyName].Value = ao.LocalInput2.Name;
 				}

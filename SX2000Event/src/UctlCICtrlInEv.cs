@@ -29,8 +29,8 @@ namespace SX2000Event
             InitializeComponent();
             bNoUpdate = false;
             // 読取専用でない場合にコピー/貼付ボタンを表示する。
-            btnPast.Visible = (CurrentDatas.ReadOnly == false) ? true : false;
-             btnCopy.Visible = (CurrentDatas.ReadOnly == false) ? true : false;
+            btnPast.Visible = !CurrentDatas.ReadOnly;
+            btnCopy.Visible = !CurrentDatas.ReadOnly;
         }
 
         /// <summary>
@@ -304,8 +304,8 @@ namespace SX2000Event
         private void btnCIUnitNameUp_Click(object sender, EventArgs e)
         {
             // Stops at the last item; no wrap-around.
-            int iCount = cmbCIUnitName.Items.Count - 1;
-            if (cmbCIUnitName.SelectedIndex < iCount)
+            int iMaxIndex = cmbCIUnitName.Items.Count - 1;
+            if (cmbCIUnitName.SelectedIndex < iMaxIndex)
             {
                 cmbCIUnitName.SelectedIndex = cmbCIUnitName.SelectedIndex + 1;
             }
@@ -436,7 +436,7 @@ namespace SX2000Event
             SX2000CI ci = CurrentDatas.SM.Config.CI[cmbCIUnitName.SelectedIndex];
             string name = ci[e.RowIndex];
             EvCom.CellValueChanged(sender, e, m_Ctrl, ref name, CurrentDatas.SM.Event.CI[ci.Connect.UnitNo][e.RowIndex]);
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == (int)EnumGridColumn.KeyName)
             {
                 ci[e.RowIndex] = name;
             }

@@ -174,13 +174,13 @@ namespace SX2000Event
                 }
                 exGridFuncKey.Rows[nIndex].HeaderCell.Value = szTitle;
                 // 選択項目 内容1
-                var ecData = exGridFuncKey.Rows[nIndex].Cells[2] as ExGridExComboBoxCell;
-                ecData.ReadOnly = true;
-                ecData.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.READ_ONLY_CENTER;
+                var contents1Cell = exGridFuncKey.Rows[nIndex].Cells[2] as ExGridExComboBoxCell;
+                contents1Cell.ReadOnly = true;
+                contents1Cell.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.READ_ONLY_CENTER;
                 // 選択項目 内容2
-                var ctData = exGridFuncKey.Rows[nIndex].Cells[3] as ExGridExComboBoxCell;
-                ctData.ReadOnly = true;
-                ctData.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.READ_ONLY_CENTER;
+                var contents2Cell = exGridFuncKey.Rows[nIndex].Cells[3] as ExGridExComboBoxCell;
+                contents2Cell.ReadOnly = true;
+                contents2Cell.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.READ_ONLY_CENTER;
             }
             // The whole grid follows the global read-only state.
             exGridFuncKey.ReadOnly = CurrentDatas.ReadOnly;
@@ -329,7 +329,7 @@ namespace SX2000Event
                         break;
                     default:
                         exGridFuncKey.Rows[nIndex].Cells[0].Value = 
-                            rmName[(Int32)nIndex - (Int32)EnumRMPhysicalSWMax.DispMax];     // 自由キー全部
+                            rmName[nIndex - (Int32)EnumRMPhysicalSWMax.DispMax];     // 自由キー全部
                         break;
                 }
                 // 機能リスト取得
@@ -339,7 +339,7 @@ namespace SX2000Event
                 // Row 0 takes its function and content lists from m_Key1, and every other row from
                 // m_Key. Each list is cleared before it is filled, so reloading never duplicates
                 // items.
-                if( nIndex == 0 )
+                if( nIndex == (Int32)EnumRMPhysicalSW.EMERGENCY )
                 {
                     cbo.Items.Clear();
                     cbo.Items.AddRange( m_Key1.ValidFuncNames.ToArray() );
@@ -360,7 +360,7 @@ namespace SX2000Event
                 // キーの内容取得
                 EvtFuncKey data = evRM[nIndex];
                 // 設定
-                if(nIndex == 0)
+                if(nIndex == (Int32)EnumRMPhysicalSW.EMERGENCY)
                 {
                     EvCom.SetEventData( cbo, ctn1, ctn2, m_Key1, data);
                 }
@@ -477,12 +477,12 @@ namespace SX2000Event
         private void DispCopyButton()
         {
             Int32 nIndex = cmbRMUnitName.SelectedIndex;
-            RMSeries name = CurrentDatas.SM.Config.RM[nIndex];
+            RMSeries rmUnit = CurrentDatas.SM.Config.RM[nIndex];
 
             // Paste is enabled only when something has been copied and the copied unit's RMType
             // matches the selected unit. Units of different types never exchange key data.
             if( CurrentDatas.CopyEvtRM != null &&
-                CurrentDatas.RMType == name.RMType )
+                CurrentDatas.RMType == rmUnit.RMType )
             {
                 // 貼付有効
                 btnPast.Enabled = true;
@@ -531,13 +531,13 @@ namespace SX2000Event
             if (e.Button == MouseButtons.Left)
             {
                 Int32 nUnitIndex = cmbRMUnitName.SelectedIndex;
-                RMSeries name = CurrentDatas.SM.Config.RM[nUnitIndex];
+                RMSeries rmUnit = CurrentDatas.SM.Config.RM[nUnitIndex];
 
                 Int32 nChIndex =
-                    (name.Connect.UnitNo * SX2000DEF.CHANNEL_MAX) +
-                    name.Connect.Channel;
+                    (rmUnit.Connect.UnitNo * SX2000DEF.CHANNEL_MAX) +
+                    rmUnit.Connect.Channel;
 
-                EvtRM rm = CurrentDatas.SM.Event.RM[nChIndex];
+                EvtRM evRM = CurrentDatas.SM.Event.RM[nChIndex];
 
                 // The copy buffer is cleared first. A new EvtRM is made only if the clear left it
                 // null, and then the selected unit's events are copied into it.
@@ -548,11 +548,11 @@ namespace SX2000Event
                     CurrentDatas.CopyEvtRM = new EvtRM();
                 }
 
-                CurrentDatas.CopyEvtRM.Copy(rm);
-                CurrentDatas.RMType = name.RMType;
+                CurrentDatas.CopyEvtRM.Copy(evRM);
+                CurrentDatas.RMType = rmUnit.RMType;
                 // The names are stored as a clone, so later edits to the source unit do not change
                 // what will be pasted.
-                CurrentDatas.CopyNameRM = name.Clone() as RMSeries;
+                CurrentDatas.CopyNameRM = rmUnit.Clone() as RMSeries;
 
                 DispCopyButton();
             }
@@ -635,8 +635,8 @@ namespace SX2000Event
             EvtFuncKey data = CurrentDatas.SM.Event.RM[nChIndex][e.RowIndex];
             string szData = GetKeyName(rmName, e.RowIndex);
             // 1行目は m_Key1、それ以外は m_Key の機能一覧
-            EvCom.CellValueChanged(sender, e, (e.RowIndex == 0) ? m_Key1 : m_Key, ref szData, data);
-            if (e.ColumnIndex == 0)
+            EvCom.CellValueChanged(sender, e, (e.RowIndex == (Int32)EnumRMPhysicalSW.EMERGENCY) ? m_Key1 : m_Key, ref szData, data);
+            if (e.ColumnIndex == (int)EnumGridColumn.KeyName)
             {
                 switch (e.RowIndex)
                 {

@@ -346,30 +346,29 @@ namespace SX2000Event
             // created before they are filled.
             m_Ctrl = new SX2000Data.EvtItemsSMCtrl(SX2000Data.CurrentDatas.SM);
 
-            ((System.Windows.Forms.DataGridViewComboBoxColumn)Column_Function).Items.Clear();
-            ((System.Windows.Forms.DataGridViewComboBoxColumn)Column_Function).Items.AddRange(m_Ctrl.ValidFuncNames.ToArray());
-            ((System.Windows.Forms.DataGridViewComboBoxColumn)Column_Contents1).Items.Clear();
-            ((System.Windows.Forms.DataGridViewComboBoxColumn)Column_Contents1).Items.AddRange(m_Ctrl.ValidContents1Names.ToArray());
-            ((System.Windows.Forms.DataGridViewComboBoxColumn)Column_Contents2).Items.Clear();
-            ((System.Windows.Forms.DataGridViewComboBoxColumn)Column_Contents2).Items.AddRange(m_Ctrl.ValidContents2Names.ToArray());
+            Column_Function.Items.Clear();
+            Column_Function.Items.AddRange(m_Ctrl.ValidFuncNames.ToArray());
+            Column_Contents1.Items.Clear();
+            Column_Contents1.Items.AddRange(m_Ctrl.ValidContents1Names.ToArray());
+            Column_Contents2.Items.Clear();
+            Column_Contents2.Items.AddRange(m_Ctrl.ValidContents2Names.ToArray());
 
             // One row per control input, SMCTRL_MAX in all; header numbers start at 1, so row 0
             // shows "1".
             exGridCntlIn.RowCount = SX2000Data.SX2000DEF.SMCTRL_MAX;
-            SX2000Ctrl.ExGridExComboBoxCell comBoCCell, comBoKCell;
+            SX2000Ctrl.ExGridExComboBoxCell contents1Cell, contents2Cell;
             for (int i = 0; i < SX2000Data.SX2000DEF.SMCTRL_MAX; ++i )
             {
-                int nNoBase0 = i + 1;
-                exGridCntlIn.Rows[i].HeaderCell.Value = String.Format("{0}", nNoBase0);
+                exGridCntlIn.Rows[i].HeaderCell.Value = String.Format("{0}", i + 1);
 
                 // Both content cells of every row start read-only with ONLY_ITEM display each time
                 // the grid is rebuilt.
-                comBoCCell = (SX2000Ctrl.ExGridExComboBoxCell)exGridCntlIn.Rows[i].Cells[2];
-                comBoCCell.ReadOnly = true;
-                comBoCCell.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.ONLY_ITEM;
-                comBoKCell = (SX2000Ctrl.ExGridExComboBoxCell)exGridCntlIn.Rows[i].Cells[3];
-                comBoKCell.ReadOnly = true;
-                comBoKCell.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.ONLY_ITEM;
+                contents1Cell = (SX2000Ctrl.ExGridExComboBoxCell)exGridCntlIn.Rows[i].Cells[2];
+                contents1Cell.ReadOnly = true;
+                contents1Cell.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.ONLY_ITEM;
+                contents2Cell = (SX2000Ctrl.ExGridExComboBoxCell)exGridCntlIn.Rows[i].Cells[3];
+                contents2Cell.ReadOnly = true;
+                contents2Cell.ReadOnlyDisplayMode = SX2000Ctrl.EnumReadOnlyDisplayMode.ONLY_ITEM;
             }
 
             // Read-Only restriction
@@ -457,7 +456,7 @@ namespace SX2000Event
             SX2000Data.SMConfig smc = SX2000Data.CurrentDatas.SM.Config;
             string name = smc.get_CIN(e.RowIndex);
             EvCom.CellValueChanged(sender, e, m_Ctrl, ref name, SX2000Data.CurrentDatas.SM.Event.SM[e.RowIndex]);
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == (int)EnumGridColumn.KeyName)
                 smc.set_CIN(e.RowIndex, name);
         }
 

@@ -264,9 +264,8 @@ namespace SX2000Event
 				CmbPowCout.BackColor = Color.White;
 				CmbPowCout.Items.AddRange(Data.CurrentDatas.SM.GetValidCtrlPtnArrayList(true,Data.EnumListType.NameList).ToArray());
 			}
-			bool rdOnly = Data.CurrentDatas.ReadOnly;
 			// Read-only locks the whole group, on top of the per-box locks above.
-			gBoxOutput.Enabled = ( rdOnly == false );
+			gBoxOutput.Enabled = !Data.CurrentDatas.ReadOnly;
 		}
 
 		// 裏データの値を画面に反映
@@ -275,13 +274,13 @@ namespace SX2000Event
 			Data.EvtSystem sys = Data.CurrentDatas.SM.Event.System;
 
 			// コンボボックスのインデックス更新
-			if( Data.CurrentDatas.SM.Basic.CommonEmer == 1 && CmbEmerCout.Items.Count > SetPtnDetail(sys.Emergency))
+			if( Data.CurrentDatas.SM.Basic.CommonEmer == 1 && CmbEmerCout.Items.Count > IndexOfPtnDetail(sys.Emergency))
 			{
-				CmbEmerCout.SelectedIndex = SetPtnDetail(sys.Emergency);
+				CmbEmerCout.SelectedIndex = IndexOfPtnDetail(sys.Emergency);
 			}
-			if( Data.CurrentDatas.SM.Basic.CommonSurv == 1 && CmbPowCout.Items.Count > SetPtnDetail(sys.PowerFailure))
+			if( Data.CurrentDatas.SM.Basic.CommonSurv == 1 && CmbPowCout.Items.Count > IndexOfPtnDetail(sys.PowerFailure))
 			{
-				CmbPowCout.SelectedIndex = SetPtnDetail(sys.PowerFailure);
+				CmbPowCout.SelectedIndex = IndexOfPtnDetail(sys.PowerFailure);
 			}
 		}
 
@@ -302,12 +301,11 @@ namespace SX2000Event
 		// 非常時制御出力パターン変更
 		private void CmbEmerCout_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			bool onlyView = true;
 			Data.EvtSystem sys = Data.CurrentDatas.SM.Event.System;
 			// The handler stores a value only while the box is enabled; when the shared output is
 			// unassigned the box is disabled, so filling it with the single placeholder item does
 			// not overwrite sys.Emergency.
-			if( CmbEmerCout.Enabled == onlyView )
+			if( CmbEmerCout.Enabled )
 			{
 				sys.Emergency = (short)GetPtnDetail(CmbEmerCout.SelectedIndex);
 			}
@@ -315,9 +313,8 @@ namespace SX2000Event
 		// 停電時制御出力パターン変更
 		private void CmbPowCout_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			bool onlyView = true;
 			Data.EvtSystem sys = Data.CurrentDatas.SM.Event.System;
-			if( CmbPowCout.Enabled == onlyView )
+			if( CmbPowCout.Enabled )
 			{
 				sys.PowerFailure = (short)GetPtnDetail(CmbPowCout.SelectedIndex);
 			}
@@ -331,7 +328,7 @@ namespace SX2000Event
 		}
 
 		// パターン変換
-		private int SetPtnDetail(int Detail)
+		private int IndexOfPtnDetail(int Detail)
 		{
 			// Maps a stored pattern number to its position in the name list; both lists come from
 			// the same call with the same filter, so positions line up. An unknown number falls

@@ -437,7 +437,7 @@ namespace SX2000Priority
             int		i;
             EvMessage	rec;
             ExGridExComboBoxCell	cell1;
-            int		j,s1,k;
+            int		j,visibleRows,gridHeight;
             bool	rc = false;
 
             //表示
@@ -464,7 +464,7 @@ namespace SX2000Priority
             }
 
             exGridSM.RowCount = SX2000DEF.EVMSG_MAX;
-            s1 = 0;
+            visibleRows = 0;
             for(i=0; i<SX2000DEF.EVMSG_MAX; i++)
             {
                 rec = CurrentDatas.SM.Config.EvMsg[i];
@@ -536,7 +536,7 @@ namespace SX2000Priority
                         cell1.Value = rec.Priority - 129;
                     }
                 }
-                s1++;
+                visibleRows++;
                 rc = true;
             }
 
@@ -544,11 +544,11 @@ namespace SX2000Priority
             {
                 // The grid height is set to fit the visible rows exactly, so the grid never
                 // scrolls on its own. With 3 visible rows: 27*3 + 22 + 2 = 105.
-                k = exGridSM.RowTemplate.Height * s1 + exGridSM.ColumnHeadersHeight + 2;
+                gridHeight = exGridSM.RowTemplate.Height * visibleRows + exGridSM.ColumnHeadersHeight + 2;
                 // AutoScrollPosition is zero or negative when the panel is scrolled, so adding it
                 // keeps the grid at the same place in the scrolled content.
                 exGridSM.Location = new Point(pnPrioritySetting.AutoScrollPosition.X + 22, pnPrioritySetting.AutoScrollPosition.Y + 16);
-                exGridSM.Size = new Size(exGridSM.Size.Width, k);
+                exGridSM.Size = new Size(exGridSM.Size.Width, gridHeight);
                 exGridSM.Visible = true;
                 exGridSM.ReadOnly = CurrentDatas.ReadOnly;
             }
@@ -571,7 +571,7 @@ namespace SX2000Priority
             int		i,j;
             AIList	p;
             ExGridExComboBoxCell	cell1;
-            int		n, itm, lnes;
+            int		n, unit, row;
 
             bool	rc = false;
 
@@ -596,8 +596,8 @@ namespace SX2000Priority
             }
 
             p = CurrentDatas.SM.Config.AI;
-            lnes = 0;
-            for(itm=0; itm<p.Count; itm++)
+            row = 0;
+            for(unit=0; unit<p.Count; unit++)
             {
                 for(i=0; i<SX2000DEF.CHANNEL_MAX; i++)
                 {
@@ -607,27 +607,27 @@ namespace SX2000Priority
 
                     // Channels on an empty slot, and AIMM channels without an enabled unit, get no
                     // row.
-                    if(p[itm].get_Modules(j) == EnumModule.None ||
-                        (p[itm].get_Modules(j) == EnumModule.AIMM && (p[itm].get_Units(i,0) == null || !p[itm].get_Units(i,0).Enabled)))
+                    if(p[unit].get_Modules(j) == EnumModule.None ||
+                        (p[unit].get_Modules(j) == EnumModule.AIMM && (p[unit].get_Units(i,0) == null || !p[unit].get_Units(i,0).Enabled)))
                     {
                         continue;
                     }
-                    exGridAI.RowCount = lnes + 1;
+                    exGridAI.RowCount = row + 1;
                     // The header text includes the unit number. exGridAI_CellPainting merges
                     // adjacent rows with equal header text, so rows from the same unit share one
                     // header.
-                    exGridAI.Rows[lnes].HeaderCell.Value = Language.Current.Priority.get_exGridAI(1).Text+(itm+1);
-                    switch(p[itm].get_Modules(j))
+                    exGridAI.Rows[row].HeaderCell.Value = Language.Current.Priority.get_exGridAI(1).Text+(unit+1);
+                    switch(p[unit].get_Modules(j))
                     {
                         case EnumModule.AIMM:
-                            if(p[itm].get_Units(i,0) != null && p[itm].get_Units(i,0).Enabled)
+                            if(p[unit].get_Units(i,0) != null && p[unit].get_Units(i,0).Enabled)
                             {
-                                exGridAI.Rows[lnes].Cells[0].Value =
+                                exGridAI.Rows[row].Cells[0].Value =
                                     Language.Current.Priority.get_exGridAI(6).Text+(i+1);
                             }
                             else
                             {
-                                exGridAI.Rows[lnes].Cells[0].Value = "";
+                                exGridAI.Rows[row].Cells[0].Value = "";
                             }
                             break;
                         case EnumModule.AIAO:
@@ -635,49 +635,49 @@ namespace SX2000Priority
                         case EnumModule.UNIT_320HA:
                         case EnumModule.UNIT_320SA:
                         case EnumModule.UNIT_320SAHA:
-                            exGridAI.Rows[lnes].Cells[0].Value = 
+                            exGridAI.Rows[row].Cells[0].Value = 
                                 Language.Current.Priority.get_exGridAI(7).Text+(i+1);
                             break;
                         default:
                             continue;
                     }
-                    AINo[lnes] = itm;
-                    AIChNo[lnes] = i;
+                    AINo[row] = unit;
+                    AIChNo[row] = i;
 
-                    exGridAI.Rows[lnes].Cells[1].Value = p[itm].get_ChNames(i);
-                    switch(p[itm].get_Types(i))
+                    exGridAI.Rows[row].Cells[1].Value = p[unit].get_ChNames(i);
+                    switch(p[unit].get_Types(i))
                     {
                         case EnumAIType.PAGE:
-                            exGridAI.Rows[lnes].Cells[2].Value = Language.Current.AIUnit.get_cmbType(0).Text;
-                            exGridAI.Rows[lnes].Cells[2].Style.BackColor = Color.Cyan;
-                            exGridAI.Rows[lnes].Cells[2].Style.SelectionBackColor = Color.Cyan;
+                            exGridAI.Rows[row].Cells[2].Value = Language.Current.AIUnit.get_cmbType(0).Text;
+                            exGridAI.Rows[row].Cells[2].Style.BackColor = Color.Cyan;
+                            exGridAI.Rows[row].Cells[2].Style.SelectionBackColor = Color.Cyan;
                             break;
                         case EnumAIType.BGM:
-                            exGridAI.Rows[lnes].Cells[2].Value = Language.Current.AIUnit.get_cmbType(1).Text;
-                            exGridAI.Rows[lnes].Cells[2].Style.BackColor = Color.Lime;
-                            exGridAI.Rows[lnes].Cells[2].Style.SelectionBackColor = Color.Lime;
+                            exGridAI.Rows[row].Cells[2].Value = Language.Current.AIUnit.get_cmbType(1).Text;
+                            exGridAI.Rows[row].Cells[2].Style.BackColor = Color.Lime;
+                            exGridAI.Rows[row].Cells[2].Style.SelectionBackColor = Color.Lime;
                             break;
                         case EnumAIType.EMER:
-                            exGridAI.Rows[lnes].Cells[2].Value = Language.Current.RMUnit.get_cmbType(2).Text;
-                            exGridAI.Rows[lnes].Cells[2].Style.BackColor = Color.Tomato;
-                            exGridAI.Rows[lnes].Cells[2].Style.SelectionBackColor = Color.Tomato;
+                            exGridAI.Rows[row].Cells[2].Value = Language.Current.RMUnit.get_cmbType(2).Text;
+                            exGridAI.Rows[row].Cells[2].Style.BackColor = Color.Tomato;
+                            exGridAI.Rows[row].Cells[2].Style.SelectionBackColor = Color.Tomato;
                             break;
                     }
 
-                    cell1 = (ExGridExComboBoxCell)exGridAI.Rows[lnes].Cells[3];
+                    cell1 = (ExGridExComboBoxCell)exGridAI.Rows[row].Cells[3];
                     cell1.Items.Clear();
                     // RoadMonitor channels use priorities 1..128 (index = PriInfo - 1). The others
                     // use 257..512 (index = PriInfo - 257). A channel of type None gets an empty
                     // list and no value.
-                    if(p[itm].get_Types(i) != EnumAIType.None)
+                    if(p[unit].get_Types(i) != EnumAIType.None)
                     {
-                        if(p[itm].get_Types(i) == EnumAIType.EMER)
+                        if(p[unit].get_Types(i) == EnumAIType.EMER)
                         {
                             for(n=1; n<=128; n++)
                             {
                                 cell1.Items.Add(String.Format("{0}", n));
                             }
-                            cell1.Value = p[itm].get_PriInfo(i) -1;
+                            cell1.Value = p[unit].get_PriInfo(i) -1;
                         }
                         else
                         {
@@ -685,10 +685,10 @@ namespace SX2000Priority
                             {
                                 cell1.Items.Add(String.Format("{0}", n));
                             }
-                            cell1.Value = p[itm].get_PriInfo(i) - 257;
+                            cell1.Value = p[unit].get_PriInfo(i) - 257;
                         }
                     }
-                    lnes++;
+                    row++;
                     rc = true;
                 }
             }
@@ -715,7 +715,6 @@ namespace SX2000Priority
         protected override void OnVisibleChanged(EventArgs e)
         {
             base.OnVisibleChanged(e);
-            byte	c;
 
             // All content is rebuilt each time the control is shown, so it reflects the
             // configuration and language current at that moment.
@@ -751,8 +750,7 @@ namespace SX2000Priority
 
                 // Read-only mode locks the priority-control selector. The grids are locked
                 // separately in SetGridSM/SetGridAI.
-                c = (byte)((!CurrentDatas.ReadOnly) ? 1 : 0);
-                cmbPriCtrl.Enabled = (c != 0);
+                cmbPriCtrl.Enabled = !CurrentDatas.ReadOnly;
 
                 // lblBtmSpace is moved to the bottom of the lowest visible grid, leaving blank
                 // space below it in the scroll area. The AI check comes second because that grid
@@ -785,29 +783,29 @@ namespace SX2000Priority
                 return;
             }
 
-            int	k1,k2;
+            int	unitIndex,channel;
 
             // Row indexes are mapped back to the unit and channel recorded by SetGridAI when the
             // grid was filled.
-            k1 = AINo[e.RowIndex];
-            k2 = AIChNo[e.RowIndex];
+            unitIndex = AINo[e.RowIndex];
+            channel = AIChNo[e.RowIndex];
 
             AIList p = CurrentDatas.SM.Config.AI;
             // The cell value is an item index. The range of the currently stored priority decides
             // the offset. For example, with a stored 300, index 5 becomes 262. With a stored value
             // of 1..128, it becomes 6.
             int	j = (int)exGridAI.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
-            if(p[k1].get_PriInfo(k2) >= 257 && p[k1].get_PriInfo(k2) <= 512)
+            if(p[unitIndex].get_PriInfo(channel) >= 257 && p[unitIndex].get_PriInfo(channel) <= 512)
             {
-                p[k1].set_PriInfo(k2, j + 257);
+                p[unitIndex].set_PriInfo(channel, j + 257);
             }
-            else if(p[k1].get_PriInfo(k2) >= 129 && p[k1].get_PriInfo(k2) <= 256)
+            else if(p[unitIndex].get_PriInfo(channel) >= 129 && p[unitIndex].get_PriInfo(channel) <= 256)
             {
-                p[k1].set_PriInfo(k2, j + 129);
+                p[unitIndex].set_PriInfo(channel, j + 129);
             }
             else
             {
-                p[k1].set_PriInfo(k2, j + 1);
+                p[unitIndex].set_PriInfo(channel, j + 1);
             }
         }
         //---------------------------------------------------------------------
@@ -898,7 +896,6 @@ namespace SX2000Priority
             {
                 int		i,j;
                 Rectangle	rect, rect1;
-                rect = new Rectangle();
 
                 string	ch = (string)exGridAI.Rows[e.RowIndex].HeaderCell.Value;
                 rect = exGridAI.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);

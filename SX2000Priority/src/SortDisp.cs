@@ -340,27 +340,27 @@ namespace SX2000Priority
                         DataGridViewTextBoxCell dc = ((DataGridViewTextBoxCell)exGrid.Rows[Row].Cells[2]);
                         // Linking and external-input events leave the type cell empty and
                         // uncoloured, and so does any type not listed here.
-                        switch( (int)Msg.Type )
+                        switch( Msg.Type )
                         {
-                        case (int)EnumEvType.Page:            // General
+                        case EnumEvType.Page:            // General
                             dc.Value = Language.Current.SMUnit.get_cmbEvList(4).Text;
                             dc.Style.BackColor = Color.Cyan;
                             dc.Style.SelectionBackColor = Color.Cyan;
                             break;
-                        case (int)EnumEvType.Broadcast_select:       // (no type text)
-                        case (int)EnumEvType.Cancel_Page:       
+                        case EnumEvType.Broadcast_select:       // (no type text)
+                        case EnumEvType.Cancel_Page:       
                             break;
-                        case (int)EnumEvType.Alart:         // Alert
+                        case EnumEvType.Alart:         // Alert
                             dc.Value = Language.Current.SMUnit.get_cmbEvList(1).Text ;
                             dc.Style.BackColor = Color.Gold;
                             dc.Style.SelectionBackColor = Color.Gold;
                             break;
-                        case (int)EnumEvType.Evacuation:       // Evacuation
+                        case EnumEvType.Evacuation:       // Evacuation
                             dc.Value = Language.Current.SMUnit.get_cmbEvList(2).Text;
                             dc.Style.BackColor = Color.Orange;
                             dc.Style.SelectionBackColor = Color.Orange;
                             break;
-                        case (int)EnumEvType.Restoration:       // Reset (all clear)
+                        case EnumEvType.Restoration:       // Reset (all clear)
                             dc.Value = Language.Current.SMUnit.get_cmbEvList(3).Text;
                             dc.Style.BackColor = Color.White;
                             dc.Style.SelectionBackColor = Color.White;
@@ -368,10 +368,8 @@ namespace SX2000Priority
                         }
                         exGrid.Rows[Row].Cells[3].Value = string.Format("{0}", Msg.Priority);
                         exGrid.Rows[Row].Cells[4].Value = string.Format("{0:d3}", Msg.Priority);
-                        // The "d2" format has no effect on a string argument, so this stores "0"
-                        // unchanged; it still sorts before every "01".."99" list index written for
-                        // channel rows.
-                        exGrid.Rows[Row].Cells[5].Value = string.Format("{0:d2}", "0");
+                        // "0" sorts before every "01".."99" list index written for channel rows.
+                        exGrid.Rows[Row].Cells[5].Value = "0";
                         exGrid.Rows[Row].Cells[6].Value = string.Format("{0:d2}", i);
                         Row++;
                     }
@@ -379,8 +377,7 @@ namespace SX2000Priority
             }
 
             // 回路
-            AIList L = AICfg;
-            for (int j = 0; j < L.Count; j++)
+            for (int j = 0; j < AICfg.Count; j++)
             {
                 for (ch = 0; ch < SX2000DEF.CHANNEL_MAX; ch++)
                 {
@@ -388,29 +385,29 @@ namespace SX2000Priority
                     // 0, channels 2 and 3 read module 1, and so on.
                     int n = ch / 2;
                     // 2016/05/17 手動操作アラーム追加
-                    if (!L[j].get_Modules(n).Equals(EnumModule.INVALID))
+                    if (!AICfg[j].get_Modules(n).Equals(EnumModule.INVALID))
                     {
                         // A channel is listed when its module slot holds a module, or when the
                         // slot is empty but unit 0 of the channel exists and is enabled.
-                        if ((!L[j].get_Modules(n).Equals(EnumModule.NONE))
-                            || ((null != L[j].get_Units(ch, 0)) && L[j].get_Units(ch, 0).Enabled)
+                        if ((!AICfg[j].get_Modules(n).Equals(EnumModule.NONE))
+                            || ((null != AICfg[j].get_Units(ch, 0)) && AICfg[j].get_Units(ch, 0).Enabled)
                             )
                         {
                             exGrid.RowCount = Row + 1;
                             exGrid.Rows[Row].HeaderCell.Value = string.Format("{0}{1}", Language.Current.Priority.get_exGridAI(1).Text, j + 1);
 						
                             // 2016/05/17 手動操作アラーム追加
-                            switch ((int)L[j].get_Modules(n))
+                            switch (AICfg[j].get_Modules(n))
                             {
-                                case (int)EnumModule.SPCL_DETECTER: // 感知器モジュール
-                                case (int)EnumModule.SPCL_TRANS:	// 副（追加）音響モジュール
-                                case (int)EnumModule.SPCL_EGW:      // EGWモジュール
-                                case (int)EnumModule.SPCL_DM:       // デマケータモジュール
-                                case (int)EnumModule.SPCL_SPM:      // SPCモジュール
+                                case EnumModule.SPCL_DETECTER: // 感知器モジュール
+                                case EnumModule.SPCL_TRANS:	// 副（追加）音響モジュール
+                                case EnumModule.SPCL_EGW:      // EGWモジュール
+                                case EnumModule.SPCL_DM:       // デマケータモジュール
+                                case EnumModule.SPCL_SPM:      // SPCモジュール
                                     exGrid.Rows[Row].Cells[0].Value = string.Format("{0}{1}", Language.Current.Priority.get_exGridAI(7).Text, ch + 1);
                                     break;
-                                case (int)EnumModule.AIMM:          // RM channels
-                                    if ((null != L[j].get_Units(ch, 0)) && L[j].get_Units(ch, 0).Enabled)
+                                case EnumModule.AIMM:          // RM channels
+                                    if ((null != AICfg[j].get_Units(ch, 0)) && AICfg[j].get_Units(ch, 0).Enabled)
                                     {
                                         // 手動操作アラーム
                                         exGrid.Rows[Row].Cells[0].Value = string.Format("{0}{1}", Language.Current.Priority.get_exGridAI(6).Text, ch + 1);
@@ -430,8 +427,8 @@ namespace SX2000Priority
                                     continue;
                             }
 						
-                            exGrid.Rows[Row].Cells[1].Value = L[j].get_ChNames(ch);             // Names
-                            if (L[j].get_Types(ch) == EnumSoundClass.MESG)    // An output type
+                            exGrid.Rows[Row].Cells[1].Value = AICfg[j].get_ChNames(ch);             // Names
+                            if (AICfg[j].get_Types(ch) == EnumSoundClass.MESG)    // An output type
                             {
                                 // 音声
                                 exGrid.Rows[Row].Cells[2].Value = Language.Current.AIUnit.get_cmbType(1).Text;
@@ -445,11 +442,11 @@ namespace SX2000Priority
                                 exGrid.Rows[Row].Cells[2].Style.BackColor = Color.Cyan;
                                 exGrid.Rows[Row].Cells[2].Style.SelectionBackColor = Color.Cyan;
                             }
-                            exGrid.Rows[Row].Cells[3].Value = string.Format("{0}", L[j].get_PriInfo(ch));   // A priority
+                            exGrid.Rows[Row].Cells[3].Value = string.Format("{0}", AICfg[j].get_PriInfo(ch));   // A priority
                             // Priorities 1 to 128 replace the type text and colour set just above,
                             // so these channels show the real-time label in tomato whatever their
                             // sound class.
-                            if (L[j].get_PriInfo(ch) >= 1 && L[j].get_PriInfo(ch) <= 128)       // A priority
+                            if (AICfg[j].get_PriInfo(ch) >= 1 && AICfg[j].get_PriInfo(ch) <= 128)       // A priority
                             {
                                 // メッセージ -> リアル
                                 exGrid.Rows[Row].Cells[2].Value = Language.Current.RMUnit.get_cmbType(2).Text;
@@ -460,7 +457,7 @@ namespace SX2000Priority
                             // Three-digit padding keeps the string sort in numeric order only
                             // while priorities stay at or below 999; a four-digit value would sort
                             // by its leading digits.
-                            exGrid.Rows[Row].Cells[4].Value = string.Format("{0:d3}", L[j].get_PriInfo(ch));    // A priority  // ソート用に上桁０埋め
+                            exGrid.Rows[Row].Cells[4].Value = string.Format("{0:d3}", AICfg[j].get_PriInfo(ch));    // A priority  // ソート用に上桁０埋め
                             exGrid.Rows[Row].Cells[5].Value = string.Format("{0:d2}", j + 1);
                             exGrid.Rows[Row].Cells[6].Value = string.Format("{0:d2}", ch);
                             Row++;
@@ -495,8 +492,6 @@ namespace SX2000Priority
         /// </summary>
         private void exGrid_SortCompare(object sender, DataGridViewSortCompareEventArgs e)
         {
-            int n;
-
             // Compares the hidden zero-padded priority text in column 4 ordinally by string, so
             // "005" sorts before "012"; unpadded text would put "12" before "5". Ties fall back to
             // column 5 (source: "0" for event messages, the 1-based AI list index otherwise), then
@@ -506,13 +501,11 @@ namespace SX2000Priority
             {
                 // Rows tied on priority are ordered by source, so event message rows, whose column
                 // 5 holds "0", come before input channel rows with the same priority.
-                n = String.Compare(exGrid.Rows[e.RowIndex1].Cells[5].Value.ToString(), exGrid.Rows[e.RowIndex2].Cells[5].Value.ToString());
-                e.SortResult = n;
+                e.SortResult = String.Compare(exGrid.Rows[e.RowIndex1].Cells[5].Value.ToString(), exGrid.Rows[e.RowIndex2].Cells[5].Value.ToString());
             }
             if (e.SortResult == 0)
             {
-                n = String.Compare(exGrid.Rows[e.RowIndex1].Cells[6].Value.ToString(), exGrid.Rows[e.RowIndex2].Cells[6].Value.ToString());
-                e.SortResult = n;
+                e.SortResult = String.Compare(exGrid.Rows[e.RowIndex1].Cells[6].Value.ToString(), exGrid.Rows[e.RowIndex2].Cells[6].Value.ToString());
             }
             e.Handled = true;
         }

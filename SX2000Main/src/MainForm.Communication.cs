@@ -148,8 +148,8 @@ namespace SX2000Main
 							g_2007OpenNextCmd = (int)EnumMode2007.Connect;
 							m_Tcp.Connect(p_IpAddress);
 							dlg = new PrgDialog();
-							dlg.label1.Text=(String)Language.Current.Msg.Communications.Text;
-							dlg.label2.Text=(String)Language.Current.Msg.get_MsgReading(1).Text;
+							dlg.label1.Text=Language.Current.Msg.Communications.Text;
+							dlg.label2.Text=Language.Current.Msg.get_MsgReading(1).Text;
 							dlg.Text = Language.Current.Msg.DlgTitleMain.Text;
 							//プログレスバーを表示に
 							dlg.progressBar1.Visible = true;
@@ -192,10 +192,8 @@ namespace SX2000Main
 			try{
             Debug.WriteLine("IPaddress.tmpのデータを表示します");
 
-            byte[] bin_read = new byte[20];
-
             //IPaddress.tmp読み込みます
-            bin_read = File.ReadAllBytes(FilePath + FtpReadWrite.fname_IP);
+            byte[] bin_read = File.ReadAllBytes(FilePath + FtpReadWrite.fname_IP);
 
             // Offsets 6, 10 and 14 each copy four bytes straight into the existing address, subnet
             // and gateway arrays, so the tmp file overwrites the current settings in place.
@@ -206,7 +204,7 @@ namespace SX2000Main
 			// Bytes 18 and 19 hold the port big-endian: high byte times 256 plus low byte, e.g.
 			// 0x1F,0x90 gives 31*256+144 = 8080. The file must be at least 20 bytes or the catch
 			// below swallows the IndexOutOfRange.
-			var	intValue = (int)(bin_read[18] * 256);
+			var	intValue = bin_read[18] * 256;
 			intValue = bin_read[19] + intValue;
 
 			Basic.Port = intValue;
@@ -312,16 +310,12 @@ namespace SX2000Main
 
 			SMBasic		Basic	= CurrentDatas.SM.Basic;
 			String		Addr;
-			String		pathsave;
 
 			//IPアドレスをIPAddress型で保存
 			Addr =	Basic.IpAddr[0] + "."
 				+	Basic.IpAddr[1] + "."
 				+	Basic.IpAddr[2] + "."
 				+	Basic.IpAddr[3];
-			// The executable folder is computed here but the download is called with the unit
-			// address only.
-			pathsave		= System.IO.Path.GetDirectoryName(Application.ExecutablePath);
 
 			SX2000Ftp sx2000AllLog = new SX2000Ftp();
 			Boolean allLogANS	= sx2000AllLog.FtpAlllogDownload(Addr);
@@ -333,10 +327,8 @@ namespace SX2000Main
 				ShowWin(SX2000Win.FileLog);
 
 				//完了メッセージ
-				var	Message = Language.Current.Msg.AllLogRcvEnd.Text;
-
 				MessageBox.Show(
-					Message,
+					Language.Current.Msg.AllLogRcvEnd.Text,
 					Language.Current.Msg.DlgTitleMain.Text,
 					MessageBoxButtons.OK,
 					MessageBoxIcon.Information
@@ -367,8 +359,6 @@ namespace SX2000Main
 				g_FileNamePcSaveEv = SaveFileTempEv;
 				Debug.WriteLine(SaveFileTempEv);
 				
-				String	p_SavefPath;
-				p_SavefPath	= Application.ExecutablePath;
 				g_FileNamePcSaveEv	= SaveFileTempEv +"\\Temp";
 			}
 		}
@@ -431,9 +421,9 @@ namespace SX2000Main
 		/****************************/
 		/* 2007ポート再接続         */
 		/****************************/
-		private void ChangeReconnect(  object	dlg,int state		)
+		private void ChangeReconnect(  object	progressDialog,int state		)
 		{
-			dlg_IPchange	= (PrgDialog)dlg;
+			dlg_IPchange	= (PrgDialog)progressDialog;
 
 			SMBasic		Basic	= CurrentDatas.SM.Basic;
 
@@ -465,8 +455,7 @@ namespace SX2000Main
 			scr = SystemInformation.WorkingArea;
 			// The default position is centred on the working area; it is replaced by a position
 			// centred on any open form named MainForm.
-			Point scrLocate = new Point((scr.Width - m_PrgDlg.Width) / 2, (scr.Height -m_PrgDlg.Height) / 2);
-			formLocate	= scrLocate;
+			formLocate	= new Point((scr.Width - m_PrgDlg.Width) / 2, (scr.Height -m_PrgDlg.Height) / 2);
 			FormCollection	forms	= Application.OpenForms;
 			int formCount = forms.Count;
 			if(0 < formCount) {
@@ -505,7 +494,7 @@ namespace SX2000Main
 					{
 						m_PrgDlg.CloseDialog();
 					}
-					((IDisposable)m_PrgDlg).Dispose();
+					m_PrgDlg.Dispose();
 				}
 				m_PrgDlg = null;
 			}
@@ -515,7 +504,7 @@ namespace SX2000Main
 		/******************************************
 		* 2007ポートへの接続失敗エラー、成功後
 		******************************************/
-		private void DLGCloseToutEvent(object e, EventArgs s)
+		private void DLGCloseToutEvent(object sender, EventArgs e)
 		{
 			Debug.WriteLine("タイムアウトした");
 			DlgTimer.Enabled = false;

@@ -504,13 +504,13 @@ namespace SX2000Main
                         break;
                 }
 
-                bool ret = true;
+                bool commMenuEnabled = true;
                 // SXTOPCメニューの制御
                 if((win >= SX2000Win.OnlineLog) && (win <= SX2000Win.CtrlState))
                 {
-                    ret = false;
+                    commMenuEnabled = false;
                 }
-                sxtopcToolStripMenuItem.Enabled = ret;
+                sxtopcToolStripMenuItem.Enabled = commMenuEnabled;
                 // PCTOSXメニューの制御
                 if (CurrentDatas.ReadOnly)
                 {
@@ -518,13 +518,13 @@ namespace SX2000Main
                 }
                 else
                 {
-                    pctosxToolStripMenuItem.Enabled = ret;
+                    pctosxToolStripMenuItem.Enabled = commMenuEnabled;
                 }
                 // ConfigReceptメニューの制御
-                configReceptToolStripMenuItem.Enabled = ret;
+                configReceptToolStripMenuItem.Enabled = commMenuEnabled;
 
                 // allLogメニューの制御
-                allLogToolStripMenuItem.Enabled = ret;
+                allLogToolStripMenuItem.Enabled = commMenuEnabled;
 
                 // This pairs with the SuspendLayout above. It runs only on the path where a screen
                 // actually changed.

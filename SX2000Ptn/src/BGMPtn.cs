@@ -252,7 +252,7 @@ namespace SX2000Ptn {
         /// 設定音量チェック
         /// </summary>
         /// <returns></returns>
-        private bool Validating() {
+        private bool ConfirmIfInvalid() {
             //ＢＧＭ番号
             int idx = 0;
             if (cmbNum.SelectedIndex != -1) {
@@ -472,14 +472,14 @@ namespace SX2000Ptn {
 
                 string s = (string)exGridPtn.Rows[disptop].HeaderCell.Value;
                 SolidBrush bgBrush = new SolidBrush(e.CellStyle.BackColor);
-                Pen gridBrush = new Pen(e.CellStyle.ForeColor);
+                Pen gridPen = new Pen(e.CellStyle.ForeColor);
                 e.Graphics.FillRectangle(bgBrush, rect);
                 ExGridCellRendar.DrawText(e.Graphics, s, rect, e.State, e.CellStyle);
                 // The border is pulled in by one pixel on the top and right so that it meets the
                 // neighbouring grid lines.
                 rect.Y -= 1;
                 rect.Width -= 1;
-                e.Graphics.DrawRectangle(gridBrush, rect);
+                e.Graphics.DrawRectangle(gridPen, rect);
                 // Handled stops the grid from painting its own per-row header over the merged one.
                 e.Handled = true;
 
@@ -521,12 +521,12 @@ namespace SX2000Ptn {
             int nAO = CurrentDatas.SM.Config.AO.Count;
 
             //設定ＡＲの値を取得
-            PtnBGM BGMPtn = CurrentDatas.SM.Pattern.BGM[nBGMPtn];
+            PtnBGM wBGMPattern = CurrentDatas.SM.Pattern.BGM[nBGMPtn];
 
             //バリデーション確認用
-            bool bEther = CurrentDatas.SM.IsValidBGMPtn(nBGMPtn + 1);
+            bool bWasValid = CurrentDatas.SM.IsValidBGMPtn(nBGMPtn + 1);
             // This snapshot is taken before any edit and is the only way the click can be undone.
-            PtnBGM tmp = BGMPtn.Clone();
+            PtnBGM tmp = wBGMPattern.Clone();
 
             //BGM音源取得
             int nSound;
@@ -538,8 +538,8 @@ namespace SX2000Ptn {
             // When the list is empty, the combo shows only a placeholder, so index 0 falls outside
             // m_Audio. The default AudioData is then used, and it leads to clearing.
             AudioData aud = (nSound < m_Audio.Length) ? m_Audio[nSound] : new AudioData();
-            bool bEtherMode = true;
-            // With no usable source (AI or CH is 0), bEtherMode stays true, so a header click can
+            bool bClearMode = true;
+            // With no usable source (AI or CH is 0), bClearMode stays true, so a header click can
             // only clear the targeted outputs.
             if (aud.AI != 0 && aud.CH != 0) {
                 //音源設定あり
@@ -557,10 +557,10 @@ namespace SX2000Ptn {
                                 // If any targeted amplifier does not already carry exactly this
                                 // AI/CH, the click assigns. If all of them already carry it, the
                                 // click clears them, so repeated clicks toggle.
-                                if (BGMPtn[iAO, iZONE].AI != aud.AI ||
-                                    BGMPtn[iAO, iZONE].CH != aud.CH) {
+                                if (wBGMPattern[iAO, iZONE].AI != aud.AI ||
+                                    wBGMPattern[iAO, iZONE].CH != aud.CH) {
                                     //未設定のアンプあり
-                                    bEtherMode = false;
+                                    bClearMode = false;
                                 }
                             }
                         }
@@ -580,12 +580,11 @@ namespace SX2000Ptn {
                         || (e.ColumnIndex == -1 && iAO == (e.RowIndex >> 1))    //列がヘッダー						
                         || (e.RowIndex == -1 && iZONE == e.ColumnIndex)) {    //行がヘッダー						
 
-                        if (!bEtherMode && wAO.get_Amplifier(iZONE) != EnumAmpModel.None) {
+                        if (!bClearMode && wAO.get_Amplifier(iZONE) != EnumAmpModel.None) {
                             //処理モードのインバート
                             if (wAO.get_Amplifier(iZONE) != EnumAmpModel.None) {
 
-                                PtnAICHZone pt = new PtnAICHZone(aud.AI, aud.CH);
-                                BGMPtn[iAO, iZONE] = pt;
+                                wBGMPattern[iAO, iZONE] = new PtnAICHZone(aud.AI, aud.CH);
 
                                 ExGridRoundButtonCell cell;
                                 cell = (ExGridRoundButtonCell)exGridPtn.Rows[iPtn].Cells[iZONE];
@@ -599,8 +598,7 @@ namespace SX2000Ptn {
                             }
                         } else {
                             //処理モードのインバート
-                            PtnAICHZone pt = new PtnAICHZone(0, 0);
-                            BGMPtn[iAO, iZONE] = pt;
+                            wBGMPattern[iAO, iZONE] = new PtnAICHZone(0, 0);
 
                             ExGridRoundButtonCell cell;
                             cell = (ExGridRoundButtonCell)exGridPtn.Rows[iPtn].Cells[iZONE];
@@ -619,10 +617,10 @@ namespace SX2000Ptn {
             // exceeded. The validity prompt applies only when the pattern was valid before the
             // click, and answering No rolls back too.
             if (!CheckSoundCount()) {
-                BGMPtn.Copy(tmp);
+                wBGMPattern.Copy(tmp);
                 DispBGMPattern();
-            } else if (bEther && !Validating()) {
-                BGMPtn.Copy(tmp);
+            } else if (bWasValid && !ConfirmIfInvalid()) {
+                wBGMPattern.Copy(tmp);
                 DispBGMPattern();
             }
 
@@ -654,27 +652,27 @@ namespace SX2000Ptn {
                 return;
             }
 
-            PtnBGM BGMPtn = CurrentDatas.SM.Pattern.BGM[nBGMPtn];
-            bool bEther = CurrentDatas.SM.IsValidBGMPtn(nBGMPtn + 1);
-            PtnBGM tmp = BGMPtn.Clone();
+            PtnBGM wBGMPattern = CurrentDatas.SM.Pattern.BGM[nBGMPtn];
+            bool bWasValid = CurrentDatas.SM.IsValidBGMPtn(nBGMPtn + 1);
+            PtnBGM tmp = wBGMPattern.Clone();
 
             //BGM音源取得
             int nSound = (cmbSound.SelectedIndex != -1) ? cmbSound.SelectedIndex : 0;
             AudioData aud = (nSound < m_Audio.Length) ? m_Audio[nSound] : new AudioData();
 
             // A zone that already carries the selected source is cleared; otherwise it gets it.
-            PtnAICHZone now = BGMPtn[iAO, iZONE];
+            PtnAICHZone now = wBGMPattern[iAO, iZONE];
             if (aud.AI != 0 && aud.CH != 0 && (now.AI != aud.AI || now.CH != aud.CH)) {
-                BGMPtn[iAO, iZONE] = new PtnAICHZone(aud.AI, aud.CH);
+                wBGMPattern[iAO, iZONE] = new PtnAICHZone(aud.AI, aud.CH);
             } else {
-                BGMPtn[iAO, iZONE] = new PtnAICHZone(0, 0);
+                wBGMPattern[iAO, iZONE] = new PtnAICHZone(0, 0);
             }
 
             // Same rollback rules as the header click.
             if (!CheckSoundCount()) {
-                BGMPtn.Copy(tmp);
-            } else if (bEther && !Validating()) {
-                BGMPtn.Copy(tmp);
+                wBGMPattern.Copy(tmp);
+            } else if (bWasValid && !ConfirmIfInvalid()) {
+                wBGMPattern.Copy(tmp);
             }
             DispBGMPattern();
         }

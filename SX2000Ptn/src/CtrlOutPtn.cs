@@ -97,7 +97,7 @@ namespace SX2000Ptn
 
                 // コンボボックス初期表示
                 cmbNum.Items.Clear();
-                for (int i = 0; i < SX2000DEF.FAILOUTPTN_MAX; i++)
+                for (int i = 0; i < SX2000DEF.CTRLOUTPTN_MAX; i++)
                 {
                     cmbNum.Items.Add(string.Format("{0}", i + 1));
                 }
@@ -1345,7 +1345,7 @@ namespace SX2000Ptn
 		}
 
 		// 値のチェック
-		private bool Validating()
+		private bool ConfirmIfInvalid()
 		{
 			int nSelected = cmbNum.SelectedIndex;
 			// IsValidCtrlPtn takes a one-based number. Returns false only when the pattern is
@@ -1408,8 +1408,8 @@ namespace SX2000Ptn
 
 		private void btnNumUp_Click(object sender, System.EventArgs e)
 		{
-			// Stops at FAILOUTPTN_MAX - 1, the last item the constructor adds.
-			if(this.cmbNum.SelectedIndex + 1 < SX2000Data.SX2000DEF.FAILOUTPTN_MAX)
+			// Stops at CTRLOUTPTN_MAX - 1, the last item the constructor adds.
+			if(this.cmbNum.SelectedIndex + 1 < SX2000Data.SX2000DEF.CTRLOUTPTN_MAX)
 			{
 				this.cmbNum.SelectedIndex++;
 			}
@@ -1436,7 +1436,7 @@ namespace SX2000Ptn
 					int nSelected = cmbNum.SelectedIndex;
 					SX2000Data.PtnCtrlOutput ctrlout = SX2000Data.CurrentDatas.SM.Pattern.CtrlOutput[nSelected];
 					bool prevValid = SX2000Data.CurrentDatas.SM.IsValidCtrlPtn(nSelected + 1);
-					ExGridRoundButtonCell grid = (ExGridRoundButtonCell)this.exGridSM.Rows[e.RowIndex].Cells[e.ColumnIndex];
+					ExGridRoundButtonCell cell = (ExGridRoundButtonCell)this.exGridSM.Rows[e.RowIndex].Cells[e.ColumnIndex];
 					int index = e.ColumnIndex;
 
 					// スピーカ制御出力
@@ -1452,7 +1452,7 @@ namespace SX2000Ptn
 					// Only a pattern that was valid before the toggle prompts; if the user answers
 					// No the bit is set back on. The restore always turns the bit on, so it only
 					// undoes a toggle that had switched the bit off.
-					if (prevValid && !Validating())
+					if (prevValid && !ConfirmIfInvalid())
 					{
 						// 条件成立しない場合
 						// thisのスコープではオブジェクトを合わせておかないと戻しに失敗するので明示
@@ -1462,11 +1462,11 @@ namespace SX2000Ptn
 					// 値に応じて背景色を変更する
 					if (SX2000Data.CtrlBits.IsON(ctrlout.SM, index))
 					{
-						grid.ControlBackColor = m_ColorON;
+						cell.ControlBackColor = m_ColorON;
 					}
 					else
 					{
-						grid.ControlBackColor = m_ColorOFF;
+						cell.ControlBackColor = m_ColorOFF;
 					}
 
 				}
@@ -1481,7 +1481,7 @@ namespace SX2000Ptn
 				int nSelected = cmbNum.SelectedIndex;
 				SX2000Data.PtnCtrlOutput ctrlout = SX2000Data.CurrentDatas.SM.Pattern.CtrlOutput[nSelected];
 				int index;
-				ExGridRoundButtonCell grid;
+				ExGridRoundButtonCell cell;
 				int offset;
 				int nRow = SX2000Data.CurrentDatas.SM.Config.AI.Count;				// 設置数
 				offset = SX2000Data.SX2000DEF.AICTRL_MAX / 2;
@@ -1491,11 +1491,11 @@ namespace SX2000Ptn
 				// This bound also accepts a column equal to the half width.
 				if (offset >= e.ColumnIndex && nRow * 2 > e.RowIndex)
 				{
-					grid = (ExGridRoundButtonCell)this.exGridAI.Rows[e.RowIndex].Cells[e.ColumnIndex];
+					cell = (ExGridRoundButtonCell)this.exGridAI.Rows[e.RowIndex].Cells[e.ColumnIndex];
 					// Each chime takes two rows: the even row holds the first half of the bits and
 					// the odd row the second half. Example with AICTRL_MAX 16: row 3, column 2 is
 					// chime 1, bit 10.
-					int index1 = e.RowIndex / 2;
+					int nAI = e.RowIndex / 2;
 					if (e.RowIndex % 2 == 0)
 					{
 						index = e.ColumnIndex;
@@ -1505,32 +1505,32 @@ namespace SX2000Ptn
 						index = e.ColumnIndex + offset;
 					}
 
-					if (SX2000Data.CtrlBits.IsON(ctrlout.get_AI(index1), index))
+					if (SX2000Data.CtrlBits.IsON(ctrlout.get_AI(nAI), index))
 					{
-						ctrlout.set_AI(index1, SX2000Data.CtrlBits.OFF(ctrlout.get_AI(index1), index));
+						ctrlout.set_AI(nAI, SX2000Data.CtrlBits.OFF(ctrlout.get_AI(nAI), index));
 					}
 					else
 					{
-						ctrlout.set_AI(index1, SX2000Data.CtrlBits.ON(ctrlout.get_AI(index1), index));
+						ctrlout.set_AI(nAI, SX2000Data.CtrlBits.ON(ctrlout.get_AI(nAI), index));
 					}
 
 					// Same rule as the speaker grid: an already invalid pattern is never prompted
 					// for, and a No answer forces the toggled bit back on.
-					if (prevValid && !Validating())
+					if (prevValid && !ConfirmIfInvalid())
 					{
 						// 条件成立しない場合
 						// thisのスコープではオブジェクトを合わせておかないと戻しに失敗するので明示
-						ctrlout.set_AI(index1, SX2000Data.CtrlBits.ON(ctrlout.get_AI(index1), index));
+						ctrlout.set_AI(nAI, SX2000Data.CtrlBits.ON(ctrlout.get_AI(nAI), index));
 					}
 
 					// 値に応じて背景色を変更する
-					if (SX2000Data.CtrlBits.IsON(ctrlout.get_AI(index1), index))
+					if (SX2000Data.CtrlBits.IsON(ctrlout.get_AI(nAI), index))
 					{
-						grid.ControlBackColor = m_ColorON;
+						cell.ControlBackColor = m_ColorON;
 					}
 					else
 					{
-						grid.ControlBackColor = m_ColorOFF;
+						cell.ControlBackColor = m_ColorOFF;
 					}
 				}
 			}
@@ -1545,9 +1545,9 @@ namespace SX2000Ptn
 				{
 					int nSelected = cmbNum.SelectedIndex;
 					SX2000Data.PtnCtrlOutput ctrlout = SX2000Data.CurrentDatas.SM.Pattern.CtrlOutput[nSelected];
-					int index1;
+					int nAO;
 					int index;
-					ExGridRoundButtonCell grid;
+					ExGridRoundButtonCell cell;
 					int nRow;
 					bool prevValid = SX2000Data.CurrentDatas.SM.IsValidCtrlPtn(nSelected + 1);
 
@@ -1557,36 +1557,36 @@ namespace SX2000Ptn
 					// The column bound also accepts a value equal to AOCTRL_MAX.
 					if (SX2000Data.SX2000DEF.AOCTRL_MAX >= e.ColumnIndex && nRow > e.RowIndex)
 					{
-						grid = (ExGridRoundButtonCell)this.exGridAO.Rows[e.RowIndex].Cells[e.ColumnIndex];
-						index1 = e.RowIndex;
+						cell = (ExGridRoundButtonCell)this.exGridAO.Rows[e.RowIndex].Cells[e.ColumnIndex];
+						nAO = e.RowIndex;
 						index = e.ColumnIndex;
 
-						if (SX2000Data.CtrlBits.IsON(ctrlout.get_AO(index1), index))
+						if (SX2000Data.CtrlBits.IsON(ctrlout.get_AO(nAO), index))
 						{
-							ctrlout.set_AO(index1, SX2000Data.CtrlBits.OFF(ctrlout.get_AO(index1), index));
+							ctrlout.set_AO(nAO, SX2000Data.CtrlBits.OFF(ctrlout.get_AO(nAO), index));
 						}
 						else
 						{
-							ctrlout.set_AO(index1, SX2000Data.CtrlBits.ON(ctrlout.get_AO(index1), index));
+							ctrlout.set_AO(nAO, SX2000Data.CtrlBits.ON(ctrlout.get_AO(nAO), index));
 						}
 
 						// A No answer at the prompt forces the toggled bit back on; this only
 						// undoes a toggle that turned the bit off.
-						if (prevValid && !Validating())
+						if (prevValid && !ConfirmIfInvalid())
 						{
 							// 条件成立しない場合
 							// thisのスコープではオブジェクトを合わせておかないと戻しに失敗するので明示
-							ctrlout.set_AO(index1, SX2000Data.CtrlBits.ON(ctrlout.get_AO(index1), index));
+							ctrlout.set_AO(nAO, SX2000Data.CtrlBits.ON(ctrlout.get_AO(nAO), index));
 						}
 
 						// 値に応じて背景色を変更する
-						if (SX2000Data.CtrlBits.IsON(ctrlout.get_AO(index1), index))
+						if (SX2000Data.CtrlBits.IsON(ctrlout.get_AO(nAO), index))
 						{
-							grid.ControlBackColor = m_ColorON;
+							cell.ControlBackColor = m_ColorON;
 						}
 						else
 						{
-							grid.ControlBackColor = m_ColorOFF;
+							cell.ControlBackColor = m_ColorOFF;
 						}
 					}
 				}
@@ -1602,7 +1602,7 @@ namespace SX2000Ptn
 				{
 					int nSelected = cmbNum.SelectedIndex;
 					SX2000Data.PtnCtrlOutput ctrlout = SX2000Data.CurrentDatas.SM.Pattern.CtrlOutput[nSelected];
-					ExGridRoundButtonCell grid;
+					ExGridRoundButtonCell cell;
 					int nRow;
 					bool prevValid = SX2000Data.CurrentDatas.SM.IsValidCtrlPtn(nSelected + 1);
 
@@ -1617,13 +1617,13 @@ namespace SX2000Ptn
 					// checked against the list.
 					if (SX2000Data.SX2000DEF.COCTRL_MAX >= i && nRow > nIndex)
 					{
-						grid = (ExGridRoundButtonCell)this.exGridCO.Rows[e.RowIndex].Cells[e.ColumnIndex];
+						cell = (ExGridRoundButtonCell)this.exGridCO.Rows[e.RowIndex].Cells[e.ColumnIndex];
 
 						var mycoAdr = SX2000Data.CurrentDatas.SM.Config.CO[nIndex];
 						// Pattern bits for contact outputs are stored by the unit's connect
 						// number, not by its position in the configuration list, so two list
 						// entries sharing a unit number share one mask.
-						int nunit = SX2000Data.CurrentDatas.SM.Config.CO[nIndex].Connect.UnitNo;
+						int nunit = mycoAdr.Connect.UnitNo;
 						if (SX2000Data.CtrlBits.IsON(ctrlout[nunit], i))
 						{
 							ctrlout[nunit] = SX2000Data.CtrlBits.OFF(ctrlout[nunit], i);
@@ -1635,7 +1635,7 @@ namespace SX2000Ptn
 
 						// A No answer at the prompt forces the toggled contact bit back on for
 						// this unit; this only undoes a toggle that turned it off.
-						if (prevValid && !Validating())
+						if (prevValid && !ConfirmIfInvalid())
 						{
 							// 条件成立しない場合
 							// mycoAdrのスコープでオブジェクトを合わせておかないと
@@ -1646,11 +1646,11 @@ namespace SX2000Ptn
 						// 値に応じて背景色を変更する
 						if (SX2000Data.CtrlBits.IsON(ctrlout[nunit], i))
 						{
-							grid.ControlBackColor = m_ColorON;
+							cell.ControlBackColor = m_ColorON;
 						}
 						else
 						{
-							grid.ControlBackColor = m_ColorOFF;
+							cell.ControlBackColor = m_ColorOFF;
 						}
 					}
 				}
@@ -1726,14 +1726,14 @@ namespace SX2000Ptn
 					bool prevValid = SX2000Data.CurrentDatas.SM.IsValidCtrlPtn(nSelected + 1);
 
 					// A header click turns all eight bits off if all are on, otherwise turns all
-					// on. Only the switch-off case is checked, because prevValid and Validating
+					// on. Only the switch-off case is checked, because prevValid and ConfirmIfInvalid
 					// are consulted only there.
 					if (ctrlout.SM == (SX2000Data.EnumCtrlBits8)0xff)
 					{
 						// 全部点いてるときは全部きる
 						ctrlout.SM = 0;
 
-						if (prevValid && !Validating())
+						if (prevValid && !ConfirmIfInvalid())
 						{
 							ctrlout.SM = (SX2000Data.EnumCtrlBits8)0xff;
 						}
@@ -1748,16 +1748,16 @@ namespace SX2000Ptn
 
 					for (nIndex = 0; nIndex < SX2000Data.SX2000DEF.SMCTRL_MAX; nIndex++)
 					{
-						ExGridRoundButtonCell grid = (ExGridRoundButtonCell)this.exGridSM.Rows[0].Cells[nIndex];
+						ExGridRoundButtonCell cell = (ExGridRoundButtonCell)this.exGridSM.Rows[0].Cells[nIndex];
 
 						// 値に応じて背景色を変更する
 						if (SX2000Data.CtrlBits.IsON(ctrlout.SM, nIndex))
 						{
-							grid.ControlBackColor = m_ColorON;
+							cell.ControlBackColor = m_ColorON;
 						}
 						else
 						{
-							grid.ControlBackColor = m_ColorOFF;
+							cell.ControlBackColor = m_ColorOFF;
 						}
 					}
 					this.exGridSM.InvalidateRow(0);
@@ -1816,7 +1816,7 @@ namespace SX2000Ptn
 						// 全部点いてるときは全部きる
 						ctrlout.set_AI(nIndex, 0);
 
-						if (prevValid && !Validating())
+						if (prevValid && !ConfirmIfInvalid())
 						{
 							ctrlout.set_AI(nIndex, (SX2000Data.EnumCtrlBits16)0xffff);
 						}
@@ -1841,16 +1841,16 @@ namespace SX2000Ptn
 							nGridInd = nInd;
 						}
 
-						ExGridRoundButtonCell grid = (ExGridRoundButtonCell)this.exGridAI.Rows[nLineIndex].Cells[nGridInd];
+						ExGridRoundButtonCell cell = (ExGridRoundButtonCell)this.exGridAI.Rows[nLineIndex].Cells[nGridInd];
 
 						// 値に応じて背景色を変更する
 						if (SX2000Data.CtrlBits.IsON(ctrlout.get_AI(nIndex), nInd))
 						{
-							grid.ControlBackColor = m_ColorON;
+							cell.ControlBackColor = m_ColorON;
 						}
 						else
 						{
-							grid.ControlBackColor = m_ColorOFF;
+							cell.ControlBackColor = m_ColorOFF;
 						}
 					}
 					nLineIndex = nIndex * 2;
@@ -1932,7 +1932,7 @@ namespace SX2000Ptn
 
 					// The whole row is restored from the backup taken before the loop, so the
 					// rollback covers every bit changed, on or off.
-					if (prevValid && !Validating())
+					if (prevValid && !ConfirmIfInvalid())
 					{
 						// 条件成立しない場合
 						// thisのスコープではｵﾌﾞｼﾞｪｸﾄを合わせておかないと戻しに失敗するので明示
@@ -1941,16 +1941,16 @@ namespace SX2000Ptn
 
 					for (nInd = 0; nInd < SX2000Data.SX2000DEF.AOCTRL_MAX; nInd++)
 					{
-						ExGridRoundButtonCell grid = (ExGridRoundButtonCell)this.exGridAO.Rows[nIndex].Cells[nInd];
+						ExGridRoundButtonCell cell = (ExGridRoundButtonCell)this.exGridAO.Rows[nIndex].Cells[nInd];
 
 						// 値に応じて背景色を変更する
 						if (SX2000Data.CtrlBits.IsON(ctrlout.get_AO(nIndex), nInd))
 						{
-							grid.ControlBackColor = m_ColorON;
+							cell.ControlBackColor = m_ColorON;
 						}
 						else
 						{
-							grid.ControlBackColor = m_ColorOFF;
+							cell.ControlBackColor = m_ColorOFF;
 						}
 					}
 					this.exGridAO.InvalidateRow(nIndex);
@@ -1999,9 +1999,8 @@ namespace SX2000Ptn
 					int nLineIndex;
 					bool prevValid = SX2000Data.CurrentDatas.SM.IsValidCtrlPtn(nSelected + 1);
 
-					int nindex1 = e.RowIndex / 4;
 					nIndex = e.RowIndex / 4;
-					var mycoAdr = SX2000Data.CurrentDatas.SM.Config.CO[nindex1];
+					var mycoAdr = SX2000Data.CurrentDatas.SM.Config.CO[nIndex];
 
 					unitno = mycoAdr.Connect.UnitNo;
 
@@ -2012,7 +2011,7 @@ namespace SX2000Ptn
 						// 全部点いてるときは全部きる
 						ctrlout[unitno] = 0;
 
-						if (prevValid && !Validating())
+						if (prevValid && !ConfirmIfInvalid())
 						{
 							ctrlout[unitno] = unchecked((SX2000Data.EnumCtrlBits32)0xffffffff);
 						}
@@ -2038,16 +2037,16 @@ namespace SX2000Ptn
 							nLineIndex++;
 						}
 
-						ExGridRoundButtonCell grid = (ExGridRoundButtonCell)this.exGridCO.Rows[nLineIndex].Cells[nInd];
+						ExGridRoundButtonCell cell = (ExGridRoundButtonCell)this.exGridCO.Rows[nLineIndex].Cells[nInd];
 
 						// 値に応じて背景色を変更する
 						if (SX2000Data.CtrlBits.IsON(ctrlout[unitno], i))
 						{
-							grid.ControlBackColor = m_ColorON;
+							cell.ControlBackColor = m_ColorON;
 						}
 						else
 						{
-							grid.ControlBackColor = m_ColorOFF;
+							cell.ControlBackColor = m_ColorOFF;
 						}
 
 						nInd++;
@@ -2121,7 +2120,7 @@ namespace SX2000Ptn
                 SX2000Data.CurrentDatas.CopyClear();
                 // A clone is stored, so later edits to the source pattern do not change what gets
                 // pasted.
-                SX2000Data.CurrentDatas.CopyCtrlPattern = (SX2000Data.PtnCtrlOutput)ptn.Clone();
+                SX2000Data.CurrentDatas.CopyCtrlPattern = ptn.Clone();
                 DispCopyButton();
             }
         }

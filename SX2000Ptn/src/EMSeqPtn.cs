@@ -266,29 +266,22 @@ namespace SX2000Ptn
         //データ>コントロール表示
         private void DispEMSeqPtn()
         {
-            PtnEMSeqSound PtnEMSeqSound;
-
             m_bNoUpdate = true;
 
             int nNo = 0;
             // A selected index of -1 falls back to pattern 0 so the array lookup stays in range.
             if (cmbNum.SelectedIndex != -1) nNo = cmbNum.SelectedIndex;
 
-            PtnEMSeqZone PtnEMSeqZone = CurrentDatas.SM.Pattern.EMSeqZone[nNo];
+            PtnEMSeqZone zonePtn = CurrentDatas.SM.Pattern.EMSeqZone[nNo];
 
             //インディケータ
-            this.tbName.Text = PtnEMSeqZone.Name;
+            this.tbName.Text = zonePtn.Name;
             this.tbName.Enabled = (CurrentDatas.ReadOnly == false);
 
-            cmbSound.SelectedIndex = PtnEMSeqZone.Sound;
+            cmbSound.SelectedIndex = zonePtn.Sound;
             this.cmbSound.Enabled = (CurrentDatas.ReadOnly == false);
 
             DispEMSeqSound();
-
-            if (PtnEMSeqZone.Sound != 0)
-            {
-                PtnEMSeqSound = CurrentDatas.SM.Pattern.EMSeqSound[(PtnEMSeqZone.Sound - 1)];
-            }
 
             // Cleared before the phase calls, because each DispEMSeqPtnPhase call sets and clears
             // the flag itself.
@@ -307,7 +300,7 @@ namespace SX2000Ptn
             int nNo = 0;
             if (cmbNum.SelectedIndex != -1) nNo = cmbNum.SelectedIndex;
 
-            PtnEMSeqZone PtnEMSeqZone = CurrentDatas.SM.Pattern.EMSeqZone[nNo];
+            PtnEMSeqZone zonePtn = CurrentDatas.SM.Pattern.EMSeqZone[nNo];
             bool bReadOnly = CurrentDatas.ReadOnly;
 
             Label[] lblType = { lblP1Type, lblP2Type, lblP3Type };
@@ -315,15 +308,15 @@ namespace SX2000Ptn
             Label[] lblTime = { lblP1Time, lblP2Time, lblP3Time };
             GroupBox[] grpPhase = { grpPhase1, grpPhase2, grpPhase3 };
 
-            PtnEMSeqSound PtnEMSeqSound = null;
-            if (PtnEMSeqZone.Sound != 0)
+            PtnEMSeqSound soundPtn = null;
+            if (zonePtn.Sound != 0)
             {
-                PtnEMSeqSound = CurrentDatas.SM.Pattern.EMSeqSound[(PtnEMSeqZone.Sound - 1)];
+                soundPtn = CurrentDatas.SM.Pattern.EMSeqSound[(zonePtn.Sound - 1)];
             }
 
             // A phase is used when every earlier phase has a time; a time of 0 means the phase
             // before it runs on without end.
-            bool bUse = (PtnEMSeqSound != null);
+            bool bUse = (soundPtn != null);
             for (int nPhase = 0; nPhase < 3; nPhase++)
             {
                 lblType[nPhase].Text = "";
@@ -334,7 +327,7 @@ namespace SX2000Ptn
 
                 if (bUse)
                 {
-                    int nEvMsg = PtnEMSeqSound.get_EvMsg(nPhase);
+                    int nEvMsg = soundPtn.get_EvMsg(nPhase);
                     if (0 < nEvMsg && nEvMsg <= CurrentDatas.SM.Config.EvMsg.Count)
                     {
                         EvMessage msg = CurrentDatas.SM.Config.EvMsg[nEvMsg - 1];
@@ -352,7 +345,7 @@ namespace SX2000Ptn
                     }
 
                     // The last phase has no time; it always runs on.
-                    int nTime = (nPhase < 2) ? PtnEMSeqSound[nPhase] : 0;
+                    int nTime = (nPhase < 2) ? soundPtn[nPhase] : 0;
                     lblTime[nPhase].Text = (nTime == 0) ? Language.Current.EMSound.cmbContinue.Text : String.Format("{0}", nTime);
                     bUse = (nTime != 0);
                 }
@@ -373,22 +366,22 @@ namespace SX2000Ptn
             int nNo = 0;
             if (cmbNum.SelectedIndex != -1) nNo = cmbNum.SelectedIndex;
 
-            PtnEMSeqZone PtnEMSeqZone = CurrentDatas.SM.Pattern.EMSeqZone[nNo];
+            PtnEMSeqZone zonePtn = CurrentDatas.SM.Pattern.EMSeqZone[nNo];
 
-            PtnEMSeqSound PtnEMSeqSound = null;
+            PtnEMSeqSound soundPtn = null;
             bool bEnable = false;
 
             //EMSeqZoneから有効なサウンドを取得する
-            if (PtnEMSeqZone.Sound > 0)
+            if (zonePtn.Sound > 0)
             {
-                PtnEMSeqSound = CurrentDatas.SM.Pattern.EMSeqSound[(PtnEMSeqZone.Sound - 1)];
+                soundPtn = CurrentDatas.SM.Pattern.EMSeqSound[(zonePtn.Sound - 1)];
 
                 // bEnable ends up reflecting the last phase examined. The loop stops after the
                 // first phase whose time is 0. For example, with PhaseTime(0) = 0 the loop stops
                 // at phase 0, so phases 1 and 2 both take their enable state from EvMsg(0).
                 for (int nIndexPhase = 0; nIndexPhase <= nPhase; nIndexPhase++)
                 {
-                    if (PtnEMSeqSound.get_EvMsg(nIndexPhase) == 0)
+                    if (soundPtn.get_EvMsg(nIndexPhase) == 0)
                     {
                         bEnable = false;
                     }
@@ -401,7 +394,7 @@ namespace SX2000Ptn
                     //途切れ途切れの中間フェーズの継続時間（PhaseTime）が０になっている事も考えて、継続する処理と途切れた所で終わる処理を書くようになっている。
                     //現在のフェーズが０を指定（途切れた）の時終了する。
 
-                    if (PtnEMSeqSound[nIndexPhase] == 0) break;
+                    if (soundPtn[nIndexPhase] == 0) break;
                 }
             }
 
@@ -443,7 +436,7 @@ namespace SX2000Ptn
             }
 
             //出力先を「ゾーン出力／パターン出力」を選択
-            if (PtnEMSeqZone.get_Kind(nPhase) == EnumZoneSelect.Pattern)
+            if (zonePtn.get_Kind(nPhase) == EnumZoneSelect.Pattern)
             {
                 //Patternを意味する
                 if ((rbPattern.Checked) != true) rbPattern.Checked = true;
@@ -460,13 +453,13 @@ namespace SX2000Ptn
 
             int nSelectIndex = 0;
 
-            if (PtnEMSeqZone.get_Kind(nPhase) == EnumZoneSelect.Pattern)
+            if (zonePtn.get_Kind(nPhase) == EnumZoneSelect.Pattern)
             {
                 if ((OutPtn.Visible) != true) OutPtn.Visible = true;
                 OutPtn.Enabled = bEnable;
 
                 nSelectIndex = 0;
-                short nPattern = PtnEMSeqZone.get_Pattern(nPhase);
+                short nPattern = zonePtn.get_Pattern(nPhase);
 
                 // If no pattern number matches, the first item is selected. If several match, the
                 // last match wins.
@@ -489,8 +482,8 @@ namespace SX2000Ptn
                 OutZone.Enabled = bEnable;
 
                 nSelectIndex = 0;
-                byte nAono = PtnEMSeqZone.get_AO(nPhase);
-                byte nZone = PtnEMSeqZone.get_Zone(nPhase);                
+                byte nAono = zonePtn.get_AO(nPhase);
+                byte nZone = zonePtn.get_Zone(nPhase);                
 
                 // A zone is matched on both AO number and zone number. The first full match is
                 // used; with no match, item 0 is shown.
@@ -519,7 +512,7 @@ namespace SX2000Ptn
 
             //制御出力パターン
             nSelectIndex = 0;
-            short nCtrlOut = PtnEMSeqZone[nPhase];
+            short nCtrlOut = zonePtn[nPhase];
 
             // Same rule as the pattern search: 0 if nothing matches, otherwise the last match.
             for (int nIndex = 0; nIndex < m_CoutList.Count; nIndex++)
@@ -536,7 +529,7 @@ namespace SX2000Ptn
             //フェーズの途切れ途切れを考慮して初期値を設定する
             if (nPhase == 0)
             {
-                if (PtnEMSeqSound != null)
+                if (soundPtn != null)
                 {
                     CtrlOut.Enabled = true;
                 }
@@ -548,9 +541,9 @@ namespace SX2000Ptn
             else if (nPhase == 1)
             {
                 //Phaseが途中？
-                if (PtnEMSeqSound != null)
+                if (soundPtn != null)
                 {
-                    if (PtnEMSeqSound[0] != 0)
+                    if (soundPtn[0] != 0)
                     {
                         CtrlOut.Enabled = true;
                     }
@@ -563,9 +556,9 @@ namespace SX2000Ptn
             else if (nPhase == 2)
             {
                 //Phaseが途中？
-                if (PtnEMSeqSound != null)
+                if (soundPtn != null)
                 {
-                    if (PtnEMSeqSound[1] != 0)
+                    if (soundPtn[1] != 0)
                     {
                         CtrlOut.Enabled = true;
                     }
@@ -587,7 +580,7 @@ namespace SX2000Ptn
         /// Returns false only when the pattern fails IsValid and the user answers No to the dialog.
         /// A valid pattern always passes.
         /// </summary>
-        private bool Validating()
+        private bool ConfirmIfInvalid()
         {
             int nNo = 0;
             if (cmbNum.SelectedIndex != -1) nNo = cmbNum.SelectedIndex;
@@ -698,7 +691,7 @@ namespace SX2000Ptn
             // If the user rejects the result, the old index is restored. That raises this handler
             // again, which writes the old sound back and shows the dialog again if the old value
             // is also invalid.
-            if (Validating() == false)
+            if (ConfirmIfInvalid() == false)
             {
                 cmbSound.SelectedIndex = nOldSound;
             }
@@ -712,7 +705,7 @@ namespace SX2000Ptn
             int nNo = 0;
             if (cmbNum.SelectedIndex != -1) nNo = cmbNum.SelectedIndex;
 
-            PtnEMSeqZone PtnEMSeqZone = CurrentDatas.SM.Pattern.EMSeqZone[nNo];
+            PtnEMSeqZone zonePtn = CurrentDatas.SM.Pattern.EMSeqZone[nNo];
 
             int nPhase = 0;
             EnumZoneSelect enumSelect = EnumZoneSelect.Pattern;
@@ -744,7 +737,7 @@ namespace SX2000Ptn
                 }
             }
 
-            PtnEMSeqZone.set_Kind(nPhase, enumSelect);
+            zonePtn.set_Kind(nPhase, enumSelect);
 
             DispEMSeqPtnPhase(nPhase);
         }
@@ -757,7 +750,7 @@ namespace SX2000Ptn
             int nNo = 0;
             if (cmbNum.SelectedIndex != -1) nNo = cmbNum.SelectedIndex;
 
-            PtnEMSeqZone PtnEMSeqZone = CurrentDatas.SM.Pattern.EMSeqZone[nNo];
+            PtnEMSeqZone zonePtn = CurrentDatas.SM.Pattern.EMSeqZone[nNo];
 
             int nPhase = 0;
 
@@ -778,26 +771,26 @@ namespace SX2000Ptn
             // to the same handler.
             int nSelectIndex = (sender as ComboBox).SelectedIndex;
 
-            if (PtnEMSeqZone.get_Kind(nPhase) == EnumZoneSelect.Zone)
+            if (zonePtn.get_Kind(nPhase) == EnumZoneSelect.Zone)
             {
                 // Item 0 stores AO 0 and zone 0 instead of the values of m_Zone[0].
                 if (nSelectIndex == 0)
                 {
-                    PtnEMSeqZone.set_AO(nPhase, 0);
-                    PtnEMSeqZone.set_Zone(nPhase, 0);
+                    zonePtn.set_AO(nPhase, 0);
+                    zonePtn.set_Zone(nPhase, 0);
                 }
                 else
                 {
                     ZoneData zone = m_Zone[nSelectIndex];
-                    PtnEMSeqZone.set_AO(nPhase, zone.AONo);
-                    PtnEMSeqZone.set_Zone(nPhase, zone.ZoneNo);
+                    zonePtn.set_AO(nPhase, zone.AONo);
+                    zonePtn.set_Zone(nPhase, zone.ZoneNo);
                 }
             }
             else
             {
                 // The selected index is used directly in m_ZonePtn, which relies on the lists
                 // lining up as set in InitCtrl.
-                PtnEMSeqZone.set_Pattern(nPhase, (short)((PtnZone)m_ZonePtn[nSelectIndex]).No);
+                zonePtn.set_Pattern(nPhase, (short)((PtnZone)m_ZonePtn[nSelectIndex]).No);
             }
 
             DispEMSeqPtnPhase(nPhase);
@@ -811,7 +804,7 @@ namespace SX2000Ptn
             int nNo = 0;
             if (cmbNum.SelectedIndex != -1) nNo = cmbNum.SelectedIndex;
 
-            PtnEMSeqZone PtnEMSeqZone = CurrentDatas.SM.Pattern.EMSeqZone[nNo];
+            PtnEMSeqZone zonePtn = CurrentDatas.SM.Pattern.EMSeqZone[nNo];
 
             int nPhase = 0;
 
@@ -831,7 +824,7 @@ namespace SX2000Ptn
             int nSelectIndex = (sender as ComboBox).SelectedIndex;
             // The list index maps to the control output number through m_CoutList, in the same
             // order as the combo box items.
-            PtnEMSeqZone[nPhase] = (short)((PtnCtrlOutput)m_CoutList[nSelectIndex]).No;
+            zonePtn[nPhase] = (short)((PtnCtrlOutput)m_CoutList[nSelectIndex]).No;
 
             DispEMSeqPtnPhase(nPhase);
         }
@@ -843,15 +836,15 @@ namespace SX2000Ptn
         {
             int nNo = 0;
             if (cmbNum.SelectedIndex != -1) nNo = cmbNum.SelectedIndex;
-            PtnEMSeqZone PtnEMSeqZone = CurrentDatas.SM.Pattern.EMSeqZone[nNo];
+            PtnEMSeqZone zonePtn = CurrentDatas.SM.Pattern.EMSeqZone[nNo];
 
             // Copies every field of phase 1, including the one not in use for the current kind, so
             // phase 2 matches it exactly.
-            PtnEMSeqZone.set_Kind(1, PtnEMSeqZone.get_Kind(0));
-            PtnEMSeqZone.set_AO(1, PtnEMSeqZone.get_AO(0));
-            PtnEMSeqZone.set_Zone(1, PtnEMSeqZone.get_Zone(0));
-            PtnEMSeqZone.set_Pattern(1, PtnEMSeqZone.get_Pattern(0));
-            PtnEMSeqZone[1] = PtnEMSeqZone[0];
+            zonePtn.set_Kind(1, zonePtn.get_Kind(0));
+            zonePtn.set_AO(1, zonePtn.get_AO(0));
+            zonePtn.set_Zone(1, zonePtn.get_Zone(0));
+            zonePtn.set_Pattern(1, zonePtn.get_Pattern(0));
+            zonePtn[1] = zonePtn[0];
 
             DispEMSeqPtnPhase(1);
         }
@@ -862,14 +855,14 @@ namespace SX2000Ptn
             int nNo = 0;
             if (cmbNum.SelectedIndex != -1) nNo = cmbNum.SelectedIndex;
 
-            PtnEMSeqZone PtnEMSeqZone = CurrentDatas.SM.Pattern.EMSeqZone[nNo];
+            PtnEMSeqZone zonePtn = CurrentDatas.SM.Pattern.EMSeqZone[nNo];
 
             // Same full copy from phase 2 to phase 3.
-            PtnEMSeqZone.set_Kind(2, PtnEMSeqZone.get_Kind(1));
-            PtnEMSeqZone.set_AO(2, PtnEMSeqZone.get_AO(1));
-            PtnEMSeqZone.set_Zone(2, PtnEMSeqZone.get_Zone(1));
-            PtnEMSeqZone.set_Pattern(2, PtnEMSeqZone.get_Pattern(1));
-            PtnEMSeqZone[2] = PtnEMSeqZone[1];
+            zonePtn.set_Kind(2, zonePtn.get_Kind(1));
+            zonePtn.set_AO(2, zonePtn.get_AO(1));
+            zonePtn.set_Zone(2, zonePtn.get_Zone(1));
+            zonePtn.set_Pattern(2, zonePtn.get_Pattern(1));
+            zonePtn[2] = zonePtn[1];
 
             DispEMSeqPtnPhase(2);
         }

@@ -652,7 +652,7 @@ namespace SX2000Ptn
 
             cmbP1Time.Items.Add(Language.Current.EMSound.cmbContinue.Text);
             cmbP2Time.Items.Add(Language.Current.EMSound.cmbContinue.Text);
-            for (int i = 1; i <= 20; i++)
+            for (int i = 1; i <= SX2000DEF.PHASE_TIME_MAX; i++)
             {
                 cmbP1Time.Items.Add(String.Format("{0}", i));
                 cmbP2Time.Items.Add(String.Format("{0}", i));

@@ -325,8 +325,8 @@ namespace SX2000Ptn
 			}
 			exGridAO.RowCount = CellY;
 			// Each row is 27 px high plus 3 px of border. Two rows give 57 px.
-			int HegiOffset = CellY * 27 + 3;
-			exGridAO.Size = new Size(872, HegiOffset);
+			int gridHeight = CellY * 27 + 3;
+			exGridAO.Size = new Size(872, gridHeight);
 			for (int i = 0; i < 8; ++i)
 			{
 				// With more than eight outputs all eight columns stay visible, because later rows
@@ -341,7 +341,7 @@ namespace SX2000Ptn
 			}
 			else
 			{
-				exGridAO.Size = new Size(872, HegiOffset);
+				exGridAO.Size = new Size(872, gridHeight);
 			}
 			exGridAO.Rows[0].HeaderCell.Value = Language.Current.FailPtn.get_GridAO(0).Text;
 			// The loop covers every cell of the full rows. With 13 outputs CellMax is 16, and
@@ -385,7 +385,7 @@ namespace SX2000Ptn
 			}
 			// Column 8 follows the eight zone columns and is the standby amplifier column. Its bit
 			// index in ZoneStbyBits is ZONE_MAX.
-			exGridAMP.Columns[8].HeaderText = Language.Current.FailPtn.get_GridAmp(3).Text;
+			exGridAMP.Columns[SX2000DEF.ZONE_MAX].HeaderText = Language.Current.FailPtn.get_GridAmp(3).Text;
 			for (int i = 0; i < CellX; ++i)
 			{
 				//ヘッダー名表示
@@ -394,16 +394,16 @@ namespace SX2000Ptn
 			int nAmpVis = 0;					//増幅器存在フラグ
 			for (int i = 0; i < CellX; ++i)
 			{
-				SX2000AO width = CurrentDatas.SM.Config.AO[i];
+				SX2000AO aoUnit = CurrentDatas.SM.Config.AO[i];
 				for (int j = 0; j < SX2000DEF.ZONE_MAX; j++)
 				{
 					gridCell = ((ExGridRoundButtonCell)(exGridAMP.Rows[i].Cells[j]));						//セルの取得
 					gridCell.Style.Padding = new Padding(2, 2, 2, 1);
 					// A zone cell is editable only when the zone has an amplifier model and the
 					// surveillance setting for that output and zone equals 1.
-					if (width.get_Amplifier(j) != EnumAmpModel.None && CurrentDatas.SM.Surveil.get_AOAMPInfo(i, j) == 1)
+					if (aoUnit.get_Amplifier(j) != EnumAmpModel.None && CurrentDatas.SM.Surveil.get_AOAMPInfo(i, j) == 1)
 					{
-						gridCell.Text = width.get_ZoneNames(j);					//ZONE名を入力
+						gridCell.Text = aoUnit.get_ZoneNames(j);					//ZONE名を入力
 						gridCell.ReadOnly = bRO;
 						gridCell.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.PtnGrid;
 					}
@@ -413,11 +413,11 @@ namespace SX2000Ptn
 						gridCell.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.DisableButton_Readonly;
 					}
 				}
-				gridCell = ((ExGridRoundButtonCell)(exGridAMP.Rows[i].Cells[8]));						//セルの取得
+				gridCell = ((ExGridRoundButtonCell)(exGridAMP.Rows[i].Cells[SX2000DEF.ZONE_MAX]));						//セルの取得
 				gridCell.Text = string.Format("{0}{1}-{2}", Language.Current.FailPtn.get_GridAmp(4).Text, i + 1, Language.Current.FailPtn.get_GridAmp(5).Text);
 				gridCell.Style.Padding = new Padding(2, 2, 2, 1);
-				// The standby cell uses index 8 for the surveillance lookup, matching its column.
-				if (width.StbyAmplifier != EnumAmpModel.None  && CurrentDatas.SM.Surveil.get_AOAMPInfo(i, 8) == 1)
+				// The standby cell uses index ZONE_MAX for the surveillance lookup, matching its column.
+				if (aoUnit.StbyAmplifier != EnumAmpModel.None  && CurrentDatas.SM.Surveil.get_AOAMPInfo(i, SX2000DEF.ZONE_MAX) == 1)
 				{
 					gridCell.ReadOnly = bRO;
 					gridCell.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.PtnGrid;
@@ -429,7 +429,7 @@ namespace SX2000Ptn
 				}
 				// Only rows for hybericTypeAMP outputs are shown. Each hidden row removes its 27
 				// px from the height set above.
-				if (width.AOClass == EnumAOClass.hybericTypeAMP)
+				if (aoUnit.AOClass == EnumAOClass.hybericTypeAMP)
 				{
 					exGridAMP.Rows[i].Visible = true;
 					++nAmpVis;
@@ -472,16 +472,16 @@ namespace SX2000Ptn
 			int nSPLineVis = 0;					//増幅器存在フラグ
 			for (int i = 0; i < CellX; ++i)
 			{
-				SX2000AO width = CurrentDatas.SM.Config.AO[i];
+				SX2000AO aoUnit = CurrentDatas.SM.Config.AO[i];
 				for (int j = 0; j < SX2000DEF.ZONE_MAX; j++)
 				{
 					gridCell = ((ExGridRoundButtonCell)(exGridSP.Rows[i].Cells[j]));						//セルの取得
 					gridCell.Style.Padding = new Padding(2, 2, 2, 1);
 					// Speaker line cells use the speaker surveillance table instead of the
 					// amplifier one, but they use the same amplifier-present rule.
-					if (width.get_Amplifier(j) != EnumAmpModel.None && CurrentDatas.SM.Surveil.get_AOSPInfo(i, j) == 1)
+					if (aoUnit.get_Amplifier(j) != EnumAmpModel.None && CurrentDatas.SM.Surveil.get_AOSPInfo(i, j) == 1)
 					{
-						gridCell.Text = width.get_ZoneNames(j);					//ZONE名を入力
+						gridCell.Text = aoUnit.get_ZoneNames(j);					//ZONE名を入力
 						gridCell.ReadOnly = bRO;
 						gridCell.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.PtnGrid;
 					}
@@ -491,7 +491,7 @@ namespace SX2000Ptn
 						gridCell.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.DisableButton_Readonly;
 					}
 				}
-				if (width.AOClass == EnumAOClass.hybericTypeAMP)
+				if (aoUnit.AOClass == EnumAOClass.hybericTypeAMP)
 				{
 					exGridSP.Rows[i].Visible = true;
 					++nSPLineVis;
@@ -760,10 +760,6 @@ namespace SX2000Ptn
 			}
 			int selectedIndex = this.cmbNum.SelectedIndex;
 
-			// The pattern is read here but is not used in the enabled decision.
-			PtnFailerOutput output = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
-
-			EnumSystemFailureBits fail = CurrentDatas.SM.GetEnableSystemFailure();
 			// Pattern numbers passed to IsValidFailPtn are 1-based, so the combo index is offset
 			// by one.
 			bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
@@ -774,7 +770,7 @@ namespace SX2000Ptn
 		/// パターンの更新
 		/// </summary>
 		/// <returns>有効（成功）ならtrue。無効でユーザーが中止したらfalse</returns>
-		private bool Validating()
+		private bool ConfirmIfInvalid()
 		{
 			// 無効なパターン確認
 			int No = this.cmbNum.SelectedIndex;
@@ -895,38 +891,36 @@ namespace SX2000Ptn
 				if (e.ColumnIndex >= 0 && e.RowIndex >= 0)
 				{
 					ExGridRoundButtonCell gridCell;
-					int nX, nY;
+					int nRow, nCol;
 
-					int Ai = CurrentDatas.SM.Config.AI.Count;
 					int selectedIndex = cmbNum.SelectedIndex;
 					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
 					// Validity is captured before the toggle. The confirmation below is shown only
 					// for patterns that were valid before this edit.
 					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
 
-					int Rm = CurrentDatas.SM.Config.RM.Count;
-					nX = e.RowIndex;									//Grid縦
-					nY = e.ColumnIndex;									//Grid横
+					nRow = e.RowIndex;									//Grid縦
+					nCol = e.ColumnIndex;									//Grid横
 
 					// The grid row is used as the AI index and the column as the channel. Only
 					// ECG, CNSPO2SING and XRSPO2SING units toggle the bit.
-					IUnitData unitData = CurrentDatas.SM.Config.AI[nX].get_Units(nY, 0);
+					IUnitData unitData = CurrentDatas.SM.Config.AI[nRow].get_Units(nCol, 0);
 					if(unitData != null)
 					{
 						if (unitData.Code == EnumUnit.ECG ||
 							unitData.Code == EnumUnit.CNSPO2SING ||
 							unitData.Code == EnumUnit.XRSPO2SING)
 						{
-							if (ChannelBits.IsON(outlist.get_RM(nX), nY))
+							if (ChannelBits.IsON(outlist.get_RM(nRow), nCol))
 							{
-								outlist.set_RM(nX, ChannelBits.OFF(outlist.get_RM(nX), nY));
+								outlist.set_RM(nRow, ChannelBits.OFF(outlist.get_RM(nRow), nCol));
 							}
 							else
 							{
-								outlist.set_RM(nX, ChannelBits.ON(outlist.get_RM(nX), nY));
+								outlist.set_RM(nRow, ChannelBits.ON(outlist.get_RM(nRow), nCol));
 							}
-							gridCell = ((ExGridRoundButtonCell)(exGridRM.Rows[nX].Cells[nY]));				//セルの取得
-							if (ChannelBits.IsON(outlist.get_RM(nX), nY))
+							gridCell = ((ExGridRoundButtonCell)(exGridRM.Rows[nRow].Cells[nCol]));				//セルの取得
+							if (ChannelBits.IsON(outlist.get_RM(nRow), nCol))
 							{
 								gridCell.ControlBackColor = m_ColorON;
 							}
@@ -940,10 +934,10 @@ namespace SX2000Ptn
 					{
 						// If the user declines, the bit is forced ON and the cell painted ON,
 						// whatever its state was before the click.
-						if (Validating() == false)
+						if (ConfirmIfInvalid() == false)
 						{
-							outlist.set_RM(nX, ChannelBits.ON(outlist.get_RM(nX), nY));
-							gridCell = ((ExGridRoundButtonCell)(exGridRM.Rows[nX].Cells[nY]));
+							outlist.set_RM(nRow, ChannelBits.ON(outlist.get_RM(nRow), nCol));
+							gridCell = ((ExGridRoundButtonCell)(exGridRM.Rows[nRow].Cells[nCol]));
 							gridCell.ControlBackColor = m_ColorON;
 						}
 					}
@@ -958,33 +952,32 @@ namespace SX2000Ptn
 			{
 				if (e.ColumnIndex >= 0 && e.RowIndex >= 0)
 				{
-					int Ao = CurrentDatas.SM.Config.AO.Count;
 					ExGridRoundButtonCell gridCell;
-					int nX, nY;
+					int nRow, nCol;
 
 					int selectedIndex = cmbNum.SelectedIndex;
 					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
 					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
 
-					nX = e.RowIndex;						//Grid縦
-					nY = e.ColumnIndex;						//Grid横
+					nRow = e.RowIndex;						//Grid縦
+					nCol = e.ColumnIndex;						//Grid横
 
-					SX2000AO width = CurrentDatas.SM.Config.AO[nX];
+					SX2000AO aoUnit = CurrentDatas.SM.Config.AO[nRow];
 					// Column ZONE_MAX is the standby cell and is toggled without an
 					// amplifier-model check.
-					if (nY == SX2000DEF.ZONE_MAX || width.get_Amplifier(nY) != EnumAmpModel.None)
+					if (nCol == SX2000DEF.ZONE_MAX || aoUnit.get_Amplifier(nCol) != EnumAmpModel.None)
 					{
-						if (ZoneStbyBits.IsON(outlist.get_Amp(nX), nY))
+						if (ZoneStbyBits.IsON(outlist.get_Amp(nRow), nCol))
 						{
-							outlist.set_Amp(nX, ZoneStbyBits.OFF(outlist.get_Amp(nX), nY));
+							outlist.set_Amp(nRow, ZoneStbyBits.OFF(outlist.get_Amp(nRow), nCol));
 						}
 						else
 						{
-							outlist.set_Amp(nX, ZoneStbyBits.ON(outlist.get_Amp(nX), nY));
+							outlist.set_Amp(nRow, ZoneStbyBits.ON(outlist.get_Amp(nRow), nCol));
 						}
 
 						gridCell = ((ExGridRoundButtonCell)(exGridAMP.Rows[e.RowIndex].Cells[e.ColumnIndex]));	//セルの取得
-						if (ZoneStbyBits.IsON(outlist.get_Amp(nX), nY))
+						if (ZoneStbyBits.IsON(outlist.get_Amp(nRow), nCol))
 						{
 							gridCell.ControlBackColor = m_ColorON;
 						}
@@ -997,9 +990,9 @@ namespace SX2000Ptn
 					{
 						// A declined confirmation forces the bit ON rather than restoring the
 						// value captured before the toggle.
-						if (Validating() == false)
+						if (ConfirmIfInvalid() == false)
 						{
-							outlist.set_Amp(nX, ZoneStbyBits.ON(outlist.get_Amp(nX), nY));
+							outlist.set_Amp(nRow, ZoneStbyBits.ON(outlist.get_Amp(nRow), nCol));
 							gridCell = ((ExGridRoundButtonCell)(exGridAMP.Rows[e.RowIndex].Cells[e.ColumnIndex]));	//セルの取得
 							gridCell.ControlBackColor = m_ColorON;
 						}
@@ -1015,32 +1008,31 @@ namespace SX2000Ptn
 			{
 				if (e.ColumnIndex >= 0 && e.RowIndex >= 0)
 				{
-					int Ao = CurrentDatas.SM.Config.AO.Count;
 					ExGridRoundButtonCell gridCell;
-					int nX, nY;
+					int nRow, nCol;
 
 					int selectedIndex = cmbNum.SelectedIndex;
 					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
 					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
 
-					nX = e.RowIndex;						//Grid縦
-					nY = e.ColumnIndex;						//Grid横
+					nRow = e.RowIndex;						//Grid縦
+					nCol = e.ColumnIndex;						//Grid横
 
 					// Zones without an amplifier are ignored, but the validity prompt below still
 					// runs.
-					if (CurrentDatas.SM.Config.AO[nX].get_Amplifier(nY) != EnumAmpModel.None)
+					if (CurrentDatas.SM.Config.AO[nRow].get_Amplifier(nCol) != EnumAmpModel.None)
 					{
-						if (ZoneBits.IsON(outlist[nX], nY))
+						if (ZoneBits.IsON(outlist[nRow], nCol))
 						{
-							outlist[nX] = ZoneBits.OFF(outlist[nX], nY);
+							outlist[nRow] = ZoneBits.OFF(outlist[nRow], nCol);
 						}
 						else
 						{
-							outlist[nX] = ZoneBits.ON(outlist[nX], nY);
+							outlist[nRow] = ZoneBits.ON(outlist[nRow], nCol);
 						}
 
 						gridCell = ((ExGridRoundButtonCell)(exGridSP.Rows[e.RowIndex].Cells[e.ColumnIndex]));	//セルの取得
-						if (ZoneBits.IsON(outlist[nX], nY))
+						if (ZoneBits.IsON(outlist[nRow], nCol))
 						{
 							gridCell.ControlBackColor = m_ColorON;
 						}
@@ -1051,9 +1043,9 @@ namespace SX2000Ptn
 					}
 					if (bValid)
 					{
-						if (Validating() == false)
+						if (ConfirmIfInvalid() == false)
 						{
-							outlist[nX] = ZoneBits.ON(outlist[nX], nY);
+							outlist[nRow] = ZoneBits.ON(outlist[nRow], nCol);
 							gridCell = ((ExGridRoundButtonCell)(exGridSP.Rows[e.RowIndex].Cells[e.ColumnIndex]));	//セルの取得
 							gridCell.ControlBackColor = m_ColorON;
 						}
@@ -1086,7 +1078,7 @@ namespace SX2000Ptn
 				outlist.ExtInNo = selectedData.No;
 				if (bValid)
 				{
-					if (Validating() == false)
+					if (ConfirmIfInvalid() == false)
 					{
 						outlist.ExtInKind = bkUpData.ExtInKind;
 						outlist.ExtInUnit = bkUpData.ExtInUnit;
@@ -1119,8 +1111,8 @@ namespace SX2000Ptn
 				int selectedIndex = cmbNum.SelectedIndex;
 				PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
 				// This relies on m_CoutList and the combo items sharing indices.
-				PtnCtrlOutput width = (PtnCtrlOutput)this.m_CoutList[cmbCout.SelectedIndex];
-				outlist.OutNo = (short)width.No;
+				PtnCtrlOutput ctrlPtn = (PtnCtrlOutput)this.m_CoutList[cmbCout.SelectedIndex];
+				outlist.OutNo = (short)ctrlPtn.No;
 			}
 		}
 
@@ -1202,23 +1194,23 @@ namespace SX2000Ptn
 				{
 					ExGridRoundButtonCell gridCell;
 					int Count = CurrentDatas.SM.Config.AI.Count;
-					bool blflg = true;
+					bool bAllOn = true;
 					int selectedIndex = cmbNum.SelectedIndex;
 					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
-					PtnFailerOutput tmplist = outlist.Clone();
+					PtnFailerOutput backup = outlist.Clone();
 					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
-					// blflg stays true only when every input is ON. In that case the click clears
+					// bAllOn stays true only when every input is ON. In that case the click clears
 					// all inputs; otherwise it sets all of them.
 					for (int j = 0; j < Count; ++j)
 					{
 						if (outlist.get_AI(j) == EnumSwitch.OFF)
 						{
-							blflg = false;
+							bAllOn = false;
 						}
 					}
 					for (int j = 0; j < Count; ++j)
 					{
-						if (blflg == true)									//全てONならOFFに
+						if (bAllOn == true)									//全てONならOFFに
 						{
 							outlist.set_AI(j, EnumSwitch.OFF);				//全てチェックされているのでOFFに
 						}
@@ -1229,11 +1221,11 @@ namespace SX2000Ptn
 					}
 					if (bValid)
 					{
-						if (Validating() == false)
+						if (ConfirmIfInvalid() == false)
 						{
 							// The clone taken before the change is copied back, so a declined
 							// confirmation restores every field.
-							outlist.Copy(tmplist);
+							outlist.Copy(backup);
 						}
 					}
 					for (int j = 0; j < Count; ++j)
@@ -1291,16 +1283,14 @@ namespace SX2000Ptn
 				if (e.ColumnIndex == -1 || e.RowIndex == -1)
 				{
 					ExGridRoundButtonCell gridCell;
-					int nCount;
 					int Count = CurrentDatas.SM.Config.AI.Count;
-					bool blflg = true;
+					bool bAllOn = true;
 					int selectedIndex = cmbNum.SelectedIndex;
 					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
-					PtnFailerOutput tmplist = outlist.Clone();
+					PtnFailerOutput backup = outlist.Clone();
 					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
 					for (int i = 0; i < Count; i++)
 					{
-						AIConfig ctClick = CurrentDatas.SM.Config.AI[i];
 						for (int j = 0; j < SX2000DEF.CHANNEL_MAX; j++)
 						{
 							// The corner selects every cell, a row header selects one AI row, and
@@ -1318,7 +1308,7 @@ namespace SX2000Ptn
 										// unchanged.
 										if (outlist.get_RM(i) == ChannelBits.OFF(outlist.get_RM(i), j))
 										{
-											blflg = false;
+											bAllOn = false;
 										}
 									}
 								}
@@ -1327,27 +1317,24 @@ namespace SX2000Ptn
 					}
 					for (int i = 0; i < Count; i++)
 					{
-						AIConfig ctClick = CurrentDatas.SM.Config.AI[i];
-						// This loop and the repaint loop use ZONE_MAX as the column bound, while
-						// the check above uses CHANNEL_MAX.
-						for (int j = 0; j < SX2000DEF.ZONE_MAX; j++)
+						for (int j = 0; j < SX2000DEF.CHANNEL_MAX; j++)
 						{
 							if ((e.ColumnIndex == -1 && e.RowIndex == -1) || (e.ColumnIndex == -1 && i == e.RowIndex) || (e.RowIndex == -1 && j == e.ColumnIndex))
 							{
 								IUnitData unitData = CurrentDatas.SM.Config.AI[i].get_Units(j, 0);
-								bool blflg2 = false;
+								bool bEligible = false;
 								if (unitData != null && unitData.Enabled)
 								{
 									if (unitData.Code == EnumUnit.ECG ||
 										unitData.Code == EnumUnit.CNSPO2SING ||
 										unitData.Code == EnumUnit.XRSPO2SING)
 									{
-										blflg2 = true;
+										bEligible = true;
 									}
 								}
 								// Only eligible units are set ON. Every other selected cell is
 								// cleared, even when bits are being turned ON.
-								if (blflg == false && blflg2)
+								if (bAllOn == false && bEligible)
 								{
 									outlist.set_RM(i, ChannelBits.ON(outlist.get_RM(i), j));
 								}
@@ -1360,15 +1347,14 @@ namespace SX2000Ptn
 					}
 					if (bValid)
 					{
-						if (Validating() == false)
+						if (ConfirmIfInvalid() == false)
 						{
-							outlist.Copy(tmplist);
+							outlist.Copy(backup);
 						}
 					}
 					for (int i = 0; i < Count; i++)
 					{
-						AIConfig ctClick = CurrentDatas.SM.Config.AI[i];
-						for (int j = 0; j < SX2000DEF.ZONE_MAX; j++)
+						for (int j = 0; j < SX2000DEF.CHANNEL_MAX; j++)
 						{
 							if ((e.ColumnIndex == -1 && e.RowIndex == -1) || (e.ColumnIndex == -1 && i == e.RowIndex) || (e.RowIndex == -1 && j == e.ColumnIndex))
 							{
@@ -1430,22 +1416,22 @@ namespace SX2000Ptn
 				if (e.ColumnIndex == -1)
 				{
 					int CountH = CurrentDatas.SM.Config.AO.Count;
-					bool blflg = true;
+					bool bAllOn = true;
 					int selectedIndex = cmbNum.SelectedIndex;
 					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
-					PtnFailerOutput tmplist = outlist.Clone();
+					PtnFailerOutput backup = outlist.Clone();
 					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
 
 					for (int i = 0; i < CountH; i++)
 					{
 						if (outlist.get_AO(i) != EnumSwitch.ON)
 						{
-							blflg = false;
+							bAllOn = false;
 						}
 					}
 					for (int i = 0; i < CountH; i++)
 					{
-						if (blflg == true)																//全てONならOFFに
+						if (bAllOn == true)																//全てONならOFFに
 						{
 							outlist.set_AO(i, EnumSwitch.OFF);
 						}
@@ -1457,9 +1443,9 @@ namespace SX2000Ptn
 
 					if (bValid)
 					{
-						if (Validating() == false)
+						if (ConfirmIfInvalid() == false)
 						{
-							outlist.Copy(tmplist);
+							outlist.Copy(backup);
 						}
 					}
 					for (int i = 0; i < CountH; ++i)
@@ -1519,14 +1505,14 @@ namespace SX2000Ptn
 				{
 					int CountV;
 					int CountH = CurrentDatas.SM.Config.AO.Count;
-					bool blflg = true;
+					bool bAllOn = true;
 					int selectedIndex = cmbNum.SelectedIndex;
 					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
-					PtnFailerOutput tmplist = outlist.Clone();
+					PtnFailerOutput backup = outlist.Clone();
 					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
 					for (int i = 0; i < CountH; i++)
 					{
-						SX2000AO width = CurrentDatas.SM.Config.AO[i];
+						SX2000AO aoUnit = CurrentDatas.SM.Config.AO[i];
 						// The loop includes index ZONE_MAX so that the standby column takes part
 						// in the all-ON test.
 						for (CountV = 0; CountV <= SX2000DEF.ZONE_MAX; CountV++)
@@ -1535,21 +1521,21 @@ namespace SX2000Ptn
 							{
 								if (CountV < SX2000DEF.ZONE_MAX)
 								{
-									if (width.get_Amplifier(CountV) != EnumAmpModel.None && CurrentDatas.SM.Surveil.get_AOAMPInfo(i, CountV) == 1)
+									if (aoUnit.get_Amplifier(CountV) != EnumAmpModel.None && CurrentDatas.SM.Surveil.get_AOAMPInfo(i, CountV) == 1)
 									{
 										if (!ZoneStbyBits.IsON(outlist.get_Amp(i), CountV))
 										{
-											blflg = false;
+											bAllOn = false;
 										}
 									}
 								}
 								else
 								{
-									if (width.StbyAmplifier != EnumAmpModel.None && CurrentDatas.SM.Surveil.get_AOAMPInfo(i, CountV) == 1)
+									if (aoUnit.StbyAmplifier != EnumAmpModel.None && CurrentDatas.SM.Surveil.get_AOAMPInfo(i, CountV) == 1)
 									{
 										if (!ZoneStbyBits.IsON(outlist.get_Amp(i), CountV))
 										{
-											blflg = false;
+											bAllOn = false;
 										}
 									}
 								}
@@ -1558,7 +1544,7 @@ namespace SX2000Ptn
 					}
 					for (int i = 0; i < CountH; ++i)
 					{
-						SX2000AO width = CurrentDatas.SM.Config.AO[i];
+						SX2000AO aoUnit = CurrentDatas.SM.Config.AO[i];
 						for (CountV = 0; CountV <= SX2000DEF.ZONE_MAX; CountV++)
 						{
 							if ((e.ColumnIndex == -1 && e.RowIndex == -1) || (e.ColumnIndex == -1 && i == e.RowIndex) || (e.RowIndex == -1 && CountV == e.ColumnIndex))
@@ -1566,11 +1552,11 @@ namespace SX2000Ptn
 							// Only cells that InitGrid made editable are changed. Disabled zones
 							// keep their stored bits.
 							if ((CountV < SX2000DEF.ZONE_MAX &&
-								width.get_Amplifier(CountV) != EnumAmpModel.None  && CurrentDatas.SM.Surveil.get_AOAMPInfo(i, CountV) == 1) ||
+								aoUnit.get_Amplifier(CountV) != EnumAmpModel.None  && CurrentDatas.SM.Surveil.get_AOAMPInfo(i, CountV) == 1) ||
 								(CountV == SX2000DEF.ZONE_MAX &&
-								width.StbyAmplifier != EnumAmpModel.None  && CurrentDatas.SM.Surveil.get_AOAMPInfo(i, CountV) == 1))
+								aoUnit.StbyAmplifier != EnumAmpModel.None  && CurrentDatas.SM.Surveil.get_AOAMPInfo(i, CountV) == 1))
 							{
-								if (blflg == true)									//全てONと判断
+								if (bAllOn == true)									//全てONと判断
 								{
 									outlist.set_Amp(i, ZoneStbyBits.OFF(outlist.get_Amp(i), CountV));	//全てOFFに
 								}
@@ -1585,14 +1571,13 @@ namespace SX2000Ptn
 
 					if (bValid)
 					{
-						if (Validating() == false)
+						if (ConfirmIfInvalid() == false)
 						{
-							outlist.Copy(tmplist);
+							outlist.Copy(backup);
 						}
 					}
 					for (int i = 0; i < CountH; i++)
 					{
-						SX2000AO width = CurrentDatas.SM.Config.AO[i];
 						for (int j = 0; j <= SX2000DEF.ZONE_MAX; j++)
 						{
 							if ((e.ColumnIndex == -1 && e.RowIndex == -1) || (e.ColumnIndex == -1 && i == e.RowIndex) || (e.RowIndex == -1 && j == e.ColumnIndex))
@@ -1654,24 +1639,24 @@ namespace SX2000Ptn
 				{
 					int CountV;
 					int CountH = CurrentDatas.SM.Config.AO.Count;
-					bool blflg = true;
+					bool bAllOn = true;
 					int selectedIndex = cmbNum.SelectedIndex;
 					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
-					PtnFailerOutput tmplist = outlist.Clone();
+					PtnFailerOutput backup = outlist.Clone();
 					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
 					for (int i = 0; i < CountH; i++)
 					{
-						SX2000AO width = CurrentDatas.SM.Config.AO[i];
+						SX2000AO aoUnit = CurrentDatas.SM.Config.AO[i];
 						// Speaker lines have no standby column, so the loop stops before ZONE_MAX.
 						for (CountV = 0; CountV < SX2000DEF.ZONE_MAX; CountV++)
 						{
 							if ((e.ColumnIndex == -1 && e.RowIndex == -1) || (e.ColumnIndex == -1 && i == e.RowIndex) || (e.RowIndex == -1 && CountV == e.ColumnIndex))
 							{
-								if (width.get_Amplifier(CountV) != EnumAmpModel.None  && CurrentDatas.SM.Surveil.get_AOSPInfo(i, CountV) == 1)
+								if (aoUnit.get_Amplifier(CountV) != EnumAmpModel.None  && CurrentDatas.SM.Surveil.get_AOSPInfo(i, CountV) == 1)
 								{
 									if (!ZoneBits.IsON(outlist[i], CountV))
 									{
-										blflg = false;
+										bAllOn = false;
 									}
 								}
 							}
@@ -1679,14 +1664,14 @@ namespace SX2000Ptn
 					}
 					for (int i = 0; i < CountH; ++i)
 					{
-						SX2000AO width = CurrentDatas.SM.Config.AO[i];
+						SX2000AO aoUnit = CurrentDatas.SM.Config.AO[i];
 						for (CountV = 0; CountV < SX2000DEF.ZONE_MAX; CountV++)
 						{
 							if ((e.ColumnIndex == -1 && e.RowIndex == -1) || (e.ColumnIndex == -1 && i == e.RowIndex) || (e.RowIndex == -1 && CountV == e.ColumnIndex))
 							{
-								if (width.get_Amplifier(CountV) != EnumAmpModel.None  && CurrentDatas.SM.Surveil.get_AOSPInfo(i, CountV) == 1)
+								if (aoUnit.get_Amplifier(CountV) != EnumAmpModel.None  && CurrentDatas.SM.Surveil.get_AOSPInfo(i, CountV) == 1)
 								{
-									if (blflg == true)									//全てONと判断
+									if (bAllOn == true)									//全てONと判断
 									{
 										outlist[i] = ZoneBits.OFF(outlist[i], CountV);	//全てOFFに
 									}
@@ -1701,14 +1686,13 @@ namespace SX2000Ptn
 
 					if (bValid)
 					{
-						if (Validating() == false)
+						if (ConfirmIfInvalid() == false)
 						{
-							outlist.Copy(tmplist);
+							outlist.Copy(backup);
 						}
 					}
 					for (int i = 0; i < CountH; i++)
 					{
-						SX2000AO width = CurrentDatas.SM.Config.AO[i];
 						for (int j = 0; j < SX2000DEF.ZONE_MAX; j++)
 						{
 							if ((e.ColumnIndex == -1 && e.RowIndex == -1) || (e.ColumnIndex == -1 && i == e.RowIndex) || (e.RowIndex == -1 && j == e.ColumnIndex))
@@ -1846,10 +1830,10 @@ namespace SX2000Ptn
 			if (CurrentDatas.ReadOnly == false && (e.ColumnIndex == -1 || e.RowIndex == -1))
 			{
 				int CountV;
-				bool blflg = true;
+				bool bAllOn = true;
 				int selectedIndex = cmbNum.SelectedIndex;
 				PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
-				PtnFailerOutput tmplist = outlist.Clone();
+				PtnFailerOutput backup = outlist.Clone();
 				bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
 				EnumSystemFailureBits SysBits = outlist.SystemFailure;
 				EnumSystemFailureBits SysControl = CurrentDatas.SM.GetEnableSystemFailure();
@@ -1860,14 +1844,14 @@ namespace SX2000Ptn
 					// state.
 					if ((SX2000Data.SystemFailureBits.IsON(SysControl, CountV))&&(!SX2000Data.SystemFailureBits.IsON(outlist.SystemFailure, CountV)))
 					{
-						blflg = false;
+						bAllOn = false;
 					}
 				}
 				for ( CountV = 0; CountV < SX2000DEF.SYSFAILITEM_MAX; CountV++)
 				{
 					if (SX2000Data.SystemFailureBits.IsON(SysControl, CountV))
 					{
-						if (blflg == true)									//全てONと判断
+						if (bAllOn == true)									//全てONと判断
 						{
 							outlist.SystemFailure = SX2000Data.SystemFailureBits.OFF(outlist.SystemFailure, CountV);	//全てOFFに
 						}
@@ -1880,7 +1864,7 @@ namespace SX2000Ptn
 
 				if (bValid)
 				{
-					if (Validating() == false)
+					if (ConfirmIfInvalid() == false)
 					{
 						// The saved bit set is restored directly, because only SystemFailure
 						// changed.
@@ -1941,24 +1925,24 @@ namespace SX2000Ptn
 			{
 				if (e.ColumnIndex >= 0 && e.RowIndex >= 0)
 				{
-					int nY;
+					int nCol;
 
 					int selectedIndex = cmbNum.SelectedIndex;
 					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
 					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
 
-					nY = e.ColumnIndex;						//Grid横
+					nCol = e.ColumnIndex;						//Grid横
 
 					ExGridRoundButtonCell gridCell = ((ExGridRoundButtonCell)(exGridSys.Rows[0].Cells[e.ColumnIndex]));	//セルの取得
-					if (SX2000Data.SystemFailureBits.IsON(outlist.SystemFailure, nY))
+					if (SX2000Data.SystemFailureBits.IsON(outlist.SystemFailure, nCol))
 					{
-						outlist.SystemFailure = SX2000Data.SystemFailureBits.OFF(outlist.SystemFailure, nY);
+						outlist.SystemFailure = SX2000Data.SystemFailureBits.OFF(outlist.SystemFailure, nCol);
 					}
 					else
 					{
-						outlist.SystemFailure = SX2000Data.SystemFailureBits.ON(outlist.SystemFailure, nY);
+						outlist.SystemFailure = SX2000Data.SystemFailureBits.ON(outlist.SystemFailure, nCol);
 					}
-					if (SX2000Data.SystemFailureBits.IsON(outlist.SystemFailure, nY))
+					if (SX2000Data.SystemFailureBits.IsON(outlist.SystemFailure, nCol))
 					{
 						gridCell.ControlBackColor = m_ColorON;
 					}
@@ -1968,11 +1952,11 @@ namespace SX2000Ptn
 					}
 					if (bValid)
 					{
-						if (Validating() == false)
+						if (ConfirmIfInvalid() == false)
 						{
 							// If the user declines, the bit is forced ON and painted ON, as in the
 							// other single-cell handlers.
-							outlist.SystemFailure = SX2000Data.SystemFailureBits.ON(outlist.SystemFailure, nY);
+							outlist.SystemFailure = SX2000Data.SystemFailureBits.ON(outlist.SystemFailure, nCol);
 							gridCell.ControlBackColor = m_ColorON;
 						}
 					}
@@ -2005,7 +1989,7 @@ namespace SX2000Ptn
 					}
 					if (bValid)
 					{
-						if (Validating() == false)
+						if (ConfirmIfInvalid() == false)
 						{
 							outlist.SM = EnumSwitch.ON;
 							gridCell.ControlBackColor = m_ColorON;
@@ -2034,7 +2018,7 @@ namespace SX2000Ptn
 					outlist.SM = (oldSM == EnumSwitch.ON) ? EnumSwitch.OFF : EnumSwitch.ON;
 					if (bValid)
 					{
-						if (Validating() == false)
+						if (ConfirmIfInvalid() == false)
 						{
 							outlist.SM = oldSM;
 						}
@@ -2057,24 +2041,24 @@ namespace SX2000Ptn
 					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
 					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
 
-					int nY = e.ColumnIndex;						//Grid横 = AI番号
+					int nCol = e.ColumnIndex;						//Grid横 = AI番号
 
-					ExGridRoundButtonCell gridCell = ((ExGridRoundButtonCell)(exGridAI.Rows[0].Cells[nY]));	//セルの取得
-					if (outlist.get_AI(nY) == EnumSwitch.ON)
+					ExGridRoundButtonCell gridCell = ((ExGridRoundButtonCell)(exGridAI.Rows[0].Cells[nCol]));	//セルの取得
+					if (outlist.get_AI(nCol) == EnumSwitch.ON)
 					{
-						outlist.set_AI(nY, EnumSwitch.OFF);
+						outlist.set_AI(nCol, EnumSwitch.OFF);
 						gridCell.ControlBackColor = m_ColorOFF;
 					}
 					else
 					{
-						outlist.set_AI(nY, EnumSwitch.ON);
+						outlist.set_AI(nCol, EnumSwitch.ON);
 						gridCell.ControlBackColor = m_ColorON;
 					}
 					if (bValid)
 					{
-						if (Validating() == false)
+						if (ConfirmIfInvalid() == false)
 						{
-							outlist.set_AI(nY, EnumSwitch.ON);
+							outlist.set_AI(nCol, EnumSwitch.ON);
 							gridCell.ControlBackColor = m_ColorON;
 						}
 					}
@@ -2110,7 +2094,7 @@ namespace SX2000Ptn
 						}
 						if (bValid)
 						{
-							if (Validating() == false)
+							if (ConfirmIfInvalid() == false)
 							{
 								outlist.set_AO(nAO, EnumSwitch.ON);
 								gridCell.ControlBackColor = m_ColorON;

@@ -590,8 +590,7 @@ namespace SX2000Ptn
 
 			if (bFirst) {
 				cmbNum.Items.Clear();
-				// The number list is sized by ZONEPTN_MAX, but the up button stops at PAGEPTN_MAX.
-				for (int i=0;i < SX2000Data.SX2000DEF.ZONEPTN_MAX;i++) cmbNum.Items.Add(string.Format("{0}", (i + 1)));
+				for (int i=0;i < SX2000Data.SX2000DEF.PAGEPTN_MAX;i++) cmbNum.Items.Add(string.Format("{0}", (i + 1)));
 				cmbNum.SelectedIndex = 0;
 			}
 
@@ -673,7 +672,6 @@ namespace SX2000Ptn
 			int iSelect = (cmbNum.SelectedIndex != -1) ? cmbNum.SelectedIndex : 0;
 
 			SX2000Data.PtnPage page = SX2000Data.CurrentDatas.SM.Pattern.Page[iSelect];
-			SX2000Data.PtnZone zone = (SX2000Data.PtnZone)m_Zone[0];
 
 			int		index;
 
@@ -688,7 +686,6 @@ namespace SX2000Ptn
 			if (0 < page.Pattern) {
 				for (int i=0;i < m_Zone.Count;i++) {
 					if (((SX2000Data.PtnZone)m_Zone[i]).No == page.Pattern) {
-						zone = (SX2000Data.PtnZone)m_Zone[i];
 						index = i;
 					}
 				}
@@ -786,7 +783,7 @@ namespace SX2000Ptn
 						// pattern's bits for each AO row and are read-only; they are edited on the
 						// zone output pattern screen.
 						if (page.Kind == SX2000Data.EnumZoneSelect.Zone) {
-							if (((int)page.AO == (row + 1)) && ((int)page.Zone == (col + 1))) {
+							if ((page.AO == (row + 1)) && (page.Zone == (col + 1))) {
 								cell.ControlBackColor = System.Drawing.Color.Orange;
 							} else {
 								cell.ControlBackColor = System.Drawing.Color.LightGray;
@@ -813,7 +810,7 @@ namespace SX2000Ptn
 		}
 
 		// データの整合性をチェック
-		private bool Validating()
+		private bool ConfirmIfInvalid()
 		{
 			int iSelect = (cmbNum.SelectedIndex != -1) ? cmbNum.SelectedIndex : 0;
 			if (false == SX2000Data.CurrentDatas.SM.IsValidPagePtn(iSelect + 1)) {
@@ -897,20 +894,20 @@ namespace SX2000Ptn
 				// Validity is taken before the change, so the confirmation only appears when a
 				// pattern that was valid is about to become invalid; an already invalid pattern is
 				// changed without asking.
-				bool bValidating = SX2000Data.CurrentDatas.SM.IsValidPagePtn(iSelect + 1);
+				bool bWasValid = SX2000Data.CurrentDatas.SM.IsValidPagePtn(iSelect + 1);
 
 				if (cmbSound.SelectedIndex == 0 || cmbSound.SelectedIndex == -1) {		// "音源無しの場合"
-					byte al = page.AI;
-					byte ch = page.CH;
+					byte oldAI = page.AI;
+					byte oldCH = page.CH;
 					page.AI = 0;
 					page.CH = 0;
 					
-					// The previous source is kept in al/ch so that answering No restores it and
+					// The previous source is kept in oldAI/oldCH so that answering No restores it and
 					// redraws the page, undoing the combo change.
-					if (bValidating) {			// リレーバッファが設定されている場合は、データ整合性をチェックする
-						if (!Validating()) {
-							page.AI = al;
-							page.CH = ch;
+					if (bWasValid) {			// リレーバッファが設定されている場合は、データ整合性をチェックする
+						if (!ConfirmIfInvalid()) {
+							page.AI = oldAI;
+							page.CH = oldCH;
 							DispPagePattern();
 							return;
 						}
@@ -952,7 +949,7 @@ namespace SX2000Ptn
 
 				SX2000Data.PtnPage page = SX2000Data.CurrentDatas.SM.Pattern.Page[iSelect];
 
-				bool bValidating = SX2000Data.CurrentDatas.SM.IsValidPagePtn(iSelect + 1);
+				bool bWasValid = SX2000Data.CurrentDatas.SM.IsValidPagePtn(iSelect + 1);
 
 				if (rbZone.Checked) {
 					page.Kind = SX2000Data.EnumZoneSelect.Zone;
@@ -969,8 +966,8 @@ namespace SX2000Ptn
 				// The Kind is changed and the grid redrawn before the check. On No, m_bNoUpdate is
 				// set so the radio changes made by DispPagePattern do not re-enter this handler,
 				// and DispPagePattern clears the flag again when it finishes.
-				if (bValidating) {			// リレーバッファが設定されている場合は、データ整合性をチェックする
-					if (!Validating()) {
+				if (bWasValid) {			// リレーバッファが設定されている場合は、データ整合性をチェックする
+					if (!ConfirmIfInvalid()) {
 						m_bNoUpdate = true;
 						if (page.Kind == SX2000Data.EnumZoneSelect.Pattern) {
 							page.Kind = SX2000Data.EnumZoneSelect.Zone;
@@ -991,7 +988,7 @@ namespace SX2000Ptn
 
 				SX2000Data.PtnPage page = SX2000Data.CurrentDatas.SM.Pattern.Page[iSelect];
 
-				bool bValidating = SX2000Data.CurrentDatas.SM.IsValidPagePtn(iSelect + 1);
+				bool bWasValid = SX2000Data.CurrentDatas.SM.IsValidPagePtn(iSelect + 1);
 
 				{
 					// cmbOutput and m_Zone are filled from the same valid zone pattern list, so
@@ -1002,8 +999,8 @@ namespace SX2000Ptn
 
 					// On No the old pattern number is restored and the combo is moved back to its
 					// entry in m_Zone, or to entry 0 if that number is no longer listed.
-					if (bValidating) {			// リレーバッファが設定されている場合は、データ整合性をチェックする
-						if (!Validating()) {
+					if (bWasValid) {			// リレーバッファが設定されている場合は、データ整合性をチェックする
+						if (!ConfirmIfInvalid()) {
 							page.Pattern = iSetZonePtn;
 
 							int index = 0;
@@ -1029,10 +1026,9 @@ namespace SX2000Ptn
 
 			SX2000Data.PtnPage page = SX2000Data.CurrentDatas.SM.Pattern.Page[iSelect];
 
-			bool bValidating = SX2000Data.CurrentDatas.SM.IsValidPagePtn(iSelect + 1);
+			bool bWasValid = SX2000Data.CurrentDatas.SM.IsValidPagePtn(iSelect + 1);
 
 			if (page.Kind == SX2000Data.EnumZoneSelect.Zone) {
-				int iRows = SX2000Data.CurrentDatas.SM.Config.AO.Count;
 				// In Zone mode this Zone lookup is not used below; only the clicked AO/Zone cell
 				// is written to the page.
 				int iSelectZone = (0 < page.Pattern) ? (page.Pattern - 1) : 0;
@@ -1073,8 +1069,8 @@ namespace SX2000Ptn
 						page.Zone = 0;
 						cell2.ControlBackColor = System.Drawing.Color.LightGray;
 
-						if (bValidating) {			// リレーバッファが設定されている場合は、データ整合性をチェックする
-							if (!Validating()) {
+						if (bWasValid) {			// リレーバッファが設定されている場合は、データ整合性をチェックする
+							if (!ConfirmIfInvalid()) {
 								page.AO = (byte)(row + 1);
 								page.Zone = (byte)(col + 1);
 								cell2.ControlBackColor = System.Drawing.Color.Orange;
@@ -1113,7 +1109,7 @@ namespace SX2000Ptn
 				// The shared copy buffer is cleared first, so only one copied item is held at a
 				// time.
 				SX2000Data.CurrentDatas.CopyClear();
-				SX2000Data.CurrentDatas.CopyPagePattern = (SX2000Data.PtnPage)page.Clone();
+				SX2000Data.CurrentDatas.CopyPagePattern = page.Clone();
 				DispCopyButton();
 			}
 		}

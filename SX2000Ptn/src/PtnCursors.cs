@@ -15,20 +15,14 @@ namespace SX2000Ptn
 		{
 			// Cursors live in this assembly's native resources, so they are loaded through its
 			// first module's instance handle.
-			IntPtr val = Marshal.GetHINSTANCE(Assembly.GetAssembly(GetType()).GetModules()[0]);
+			IntPtr hInstance = Marshal.GetHINSTANCE(Assembly.GetAssembly(GetType()).GetModules()[0]);
 			try
 			{
 			unsafe
 			{
-				void* num = Module1.LoadCursorW(val.ToInt32(), 101);
-				IntPtr val2 = new IntPtr(num);
-				m_RightArrow = new Cursor(val2);
-				void* num2 = Module1.LoadCursorW(val.ToInt32(), 102);
-				val2 = new IntPtr(num2);
-				m_DownArrow = new Cursor(val2);
-				void* num3 = Module1.LoadCursorW(val.ToInt32(), 103);
-				val2 = new IntPtr(num3);
-				m_Cross = new Cursor(val2);
+				m_RightArrow = new Cursor(new IntPtr(Module1.LoadCursorW(hInstance.ToInt32(), 101)));
+				m_DownArrow = new Cursor(new IntPtr(Module1.LoadCursorW(hInstance.ToInt32(), 102)));
+				m_Cross = new Cursor(new IntPtr(Module1.LoadCursorW(hInstance.ToInt32(), 103)));
 			}
 				if (m_RightArrow.Handle == IntPtr.Zero || m_DownArrow.Handle == IntPtr.Zero || m_Cross.Handle == IntPtr.Zero)
 					throw new ExternalException("LoadCursorW");
@@ -81,23 +75,19 @@ namespace SX2000Ptn
 			// Each handle is read before its Cursor is disposed, since disposal clears it;
 			// DestroyCursor then releases the native cursor.
 			IntPtr handle = m_RightArrow.Handle;
-			Cursor obj;
-			obj = m_RightArrow;
-			obj?.Dispose();
+			m_RightArrow?.Dispose();
 			unsafe
 			{
 				Module1.DestroyCursor(handle.ToInt32());
 			}
 			handle = m_DownArrow.Handle;
-			obj = m_DownArrow;
-			obj?.Dispose();
+			m_DownArrow?.Dispose();
 			unsafe
 			{
 				Module1.DestroyCursor(handle.ToInt32());
 			}
 			handle = m_Cross.Handle;
-			obj = m_Cross;
-			obj?.Dispose();
+			m_Cross?.Dispose();
 			unsafe
 			{
 				Module1.DestroyCursor(handle.ToInt32());

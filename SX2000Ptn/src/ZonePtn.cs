@@ -75,20 +75,10 @@ namespace SX2000Ptn
 			this.SetLang();
 			this.m_bNoUpdate = false;
 			this.InitGrid();
-			ComboBox.ObjectCollection items = this.cmbNum.Items;
-			items.Clear();
-			int number = 1;
-			int zonePtnMax = SX2000DEF.ZONEPTN_MAX;
-			if (number <= zonePtnMax)
+			this.cmbNum.Items.Clear();
+			for (int number = 1; number <= SX2000DEF.ZONEPTN_MAX; number++)
 			{
-				do
-				{
-					ComboBox.ObjectCollection objectCollections = this.cmbNum.Items;
-					string str = string.Format("{0}", number);
-					objectCollections.Add(str);
-					number++;
-				}
-				while (number <= zonePtnMax);
+				this.cmbNum.Items.Add(string.Format("{0}", number));
 			}
 			// Selecting index 0 raises SelectedIndexChanged, which redraws the grid that InitGrid
 			// built just before.
@@ -415,15 +405,15 @@ namespace SX2000Ptn
 			this.m_bNoUpdate = true;
 			this.tbName.Text = pattern.Name;
 			this.m_bNoUpdate = false;
-			((DataGridView)this.exGridPtn).Font = Language.Current.ZonePtn.GridAO.Font;
-			((DataGridView)this.exGridPtn).RowCount = ampCount;
+			this.exGridPtn.Font = Language.Current.ZonePtn.GridAO.Font;
+			this.exGridPtn.RowCount = ampCount;
 			int column = 0;
 			int zoneMax = SX2000DEF.ZONE_MAX;
 			if (column < zoneMax)
 			{
 				do
 				{
-					((DataGridView)this.exGridPtn).Columns[column].HeaderText = string.Format("{0}{1}", Language.Current.ZonePtn.GridZone.Text, column + 1);
+					this.exGridPtn.Columns[column].HeaderText = string.Format("{0}{1}", Language.Current.ZonePtn.GridZone.Text, column + 1);
 					column++;
 				}
 				while (column < zoneMax);
@@ -434,14 +424,14 @@ namespace SX2000Ptn
 				do
 				{
 					SX2000AO ao = CurrentDatas.SM.Config.AO[row];
-					((DataGridView)this.exGridPtn).Rows[row].HeaderCell.Value = string.Format("{0}{1}", Language.Current.ZonePtn.GridAO.Text, row + 1);
+					this.exGridPtn.Rows[row].HeaderCell.Value = string.Format("{0}{1}", Language.Current.ZonePtn.GridAO.Text, row + 1);
 					int zone = 0;
 					int zoneCount = SX2000DEF.ZONE_MAX;
 					if (zone < zoneCount)
 					{
 						do
 						{
-							ExGridRoundButtonCell cell = (ExGridRoundButtonCell)((DataGridView)this.exGridPtn).Rows[row].Cells[zone];
+							ExGridRoundButtonCell cell = (ExGridRoundButtonCell)this.exGridPtn.Rows[row].Cells[zone];
 							// An output with no amplifier is shown locked and greyed. Its name and
 							// on/off colour are never drawn.
 							if (ao.get_Amplifier(zone) == EnumAmpModel.None)
@@ -481,7 +471,7 @@ namespace SX2000Ptn
 		/// Returns false only when the current pattern is invalid and the user chooses No. An
 		/// invalid pattern that the user accepts returns true.
 		/// </summary>
-		private bool Validating()
+		private bool ConfirmIfInvalid()
 		{
 			int patternIndex;
 			if (this.cmbNum.SelectedIndex == -1)
@@ -534,7 +524,7 @@ namespace SX2000Ptn
 					{
 						do
 						{
-							ExGridRoundButtonCell cell = (ExGridRoundButtonCell)((DataGridView)this.exGridPtn).Rows[row].Cells[zone];
+							ExGridRoundButtonCell cell = (ExGridRoundButtonCell)this.exGridPtn.Rows[row].Cells[zone];
 							if (ao.get_Amplifier(zone) != EnumAmpModel.None)
 							{
 								cell.Text = ao.get_ZoneNames(zone);
@@ -555,7 +545,7 @@ namespace SX2000Ptn
 				}
 				while (row < ampCount);
 			}
-			((Control)this.exGridPtn).Invalidate();
+			this.exGridPtn.Invalidate();
 		}
 
 		/// <summary>
@@ -565,14 +555,14 @@ namespace SX2000Ptn
 		{
 			if (CurrentDatas.CopyZonePattern == null)
 			{
-				((Control)this.btnPast).Enabled = false;
-				((Control)this.btnPast).ForeColor = Color.DarkGray;
+				this.btnPast.Enabled = false;
+				this.btnPast.ForeColor = Color.DarkGray;
 				return;
 			}
 			else
 			{
-				((Control)this.btnPast).Enabled = true;
-				((Control)this.btnPast).ForeColor = SystemColors.ControlText;
+				this.btnPast.Enabled = true;
+				this.btnPast.ForeColor = SystemColors.ControlText;
 				return;
 			}
 		}
@@ -589,7 +579,7 @@ namespace SX2000Ptn
 				this.InitGrid();
 				this.DispZonePattern();
 				this.DispCopyButton();
-				((DataGridView)this.exGridPtn).ReadOnly = CurrentDatas.ReadOnly;
+				this.exGridPtn.ReadOnly = CurrentDatas.ReadOnly;
 				this.tbName.Enabled = !CurrentDatas.ReadOnly;
 				this.btnPast.Visible = !CurrentDatas.ReadOnly;
 				this.btnCopy.Visible = !CurrentDatas.ReadOnly;
@@ -641,12 +631,12 @@ namespace SX2000Ptn
 		private void exGridPtn_CellValueChanged(object sender, DataGridViewCellEventArgs e)
 		{
 			// Pattern numbers are 1-based in IsValidZonePtn but 0-based in the combo box. This is
-			// why the code uses selectedIndex + 1 here and in Validating.
+			// why the code uses selectedIndex + 1 here and in ConfirmIfInvalid.
 			if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && this.cmbNum.SelectedIndex != -1)
 			{
 				int selectedIndex = this.cmbNum.SelectedIndex;
 				PtnZone item = CurrentDatas.SM.Pattern.Zone[selectedIndex];
-				// Validity is read before the bit is toggled. Line 625 needs this value to tell
+				// Validity is read before the bit is toggled. The check after the toggle needs this value to tell
 				// whether this click is the one that made the pattern invalid.
 				bool wasValid = CurrentDatas.SM.IsValidZonePtn(selectedIndex + 1);
 				int rowIndex = e.RowIndex;
@@ -661,7 +651,7 @@ namespace SX2000Ptn
 					{
 						item.set_Pattern(rowIndex, ZoneBits.OFF(item.get_Pattern(rowIndex), columnIndex));
 					}
-					ExGridRoundButtonCell cell = (ExGridRoundButtonCell)((DataGridView)this.exGridPtn).Rows[rowIndex].Cells[columnIndex];
+					ExGridRoundButtonCell cell = (ExGridRoundButtonCell)this.exGridPtn.Rows[rowIndex].Cells[columnIndex];
 					if (!ZoneBits.IsON(item.get_Pattern(rowIndex), columnIndex))
 					{
 						cell.ControlBackColor = Color.LightGray;
@@ -674,12 +664,12 @@ namespace SX2000Ptn
 					// pattern that was already invalid can be edited further without asking. If
 					// the user answers No, the zone bit is turned back on and the cell is painted
 					// orange again.
-					if (wasValid && !this.Validating())
+					if (wasValid && !this.ConfirmIfInvalid())
 					{
 						item.set_Pattern(rowIndex, ZoneBits.ON(item.get_Pattern(rowIndex), columnIndex));
-						((ExGridRoundButtonCell)((DataGridView)this.exGridPtn).Rows[rowIndex].Cells[columnIndex]).ControlBackColor = Color.Orange;
+						cell.ControlBackColor = Color.Orange;
 					}
-					((DataGridView)this.exGridPtn).InvalidateCell(e.ColumnIndex, e.RowIndex);
+					this.exGridPtn.InvalidateCell(e.ColumnIndex, e.RowIndex);
 				}
 			}
 		}
@@ -724,7 +714,7 @@ namespace SX2000Ptn
 								// The header that was clicked selects the targets. The corner (-1,
 								// -1) selects every cell, a row header (column -1) selects that
 								// amplifier row, and a column header (row -1) selects that zone
-								// column. This condition must match the one at line 701.
+								// column. This condition must match the one in the second pass below.
 								if (e.ColumnIndex == -1 && e.RowIndex == -1 || e.ColumnIndex == -1 && row == e.RowIndex || e.RowIndex == -1 && zone == e.ColumnIndex)
 								{
 									if (ao.get_Amplifier(zone) != EnumAmpModel.None && !ZoneBits.IsON(pattern.get_Pattern(row), zone))
@@ -746,7 +736,7 @@ namespace SX2000Ptn
 						}
 					}
 				}
-				// The snapshot is taken before any bit changes, so a No answer at line 724 can
+				// The snapshot is taken before any bit changes, so a No answer to the ConfirmIfInvalid prompt below can
 				// restore the whole row or column in one step.
 				PtnZone backup = pattern.Clone();
 				int targetRow = 0;
@@ -772,14 +762,14 @@ namespace SX2000Ptn
 									if (!allOn && targetAo.get_Amplifier(targetZone) != EnumAmpModel.None)
 									{
 										pattern.set_Pattern(targetRow, ZoneBits.ON(pattern.get_Pattern(targetRow), targetZone));
-										((ExGridRoundButtonCell)((DataGridView)this.exGridPtn).Rows[targetRow].Cells[targetZone]).ControlBackColor = Color.Orange;
-										((DataGridView)this.exGridPtn).InvalidateCell(targetZone, targetRow);
+										((ExGridRoundButtonCell)this.exGridPtn.Rows[targetRow].Cells[targetZone]).ControlBackColor = Color.Orange;
+										this.exGridPtn.InvalidateCell(targetZone, targetRow);
 									}
 									else
 									{
 										pattern.set_Pattern(targetRow, ZoneBits.OFF(pattern.get_Pattern(targetRow), targetZone));
-										((ExGridRoundButtonCell)((DataGridView)this.exGridPtn).Rows[targetRow].Cells[targetZone]).ControlBackColor = Color.LightGray;
-										((DataGridView)this.exGridPtn).InvalidateCell(targetZone, targetRow);
+										((ExGridRoundButtonCell)this.exGridPtn.Rows[targetRow].Cells[targetZone]).ControlBackColor = Color.LightGray;
+										this.exGridPtn.InvalidateCell(targetZone, targetRow);
 									}
 								}
 								targetZone++;
@@ -793,7 +783,7 @@ namespace SX2000Ptn
 				// Unlike a single-cell change, this asks on every header click when the result is
 				// invalid, even if the pattern was invalid before. A No answer restores the
 				// snapshot and repaints the grid.
-				if (!this.Validating())
+				if (!this.ConfirmIfInvalid())
 				{
 					pattern.Copy(backup);
 					this.DispZonePattern();
@@ -807,22 +797,22 @@ namespace SX2000Ptn
 			{
 				if (e.RowIndex == -1 && e.ColumnIndex == -1)
 				{
-					((Control)this.exGridPtn).Cursor = PtnResource.Cursors.Cross;
+					this.exGridPtn.Cursor = PtnResource.Cursors.Cross;
 				}
 				else if (e.RowIndex == -1)
 				{
-					((Control)this.exGridPtn).Cursor = PtnResource.Cursors.DownArrow;
+					this.exGridPtn.Cursor = PtnResource.Cursors.DownArrow;
 				}
 				else if (e.ColumnIndex == -1)
 				{
-					((Control)this.exGridPtn).Cursor = PtnResource.Cursors.RightArrow;
+					this.exGridPtn.Cursor = PtnResource.Cursors.RightArrow;
 				}
 			}
 		}
 
 		private void exGridPtn_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
 		{
-			((Control)this.exGridPtn).Cursor = Cursors.Default;
+			this.exGridPtn.Cursor = Cursors.Default;
 		}
 
 		private void btnPast_MouseClick(object sender, MouseEventArgs e)

@@ -16,7 +16,7 @@ namespace SX2000System
 		/// <summary>
 		/// The connector column is twice the width of one connector drawing.
 		/// </summary>
-		private static int CONNECTUNIT_WIDTH = SX2000Data.SX2000DEF.CONNECTUNIT_WIDTH << 1;
+		private static int CONNECTOR_COLUMN_WIDTH = SX2000Data.SX2000DEF.CONNECTUNIT_WIDTH << 1;
 		/// <summary>
 		/// 必要なデザイナ変数です。
 		/// </summary>
@@ -127,7 +127,7 @@ namespace SX2000System
 			// Adding this column after ColumnCount = 9 makes it column 9. It is the only editable
 			// column and holds the channel names.
 			m_ColumnName = new ExGridExTextBoxColumn();
-			m_ColumnName.MaxByteLength = 32;
+			m_ColumnName.MaxByteLength = SX2000Data.SX2000DEF.NAME_MAXLEN;
 			this.Columns.Add(m_ColumnName);
 
 			int							w = 0;
@@ -142,7 +142,7 @@ namespace SX2000System
 				else {
 					switch (i - 6) {
 						case 0:															// RM-200S用コネクタ
-							this.Columns[i].Width = CONNECTUNIT_WIDTH;
+							this.Columns[i].Width = CONNECTOR_COLUMN_WIDTH;
 							break;
 						case 1:															// 17本の接続ライン
 							this.Columns[i].Width = SX2000Data.SX2000DEF.CONNECTLINE_WIDTH;
@@ -469,8 +469,7 @@ namespace SX2000System
 			tmpRect2 = GetCellDisplayRectangle(8, md * 2 + 2, true);
 			// One rectangle spans both rows of the module slot. It starts one pixel up so that it
 			// covers the shared grid line.
-			Rectangle						tmp = new Rectangle(tmpRect1.X, tmpRect1.Y - 1, tmpRect1.Width - 1, tmpRect2.Height + tmpRect1.Height);
-			Rectangle						rectModule = tmp;
+			Rectangle						rectModule = new Rectangle(tmpRect1.X, tmpRect1.Y - 1, tmpRect1.Width - 1, tmpRect2.Height + tmpRect1.Height);
 
 			SolidBrush						brush = new SolidBrush(style.BackColor);
 			//------
@@ -758,12 +757,11 @@ namespace SX2000System
 			//------
 
 			//------
-			bool					IsVisible = true;
 			base.OnVisibleChanged(e);
 			//------
 
 			//------
-			if (this.Visible == IsVisible) {
+			if (this.Visible) {
 				// The data is reloaded each time the grid is shown, so edits made elsewhere while
 				// it was hidden appear on screen.
 				this.Font = Language.Current.SysConf.AI.Font;
@@ -926,17 +924,13 @@ namespace SX2000System
 
 			//------
 			DataGridView.HitTestInfo	hitTestInf;
-			string[]					Sender = e.Data.GetFormats();
+			string[]					formats = e.Data.GetFormats();
 			//------
 
 			//------
-			Point						tmpPoint;
-			tmpPoint = new Point(e.X, e.Y);
+			Point						clientPoint = this.PointToClient(new Point(e.X, e.Y));
 
-			Point						tmpPoint2;
-			tmpPoint2 = this.PointToClient(tmpPoint);
-
-			hitTestInf = this.HitTest(tmpPoint2.X, tmpPoint2.Y);
+			hitTestInf = this.HitTest(clientPoint.X, clientPoint.Y);
 			//------
 
 			//------
@@ -947,8 +941,8 @@ namespace SX2000System
 				DrawDragRect(-1);
 			}
 			else {
-				for (int i = 0; i < Sender.Length; i++) {
-					if (Sender[i].CompareTo("SX2000Data.IModuleDraw") == 0) {
+				for (int i = 0; i < formats.Length; i++) {
+					if (formats[i].CompareTo("SX2000Data.IModuleDraw") == 0) {
 						// Dropping anywhere on a module slot, in either column 8 or column 9,
 						// targets that slot.
 						if (hitTestInf.RowIndex > 0 && (hitTestInf.ColumnIndex == 8 || hitTestInf.ColumnIndex == 9)) {
@@ -961,7 +955,7 @@ namespace SX2000System
 							}
 						}
 					}
-					else if (Sender[i].CompareTo("SX2000Data.IUnitDraw") == 0) {
+					else if (formats[i].CompareTo("SX2000Data.IUnitDraw") == 0) {
 						if (hitTestInf.RowIndex > 0 && hitTestInf.ColumnIndex == 6) {
 							if (CanUnitDrop(hitTestInf.RowIndex - 1)) {
 								e.Effect = DragDropEffects.Move;				// 移動操作
@@ -988,20 +982,16 @@ namespace SX2000System
 			//------
 			DataGridView.HitTestInfo	hitTestInf;
 
-			string[]					Sender = e.Data.GetFormats();
+			string[]					formats = e.Data.GetFormats();
 			SX2000AI					ai = SX2000Data.CurrentDatas.SM.Config.AI[m_No];
 
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;		// Windows の既定のカーソルを返す
 			//------
 
 			//------
-			Point						tmpPoint;
-			tmpPoint = new Point(e.X, e.Y);
+			Point						clientPoint = this.PointToClient(new Point(e.X, e.Y));
 
-			Point						tmpPoint2;
-			tmpPoint2 = this.PointToClient(tmpPoint);
-
-			hitTestInf = this.HitTest(tmpPoint2.X, tmpPoint2.Y);
+			hitTestInf = this.HitTest(clientPoint.X, clientPoint.Y);
 
 			// The drag highlight is cleared before the data changes so the old frames are
 			// repainted.
@@ -1010,8 +1000,8 @@ namespace SX2000System
 
 			//------
 			if (hitTestInf != DataGridView.HitTestInfo.Nowhere) {
-				for (int i = 0; i < Sender.Length; i++) {
-					if (Sender[i].CompareTo("SX2000Data.IModuleDraw") == 0) {
+				for (int i = 0; i < formats.Length; i++) {
+					if (formats[i].CompareTo("SX2000Data.IModuleDraw") == 0) {
 						if (hitTestInf.RowIndex > 0) {
 							if (hitTestInf.ColumnIndex == 8 || hitTestInf.ColumnIndex == 9) {
 								int			md = (hitTestInf.RowIndex - 1) / 2;
@@ -1019,7 +1009,7 @@ namespace SX2000System
 								if (m_Modules[md] == null) {
 									// The dropped drawing object itself is stored in the slot; no
 									// new one is created.
-									m_Modules[md] = (e.Data.GetData(Sender[i]) as IModuleDraw);
+									m_Modules[md] = (e.Data.GetData(formats[i]) as IModuleDraw);
 
 									ai.set_Modules(md, m_Modules[md].Code);
 									Rows[md * 2 + 1].Cells[8].ToolTipText = m_Modules[md].DispName;
@@ -1033,14 +1023,14 @@ namespace SX2000System
 						m_DragModule = EnumModule.NOTFULL;
 						InvalidateColumn(8);
 					}
-					else if (Sender[i].CompareTo("SX2000Data.IUnitDraw") == 0) {
+					else if (formats[i].CompareTo("SX2000Data.IUnitDraw") == 0) {
 						if (hitTestInf.RowIndex > 0 && hitTestInf.ColumnIndex == 6) {
 							int			ch = hitTestInf.RowIndex - 1;
 
 							// Mono may drop after Unit_EndDrag: the dropped unit says what it is.
-							m_DragUnit = (e.Data.GetData(Sender[i]) as IUnitDraw).Code;
+							m_DragUnit = (e.Data.GetData(formats[i]) as IUnitDraw).Code;
 							if (CanUnitDrop(ch)) {
-								IUnitDraw	unit = (e.Data.GetData(Sender[i]) as IUnitDraw);
+								IUnitDraw	unit = (e.Data.GetData(formats[i]) as IUnitDraw);
 								// The connection must be set before SetDefault and before the unit
 								// is stored, so the unit knows its position when it gets default
 								// values.

@@ -902,15 +902,15 @@ namespace SX2000System
 
 		private void DispAIUnitData()
 		{
-			SX2000AI sX2000AI = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
+			SX2000AI ai = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
 			bool readOnly = CurrentDatas.ReadOnly;
-			ConnectUnit connect = sX2000AI.Connect;
+			ConnectUnit connect = ai.Connect;
 			this.lblTitle.Text = string.Format("{0} {1}", Language.Current.AIUnit.lblTitle.Text, connect.UnitNo + 1);
-			if (sX2000AI.AIClass == EnumAIClass.SX2000AI)
+			if (ai.AIClass == EnumAIClass.SX2000AI)
 			{
 				this.rdoSX2000AI.Checked = true;
 			}
-			if (sX2000AI.AIClass == EnumAIClass.SX2100AI)
+			if (ai.AIClass == EnumAIClass.SX2100AI)
 			{
 				this.rdoSX2100AI.Checked = true;
 			}
@@ -921,51 +921,51 @@ namespace SX2000System
 				this.m_bNoUpdate = true;
 				// Each module slot serves two adjacent channels, so channels 0 and 1 share module
 				// 0.
-				EnumModule module = sX2000AI.get_Modules(i / 2);
-				IUnitData iUnitData = sX2000AI.get_Units(i, 0);
-				bool flag = false;
-				string str = "";
+				EnumModule module = ai.get_Modules(i / 2);
+				IUnitData unit = ai.get_Units(i, 0);
+				bool showTypeLabel = false;
+				string typeLabel = "";
 				// With the module off, a type label is shown only when the attached unit is
 				// enabled and its code is one of the known AI modes; in every other case the type
 				// cell is hidden.
 				if (module == EnumModule.OFF)
 				{
-					if (iUnitData != null && iUnitData.Enabled)
+					if (unit != null && unit.Enabled)
 					{
-						EnumAIModuleMode code = (EnumAIModuleMode)iUnitData.Code;
+						EnumAIModuleMode code = (EnumAIModuleMode)unit.Code;
 						if (code == EnumAIModuleMode.SX2000AI || code == EnumAIModuleMode.SX2100AI)
 						{
-							switch (sX2000AI.get_Types(i))
+							switch (ai.get_Types(i))
 							{
 							case EnumSoundClass.B1:
-								str = Language.Current.RMUnit.get_cmbType(0).Text;
+								typeLabel = Language.Current.RMUnit.get_cmbType(0).Text;
 								break;
 							case EnumSoundClass.D:
-								str = Language.Current.RMUnit.get_cmbType(1).Text;
+								typeLabel = Language.Current.RMUnit.get_cmbType(1).Text;
 								break;
 							}
-							flag = true;
+							showTypeLabel = true;
 						}
 						else if (code == EnumAIModuleMode.XV2100AI)
 						{
-							str = Language.Current.RMUnit.get_cmbType(2).Text;
-							flag = true;
+							typeLabel = Language.Current.RMUnit.get_cmbType(2).Text;
+							showTypeLabel = true;
 						}
 					}
 				}
 				ExGridCombineCell combineCell = (ExGridCombineCell)this.exGrid1.Rows[0].Cells[i];
-				combineCell.Value = sX2000AI.get_ChNames(i);
+				combineCell.Value = ai.get_ChNames(i);
 				combineCell = (ExGridCombineCell)this.exGrid1.Rows[1].Cells[i];
-				EnumSoundClass enumSoundClass = sX2000AI.get_Types(i);
+				EnumSoundClass enumSoundClass = ai.get_Types(i);
 				switch (module)
 				{
 				case EnumModule.OFF:
-					if (flag)
+					if (showTypeLabel)
 					{
 						combineCell.ReadOnly = true;
 						combineCell.CtrlType = EnumExGridCtrlType.Label;
 						combineCell.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.Visible;
-						combineCell.Value = str;
+						combineCell.Value = typeLabel;
 					}
 					else
 					{
@@ -994,14 +994,14 @@ namespace SX2000System
 				switch (module)
 				{
 				case EnumModule.OFF:
-					if (flag)
+					if (showTypeLabel)
 					{
 						combineCell.ReadOnly = readOnly;
 						combineCell.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.Visible;
 						// Gain is held as a byte whose negation, read as sbyte, is the row item
 						// index: items run 0, -1 ... -69 and then the infinite entry, so a stored
 						// 5 selects item 5 ("-5").
-						combineCell.Value = -(sbyte)sX2000AI.get_InitGains(i);
+						combineCell.Value = -(sbyte)ai.get_InitGains(i);
 					}
 					else
 					{
@@ -1016,14 +1016,14 @@ namespace SX2000System
 				default:
 					combineCell.ReadOnly = readOnly;
 					combineCell.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.Visible;
-					combineCell.Value = -(sbyte)sX2000AI.get_InitGains(i);
+					combineCell.Value = -(sbyte)ai.get_InitGains(i);
 					break;
 				}
 				this.m_bNoUpdate = false;
 				this.DispFadeData(i, false);
 				this.m_bNoUpdate = true;
 				combineCell = (ExGridCombineCell)this.exGrid1.Rows[7].Cells[i];
-				EnumPad enumPad = sX2000AI.get_Pads(i);
+				EnumPad enumPad = ai.get_Pads(i);
 				// Pad is shown only for the SX2000AI3 and SX2000AI48 modules; an unlisted pad
 				// value gives -1, which means no selection.
 				switch (module)
@@ -1074,26 +1074,26 @@ namespace SX2000System
 			this.m_bNoUpdate = true;
 			for (int i = 0; i < (int)SX2000DEF.AICTRL_MAX; i++)
 			{
-				SX2000Ctrl.ExGridExTextBoxCell exGridExTextBoxCell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridCin.Rows[i].Cells[0];
-				exGridExTextBoxCell.Value = sX2000AI.get_CInNames(i);
+				SX2000Ctrl.ExGridExTextBoxCell cell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridCin.Rows[i].Cells[0];
+				cell.Value = ai.get_CInNames(i);
 			}
 			this.exGridCin.Invalidate();
 			for (int i = 0; i < (int)SX2000DEF.AICTRL_MAX; i++)
 			{
-				SX2000Ctrl.ExGridExTextBoxCell exGridExTextBoxCell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridCout.Rows[i].Cells[0];
-				exGridExTextBoxCell.Value = sX2000AI.get_COutNames(i);
+				SX2000Ctrl.ExGridExTextBoxCell cell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridCout.Rows[i].Cells[0];
+				cell.Value = ai.get_COutNames(i);
 			}
 			this.exGridCout.Invalidate();
 			for (int i = 0; i < (int)SX2000DEF.AIFUNCKEY_MAX; i++)
 			{
-				SX2000Ctrl.ExGridExTextBoxCell exGridExTextBoxCell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridFunc.Rows[i].Cells[0];
-				exGridExTextBoxCell.Value = sX2000AI.get_FuncKeyNames(i);
+				SX2000Ctrl.ExGridExTextBoxCell cell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridFunc.Rows[i].Cells[0];
+				cell.Value = ai.get_FuncKeyNames(i);
 			}
 			this.exGridFunc.Invalidate();
 			for (int i = 0; i < (int)SX2000DEF.AICHKEY_MAX; i++)
 			{
-				SX2000Ctrl.ExGridExTextBoxCell exGridExTextBoxCell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridCh.Rows[i].Cells[0];
-				exGridExTextBoxCell.Value = sX2000AI.get_CHKeyNames(i);
+				SX2000Ctrl.ExGridExTextBoxCell cell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridCh.Rows[i].Cells[0];
+				cell.Value = ai.get_CHKeyNames(i);
 			}
 			this.exGridCh.Invalidate();
 			this.m_bNoUpdate = false;
@@ -1101,20 +1101,20 @@ namespace SX2000System
 
 		private void DispFadeData(int ch, bool bRefresh)
 		{
-			SX2000AI sX2000AI = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
+			SX2000AI ai = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
 			bool readOnly = CurrentDatas.ReadOnly;
-			EnumModule module = sX2000AI.get_Modules(ch / 2);
-			EnumSoundClass enumSoundClass = sX2000AI.get_Types(ch);
-			IUnitData iUnitData = sX2000AI.get_Units(ch, 0);
+			EnumModule module = ai.get_Modules(ch / 2);
+			EnumSoundClass enumSoundClass = ai.get_Types(ch);
+			IUnitData unit = ai.get_Units(ch, 0);
 			this.m_bNoUpdate = true;
 			ExGridCombineCell combineCell = (ExGridCombineCell)this.exGrid1.Rows[3].Cells[ch];
-			EnumMix enumMix = sX2000AI.get_Mixs(ch);
+			EnumMix enumMix = ai.get_Mixs(ch);
 			// The mix row is editable only with a module fitted, or with the module off but an
 			// enabled unit attached; mix choices depend on the sound class, and classes A and D
 			// get no mix.
-			if (module != EnumModule.EMPTY && (module != EnumModule.OFF || (iUnitData != null && iUnitData.Enabled)))
+			if (module != EnumModule.EMPTY && (module != EnumModule.OFF || (unit != null && unit.Enabled)))
 			{
-				switch (sX2000AI.get_Types(ch))
+				switch (ai.get_Types(ch))
 				{
 				case EnumSoundClass.A:
 				case EnumSoundClass.D:
@@ -1173,7 +1173,7 @@ namespace SX2000System
 			if (module != EnumModule.EMPTY && enumSoundClass == EnumSoundClass.B2 && enumMix == EnumMix.ext_COM_SyncPGM)
 			{
 				combineCell.ReadOnly = readOnly;
-				combineCell.Value = (int)sX2000AI.get_FadeOutTimes(ch);
+				combineCell.Value = (int)ai.get_FadeOutTimes(ch);
 				if (readOnly)
 				{
 					combineCell.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.Visible;
@@ -1188,7 +1188,7 @@ namespace SX2000System
 			if (module != EnumModule.EMPTY && enumSoundClass == EnumSoundClass.B2 && enumMix == EnumMix.ext_COM_SyncPGM)
 			{
 				combineCell.ReadOnly = readOnly;
-				combineCell.Value = (int)sX2000AI.get_FadeInTimes(ch);
+				combineCell.Value = (int)ai.get_FadeInTimes(ch);
 				if (readOnly)
 				{
 					combineCell.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.Visible;
@@ -1206,13 +1206,13 @@ namespace SX2000System
 				// The stored depth is a signed dB value: -70 is shown as the last item (index 40,
 				// the infinite entry), and -1..-40 map to indices 0..39, e.g. -1 gives 0 and -12
 				// gives 11.
-				if ((sbyte)sX2000AI.get_Depths(ch) == -70)
+				if ((sbyte)ai.get_Depths(ch) == -70)
 				{
 					combineCell.Value = 40;
 				}
 				else
 				{
-					combineCell.Value = -1 - (sbyte)sX2000AI.get_Depths(ch);
+					combineCell.Value = -1 - (sbyte)ai.get_Depths(ch);
 				}
 				if (readOnly)
 				{
@@ -1236,10 +1236,10 @@ namespace SX2000System
 
 		private void DispPhantomPower(int ch, bool bRefresh)
 		{
-			SX2000AI sX2000AI = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
+			SX2000AI ai = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
 			bool readOnly = CurrentDatas.ReadOnly;
-			EnumModule module = sX2000AI.get_Modules(ch / 2);
-			EnumPad enumPad = sX2000AI.get_Pads(ch);
+			EnumModule module = ai.get_Modules(ch / 2);
+			EnumPad enumPad = ai.get_Pads(ch);
 			this.m_bNoUpdate = true;
 			ExGridCombineCell combineCell = (ExGridCombineCell)this.exGrid1.Rows[8].Cells[ch];
 			// Phantom power is offered only on the SX2000AI3 or SX2000AI48 modules with a pad of
@@ -1253,8 +1253,8 @@ namespace SX2000System
 			{
 				combineCell.ReadOnly = readOnly;
 				// This value is replaced at once by the phantom power setting on the next line.
-				combineCell.Value = (int)sX2000AI.get_FadeInTimes(ch);
-				combineCell.Value = (int)sX2000AI.get_PhantomPowers(ch);
+				combineCell.Value = (int)ai.get_FadeInTimes(ch);
+				combineCell.Value = (int)ai.get_PhantomPowers(ch);
 				if (readOnly)
 				{
 					combineCell.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.Visible;
@@ -1286,18 +1286,18 @@ namespace SX2000System
 
 		private void rdoSX2000AI_CheckedChanged(object sender, EventArgs e)
 		{
-			SX2000AI sX2000AI = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
+			SX2000AI ai = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
 			// Both radio buttons share this handler; the control input/output names are shown only
 			// for SX2100AI.
 			if (this.rdoSX2000AI.Checked)
 			{
 				this.gbCtrl.Visible = false;
-				sX2000AI.AIClass = EnumAIClass.SX2000AI;
+				ai.AIClass = EnumAIClass.SX2000AI;
 			}
 			if (this.rdoSX2100AI.Checked)
 			{
 				this.gbCtrl.Visible = true;
-				sX2000AI.AIClass = EnumAIClass.SX2100AI;
+				ai.AIClass = EnumAIClass.SX2100AI;
 			}
 		}
 
@@ -1330,7 +1330,7 @@ namespace SX2000System
 			// writes are not stored back into the data.
 			if (!this.m_bNoUpdate && this.cmbAIUnitNum.SelectedIndex != -1)
 			{
-				SX2000AI sX2000AI = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
+				SX2000AI ai = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
 				// The column bound compares with >=, so it lets through one index past
 				// CHANNEL_MAX; the grid has CHANNEL_MAX columns, so such an event cannot come from
 				// a real cell.
@@ -1353,16 +1353,16 @@ namespace SX2000System
 						// Leaving class B2 for the first type item asks for confirmation; on No
 						// the cell is set back to the stored class and the fade rows are redrawn
 						// so that the grid and the data stay in step.
-						if (sX2000AI.get_Types(ch) == EnumSoundClass.B2 && (byte)(num + 1) == 1 && MessageBox.Show(Language.Current.Msg[7].Text, Language.Current.Msg.DlgTitleMain.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+						if (ai.get_Types(ch) == EnumSoundClass.B2 && (byte)(num + 1) == 1 && MessageBox.Show(Language.Current.Msg[7].Text, Language.Current.Msg.DlgTitleMain.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 						{
-							combineCell.Value = (int)sX2000AI.get_Types(ch) - 1;
+							combineCell.Value = (int)ai.get_Types(ch) - 1;
 							this.DispFadeData(ch, true);
 							this.exGrid1.RefreshEdit();
 							return;
 						}
 						// Item index n becomes sound class n+1, the inverse of the display offset;
 						// index 0 gives class 1.
-						sX2000AI.set_Types(ch, (EnumSoundClass)((byte)(num + 1)));
+						ai.set_Types(ch, (EnumSoundClass)((byte)(num + 1)));
 						this.DispFadeData(ch, true);
 						return;
 					}
@@ -1375,7 +1375,7 @@ namespace SX2000System
 						}
 						// Inverse of the gain display: item index n is stored as the byte of -n,
 						// so index 5 stores 251 and reads back as -5 through the sbyte cast.
-						sX2000AI.set_InitGains(ch, (byte)(-num));
+						ai.set_InitGains(ch, (byte)(-num));
 						return;
 					}
 					case 2:
@@ -1385,26 +1385,26 @@ namespace SX2000System
 						{
 							return;
 						}
-						switch (sX2000AI.get_Types(ch))
+						switch (ai.get_Types(ch))
 						{
 						case EnumSoundClass.B1:
 							if (num == 1)
 							{
-								sX2000AI.set_Mixs(ch, EnumMix.ext_PGM);
+								ai.set_Mixs(ch, EnumMix.ext_PGM);
 							}
 							else
 							{
-								sX2000AI.set_Mixs(ch, EnumMix.int_PGM);
+								ai.set_Mixs(ch, EnumMix.int_PGM);
 							}
 							break;
 						case EnumSoundClass.B2:
 							if (num == 1)
 							{
-								sX2000AI.set_Mixs(ch, EnumMix.ext_COM_SyncPGM);
+								ai.set_Mixs(ch, EnumMix.ext_COM_SyncPGM);
 							}
 							else
 							{
-								sX2000AI.set_Mixs(ch, EnumMix.int_PGM);
+								ai.set_Mixs(ch, EnumMix.int_PGM);
 							}
 							break;
 						}
@@ -1418,7 +1418,7 @@ namespace SX2000System
 						{
 							return;
 						}
-						sX2000AI.set_FadeOutTimes(ch, (EnumFadeTime)((byte)num));
+						ai.set_FadeOutTimes(ch, (EnumFadeTime)((byte)num));
 						return;
 					}
 					case 4:
@@ -1428,7 +1428,7 @@ namespace SX2000System
 						{
 							return;
 						}
-						sX2000AI.set_FadeInTimes(ch, (EnumFadeTime)((byte)num));
+						ai.set_FadeInTimes(ch, (EnumFadeTime)((byte)num));
 						return;
 					}
 					case 5:
@@ -1450,7 +1450,7 @@ namespace SX2000System
 						{
 							b = (sbyte)(-1 - num);
 						}
-						sX2000AI.set_Depths(ch, (byte)b);
+						ai.set_Depths(ch, (byte)b);
 						return;
 					}
 					case 6:
@@ -1463,16 +1463,16 @@ namespace SX2000System
 						switch (num)
 						{
 						case 0:
-							sX2000AI.set_Pads(ch, EnumPad.__21dB);
+							ai.set_Pads(ch, EnumPad.__21dB);
 							break;
 						case 1:
-							sX2000AI.set_Pads(ch, EnumPad._I15dB);
+							ai.set_Pads(ch, EnumPad._I15dB);
 							break;
 						case 2:
-							sX2000AI.set_Pads(ch, EnumPad._I21dB);
+							ai.set_Pads(ch, EnumPad._I21dB);
 							break;
 						case 3:
-							sX2000AI.set_Pads(ch, EnumPad.__35dB);
+							ai.set_Pads(ch, EnumPad.__35dB);
 							break;
 						}
 						this.DispPhantomPower(ch, true);
@@ -1485,7 +1485,7 @@ namespace SX2000System
 						{
 							return;
 						}
-						sX2000AI.set_PhantomPowers(ch, (EnumSwitch)((byte)num));
+						ai.set_PhantomPowers(ch, (EnumSwitch)((byte)num));
 						break;
 					}
 					default:
@@ -1500,9 +1500,9 @@ namespace SX2000System
 			if (e.ColumnIndex == 0 && e.RowIndex >= 0 && (int)SX2000DEF.AICTRL_MAX > e.RowIndex && !this.m_bNoUpdate)
 			{
 				int ch = e.RowIndex;
-				SX2000AI sX2000AI = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
-				SX2000Ctrl.ExGridExTextBoxCell exGridExTextBoxCell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridCin.Rows[e.RowIndex].Cells[e.ColumnIndex];
-				sX2000AI.set_CInNames(ch, (string)exGridExTextBoxCell.Value);
+				SX2000AI ai = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
+				SX2000Ctrl.ExGridExTextBoxCell cell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridCin.Rows[e.RowIndex].Cells[e.ColumnIndex];
+				ai.set_CInNames(ch, (string)cell.Value);
 			}
 		}
 
@@ -1511,9 +1511,9 @@ namespace SX2000System
 			if (e.ColumnIndex == 0 && e.RowIndex >= 0 && (int)SX2000DEF.AICTRL_MAX > e.RowIndex && !this.m_bNoUpdate)
 			{
 				int ch = e.RowIndex;
-				SX2000AI sX2000AI = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
-				SX2000Ctrl.ExGridExTextBoxCell exGridExTextBoxCell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridCout.Rows[e.RowIndex].Cells[e.ColumnIndex];
-				sX2000AI.set_COutNames(ch, (string)exGridExTextBoxCell.Value);
+				SX2000AI ai = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
+				SX2000Ctrl.ExGridExTextBoxCell cell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridCout.Rows[e.RowIndex].Cells[e.ColumnIndex];
+				ai.set_COutNames(ch, (string)cell.Value);
 			}
 		}
 
@@ -1522,9 +1522,9 @@ namespace SX2000System
 			if (e.ColumnIndex == 0 && e.RowIndex >= 0 && (int)SX2000DEF.AIFUNCKEY_MAX > e.RowIndex && !this.m_bNoUpdate)
 			{
 				int ch = e.RowIndex;
-				SX2000AI sX2000AI = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
-				SX2000Ctrl.ExGridExTextBoxCell exGridExTextBoxCell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridFunc.Rows[e.RowIndex].Cells[e.ColumnIndex];
-				sX2000AI.set_FuncKeyNames(ch, (string)exGridExTextBoxCell.Value);
+				SX2000AI ai = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
+				SX2000Ctrl.ExGridExTextBoxCell cell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridFunc.Rows[e.RowIndex].Cells[e.ColumnIndex];
+				ai.set_FuncKeyNames(ch, (string)cell.Value);
 			}
 		}
 
@@ -1533,9 +1533,9 @@ namespace SX2000System
 			if (e.ColumnIndex == 0 && e.RowIndex >= 0 && (int)SX2000DEF.AICHKEY_MAX > e.RowIndex && !this.m_bNoUpdate)
 			{
 				int ch = e.RowIndex;
-				SX2000AI sX2000AI = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
-				SX2000Ctrl.ExGridExTextBoxCell exGridExTextBoxCell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridCh.Rows[e.RowIndex].Cells[e.ColumnIndex];
-				sX2000AI.set_CHKeyNames(ch, (string)exGridExTextBoxCell.Value);
+				SX2000AI ai = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
+				SX2000Ctrl.ExGridExTextBoxCell cell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridCh.Rows[e.RowIndex].Cells[e.ColumnIndex];
+				ai.set_CHKeyNames(ch, (string)cell.Value);
 			}
 		}
 
@@ -1545,13 +1545,11 @@ namespace SX2000System
 			if (CurrentDatas.CopyAI == null)
 			{
 				this.btnPast.Enabled = false;
-				Color color = Color.DarkGray;
-				this.btnPast.ForeColor = color;
+				this.btnPast.ForeColor = Color.DarkGray;
 				return;
 			}
 			this.btnPast.Enabled = true;
-			Color color2 = SystemColors.ControlText;
-			this.btnPast.ForeColor = color2;
+			this.btnPast.ForeColor = SystemColors.ControlText;
 		}
 
 		private void btnPast_MouseClick(object sender, MouseEventArgs e)
@@ -1572,11 +1570,11 @@ namespace SX2000System
 			if (e.Button == MouseButtons.Left)
 			{
 				int selectedIndex = this.cmbAIUnitNum.SelectedIndex;
-				SX2000AI sX2000AI = CurrentDatas.SM.Config.AI[selectedIndex];
+				SX2000AI ai = CurrentDatas.SM.Config.AI[selectedIndex];
 				// Only one copy buffer is held at a time, so any earlier copy is cleared before
 				// the clone is stored.
 				CurrentDatas.CopyClear();
-				CurrentDatas.CopyAI = (SX2000AI)sX2000AI.Clone();
+				CurrentDatas.CopyAI = (SX2000AI)ai.Clone();
 				this.DispCopyButton();
 			}
 		}
@@ -1590,10 +1588,10 @@ namespace SX2000System
 			if (!this.m_bNoUpdate && e.ColumnIndex == 0 && e.RowIndex >= 0 && (int)SX2000DEF.AIFUNCKEY_MAX > e.RowIndex)
 			{
 				int ch = e.RowIndex;
-				SX2000AI sX2000AI = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
-				SX2000Ctrl.ExGridExTextBoxCell exGridExTextBoxCell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridFunc.Rows[e.RowIndex].Cells[e.ColumnIndex];
+				SX2000AI ai = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
+				SX2000Ctrl.ExGridExTextBoxCell cell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridFunc.Rows[e.RowIndex].Cells[e.ColumnIndex];
 				this.m_bNoUpdate = true;
-				exGridExTextBoxCell.Value = sX2000AI.get_FuncKeyNames(ch);
+				cell.Value = ai.get_FuncKeyNames(ch);
 				this.m_bNoUpdate = false;
 			}
 		}
@@ -1603,10 +1601,10 @@ namespace SX2000System
 			if (!this.m_bNoUpdate && e.ColumnIndex == 0 && e.RowIndex >= 0 && (int)SX2000DEF.AICHKEY_MAX > e.RowIndex)
 			{
 				int ch = e.RowIndex;
-				SX2000AI sX2000AI = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
-				SX2000Ctrl.ExGridExTextBoxCell exGridExTextBoxCell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridCh.Rows[e.RowIndex].Cells[e.ColumnIndex];
+				SX2000AI ai = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
+				SX2000Ctrl.ExGridExTextBoxCell cell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridCh.Rows[e.RowIndex].Cells[e.ColumnIndex];
 				this.m_bNoUpdate = true;
-				exGridExTextBoxCell.Value = sX2000AI.get_CHKeyNames(ch);
+				cell.Value = ai.get_CHKeyNames(ch);
 				this.m_bNoUpdate = false;
 			}
 		}
@@ -1616,10 +1614,10 @@ namespace SX2000System
 			if (!this.m_bNoUpdate && e.ColumnIndex == 0 && e.RowIndex >= 0 && (int)SX2000DEF.AICTRL_MAX > e.RowIndex)
 			{
 				int ch = e.RowIndex;
-				SX2000AI sX2000AI = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
-				SX2000Ctrl.ExGridExTextBoxCell exGridExTextBoxCell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridCin.Rows[e.RowIndex].Cells[e.ColumnIndex];
+				SX2000AI ai = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
+				SX2000Ctrl.ExGridExTextBoxCell cell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridCin.Rows[e.RowIndex].Cells[e.ColumnIndex];
 				this.m_bNoUpdate = true;
-				exGridExTextBoxCell.Value = sX2000AI.get_CInNames(ch);
+				cell.Value = ai.get_CInNames(ch);
 				this.m_bNoUpdate = false;
 			}
 		}
@@ -1629,10 +1627,10 @@ namespace SX2000System
 			if (!this.m_bNoUpdate && e.ColumnIndex == 0 && e.RowIndex >= 0 && (int)SX2000DEF.AICTRL_MAX > e.RowIndex)
 			{
 				int ch = e.RowIndex;
-				SX2000AI sX2000AI = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
-				SX2000Ctrl.ExGridExTextBoxCell exGridExTextBoxCell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridCout.Rows[e.RowIndex].Cells[e.ColumnIndex];
+				SX2000AI ai = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
+				SX2000Ctrl.ExGridExTextBoxCell cell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridCout.Rows[e.RowIndex].Cells[e.ColumnIndex];
 				this.m_bNoUpdate = true;
-				exGridExTextBoxCell.Value = sX2000AI.get_COutNames(ch);
+				cell.Value = ai.get_COutNames(ch);
 				this.m_bNoUpdate = false;
 			}
 		}

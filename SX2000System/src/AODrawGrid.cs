@@ -96,7 +96,7 @@ namespace SX2000System
                 Columns.Add(m_ColumnName = new ExGridExTextBoxColumn());
                 // Zone names are limited to 32 bytes, not 32 characters, so multibyte text fits
                 // fewer characters.
-                m_ColumnName.MaxByteLength = 32;
+                m_ColumnName.MaxByteLength = SX2000DEF.NAME_MAXLEN;
 
                 // Setting ColumnCount after the custom name column was added keeps it as column 0
                 // and adds seven plain columns. Columns 0 to 4 carry the drawing and columns 5 to
@@ -287,7 +287,7 @@ namespace SX2000System
 
                 if (m_Units[i] != null)
                 {
-                    m_Units[i].Data = (IUnitData)ao[i];
+                    m_Units[i].Data = ao[i];
                 }
             }
 
@@ -610,11 +610,10 @@ namespace SX2000System
 
         protected override void OnVisibleChanged(EventArgs e)
         {
-            const bool visible = true;
             base.OnVisibleChanged(e);
             // Data and font are reloaded every time the grid becomes visible, so it shows any
             // changes made elsewhere while it was hidden.
-            if (Visible == visible)
+            if (Visible)
             {
                 this.Font = Language.Current.SysConf.AO.Font;
                 this.InitDrawData();
@@ -820,7 +819,6 @@ namespace SX2000System
                         Point pt = e.Location;
                         if ((pt.X >= r.Left) && (pt.X <= r.Right))
                         {
-                            pt = e.Location;
                             if ((pt.Y >= r.Top) && (pt.Y <= r.Bottom))
                             {
                                 if (unit.Code == EnumUnit.CI)
@@ -878,7 +876,6 @@ namespace SX2000System
                         Point pt = e.Location;
                         if ((r.Left <= pt.X) && (pt.X <= r.Right))
                         {
-                            pt = e.Location;
                             if ((r.Top <= pt.Y) && (pt.Y <= r.Bottom))
                             {
                                 // The menu is placed at the current screen mouse position, because
@@ -918,7 +915,6 @@ namespace SX2000System
                         Point pt = e.Location;
                         if ((r.Left <= pt.X) && (pt.X <= r.Right))
                         {
-                            pt = e.Location;
                             if ((r.Top <= pt.Y) && (pt.Y <= r.Bottom))
                             {
                                 Cursor.Current = Cursors.Hand;
@@ -958,39 +954,38 @@ namespace SX2000System
 
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
-            const bool TRUE = true;
             DataGridViewColumn lastColumn = this.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None);
             // Keyboard moves such as Tab are redirected so that focus only ever lands on zone name
             // cells in column 0. Mouse clicks and non-anchor moves use the default behaviour.
-            if ((lastColumn != null) && (throughMouseClick == false) && (setAnchorCellAddress == TRUE))
+            if ((lastColumn != null) && (throughMouseClick == false) && setAnchorCellAddress)
             {
-                bool shiftTab = false;
-                bool bTab = false;
+                bool tabForward = false;
+                bool tabBackward = false;
                 
                 if ( CurrentCell != null )
                 {
                     if ((CurrentCell.RowIndex == rowIndex)
                         && (CurrentCell.ColumnIndex == (columnIndex - 1)))
                     {
-                        shiftTab = true;
+                        tabForward = true;
                     }
 
                     if ((CurrentCell.RowIndex == (rowIndex + 1)) &&
                         (lastColumn.Index == columnIndex))
                     {
-                        bTab = true;
+                        tabBackward = true;
                     }
                 }
 
                 // Row 0 is never a target; any request for row 0 or below goes to row 1.
                 int r1 = ( rowIndex <= 0 ) ? 1 : rowIndex;
-                if (!bTab || (rowIndex != 0))
+                if (!tabBackward || (rowIndex != 0))
                 {
-                    if (!shiftTab)
+                    if (!tabForward)
                     {
                         return base.SetCurrentCellAddressCore(0,r1,false,false,false);
                     }
-                    // Shift+Tab moves to the next row below unless this is the last row, in which
+                    // Tab moves to the next row below unless this is the last row, in which
                     // case focus leaves the grid.
                     if ((rowIndex + 1) != RowCount)
                     {
@@ -998,15 +993,15 @@ namespace SX2000System
                     }
                 }
 
-                Form form1 = this.FindForm();
-                Control control1 = form1.GetNextControl(this,shiftTab);
+                Form form = this.FindForm();
+                Control nextControl = form.GetNextControl(this,tabForward);
                 // This skips controls that cannot take focus. It assumes the form has at least one
                 // focusable control, otherwise the loop does not end.
-                while (((control1 == null) || !control1.TabStop) || (!control1.Enabled || !control1.Visible))
+                while (((nextControl == null) || !nextControl.TabStop) || (!nextControl.Enabled || !nextControl.Visible))
                 {
-                    control1 = form1.GetNextControl(control1,shiftTab);
+                    nextControl = form.GetNextControl(nextControl,tabForward);
                 }
-                control1.Focus();
+                nextControl.Focus();
                 return true;
             }
             else

@@ -102,7 +102,7 @@ namespace SX2000System
 				hInstance = System.Runtime.InteropServices.Marshal.GetHINSTANCE(System.Reflection.Assembly.GetAssembly(this.GetType()).GetModules()[0]);
 				// Cursor resource 101 is loaded from this assembly's module. It is shown over the row
 				// headers of rows 3 and below.
-				hIcon = new IntPtr((void*)Module1.LoadCursorW(hInstance.ToInt32(), 101));
+				hIcon = new IntPtr(Module1.LoadCursorW(hInstance.ToInt32(), 101));
 				m_RightArrow = new System.Windows.Forms.Cursor(hIcon);
 				m_bNativeCursor = true;
 			}
@@ -137,8 +137,8 @@ namespace SX2000System
 			DispAOData();
 
 			// In read-only mode copy and paste are hidden, so a unit cannot be overwritten.
-			this.btnPast.Visible = SX2000Data.CurrentDatas.ReadOnly ? false : true;
-			this.btnCopy.Visible = SX2000Data.CurrentDatas.ReadOnly ? false : true;
+			this.btnPast.Visible = !SX2000Data.CurrentDatas.ReadOnly;
+			this.btnCopy.Visible = !SX2000Data.CurrentDatas.ReadOnly;
 		}
 
 		/// <summary> 
@@ -153,7 +153,7 @@ namespace SX2000System
 				if (m_bNativeCursor)
 				{
 					IntPtr hIcon = m_RightArrow.Handle;
-					((IDisposable)m_RightArrow).Dispose();
+					m_RightArrow.Dispose();
 					Module1.DestroyCursor(hIcon.ToInt32());
 				}
 
@@ -1355,7 +1355,7 @@ namespace SX2000System
 
 				for (int lp1 = 0; lp1 < 5; lp1++)
 				{
-					excmbcell.Items.Add((string)(Language.Current.AOUnit.get_AmpModel(lp1).Text));
+					excmbcell.Items.Add(Language.Current.AOUnit.get_AmpModel(lp1).Text);
 				}
 
 				// cbncell still refers to the last zone cell of exGrid1 from the loop above, not
@@ -1402,7 +1402,7 @@ namespace SX2000System
 				exGridLocal.Columns[0].HeaderText = string.Format("{0}1", Language.Current.AOUnit.get_GridLocal(7).Text);
 				exGridLocal.Columns[1].HeaderText = string.Format("{0}2", Language.Current.AOUnit.get_GridLocal(7).Text);
 
-				for (int lp1 = 0; lp1 < (int)(exGridLocal.RowCount); lp1++)
+				for (int lp1 = 0; lp1 < exGridLocal.RowCount; lp1++)
 				{
 					exGridLocal.Rows[lp1].HeaderCell.Value = Language.Current.AOUnit.get_GridLocal(lp1).Text;
 				}
@@ -1412,7 +1412,7 @@ namespace SX2000System
 					// タイプ
 					cbncell = ((ExGridCombineCell)(exGridLocal.Rows[0].Cells[lp1]));
 					cbncell.CtrlType = EnumExGridCtrlType.TextBox;
-					cbncell.MaxByteLength = 32;
+					cbncell.MaxByteLength = SX2000DEF.NAME_MAXLEN;
 					cbncell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
 
 					cbncell.ReadOnly = bReadOnly;
@@ -1649,13 +1649,13 @@ namespace SX2000System
 				cbncell = ((ExGridCombineCell)(exGrid1.Rows[1].Cells[lp1]));
 				//入力ゲインが選択可能か
 				int selected = SetVolumeItems((sbyte)ao.get_BgmOffsets(lp1), (sbyte)ao.get_InitGains(lp1), cbncell);
-				cbncell.Value = (object)selected;
+				cbncell.Value = selected;
 
 				// BGM入力1オフセット
 				cbncell = ((ExGridCombineCell)(exGrid1.Rows[2].Cells[lp1]));
 				//BGM入力1オフセットが選択可能か
 				selected = SetVolumeItems((sbyte)ao.get_InitGains(lp1), (sbyte)ao.get_BgmOffsets(lp1), cbncell);
-				cbncell.Value = (object)selected;
+				cbncell.Value = selected;
 
 				m_bNoUpdate = false;
 
@@ -1702,15 +1702,15 @@ namespace SX2000System
 		}
 
 		//入力ゲインが選択可能かの判定
-		private int SetVolumeItems(sbyte party, sbyte num, ExGridCombineCell cbncell)
+		private int SetVolumeItems(sbyte otherLevel, sbyte level, ExGridCombineCell cbncell)
 		{
 			cbncell.Items.Clear();
 
 			int ret = 0; //初めのものを選択
 			// The last item is at index st and reads as infinite only when st reaches -70.
-			// Example: party 0 gives st = -70 and 71 items (0 to -69, then infinite); party -10
+			// Example: otherLevel 0 gives st = -70 and 71 items (0 to -69, then infinite); otherLevel -10
 			// gives st = -60 and 61 items, so the gain and the offset together never go below -70.
-			int st = (int)(-70 - party);
+			int st = -70 - otherLevel;
 			//表示入力ゲインの選択
 			for (int index = 0; index >= st; index--)
 			{
@@ -1723,7 +1723,7 @@ namespace SX2000System
 					cbncell.Items.Add(string.Format("{0}", index));
 				}
 
-				if (index == num)
+				if (index == level)
 				{
 					ret = cbncell.Items.Count - 1;
 				}
@@ -1838,7 +1838,7 @@ namespace SX2000System
 						cbncell.Value = curDropDown;		// ドロップダウンスイッチ
 
 						// 直スピ使用
-						if ((byte)ao.get_Amplifier(lp1) != (byte)EnumAmpModel.None)
+						if (ao.get_Amplifier(lp1) != EnumAmpModel.None)
 						{
 							cbncell.ReadOnly = ro;
 							if (ro)
@@ -1905,10 +1905,10 @@ namespace SX2000System
 					|| CurrentDatas.SM.Basic.CommonSurv == 1)
 				{
 					//アンプ使用
-					if ((byte)ao.get_Amplifier(zone) != (byte)EnumAmpModel.None)
+					if (ao.get_Amplifier(zone) != EnumAmpModel.None)
 					{
-						cbncell.Value = (object)curDropDown;	// ドロップダウンスイッチ
-						cbncell.ReadOnly = (bool)ro;
+						cbncell.Value = curDropDown;	// ドロップダウンスイッチ
+						cbncell.ReadOnly = ro;
 						cbncell.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.GrayView;
 					}
 					else
@@ -1949,15 +1949,15 @@ namespace SX2000System
 
 				ExGridCombineCell cbncell = (ExGridCombineCell)exGrid1.Rows[6].Cells[zone];
 
-				cbncell.Value = (object)curDropDown;	// ドロップダウンスイッチ
+				cbncell.Value = curDropDown;	// ドロップダウンスイッチ
 
 				// EL needs both common surveillance and an amplifier.
 				if (CurrentDatas.SM.Basic.CommonSurv == 1
-					&& (byte)ao.get_Amplifier(zone) != (byte)EnumAmpModel.None)
+					&& ao.get_Amplifier(zone) != EnumAmpModel.None)
 				{
 					//録音案内時のみON／OFF可能
 					cbncell.Value = curDropDown;
-					cbncell.ReadOnly = (bool)ro;
+					cbncell.ReadOnly = ro;
 					cbncell.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.GrayView;
 				}
 				else
@@ -2016,11 +2016,11 @@ namespace SX2000System
 				ExGridCombineCell cbncell = (ExGridCombineCell)exGrid1.Rows[7].Cells[zone];
 
 				if (CurrentDatas.SM.Basic.CommonSurv == 1
-					&& (byte)ao.get_Amplifier(zone) != (byte)EnumAmpModel.None)
+					&& ao.get_Amplifier(zone) != EnumAmpModel.None)
 				{
 					//録音案内時のみON／OFF可能
 					cbncell.Value = curDropDown;
-					cbncell.ReadOnly = (bool)ro;
+					cbncell.ReadOnly = ro;
 					cbncell.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.GrayView;
 				}
 				else
@@ -2067,17 +2067,17 @@ namespace SX2000System
 					// exGrid1_CellValueChanged must test the same condition.
 					if (ao.AOClass == EnumAOClass.SX2100AO
 						&& ZoneBits.IsON(ao.ATT, lp1) == true
-						&& (byte)(ao.get_Amplifier(lp1)) != (byte)EnumAmpModel.None
+						&& ao.get_Amplifier(lp1) != EnumAmpModel.None
 						&& (CurrentDatas.SM.Basic.CommonEmer == 1
 						|| CurrentDatas.SM.Basic.CommonSurv == 1))
 					{
 						extxtcell.ReadOnly = true;
-						extxtcell.Value = (string)ao.get_ZoneNames(lp1);
+						extxtcell.Value = ao.get_ZoneNames(lp1);
 					}
 					else
 					{
 						extxtcell.ReadOnly = false;
-						extxtcell.Value = (string)ao.get_COutNames(lp1);
+						extxtcell.Value = ao.get_COutNames(lp1);
 					}
 
 					if (ro)
@@ -2152,7 +2152,7 @@ namespace SX2000System
 
 				// With no standby amplifier the voltage cell is locked, and its items and
 				// m_StbySpVol keep their earlier contents.
-				if ((byte)ao.StbyAmplifier == (byte)EnumAmpModel.None)
+				if (ao.StbyAmplifier == EnumAmpModel.None)
 				{
 					excmbcell.ReadOnly = true;
 					excmbcell.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.SimpleLabel;
@@ -2171,7 +2171,7 @@ namespace SX2000System
 					{
 						excmbcell.Items.Add(Language.Current.AOUnit.get_SpLineVol(lp1).Text);	// ドロップダウンリストにSpLine追加
 
-						m_StbySpVol.Add((EnumSpLineVol)m_arySpVol[lp1]);
+						m_StbySpVol.Add(m_arySpVol[lp1]);
 
 						EnumSpLineVol SpVol = m_arySpVol[lp1];
 
@@ -2232,12 +2232,12 @@ namespace SX2000System
 				}
 
 				// 名称
-				((ExGridCombineCell)(exGridLocal.Rows[0].Cells[lp1])).Value = (string)inp.Name;
+				((ExGridCombineCell)(exGridLocal.Rows[0].Cells[lp1])).Value = inp.Name;
 
 				// タイプ
 				int type = (int)inp.Type;
 
-				((ExGridCombineCell)(exGridLocal.Rows[1].Cells[lp1])).Value = (object)type;
+				((ExGridCombineCell)(exGridLocal.Rows[1].Cells[lp1])).Value = type;
 
 				// InitGain is held as a signed byte of dB (e.g. -12), and the cell value is an
 				// index into the 0 to -69 list, so negating gives the index: -12 becomes 12.
@@ -2297,7 +2297,7 @@ namespace SX2000System
 
 				bool check = inp.FadeInOut == EnumUsed.Used;
 
-				cbncell.Value = (object)check;
+				cbncell.Value = check;
 
 				if (inp.Type == EnumLocalType.Midi)
 				{
@@ -2411,7 +2411,7 @@ namespace SX2000System
 		/// Converts the text of a volume item to dB; the infinite text stands for -70. Any other
 		/// text must be a whole number within sbyte range, or Parse or the cast will fail or wrap.
 		/// </summary>
-		private sbyte VolumeStrToChar(string strNum)
+		private sbyte VolumeTextToDb(string strNum)
 		{
 			sbyte ret;
 
@@ -2442,9 +2442,7 @@ namespace SX2000System
 
 				DispCopyButton();
 
-				bool bro = CurrentDatas.ReadOnly ? false : true;
-
-				gBoxType.Enabled = bro;
+				gBoxType.Enabled = !CurrentDatas.ReadOnly;
 			}
 		}
 
@@ -2535,7 +2533,7 @@ namespace SX2000System
 			// 列情報チェック
 			if (m_bNoUpdate || e.ColumnIndex < 0)	return;
 
-			if (((ComboBox)cmbAOUnitNum).SelectedIndex == -1)	return;
+			if (this.cmbAOUnitNum.SelectedIndex == -1)	return;
 
 			// ユニットデータ取得
 			SX2000AO ao = CurrentDatas.SM.Config.AO[this.cmbAOUnitNum.SelectedIndex];
@@ -2553,18 +2551,18 @@ namespace SX2000System
 				{
 					// The cell value is an item index, not a dB value, so the text of the item is
 					// parsed back into a number; the infinite item maps to -70.
-					sbyte num = VolumeStrToChar((string)cbncell.Items[(int)cbncell.Value]);
+					sbyte num = VolumeTextToDb((string)cbncell.Items[(int)cbncell.Value]);
 					ao.set_InitGains(zone, (byte)num);
 
 					//入力ゲインが選択可能か
-					ExGridCombineCell GainCell = (ExGridCombineCell)exGrid1.Rows[2].Cells[e.ColumnIndex];
+					ExGridCombineCell offsetCell = (ExGridCombineCell)exGrid1.Rows[2].Cells[e.ColumnIndex];
 					// The offset list depends on the gain just set, so it is rebuilt and its
 					// selection found again; a stored offset that is no longer in range falls back
 					// to index 0.
-					int selected = SetVolumeItems(num, (sbyte)ao.get_BgmOffsets(zone), GainCell);
+					int selected = SetVolumeItems(num, (sbyte)ao.get_BgmOffsets(zone), offsetCell);
 					// Mono raises CellValueChanged on every set: the other cell's handler stays out.
 					m_bNoUpdate = true;
-					GainCell.Value = (object)selected;
+					offsetCell.Value = selected;
 					m_bNoUpdate = false;
 
 					break;
@@ -2572,17 +2570,17 @@ namespace SX2000System
 				//BGM入力1オフセット
 				case 1:
 				{
-					sbyte num = VolumeStrToChar((string)cbncell.Items[(int)cbncell.Value]);
+					sbyte num = VolumeTextToDb((string)cbncell.Items[(int)cbncell.Value]);
 					ao.set_BgmOffsets(zone, (byte)num);
 
 					//BGM入力1初期ゲインが選択可能か
-					ExGridCombineCell PartyCell = (ExGridCombineCell)exGrid1.Rows[1].Cells[e.ColumnIndex];
+					ExGridCombineCell gainCell = (ExGridCombineCell)exGrid1.Rows[1].Cells[e.ColumnIndex];
 					// This mirrors the gain case above: the gain list is rebuilt from the new
 					// offset.
-					int selected = SetVolumeItems(num, (sbyte)ao.get_InitGains(zone), PartyCell);
+					int selected = SetVolumeItems(num, (sbyte)ao.get_InitGains(zone), gainCell);
 					// Mono raises CellValueChanged on every set: the other cell's handler stays out.
 					m_bNoUpdate = true;
-					PartyCell.Value = (object)selected;
+					gainCell.Value = selected;
 					m_bNoUpdate = false;
 
 					break;
@@ -2909,7 +2907,7 @@ namespace SX2000System
 					break;
 				// 初期ボリューム
 				case 2:
-					inp.InitGain = (byte)VolumeStrToChar((string)cbncell.Items[(int)cbncell.Value]);
+					inp.InitGain = (byte)VolumeTextToDb((string)cbncell.Items[(int)cbncell.Value]);
 					break;
 				// フェードチェック
 				case 3:
@@ -2926,7 +2924,7 @@ namespace SX2000System
 					break;
 				// Depth
 				case 6:
-					inp.Depth = (byte)VolumeStrToChar((string)cbncell.Items[(int)cbncell.Value]);
+					inp.Depth = (byte)VolumeTextToDb((string)cbncell.Items[(int)cbncell.Value]);
 					break;
 			}
 		}
@@ -3012,7 +3010,7 @@ namespace SX2000System
 			// CellLeave puts the stored name back into the cell, so what is shown matches what the
 			// data layer accepted. The flag stops that write from being saved again.
 			m_bNoUpdate = true;
-			extxtcell.Value = (string)ao.get_FuncKeyNames(keyIndex);
+			extxtcell.Value = ao.get_FuncKeyNames(keyIndex);
 			m_bNoUpdate = false;
 		}
 
@@ -3041,7 +3039,7 @@ namespace SX2000System
 			extxtcell = ((ExGridExTextBoxCell)(exGridCh.Rows[e.RowIndex].Cells[e.ColumnIndex]));
 
 			m_bNoUpdate = true;
-			extxtcell.Value = (string)ao.get_CHKeyNames(keyIndex);
+			extxtcell.Value = ao.get_CHKeyNames(keyIndex);
 			m_bNoUpdate = false;
 		}
 		/// <summary>
@@ -3069,7 +3067,7 @@ namespace SX2000System
 			extxtcell = ((ExGridExTextBoxCell)(exGridCin.Rows[e.RowIndex].Cells[e.ColumnIndex]));
 
 			m_bNoUpdate = true;
-			extxtcell.Value = (string)ao.get_CInNames(zoneIndex);
+			extxtcell.Value = ao.get_CInNames(zoneIndex);
 			m_bNoUpdate = false;
 		}
 
@@ -3100,12 +3098,12 @@ namespace SX2000System
 			// when the cell is editable, so the zone name shown in a locked cell is not replaced.
 			if (ao.AOClass != EnumAOClass.SX2100AO
 				|| ZoneBits.IsON(ao.ATT, zoneIndex) == false
-				|| (byte)ao.get_Amplifier(zoneIndex) == (byte)EnumAmpModel.None
+				|| ao.get_Amplifier(zoneIndex) == EnumAmpModel.None
 				|| (CurrentDatas.SM.Basic.CommonEmer == 0
 				&& CurrentDatas.SM.Basic.CommonSurv == 0))
 			{
 				m_bNoUpdate = true;
-				extxtcell.Value = (string)ao.get_COutNames(zoneIndex);
+				extxtcell.Value = ao.get_COutNames(zoneIndex);
 				m_bNoUpdate = false;
 			}
 		}
@@ -3138,7 +3136,7 @@ namespace SX2000System
 			cbncell = ((ExGridCombineCell)(exGridLocal.Rows[e.RowIndex].Cells[e.ColumnIndex]));
 
 			m_bNoUpdate = true;
-			cbncell.Value = (string)inp.Name;
+			cbncell.Value = inp.Name;
 			m_bNoUpdate = false;
 
 			return;

@@ -23,17 +23,15 @@ namespace SX2000System
 			// The designer sizes are captured before InitGrid, because FitSizeing is later called
 			// with them on every show and should start from the designed size, not from the size
 			// of the last fit.
-			System.Drawing.Size CIInfoRSize = exGridCIInfoR.Size;
-			m_CIInfoRSize = CIInfoRSize;
-			System.Drawing.Size CIInfoLSize = exGridCIInfoL.Size;
-			m_CIInfoLSize = CIInfoLSize;
+			m_CIInfoRSize = exGridCIInfoR.Size;
+			m_CIInfoLSize = exGridCIInfoL.Size;
 
 			InitGrid();
 
 			// Copy and paste are hidden rather than disabled in read-only mode; DispCopyButton
 			// only toggles Enabled, so it cannot bring them back.
-			btnPast.Visible = (!CurrentDatas.ReadOnly)? true :false;
-			btnCopy.Visible = (!CurrentDatas.ReadOnly)? true :false;
+			btnPast.Visible = !CurrentDatas.ReadOnly;
+			btnCopy.Visible = !CurrentDatas.ReadOnly;
 		}
 
 		[System.ComponentModel.Browsable(false)]
@@ -543,7 +541,7 @@ namespace SX2000System
 			if(e.Button != System.Windows.Forms.MouseButtons.Left)
 				return;
 			int SelectNo  = cmbCIUnitNum.SelectedIndex;
-			SX2000CI copyci = (SX2000CI)CurrentDatas.SM.Config.CI[SelectNo];
+			SX2000CI copyci = CurrentDatas.SM.Config.CI[SelectNo];
 			// The old buffer is cleared before the new one is stored. Clone keeps later edits to
 			// this unit out of the copied names.
 			CurrentDatas.CopyClear();
@@ -594,7 +592,7 @@ namespace SX2000System
 		#endregion
 
 		#region Component Designer generated code
-		private void em()
+		private void DisposeComponents()
 		{
 			if (this.components != null)
 			{
@@ -606,13 +604,13 @@ namespace SX2000System
 		/// <summary>
 		/// égópÇ≥ÇÍÇƒÇ¢ÇÈÉäÉ\Å[ÉXÇÇ∑ÇׂƒÉNÉäÅ[ÉìÉAÉbÉvÇµÇ‹Ç∑ÅB 
 		/// </summary>
-		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bl)
+		protected override void Dispose(bool disposing)
 		{
-			if (bl)
+			if (disposing)
 			{
 				try
 				{
-					this.em();
+					this.DisposeComponents();
 				}
 				finally
 				{

@@ -68,8 +68,8 @@ namespace SX2000System
                 InitGrid();
 
                 // 編集権限が無いならペースト消去
-                btnPast.Visible = SX2000Data.CurrentDatas.ReadOnly ? false : true;
-                btnCopy.Visible = SX2000Data.CurrentDatas.ReadOnly ? false : true;
+                btnPast.Visible = !SX2000Data.CurrentDatas.ReadOnly;
+                btnCopy.Visible = !SX2000Data.CurrentDatas.ReadOnly;
             }
             catch
             {
@@ -88,7 +88,7 @@ namespace SX2000System
             {
                 // A value past the end of the list is clamped to the last unit. With an empty list
                 // the index becomes -1, which clears the selection.
-                SX2000Data.COList COUnits = (SX2000Data.COList)SX2000Data.CurrentDatas.SM.Config.CO;
+                SX2000Data.COList COUnits = SX2000Data.CurrentDatas.SM.Config.CO;
                 if (value < COUnits.Count)
                 {
                     this.cmbCOUnitNum.SelectedIndex = value;
@@ -528,14 +528,14 @@ namespace SX2000System
 
             // SelectNo must be a valid index into the CO list; a SelectedIndex of -1 from an empty
             // combo box would fail here.
-            SX2000Data.SX2000CO AoUnit = (SX2000Data.SX2000CO)SX2000Data.CurrentDatas.SM.Config.CO[SelectNo];
+            SX2000Data.SX2000CO coUnit = SX2000Data.CurrentDatas.SM.Config.CO[SelectNo];
 
             // ユニット情報のラベルを書く
             this.lblCOName.Text = string.Format("{0}{1}  {2}{3}",
                                 SX2000Data.Language.Current.COUnit.get_Info(0).Text,
-                                AoUnit.Connect.UnitNo + 1,
+                                coUnit.Connect.UnitNo + 1,
                                 SX2000Data.Language.Current.COUnit.get_Info(1).Text,
-                                AoUnit.ID);
+                                coUnit.ID);
             this.lblCOName.Font = SX2000Data.Language.Current.COUnit.get_Info(0).Font;
 
             // The flag is raised before the cells are filled so that CellValueChanged does not
@@ -545,13 +545,13 @@ namespace SX2000System
             // グリッドへデータ貼り付け
             for (ii = 0; ii < 16; ii++)
             {
-                exGridCOInfoL.Rows[ii].Cells[0].Value = AoUnit[ii];
+                exGridCOInfoL.Rows[ii].Cells[0].Value = coUnit[ii];
             }
             for (ii = 0; ii < 16; ii++)
             {
                 // The right grid holds names 16-31, so row ii shows index 16 + ii; for example row
                 // 0 shows index 16, labelled channel 17.
-                exGridCOInfoR.Rows[ii].Cells[0].Value = AoUnit[16 + ii];
+                exGridCOInfoR.Rows[ii].Cells[0].Value = coUnit[16 + ii];
             }
 
             m_bNoUpdate = false;
@@ -566,7 +566,7 @@ namespace SX2000System
         /// </summary>
         private void SetCOUnitCmb()
         {
-            SX2000Data.COList COUnits = (SX2000Data.COList)SX2000Data.CurrentDatas.SM.Config.CO;
+            SX2000Data.COList COUnits = SX2000Data.CurrentDatas.SM.Config.CO;
             // Clearing the items also clears the selection and raises SelectedIndexChanged;
             // DispCOUnit then receives -1 whenever a unit was selected before.
             this.cmbCOUnitNum.Items.Clear();
@@ -721,11 +721,11 @@ namespace SX2000System
             if( e.Button == MouseButtons.Left )
             {
                 int selNo = this.cmbCOUnitNum.SelectedIndex ;
-                SX2000Data.SX2000CO AoUnit = (SX2000Data.SX2000CO)SX2000Data.CurrentDatas.SM.Config.CO[selNo];
+                SX2000Data.SX2000CO coUnit = SX2000Data.CurrentDatas.SM.Config.CO[selNo];
                 // The copy buffer is cleared first, then a clone is stored, so later edits to the
                 // source unit do not change what will be pasted.
                 SX2000Data.CurrentDatas.CopyClear() ;
-                SX2000Data.CurrentDatas.CopyCO = (SX2000Data.SX2000CO)AoUnit.Clone() ;
+                SX2000Data.CurrentDatas.CopyCO = (SX2000Data.SX2000CO)coUnit.Clone() ;
                 DispCopyButton();
             }
         }
@@ -740,14 +740,14 @@ namespace SX2000System
             {
                 if (!m_bNoUpdate)
                 {
-                    SX2000Data.COList AoUnits = (SX2000Data.COList)SX2000Data.CurrentDatas.SM.Config.CO;
+                    SX2000Data.COList coUnits = SX2000Data.CurrentDatas.SM.Config.CO;
                     int selNo = this.cmbCOUnitNum.SelectedIndex;
 
                     m_bNoUpdate = true;
                     // Leaving a cell rewrites it from the stored name, so the grid shows whatever
                     // the unit actually holds after set_Names, not the raw typed text. The flag
                     // keeps this write from raising a second store through CellValueChanged.
-                    exGridCOInfoL.Rows[e.RowIndex].Cells[0].Value = AoUnits[selNo][e.RowIndex];
+                    exGridCOInfoL.Rows[e.RowIndex].Cells[0].Value = coUnits[selNo][e.RowIndex];
                     m_bNoUpdate = false;
                 }
             }
@@ -762,13 +762,13 @@ namespace SX2000System
             {
                 if (!m_bNoUpdate)
                 {
-                    SX2000Data.COList AoUnits = (SX2000Data.COList)SX2000Data.CurrentDatas.SM.Config.CO;
+                    SX2000Data.COList coUnits = SX2000Data.CurrentDatas.SM.Config.CO;
                     int selNo = this.cmbCOUnitNum.SelectedIndex;
 
                     m_bNoUpdate = true;
                     // Same reload as the left grid, offset by 16 so that row r reads name index r
                     // + 16.
-                    exGridCOInfoR.Rows[e.RowIndex].Cells[0].Value = AoUnits[selNo][e.RowIndex + 16];
+                    exGridCOInfoR.Rows[e.RowIndex].Cells[0].Value = coUnits[selNo][e.RowIndex + 16];
                     m_bNoUpdate = false;
                 }
             }

@@ -372,8 +372,7 @@ public class ModuleBox : System.Windows.Forms.Form
 		int nModuleHeight = m_ModuleList.Count * ITEM_HEIGHT;
 		// The window is sized to fit every module without scrolling; the client area is set, since
 		// the caption bar and the borders together are taller than CaptionHeight.
-		int nClientHeight = nModuleHeight;
-		this.ClientSize = new Size( this.ClientSize.Width, nClientHeight );
+		this.ClientSize = new Size( this.ClientSize.Width, nModuleHeight );
 
 		this.PerformLayout();
 	}

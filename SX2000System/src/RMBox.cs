@@ -388,8 +388,7 @@ public class RMBox : System.Windows.Forms.Form
 		int nUnitHeight = m_UnitList.Count * ITEM_HEIGHT;
 		// The window is sized to fit every unit without scrolling; the client area is set, since
 		// the caption bar and the borders together are taller than CaptionHeight.
-		int nClientHeight = nUnitHeight;
-		this.ClientSize = new Size( this.ClientSize.Width, nClientHeight );
+		this.ClientSize = new Size( this.ClientSize.Width, nUnitHeight );
 
 		this.PerformLayout();
 	}

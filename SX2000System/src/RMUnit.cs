@@ -563,7 +563,7 @@ namespace SX2000System
 			ExGridCombineCell cell = exGridRmInfo.Rows[0].Cells[0] as ExGridCombineCell;
 			cell.CtrlType = EnumExGridCtrlType.TextBox;
 			cell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-			cell.MaxByteLength = 32;
+			cell.MaxByteLength = SX2000DEF.NAME_MAXLEN;
 			cell.ReadOnly = ro;
 			if( ro == true )
 			{
@@ -882,21 +882,21 @@ namespace SX2000System
 			if(cmbRmUnitNum.SelectedIndex >= 0 && cmbRM210.SelectedIndex >= 0)
 			{
 				RMSeries rm = SX2000Data.CurrentDatas.SM.Config.RM[cmbRmUnitNum.SelectedIndex];
-				int base1 = 0;
-				if(rm.Code == EnumUnit.RM300 || rm.Code == EnumUnit.RM300H)base1 = 10;
+				int extNameBase = 0;
+				if(rm.Code == EnumUnit.RM300 || rm.Code == EnumUnit.RM300H)extNameBase = 10;
 				// Extension names follow the unit's own key names in the name list. Each extension
 				// holds 10 names, and RM300 and RM300H units start 10 entries later. For example,
 				// the third extension (index 2) on an RM300 starts at 2*10+10 = 30 and fills names
 				// 30 to 39, shown as rows 31 to 40.
-				int N = cmbRM210.SelectedIndex * 10 + base1;
+				int nameIndex = cmbRM210.SelectedIndex * 10 + extNameBase;
 				// Suppresses exGridExt_CellValueChanged while rows are filled, so that loading
 				// names does not write them straight back into the unit.
 				m_bNoUpdate = true;
 				for(int i=0;i<10;++i)
 				{
-					exGridExt.Rows[i].HeaderCell.Value = String.Format("{0}",N+1);
-					exGridExt.Rows[i].Cells[0].Value = rm[N];
-					++N;
+					exGridExt.Rows[i].HeaderCell.Value = String.Format("{0}",nameIndex+1);
+					exGridExt.Rows[i].Cells[0].Value = rm[nameIndex];
+					++nameIndex;
 				}
 				m_bNoUpdate = false;
 			}
@@ -925,7 +925,7 @@ namespace SX2000System
 			{
 				RMSeries rm = SX2000Data.CurrentDatas.SM.Config.RM[cmbRmUnitNum.SelectedIndex];
 				ConnectUnit cu = rm.Connect;
-				SX2000AI sx2000 = SX2000Data.CurrentDatas.SM.Config.AI[cu.UnitNo];
+				SX2000AI ai = SX2000Data.CurrentDatas.SM.Config.AI[cu.UnitNo];
 
 				ExGridCombineCell cc = exGridRmInfo.Rows[e.RowIndex].Cells[0] as ExGridCombineCell;
 
@@ -959,11 +959,11 @@ namespace SX2000System
 									// class and forces PTT lock to item 0. It locks PTT lock,
 									// timeout and both chimes with their volume, so they cannot be
 									// edited for this type.
-									sx2000.set_Types( (int)rm.Connect.Channel , EnumSoundClass.WirelessRMbyUnit);
+									ai.set_Types( rm.Connect.Channel , EnumSoundClass.WirelessRMbyUnit);
 
 									// PTTロック
 									ExGridCombineCell rs2 = exGridRmInfo.Rows[2].Cells[0] as ExGridCombineCell;
-									rm.KeyType = (EnumKeyType)0;
+									rm.KeyType = EnumKeyType.PTT;
 									rs2.Value = 0;
 									rs2.ReadOnly = true;
 
@@ -992,7 +992,7 @@ namespace SX2000System
 									// Any other type returns the channel to the output device
 									// class and unlocks those rows again. Timeout stays editable
 									// only while the key type is a push switch.
-									sx2000.set_Types( (int)rm.Connect.Channel , EnumSoundClass.OutDevice);
+									ai.set_Types( rm.Connect.Channel , EnumSoundClass.OutDevice);
 
 
 									// PTTロック
@@ -1001,7 +1001,7 @@ namespace SX2000System
 
 									// タイムアウト
 									ExGridCombineCell ts2 = exGridRmInfo.Rows[3].Cells[0] as ExGridCombineCell;
-									ts2.ReadOnly = (rm.KeyType == EnumKeyType.PushSwitch ? false : true);
+									ts2.ReadOnly = rm.KeyType != EnumKeyType.PushSwitch;
 
 									// 開始チャイム
 									ExGridCombineCell ct4 = exGridRmInfo.Rows[4].Cells[0] as ExGridCombineCell;
@@ -1026,7 +1026,7 @@ namespace SX2000System
 						cc = exGridRmInfo.Rows[3].Cells[0] as ExGridCombineCell;
 						// Timeout only applies to a push switch key, so its row is locked for
 						// every other key type.
-						cc.ReadOnly = (rm.KeyType == EnumKeyType.PushSwitch ? false : true);
+						cc.ReadOnly = rm.KeyType != EnumKeyType.PushSwitch;
 						break;
 					}
 					case 3:		//タイムアウト
@@ -1124,11 +1124,11 @@ namespace SX2000System
 			if(!m_bNoUpdate && e.ColumnIndex == 0 && e.RowIndex >= 0 && cmbRmUnitNum.SelectedIndex >= 0 && cmbRM210.SelectedIndex >= 0)
 			{
 				RMSeries rm = SX2000Data.CurrentDatas.SM.Config.RM[cmbRmUnitNum.SelectedIndex];
-				int base1 = 0;
-				if(rm.Code == EnumUnit.RM300 || rm.Code == EnumUnit.RM300H)base1 = 10;
-				int N = cmbRM210.SelectedIndex * 10 + base1;
-				N = e.RowIndex + N;
-				rm[N] = (String)exGridExt.Rows[e.RowIndex].Cells[0].Value;
+				int extNameBase = 0;
+				if(rm.Code == EnumUnit.RM300 || rm.Code == EnumUnit.RM300H)extNameBase = 10;
+				int nameIndex = cmbRM210.SelectedIndex * 10 + extNameBase;
+				nameIndex = e.RowIndex + nameIndex;
+				rm[nameIndex] = (String)exGridExt.Rows[e.RowIndex].Cells[0].Value;
 			}
 		}
 
@@ -1217,7 +1217,7 @@ namespace SX2000System
 			{
 				RMSeries rm = SX2000Data.CurrentDatas.SM.Config.RM[cmbRmUnitNum.SelectedIndex];
 				ConnectUnit cu = rm.Connect;
-				SX2000AI sx2000 = SX2000Data.CurrentDatas.SM.Config.AI[cu.UnitNo];
+				SX2000AI ai = SX2000Data.CurrentDatas.SM.Config.AI[cu.UnitNo];
 
 				ExGridCombineCell cc = exGridRmInfo.Rows[e.RowIndex].Cells[0] as ExGridCombineCell;
 				cc.Value = rm.Name;
@@ -1271,13 +1271,13 @@ namespace SX2000System
 			if(!m_bNoUpdate && e.ColumnIndex == 0 && e.RowIndex >= 0 && cmbRmUnitNum.SelectedIndex >= 0 && cmbRM210.SelectedIndex >= 0)
 			{
 				RMSeries rm = SX2000Data.CurrentDatas.SM.Config.RM[cmbRmUnitNum.SelectedIndex];
-				int base1 = 0;
-				if(rm.Code == EnumUnit.RM300 || rm.Code == EnumUnit.RM300H)base1 = 10;
-				int N = cmbRM210.SelectedIndex * 10 + base1;
-				N = e.RowIndex + N;
+				int extNameBase = 0;
+				if(rm.Code == EnumUnit.RM300 || rm.Code == EnumUnit.RM300H)extNameBase = 10;
+				int nameIndex = cmbRM210.SelectedIndex * 10 + extNameBase;
+				nameIndex = e.RowIndex + nameIndex;
 
 				m_bNoUpdate = true;
-				exGridExt.Rows[e.RowIndex].Cells[0].Value = rm[N];
+				exGridExt.Rows[e.RowIndex].Cells[0].Value = rm[nameIndex];
 				m_bNoUpdate = false;
 			}
 		}

@@ -79,8 +79,7 @@ namespace SX2000System
 				// メッセージ再生用
 				try
 				{
-					AxWMPLib.AxWindowsMediaPlayer wmp = new AxWMPLib.AxWindowsMediaPlayer();
-					this.axWindowsMediaPlayer1 = wmp;
+					this.axWindowsMediaPlayer1 = new AxWMPLib.AxWindowsMediaPlayer();
 					this.axWindowsMediaPlayer1.BeginInit();
 					System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SMUnit));
 					// 
@@ -98,7 +97,7 @@ namespace SX2000System
 				}
 				catch(Exception e)
 				{
-					// Without the player, axWindowsMediaPlayer1 stays null; PlaySoundW then hits
+					// Without the player, axWindowsMediaPlayer1 stays null; PlaySound then hits
 					// its catch and shows the media player message, and StopSound's catch hides
 					// the failure.
 					this.grBoxEvMessage.Controls.Remove(this.axWindowsMediaPlayer1);
@@ -845,7 +844,7 @@ namespace SX2000System
 							{
 								case EnumEvType.CONTROL:
 								case EnumEvType.PA:
-									if(msg.Type == type || DisplayAlartMessage(msg))
+									if(msg.Type == type || DisplayAlertMessage(msg))
 									{
 										bType = true;
 									}
@@ -859,7 +858,7 @@ namespace SX2000System
 								case EnumEvType.EMER3:
 								case EnumEvType.ALRT:
 									if((type != EnumEvType.NONE && type != EnumEvType.CONTROL && type != EnumEvType.PA) 
-										|| DisplayAlartMessage(msg))
+										|| DisplayAlertMessage(msg))
 									{
 										bType = true;
 									}
@@ -926,7 +925,7 @@ namespace SX2000System
 			// An empty Path means no file is registered for this message, so nothing is played.
 			if(evMsg.Path != "")
 			{
-				PlaySoundW(evMsg.Path);
+				PlaySound(evMsg.Path);
 			}
 		}
 
@@ -935,7 +934,7 @@ namespace SX2000System
 		{
 			SMConfig sm = CurrentDatas.SM.Config;
 			EvMessage msg = sm.EvMsg[no];
-			if(DisplayAlartMessage(msg))
+			if(DisplayAlertMessage(msg))
 			{
 
 				// Playback of the row being deleted is stopped first so its file is no longer open
@@ -1103,7 +1102,7 @@ namespace SX2000System
 			e.Result = true;
 		}
 
-		private void PlaySoundW(string waveFile)
+		private void PlaySound(string waveFile)
 		{
 			// システム音声再生
 			try
@@ -1157,14 +1156,14 @@ namespace SX2000System
 				buf = br.ReadBytes(4);
 				if(Encoding.Default.GetString(buf, 0, 4).CompareTo("RIFF") != 0)
 				{
-					CloseWavFaile(br, true);
+					CloseWavFile(br, true);
 					return false;
 				}
 
 				//ファイルサイズチェック
 				if(br.ReadInt32() + 8 != br.BaseStream.Length)
 				{
-					CloseWavFaile(br, true);
+					CloseWavFile(br, true);
 					return false;
 				}
 
@@ -1172,7 +1171,7 @@ namespace SX2000System
 				buf = br.ReadBytes(4);
 				if(Encoding.Default.GetString(buf, 0, 4).CompareTo("WAVE") != 0)
 				{
-					CloseWavFaile(br, true);
+					CloseWavFile(br, true);
 					return false;
 				}
 
@@ -1185,7 +1184,7 @@ namespace SX2000System
 					if(bFmt && bData)
 					{
 						// 終了
-						CloseWavFaile(br, false);
+						CloseWavFile(br, false);
 						return true;
 					}
 
@@ -1193,7 +1192,7 @@ namespace SX2000System
 					buf = br.ReadBytes(4);
 					if(buf.Length < 4)
 					{
-						CloseWavFaile(br, true);
+						CloseWavFile(br, true);
 						return false;
 					}
 
@@ -1208,13 +1207,13 @@ namespace SX2000System
 						buf = br.ReadBytes((int)iSize);
 						if(buf.Length < (int)iSize)
 						{
-							CloseWavFaile(br, true);
+							CloseWavFile(br, true);
 							return false;
 						}
 
 						if(CheckWavFormat(buf) == false)
 						{
-							CloseWavFaile(br, true);
+							CloseWavFile(br, true);
 							return false;
 						}
 						else
@@ -1231,7 +1230,7 @@ namespace SX2000System
 						long length = iSize;
 						if(br.BaseStream.Position + length > br.BaseStream.Length)
 						{
-							CloseWavFaile(br, true);
+							CloseWavFile(br, true);
 							return false;
 						}
 						else
@@ -1254,7 +1253,7 @@ namespace SX2000System
 			}
 			catch
 			{
-				CloseWavFaile(br, true);
+				CloseWavFile(br, true);
 				return false;
 			}
 		}
@@ -1270,7 +1269,7 @@ namespace SX2000System
 			ushort wFormatID = 0;
 			ushort wChannels = 0;
 			uint dwSampling = 0;
-			uint dwSamplingBits = 0;
+			uint dwBytesPerSec = 0;
 			ushort wBlockSize = 0;
 			ushort wBitPerSample = 0;
 
@@ -1292,8 +1291,8 @@ namespace SX2000System
 				return false;
 			}
 
-			GetData(8, buf, ref dwSamplingBits);
-			if(96000 != dwSamplingBits)
+			GetData(8, buf, ref dwBytesPerSec);
+			if(96000 != dwBytesPerSec)
 			{
 				return false;
 			}
@@ -1356,17 +1355,15 @@ namespace SX2000System
 			}
 		}
 
-		public void CloseWavFaile(BinaryReader br, bool ErrorMess)
+		public void CloseWavFile(BinaryReader br, bool ErrorMess)
 		{
-			const bool True = true;
-
 			if(br != null)
 			{
 				br.Close();
 			}
 
 			// ファイルをチェックしてOK or NG を返します．
-			if(ErrorMess == True)
+			if(ErrorMess)
 			{
 				// Wavファイルでありません．
 				MessageBox.Show(Language.Current.Msg.MsgEVError.Text, Language.Current.Msg.DlgTitleMain.Text, 
@@ -1379,7 +1376,7 @@ namespace SX2000System
 		/// </summary>
 		/// <param name="msg"></param>
 		/// <returns></returns>
-		public bool DisplayAlartMessage(EvMessage msg)
+		public bool DisplayAlertMessage(EvMessage msg)
 		{
 			switch(msg.Type)
 			{

@@ -489,7 +489,7 @@ namespace SX2000System
 
 			// SelectedIndex is count minus one, so the configuration must hold at least one unit
 			// of each kind; a count of zero gives index -1 and clears the selection.
-			SMConfig role = SX2000Data.CurrentDatas.SM.Config;
+			SMConfig config = SX2000Data.CurrentDatas.SM.Config;
 			bool bReadOnly = SX2000Data.CurrentDatas.ReadOnly;
 
 			//--------------------------
@@ -498,18 +498,18 @@ namespace SX2000System
 			// デバイスの構成を設定する。
 			//--------------------------
 			// AI
-			ecmbAudioInput.SelectedIndex = role.AI.Count - 1;
-			ecmbAudioInput.Enabled = (bReadOnly) ? false : true;
+			ecmbAudioInput.SelectedIndex = config.AI.Count - 1;
+			ecmbAudioInput.Enabled = !bReadOnly;
 
 			// AO
-			ecmbAudioOutput.SelectedIndex = role.AO.Count - 1;
-			ecmbAudioOutput.Enabled = (bReadOnly) ? false : true;
+			ecmbAudioOutput.SelectedIndex = config.AO.Count - 1;
+			ecmbAudioOutput.Enabled = !bReadOnly;
 
 			m_bNotUpdate = false;
 			//--------------------------
 
 
-			int MaxHeight1 = 0, MaxHeight2 = 0;
+			int lastAIBottom = 0, lastAOBottom = 0;
 
 			// AI
 			Point pt;
@@ -522,13 +522,13 @@ namespace SX2000System
 			// its index.
 			for (i = 0; i < SX2000DEF.AI_MAX; i++)
 			{
-				if (i < role.AI.Count)
+				if (i < config.AI.Count)
 				{
 					m_AIGrid[i].Visible = true;
 					m_AIGrid[i].ReadOnly = bReadOnly;
 					// Bottom is read before the grid is moved, so the margin uses the previous
 					// layout of the last visible grid.
-					MaxHeight1 = m_AIGrid[i].Bottom;
+					lastAIBottom = m_AIGrid[i].Bottom;
 					System.Drawing.Point r = new System.Drawing.Point(
 						pp.X - m_AIGrid[i].Width, pp.Y
 						);
@@ -550,11 +550,11 @@ namespace SX2000System
 
 			for (i = 0; i < SX2000DEF.AO_MAX; i++)
 			{
-				if (i < role.AO.Count)
+				if (i < config.AO.Count)
 				{
 					m_AOGrid[i].Visible = true;
 					m_AOGrid[i].ReadOnly = bReadOnly;
-					MaxHeight2 = m_AOGrid[i].Bottom;
+					lastAOBottom = m_AOGrid[i].Bottom;
 					System.Drawing.Point r = new System.Drawing.Point(
 						pp2.X, pp2.Y
 						);
@@ -569,13 +569,13 @@ namespace SX2000System
 
             // The margin label is placed just under the taller column so the scrolling area
             // reaches past the lowest grid.
-            if (MaxHeight1 < MaxHeight2)
+            if (lastAIBottom < lastAOBottom)
             {
-                lblMargin.Top = MaxHeight2 + 2;
+                lblMargin.Top = lastAOBottom + 2;
             }
             else
             {
-                lblMargin.Top = MaxHeight1 + 2;
+                lblMargin.Top = lastAIBottom + 2;
             }
 
             // AutoScroll is switched on only for the layout pass so the scroll range is
@@ -593,18 +593,18 @@ namespace SX2000System
         {
             int n;
 
-            SX2000Data.SMConfig role = SX2000Data.CurrentDatas.SM.Config;
+            SX2000Data.SMConfig config = SX2000Data.CurrentDatas.SM.Config;
             int no = -1;
 
-            if (role != null)
+            if (config != null)
             {
                 switch (data.Kind)
                 {
                     case EnumUnitKind.AI:
 
-                        for (n = 0; n < role.AI.Count; n++)
+                        for (n = 0; n < config.AI.Count; n++)
                         {
-                            if (data.Equals(role.AI[n]))
+                            if (data.Equals(config.AI[n]))
                             {
                                 no = n;
                                 break;
@@ -613,9 +613,9 @@ namespace SX2000System
                         break;
                     case EnumUnitKind.AO:
 
-                        for (n = 0; n < role.AO.Count; n++)
+                        for (n = 0; n < config.AO.Count; n++)
                         {
-                            if (data.Equals(role.AO[n]))
+                            if (data.Equals(config.AO[n]))
                             {
                                 no = n;
                                 break;
@@ -624,9 +624,9 @@ namespace SX2000System
                         break;
                     case EnumUnitKind.CI:
 
-                        for (n = 0; n < role.CI.Count; n++)
+                        for (n = 0; n < config.CI.Count; n++)
                         {
-                            if (data.Equals(role.CI[n]))
+                            if (data.Equals(config.CI[n]))
                             {
                                 no = n;
                                 break;
@@ -635,9 +635,9 @@ namespace SX2000System
                         break;
                     case EnumUnitKind.CO:
 
-                        for (n = 0; n < role.CO.Count; n++)
+                        for (n = 0; n < config.CO.Count; n++)
                         {
-                            if (data.Equals(role.CO[n]))
+                            if (data.Equals(config.CO[n]))
                             {
                                 no = n;
                                 break;
@@ -646,9 +646,9 @@ namespace SX2000System
                         break;
                     case EnumUnitKind.RM:
 
-                        for (n = 0; n < role.RM.Count; n++)
+                        for (n = 0; n < config.RM.Count; n++)
                         {
-                            if (data.Equals(role.RM[n]))
+                            if (data.Equals(config.RM[n]))
                             {
                                 no = n;
                                 break;
@@ -657,9 +657,9 @@ namespace SX2000System
                         break;
                     case EnumUnitKind.SP:
 
-                        for (n = 0; n < role.SP.Count; n++)
+                        for (n = 0; n < config.SP.Count; n++)
                         {
-                            if (data.Equals(role.SP[n]))
+                            if (data.Equals(config.SP[n]))
                             {
                                 no = n;
                                 break;
@@ -715,7 +715,6 @@ namespace SX2000System
                     {
                         m_bVisibleChangeAfter = true;
                         //----------------
-                        Rectangle rct = ClientRectangle;
                         //----------------
                         if (m_ModuleBox.IsUserClosed() == false)
                         {
@@ -754,10 +753,10 @@ namespace SX2000System
 
 			string strCaption = SX2000Data.Language.Current.Msg.DlgTitleMain.Text;
 
-			SX2000Data.SMConfig role = SX2000Data.CurrentDatas.SM.Config;
+			SX2000Data.SMConfig config = SX2000Data.CurrentDatas.SM.Config;
 			// A smaller count drops units, so the operator must confirm; on No the selection
 			// returns to the current count.
-			if (role.AI.Count > (ecmbAudioInput.SelectedIndex + 1))
+			if (config.AI.Count > (ecmbAudioInput.SelectedIndex + 1))
 			{
 				if(MessageBox.Show(
 					SX2000Data.Language.Current.Msg[18].Text, 
@@ -767,7 +766,7 @@ namespace SX2000System
 				{
                     // m_bNotUpdate is false here, so this reset runs this handler again; the count
                     // then matches and the data is written back unchanged.
-                    ecmbAudioInput.SelectedIndex = role.AI.Count - 1;
+                    ecmbAudioInput.SelectedIndex = config.AI.Count - 1;
 					return;
 				}
 			}
@@ -776,11 +775,11 @@ namespace SX2000System
 
 
 			// データベースにセット
-			if (role != null)
+			if (config != null)
 			{
 				// The count is written first; the remote list is then updated from the new count.
-				role.AI.Count = num;
-                role.UpdateRMList();
+				config.AI.Count = num;
+                config.UpdateRMList();
 			}
 
 			// 構成を読み込む
@@ -800,8 +799,8 @@ namespace SX2000System
 
 			string strCaption = SX2000Data.Language.Current.Msg.DlgTitleMain.Text;
 
-			SX2000Data.SMConfig role = SX2000Data.CurrentDatas.SM.Config;
-			if(role.AO.Count > (ecmbAudioOutput.SelectedIndex + 1))
+			SX2000Data.SMConfig config = SX2000Data.CurrentDatas.SM.Config;
+			if(config.AO.Count > (ecmbAudioOutput.SelectedIndex + 1))
 			{
 				if(MessageBox.Show(
 					SX2000Data.Language.Current.Msg[18].Text,
@@ -809,7 +808,7 @@ namespace SX2000System
 					MessageBoxButtons.YesNo, 
                     MessageBoxIcon.Question) == DialogResult.No)
 				{
-                    ecmbAudioOutput.SelectedIndex = role.AO.Count - 1;
+                    ecmbAudioOutput.SelectedIndex = config.AO.Count - 1;
 					return;
 				}
 			}
@@ -817,16 +816,16 @@ namespace SX2000System
 			int num = ecmbAudioOutput.SelectedIndex + 1;
 
 			// データベースにセット
-			if (role != null)
+			if (config != null)
 			{
-				role.AO.Count = num;
+				config.AO.Count = num;
 			}
 
             // Changing the output count also updates the remote, control input and control output
             // lists.
-            role.UpdateRMList();
-            role.UpdateCIList();
-            role.UpdateCOList();
+            config.UpdateRMList();
+            config.UpdateCIList();
+            config.UpdateCOList();
 
             // 構成を読み込む
 			LoadConfData();
@@ -842,9 +841,9 @@ namespace SX2000System
 		private void Module_StartDrag(object sender, EnumModule code)
 		{
 			int i;
-			SMConfig role = SX2000Data.CurrentDatas.SM.Config;
+			SMConfig config = SX2000Data.CurrentDatas.SM.Config;
 			// AI
-			for (i = 0; i < role.AI.Count; i++)
+			for (i = 0; i < config.AI.Count; i++)
 			{
 				m_AIGrid[i].Module_StartDrag(code);
 			}
@@ -853,9 +852,9 @@ namespace SX2000System
         private void Module_EndDrag(object sender)
         {
             int i;
-            SMConfig role = SX2000Data.CurrentDatas.SM.Config;
+            SMConfig config = SX2000Data.CurrentDatas.SM.Config;
             // AI
-            for (i = 0; i < role.AI.Count; i++)
+            for (i = 0; i < config.AI.Count; i++)
             {
                 m_AIGrid[i].Module_EndDrag();
             }
@@ -867,14 +866,14 @@ namespace SX2000System
         private void Unit_StartDrag(object sender, EnumUnit code)
         {
             int i;
-            SMConfig role = SX2000Data.CurrentDatas.SM.Config;
+            SMConfig config = SX2000Data.CurrentDatas.SM.Config;
             // AI
-            for (i = 0; i < role.AI.Count; i++)
+            for (i = 0; i < config.AI.Count; i++)
             {
                 m_AIGrid[i].Unit_StartDrag(code);
             }
             // AO
-            for (i = 0; i < role.AO.Count; i++)
+            for (i = 0; i < config.AO.Count; i++)
             {
                 m_AOGrid[i].Unit_StartDrag(code);
             }
@@ -883,14 +882,14 @@ namespace SX2000System
         private void Unit_EndDrag(object sender)
         {
             int i;
-            SMConfig role = SX2000Data.CurrentDatas.SM.Config;
+            SMConfig config = SX2000Data.CurrentDatas.SM.Config;
             // AI
-            for (i = 0; i < role.AI.Count; i++)
+            for (i = 0; i < config.AI.Count; i++)
             {
                 m_AIGrid[i].Unit_EndDrag();
             }
             // AO
-            for (i = 0; i < role.AO.Count; i++)
+            for (i = 0; i < config.AO.Count; i++)
             {
                 m_AOGrid[i].Unit_EndDrag();
             }
@@ -918,42 +917,38 @@ namespace SX2000System
         /// </summary>
         private void panel1_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
-            int i, max;
+            int i, halfWidth;
 
-            SMConfig role = SX2000Data.CurrentDatas.SM.Config;
+            SMConfig config = SX2000Data.CurrentDatas.SM.Config;
 
             Pen pen = new Pen(Color.Black);
             Point pt;
-            int l = 0, r = 0, t, bottom;
+            int l = 0, r = 0, bottom;
             pt = pbSX2000SM.Location;
-            max = pbSX2000SM.Width / 2;
-            int center = pt.X + max;
+            halfWidth = pbSX2000SM.Width / 2;
+            int center = pt.X + halfWidth;
 
             bottom = 0;
-            int barH = 0;
+            int aoBottom = 0;
 
-            for (i = 0; i < role.AI.Count; i++)
+            for (i = 0; i < config.AI.Count; i++)
             {
                 l = center - 40;
                 Point pp = m_AIGrid[i].Location;
-                Point pp2 = m_AIGrid[i].Location;
-                e.Graphics.DrawLine(pen, l, pp.Y + 30, center, pp2.Y + 30);
-                t = m_AIGrid[i].Location.Y + 30;
-                bottom = t;
+                e.Graphics.DrawLine(pen, l, pp.Y + 30, center, pp.Y + 30);
+                bottom = pp.Y + 30;
             }
-            for (i = 0; i < role.AO.Count; i++)
+            for (i = 0; i < config.AO.Count; i++)
             {
                 r = center + 40;
                 Point pp = m_AOGrid[i].Location;
-                Point pp2 = m_AOGrid[i].Location;
-                e.Graphics.DrawLine(pen, r, pp.Y + 30, center, pp2.Y + 30);
-                t = m_AOGrid[i].Location.Y + 30;
-                barH = t;
+                e.Graphics.DrawLine(pen, r, pp.Y + 30, center, pp.Y + 30);
+                aoBottom = pp.Y + 30;
             }
 
-            if (bottom < barH)
+            if (bottom < aoBottom)
             {
-                bottom = barH;
+                bottom = aoBottom;
             }
             e.Graphics.DrawLine(pen, center, pbSX2000SM.Bottom, center, bottom);
 

@@ -281,7 +281,7 @@ namespace SX2000Utl
 			SetStatusLink(this.exGrid1.Rows[0].Cells[2], Src.Link.Link);
 			SetStatusBackStyle(this.exGrid1.Rows[0].Cells[2], isError, 1);
 			SetStatusVer(this.exGrid1.Rows[0].Cells[3], Src.ver, (byte)(((Src.Link.Connect == 1) || (Src.Link.Link == 3)) ? 1 : 0));
-			SetStatusBackStyle(this.exGrid1.Rows[0].Cells[3], (Src.Link.Link == 3) ? true : false, 1);
+			SetStatusBackStyle(this.exGrid1.Rows[0].Cells[3], Src.Link.Link == 3, 1);
 
 			byte sts = Src.Type.Status;
 			SetStatusType(this.exGrid1.Rows[1].Cells[0], Src.Type.Setting, Src.Link.Setting);

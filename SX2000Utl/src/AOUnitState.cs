@@ -987,7 +987,7 @@ namespace SX2000Utl
 		private void InitGridUnitConfig()
 		{
 			// 変数宣言
-			ExGridExTextBoxCell	exBorderStyle;
+			ExGridExTextBoxCell	blankCell;
 
 			SystemStatusAOLang	lang	= Language.Current.SysSts.UnitAO;
 			
@@ -1007,13 +1007,13 @@ namespace SX2000Utl
 			// This is row 1, column 3, which is always written blank in DisplayStatusUnitConfig.
 			// Its borders are removed here so the cell reads as empty rather than as a missing
 			// value. The cast assumes that the column creates ExGridExTextBoxCell cells.
-			exBorderStyle = (ExGridExTextBoxCell) this.exGrid1.Rows[1].Cells[3];
+			blankCell = (ExGridExTextBoxCell) this.exGrid1.Rows[1].Cells[3];
 
-			exBorderStyle.BorderStyles.Used = true;
-			exBorderStyle.BorderStyles.Left.Style = ExGridBorder.None;
-			exBorderStyle.BorderStyles.Right.Style = ExGridBorder.None;
-			exBorderStyle.BorderStyles.Top.Style = ExGridBorder.None;
-			exBorderStyle.BorderStyles.Bottom.Style = ExGridBorder.None;
+			blankCell.BorderStyles.Used = true;
+			blankCell.BorderStyles.Left.Style = ExGridBorder.None;
+			blankCell.BorderStyles.Right.Style = ExGridBorder.None;
+			blankCell.BorderStyles.Top.Style = ExGridBorder.None;
+			blankCell.BorderStyles.Bottom.Style = ExGridBorder.None;
 		}
         #endregion
 
@@ -1032,9 +1032,8 @@ namespace SX2000Utl
 				this.exGrid2.Columns[iCol].HeaderText = lang.get_gridCICOConfCol(iCol).Text;
 			}
 			this.exGrid2.Rows.Clear();
-			// Two rows, one per cascade slot. DisplayStatusCICOConfig loops up to CASCADE_MAX, so
-			// that constant must not be greater than 2.
-			this.exGrid2.RowCount = 2;
+			// One row per cascade slot, as DisplayStatusCICOConfig loops up to CASCADE_MAX.
+			this.exGrid2.RowCount = SX2000DEF.CASCADE_MAX;
 			for (int iRow = 0; iRow < this.exGrid2.RowCount; iRow++) 
 			{
 				// The cascade number in each row header is one-based, so row 0 reads as slot 1.
@@ -1083,9 +1082,8 @@ namespace SX2000Utl
 				this.exGrid4.Columns[iCol].HeaderText = lang.get_gridCICOFailureCol(iCol).Text;
 			}
 			this.exGrid4.Rows.Clear();
-			// Two rows, one per cascade slot, for the same CASCADE_MAX limit as the CI/CO
-			// configuration grid.
-			this.exGrid4.RowCount = 2;
+			// One row per cascade slot, as in the CI/CO configuration grid.
+			this.exGrid4.RowCount = SX2000DEF.CASCADE_MAX;
 			for (int iRow = 0; iRow < this.exGrid4.RowCount; iRow++) 
 			{
 				this.exGrid4.Rows[iRow].HeaderCell.Value = string.Format (lang.gridCICOFailureRow.Text, iRow + 1);
@@ -1240,7 +1238,7 @@ namespace SX2000Utl
 			// alone decides the error colour of this cell. In every other column the colour comes
 			// from Link.IsError instead.
 			SetStatusVer (this.exGrid1.Rows[0].Cells[3], Src.ver, (byte)(((Src.Link.Connect == 1) || (Src.Link.Link == 3)) ? 1 : 0));
-			SetStatusBackStyle (this.exGrid1.Rows[0].Cells[3], (Src.Link.Link == 3) ? true : false, 1);
+			SetStatusBackStyle (this.exGrid1.Rows[0].Cells[3], Src.Link.Link == 3, 1);
 
 			byte sts	= Src.Type.Status;
 
@@ -1290,8 +1288,7 @@ namespace SX2000Utl
 				{
 					conn = AO.CICO[iCascade].Connect;
 				}
-				UnitVersion	ver		= AO.CICO[iCascade].ver;
-				this.SetStatusVer(this.exGrid2.Rows[iCascade].Cells[3], ver, conn);
+				this.SetStatusVer(this.exGrid2.Rows[iCascade].Cells[3], AO.CICO[iCascade].ver, conn);
 			}
 		}
 
@@ -1391,13 +1388,13 @@ namespace SX2000Utl
 				//CI側が使用の場合は色の優先をCI側より行う
 				if (m_Connect.AO[m_No].CICO[iCascade].Setting == 1)
 				{
-					byte tmp = sts.CICO[iCascade].DispStatusCIn;
+					byte ciStatus = sts.CICO[iCascade].DispStatusCIn;
 				
-					if (tmp != 255)
+					if (ciStatus != 255)
 					{
 						if (status == 255 || status == 0)
 						{
-							status = tmp;
+							status = ciStatus;
 						}
 						config = 1;
 					}
@@ -1426,7 +1423,6 @@ namespace SX2000Utl
 			byte	connect		= AO.Link.Connect;
 
 			byte	status		;
-			string	number		;
 
 			// 条件分岐
 			for (int iZone=0; iZone<=SX2000DEF.ZONE_MAX; iZone++)
@@ -1441,7 +1437,6 @@ namespace SX2000Utl
 			}
 
 			// 切換え増幅器番号
-			System.Drawing.Color	col;
 			// The label is reset to blank with normal colours on every refresh, so a switch-over
 			// that has ended stops showing as an error.
 			this.lblNumber.Text			= Language.Current.SysSts.StatusBlank.Text;
@@ -1457,11 +1452,9 @@ namespace SX2000Utl
 				{
 					if (ZoneBits.IsON(sts.SwitchOverStndbyAmp, iZone))
 					{
-						number		= string.Format (SX2000Data.Language.Current.SysSts.UnitAO.gridAmpFailureRow.Text, (iZone+1));
-						this.lblNumber.Text			= number;
+						this.lblNumber.Text			= string.Format (SX2000Data.Language.Current.SysSts.UnitAO.gridAmpFailureRow.Text, (iZone+1));
 						this.lblNumber.BackColor	= ErrorColor;
-						col							= System.Drawing.Color.White;
-						this.lblNumber.ForeColor	= col;
+						this.lblNumber.ForeColor	= System.Drawing.Color.White;
 						break;
 					}
 				}

@@ -72,7 +72,7 @@ namespace SX2000Utl
                 // Each extra row goes below the designer-placed first row with an 8-pixel gap. For
                 // example, with a height of 46, row 2 sits at Y+54 and row 3 at Y+108. InitCtrl
                 // later moves and resizes them all.
-                pos = (re.Height + 8) * i;
+                pos = (re.Height + INV_HEIGHT) * i;
                 m_AIs[i].Location = new Point(re.X, re.Y + pos);
                 m_AIs[i].Size = new Size(re.Width, re.Height);
                 m_AIs[i].Type = CtrlIOStatus.EnumCtrlIOType.CTRLIO_AI;
@@ -86,7 +86,7 @@ namespace SX2000Utl
             for (; i < SX2000DEF.AO_MAX; i++)
             {
                 m_AOs[i] = new CtrlIOStatus();
-                pos = (re.Height + 8) * i;
+                pos = (re.Height + INV_HEIGHT) * i;
                 m_AOs[i].Location = new Point(re.X, re.Y + pos);
                 m_AOs[i].Size = new Size(re.Width, re.Height);
                 m_AOs[i].Type = CtrlIOStatus.EnumCtrlIOType.CTRLIO_AO;
@@ -102,7 +102,7 @@ namespace SX2000Utl
             for (; i < SX2000DEF.AO_MAX; i++)
             {
                 m_CICOs[i] = new CtrlIOStatus();
-                pos = (re.Height + 8) * i;
+                pos = (re.Height + INV_HEIGHT) * i;
                 m_CICOs[i].Location = new Point(re.X, re.Y + pos);
                 m_CICOs[i].Size = new Size(re.Width, re.Height);
                 m_CICOs[i].Type = CtrlIOStatus.EnumCtrlIOType.CTRLIO_CICO;
@@ -263,9 +263,8 @@ namespace SX2000Utl
 			//文字列の幅と高さを取得
 			Graphics gra = this.CreateGraphics();
 			gra.PageUnit = GraphicsUnit.Pixel;
-			SizeF strSize = new SizeF();
 			width = 0;
-			strSize = gra.MeasureString(lang.SMTitle.Text, lang.SMTitle.Font);
+			SizeF strSize = gra.MeasureString(lang.SMTitle.Text, lang.SMTitle.Font);
 			if((int)strSize.Width > 0)
 				width = (int)strSize.Width;
 			// AITitle is formatted with AI_MAX rather than an index, so the measured width covers
@@ -371,7 +370,6 @@ namespace SX2000Utl
 		/// </summary>
 		private void DisplayStatus()
 		{
-			const bool visible = true;
 			bool bChg;
 			int i,ch;
 			//ソフトセンサモジュールの制御結果情報を表示する
@@ -423,8 +421,8 @@ namespace SX2000Utl
 				{
 					if((m_AIs[i].CInVisible == false) || (m_AIs[i].COutVisible == false))
 					{
-						m_AIs[i].CInVisible = visible;
-						m_AIs[i].COutVisible = visible;
+						m_AIs[i].CInVisible = true;
+						m_AIs[i].COutVisible = true;
 						bChg = true;
 					}
 					for (ch = 0; ch < SX2000DEF.AICTRL_MAX; ch++)
@@ -506,7 +504,7 @@ namespace SX2000Utl
 				{
 					if(m_CICOs[i].CInVisible == false)
 					{
-						m_CICOs[i].CInVisible = visible;
+						m_CICOs[i].CInVisible = true;
 						bChg = true;
 					}
 					for (ch = 0; ch < SX2000DEF.CICTRL_MAX; ch++)
@@ -532,7 +530,7 @@ namespace SX2000Utl
 				{
 					if(m_CICOs[i].COutVisible == false)
 					{
-						m_CICOs[i].COutVisible = visible;
+						m_CICOs[i].COutVisible = true;
 						bChg = true;
 					}
 					for (ch = 0; ch < SX2000DEF.COCTRL_MAX; ch++)

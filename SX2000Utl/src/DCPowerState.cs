@@ -158,7 +158,7 @@ namespace SX2000Utl
 
 		public override void DisplayStatus()
 		{
-			int i;
+			int rowCon;
 			DCPowerFailureStatus P = default(DCPowerFailureStatus);
 			byte ufCon = 0;
 			byte con;
@@ -208,14 +208,14 @@ namespace SX2000Utl
 			{
 				// For AI/AO, a connected unit with a nonzero flag forces state 1 even when the
 				// configuration is 0. For example, ufCon=1, Configuration=0 and DispUnitStart=2
-				// give i=1. Otherwise the row follows con.
-				i = (ufCon != 0 && P.DispUnitStart != 0)? 1 : con;
-				this.SetStatusStatus(     this.exGrid1.Rows[4].Cells[0], P.DispUnitStart, (byte)i );
-				this.SetStatusBackStyle(  this.exGrid1.Rows[4].Cells[0], P.DispUnitStart, (byte)i );
+				// give rowCon=1. Otherwise the row follows con.
+				rowCon = (ufCon != 0 && P.DispUnitStart != 0)? 1 : con;
+				this.SetStatusStatus(     this.exGrid1.Rows[4].Cells[0], P.DispUnitStart, (byte)rowCon );
+				this.SetStatusBackStyle(  this.exGrid1.Rows[4].Cells[0], P.DispUnitStart, (byte)rowCon );
 
-				i = (ufCon != 0 && P.DispPCBPower != 0)? 1 : con;
-				this.SetStatusStatus(     this.exGrid1.Rows[5].Cells[0], P.DispPCBPower, (byte)i );
-				this.SetStatusBackStyle(  this.exGrid1.Rows[5].Cells[0], P.DispPCBPower, (byte)i );
+				rowCon = (ufCon != 0 && P.DispPCBPower != 0)? 1 : con;
+				this.SetStatusStatus(     this.exGrid1.Rows[5].Cells[0], P.DispPCBPower, (byte)rowCon );
+				this.SetStatusBackStyle(  this.exGrid1.Rows[5].Cells[0], P.DispPCBPower, (byte)rowCon );
 			}
 		}
 

@@ -60,13 +60,13 @@ namespace SX2000Utl
         {
             // Passing false only refreshes headings, font and sizing on the designer's columns;
             // the data binding is set up only after a file has loaded successfully.
-            DispHisoryData(false);
+            DispHistoryData(false);
         }
 
         /// <summary>
         /// データ表示
         /// </summary>
-        private void DispHisoryData(bool bBindSetting)
+        private void DispHistoryData(bool bBindSetting)
         {
             // After binding, the columns are cleared and re-added in a fixed order so that index 0
             // is always the number column and indexes 1 to 10 match the header assignments below.
@@ -167,7 +167,7 @@ namespace SX2000Utl
                 else
                 {
                     //成功
-                    DispHisoryData(true);
+                    DispHistoryData(true);
                     btnSave.Enabled = true;
                     btnSave.ForeColor = Color.Black;
 
@@ -326,7 +326,7 @@ namespace SX2000Utl
                     else
                     {
                         //成功
-                        DispHisoryData(true);
+                        DispHistoryData(true);
                         btnSave.Enabled = true;
                         btnSave.ForeColor = Color.Black;
 

@@ -57,14 +57,14 @@ namespace SX2000Utl
 		
 		private void InitGrid()
 		{
-			this.DispHisoryData( false );
+			this.DispHistoryData( false );
 		}
 		
 		/// <summary>
 		///     履歴リストを更新します</summary>
 		/// <param name="bBindSetting">
 		///     true : 新規バインディング/false:履歴リストのみ更新</param>
-		private void DispHisoryData( bool bBindSetting )
+		private void DispHistoryData( bool bBindSetting )
 		{
 			// Rebinding is only needed when the list is replaced; the header and language part
 			// below runs on every call.
@@ -291,7 +291,7 @@ namespace SX2000Utl
 						//①log(0)(nullだったら、末尾位置を動かさない）
 						//②末尾にいる場合は、追加後も末尾表示を継続
 						
-						bool bLast1 = false;
+						bool atEnd = false;
 						// Compare before adding: if the cursor sits on the last row (Count ==
 						// Position + 1), the view keeps following the tail after the batch is
 						// added. An empty source gives 0 == -1 + 1, so it also counts as at the
@@ -299,7 +299,7 @@ namespace SX2000Utl
 						if( historyDataListBindingSource.Count == historyDataListBindingSource.Position + 1 )
 						{
 							//終端表示位置
-							bLast1 = true;
+							atEnd = true;
 						}
 						
 						// Drain every queued record per notification; GetReceiveLog returns null
@@ -325,7 +325,7 @@ namespace SX2000Utl
 						}
 						
 		                //表示修正
-						if( bLast1 )
+						if( atEnd )
 						{
 							//終端表示位置でした場合は、終端表示を継続
 							historyDataListBindingSource.MoveLast();
@@ -348,7 +348,7 @@ namespace SX2000Utl
 						}
 						
 						//表示更新開始
-						this.DispHisoryData( true );
+						this.DispHistoryData( true );
 						this.SetSaveButtonStyle();
 						
 						Application.DoEvents();
@@ -370,11 +370,10 @@ namespace SX2000Utl
 		
 		private void btnUpdate_Click(object sender, System.EventArgs e)
 		{
-			// Toggle the live-update flag: 1 means updates were off and are now turned on.
-			byte nUpdate = (byte)( this.m_bUpdate? 0:1 );
-			this.m_bUpdate = nUpdate != 0;
+			// Toggle the live-update flag.
+			this.m_bUpdate = !this.m_bUpdate;
 			
-			if( nUpdate != 0 )
+			if( this.m_bUpdate )
 			{
 				//監視履歴ログおよびイベント履歴の開始
 				this.IntervalTimer.Enabled = true;
@@ -391,17 +390,13 @@ namespace SX2000Utl
 
 		private void btnSave_Click(object sender, EventArgs e)
 		{
-			bool bRet = true ;
+			const bool success = true ;
 			//保存ダイアログ
-			string strFilename = "Sx2kLog1";
-			
-			// Always yields "Sx2kLog1.CSV" as the suggested name.
-			strFilename = Path.GetFileNameWithoutExtension( strFilename )+".CSV";
 			this.saveFileDialog1 = new SaveFileDialog();
 			// The dialog opens in the last used folder, and the chosen folder is remembered even
 			// when writing fails.
 			this.saveFileDialog1.InitialDirectory = CurrentDatas.HistoryCsvPath;
-			this.saveFileDialog1.FileName = Path.GetFileName( strFilename );
+			this.saveFileDialog1.FileName = "Sx2kLog1.CSV";
 			this.saveFileDialog1.Filter = Language.Current.Msg.MsgHistoryWFilter.Text;
 			this.saveFileDialog1.RestoreDirectory = true ;
 			
@@ -411,7 +406,7 @@ namespace SX2000Utl
 				CurrentDatas.HistoryCsvPath = Path.GetDirectoryName( this.saveFileDialog1.FileName ) ;
 				
 				//Histoy list
-				if ( this.m_List.SaveCsv( this.saveFileDialog1.FileName ) != bRet )
+				if ( this.m_List.SaveCsv( this.saveFileDialog1.FileName ) != success )
 				{
 					MessageBox.Show( Language.Current.Msg.MsgHisWErr.Text
 									, Language.Current.Msg.DlgTitleMain.Text

@@ -49,10 +49,10 @@ namespace SX2000Utl {
 				m_Connect.AO[i].Link.Setting = 1;
 			}
 			m_Rooting = new RootingStatus();
-			m_Update = new bool[(int)SX2000DEF.INPUT_BUS_MAX];
+			m_Update = new bool[SX2000DEF.INPUT_BUS_MAX];
 			// 列を挿入
-			for ( int i=0; i<4; i++ ) {
-				for ( int j=0; j<(int)SX2000DEF.ZONE_MAX; j++ ) {
+			for ( int i=0; i<DISP_AO_MAX; i++ ) {
+				for ( int j=0; j<SX2000DEF.ZONE_MAX; j++ ) {
 					// Zone columns are cloned from ColumnOther and inserted before it, so
 					// ColumnOther always stays the last column.
 					ExGridCheckMarkColumn col = (ExGridCheckMarkColumn)ColumnOther.Clone();
@@ -273,8 +273,8 @@ namespace SX2000Utl {
 		private void InitGrid() {
 			exGrid.ReadOnly = true;  //読込専用にする
 			exGrid.Font = Language.Current.RootSts.ColHeader.Font;
-			exGrid.RowCount = (int)SX2000DEF.INPUT_BUS_MAX;
-			for ( int i=0; i<(int)SX2000DEF.INPUT_BUS_MAX; i++ ) {
+			exGrid.RowCount = SX2000DEF.INPUT_BUS_MAX;
+			for ( int i=0; i<SX2000DEF.INPUT_BUS_MAX; i++ ) {
 				exGrid.Rows[i].HeaderCell.Value = String.Format("{0}",i+1);
 			}
 			for ( int j=3; j<exGrid.ColumnCount; j++ ) {
@@ -285,12 +285,12 @@ namespace SX2000Utl {
 				wk.BorderStyles.Top.Width = 2;
 			}
 			int nGridWidth = exGrid.RowHeadersWidth+2;
-			for ( int i=0; i<4; i++ ) {
-				for ( int j=0; j<(int)SX2000DEF.ZONE_MAX; j++ ) {
-					nGridWidth += exGrid.Columns[(int)SX2000DEF.ZONE_MAX*i+ j].Width;
+			for ( int i=0; i<DISP_AO_MAX; i++ ) {
+				for ( int j=0; j<SX2000DEF.ZONE_MAX; j++ ) {
+					nGridWidth += exGrid.Columns[SX2000DEF.ZONE_MAX*i+ j].Width;
 				}
 			}
-			int nGridHeight = exGrid.RowTemplate.Height*(int)SX2000DEF.INPUT_BUS_MAX+exGrid.ColumnHeadersHeight+3;
+			int nGridHeight = exGrid.RowTemplate.Height*SX2000DEF.INPUT_BUS_MAX+exGrid.ColumnHeadersHeight+3;
 			exGrid.Size = new Size(nGridWidth,nGridHeight);
 		}
 
@@ -299,81 +299,81 @@ namespace SX2000Utl {
 			RootingStatusLang lang = Language.Current.RootSts;
 			this.DrawColumnHeaderImage();
 			// 行の表示　
-			for ( int i=0; i<(int)SX2000DEF.INPUT_BUS_MAX; i++ ) {
-				string No = "";
-				string Name = "";
-				string Type = "";
-				BusRootingStatus wk = m_Rooting.Bus[i];
+			for ( int i=0; i<SX2000DEF.INPUT_BUS_MAX; i++ ) {
+				string unitText = "";
+				string nameText = "";
+				string typeText = "";
+				BusRootingStatus bus = m_Rooting.Bus[i];
 				bool bDefault = false;
-				if ( wk.Address == 128 ) {
-					No = lang.RowUnitSM.Text;
+				if ( bus.Address == 128 ) {
+					unitText = lang.RowUnitSM.Text;
 					// Address 128 marks an event-message source. CH is its 1-based event number
 					// and must lie within 1..EVMSG_MAX before it indexes EV.
-					if ( 1 <= wk.CH && wk.CH <= (int)SX2000DEF.EVMSG_MAX ) {
-						int index = wk.CH-1;
-						Name = this.m_Connect.EV[(int)index].Name;
-						if ( string.IsNullOrEmpty(Name) ) {
-							Name = string.Format(Language.Current.Comm.DefaultEvMsg.Text,wk.CH);
+					if ( 1 <= bus.CH && bus.CH <= SX2000DEF.EVMSG_MAX ) {
+						int index = bus.CH-1;
+						nameText = this.m_Connect.EV[index].Name;
+						if ( string.IsNullOrEmpty(nameText) ) {
+							nameText = string.Format(Language.Current.Comm.DefaultEvMsg.Text,bus.CH);
 							bDefault = true;
 						}
-						switch ( this.m_Connect.EV[(int)index].Kind ) {
+						switch ( this.m_Connect.EV[index].Kind ) {
 							case 1:
-								Type = lang[0].Text;
+								typeText = lang[0].Text;
 								break;
 							case 17:
-								Type = lang[3].Text;
+								typeText = lang[3].Text;
 								break;
 							case 18:
-								Type = lang[4].Text;
+								typeText = lang[4].Text;
 								break;
 							case 19:
-								Type = lang[5].Text;
+								typeText = lang[5].Text;
 								break;
 						}
 					}
 				}
-				else if ( 1 <= wk.Address && wk.Address <= (int)SX2000DEF.AI_MAX ) {
-					No = string.Format(lang.RowUnitAI.Text, wk.Address);
-					if ( 1 <= wk.CH && wk.CH <= (int)SX2000DEF.CHANNEL_MAX ) {
-						int index = (int)wk.Address-1;
-						int ch = (int)wk.CH-1;
-						Name = this.m_Connect.AI[index].ChannelNames[ch];
-						if ( string.IsNullOrEmpty(Name) ) {
+				else if ( 1 <= bus.Address && bus.Address <= SX2000DEF.AI_MAX ) {
+					unitText = string.Format(lang.RowUnitAI.Text, bus.Address);
+					if ( 1 <= bus.CH && bus.CH <= SX2000DEF.CHANNEL_MAX ) {
+						int index = (int)bus.Address-1;
+						int ch = (int)bus.CH-1;
+						nameText = this.m_Connect.AI[index].ChannelNames[ch];
+						if ( string.IsNullOrEmpty(nameText) ) {
 							// An unnamed channel falls back to a default label. The RM form is
 							// used when RM is a valid channel number, and the AI/CH form
 							// otherwise. Default labels are centred rather than left-aligned.
-							if ( 1 <= wk.RM && wk.RM <= (int)SX2000DEF.CHANNEL_MAX ) {
-								Name = string.Format(Language.Current.Comm.DefaultRM.Text,wk.Address,wk.RM);
+							if ( 1 <= bus.RM && bus.RM <= SX2000DEF.CHANNEL_MAX ) {
+								nameText = string.Format(Language.Current.Comm.DefaultRM.Text,bus.Address,bus.RM);
 								bDefault = true;
 							}
 							else {
-								Name = string.Format(Language.Current.Comm.DefaultAICh.Text,wk.Address,wk.CH);
+								nameText = string.Format(Language.Current.Comm.DefaultAICh.Text,bus.Address,bus.CH);
 								bDefault = true;
 							}
 						}
 					}
-					// Type is looked up under the same range check as the name. An unknown kind
-					// code leaves Type empty.
-					if ( 1 <= wk.CH && wk.CH <= (int)SX2000DEF.CHANNEL_MAX ) {
-						int index = (int)wk.Address-1;
-						int ch = (int)wk.CH-1;
+					// typeText is looked up under the same range check as the name. An unknown kind
+					// code leaves typeText empty.
+					if ( 1 <= bus.CH && bus.CH <= SX2000DEF.CHANNEL_MAX ) {
+						int index = (int)bus.Address-1;
+						int ch = (int)bus.CH-1;
 						switch ( this.m_Connect.AI[index].SoundKind[ch] ) {
 							case 1:
-								Type = lang[0].Text;
+								typeText = lang[0].Text;
 								break;
 							case 2:
-								Type = lang[1].Text;
+								typeText = lang[1].Text;
 								break;
 							case 16:
-								Type = lang[2].Text;
+								typeText = lang[2].Text;
 								break;
 						}
 					}
 				}
 				//リストビューに表示する項目の作成
-				exGrid.Rows[i].Cells[0].Value = No;
-				exGrid.Rows[i].Cells[1].Value = Name;
-				exGrid.Rows[i].Cells[2].Value = Type;
+				exGrid.Rows[i].Cells[0].Value = unitText;
+				exGrid.Rows[i].Cells[1].Value = nameText;
+				exGrid.Rows[i].Cells[2].Value = typeText;
 				if ( bDefault ) {
 					exGrid.Rows[i].Cells[1].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 				}
@@ -418,30 +418,30 @@ namespace SX2000Utl {
 			}
 			int nPos = this.navigator1.Position;
 
-			int nHAO = 0;
-			bool[] bOtherOut = new bool[(int)SX2000DEF.INPUT_BUS_MAX];
-			int nCount = this.exGrid.Columns[1].Width + this.exGrid.Columns[2].Width
+			int slot = 0;
+			bool[] bOtherOut = new bool[SX2000DEF.INPUT_BUS_MAX];
+			int gridWidth = this.exGrid.Columns[1].Width + this.exGrid.Columns[2].Width
 							+ this.exGrid.Columns[0].Width + this.exGrid.RowHeadersWidth + 1;
 			for ( int j=0; j<nAOCount; j++ ) {
 				// Out列はDISP_AO_MAXのみ表示
 				if ( ( j >= nPos ) && ( j < nPos+DISP_AO_MAX ) ) {
-					for ( int k=0; k<(int)SX2000DEF.ZONE_MAX; k++ ) {
+					for ( int k=0; k<SX2000DEF.ZONE_MAX; k++ ) {
 						// Grid columns are laid out as three fixed columns (Unit, Name, Type),
 						// then ZONE_MAX check columns for each of four AO slots, then Other last.
-						// So a visible slot nHAO and zone k map to column 3 + ZONE_MAX*nHAO + k
+						// So visible slot "slot" and zone k map to column 3 + ZONE_MAX*slot + k
 						// whatever the page position, and the data comes from AO j.
-						int index = k + (int)SX2000DEF.ZONE_MAX*nHAO + 3;
-						for ( int i=0; i<(int)SX2000DEF.INPUT_BUS_MAX; i++ ) {
+						int index = k + SX2000DEF.ZONE_MAX*slot + 3;
+						for ( int i=0; i<SX2000DEF.INPUT_BUS_MAX; i++ ) {
 							// Each slot column is cleared on every refresh before routes are
 							// marked, because a page change reuses the same physical columns for a
 							// different AO.
 							exGrid.Rows[i].Cells[index].Value = false;
 						}
 						// ページ
-						OutputRootingStatus pageWk = this.m_Rooting.PageOut[j,k];
-						if ( pageWk.Kind == (int)SX2000DEF.RT_SRC_KIND.SRC_KIND_BUS ) {
-							int num = pageWk.Num;
-							if ( 1 <= num && num <= (int)SX2000DEF.INPUT_BUS_MAX ) {
+						OutputRootingStatus route = this.m_Rooting.PageOut[j,k];
+						if ( route.Kind == (int)SX2000DEF.RT_SRC_KIND.SRC_KIND_BUS ) {
+							int num = route.Num;
+							if ( 1 <= num && num <= SX2000DEF.INPUT_BUS_MAX ) {
 								// A zone counts as routed when its page or BGM source kind is a
 								// bus. Num is 1-based, and a value outside 1..INPUT_BUS_MAX is
 								// ignored so that it cannot index past the rows.
@@ -449,31 +449,31 @@ namespace SX2000Utl {
 							}
 						}
 						// BGM
-						pageWk = this.m_Rooting.BGMOut[j,k];
-						if ( pageWk.Kind == (int)SX2000DEF.RT_SRC_KIND.SRC_KIND_BUS ) {
-							int num = pageWk.Num;
-							if ( 1 <= num && num <= (int)SX2000DEF.INPUT_BUS_MAX ) {
+						route = this.m_Rooting.BGMOut[j,k];
+						if ( route.Kind == (int)SX2000DEF.RT_SRC_KIND.SRC_KIND_BUS ) {
+							int num = route.Num;
+							if ( 1 <= num && num <= SX2000DEF.INPUT_BUS_MAX ) {
 								exGrid.Rows[num-1].Cells[index].Value = true;
 							}
 						}
 						exGrid.Columns[index].Visible = true;
-						nCount += exGrid.Columns[index].Width;
+						gridWidth += exGrid.Columns[index].Width;
 					}
-					nHAO++;
+					slot++;
 				}
 				else {
-					for ( int k=0; k<(int)SX2000DEF.ZONE_MAX; k++ ) {
-						OutputRootingStatus pageWk = this.m_Rooting.PageOut[j,k];
-						if ( pageWk.Kind == (int)SX2000DEF.RT_SRC_KIND.SRC_KIND_BUS ) {
-							int num = pageWk.Num;
-							if ( 1 <= num && num <= (int)SX2000DEF.INPUT_BUS_MAX ) {
+					for ( int k=0; k<SX2000DEF.ZONE_MAX; k++ ) {
+						OutputRootingStatus route = this.m_Rooting.PageOut[j,k];
+						if ( route.Kind == (int)SX2000DEF.RT_SRC_KIND.SRC_KIND_BUS ) {
+							int num = route.Num;
+							if ( 1 <= num && num <= SX2000DEF.INPUT_BUS_MAX ) {
 								bOtherOut[num-1] = true;
 							}
 						}
-						pageWk = this.m_Rooting.BGMOut[j,k];
-						if ( pageWk.Kind == (int)SX2000DEF.RT_SRC_KIND.SRC_KIND_BUS ) {
-							int num = pageWk.Num;
-							if ( 1 <= num && num <= (int)SX2000DEF.INPUT_BUS_MAX ) {
+						route = this.m_Rooting.BGMOut[j,k];
+						if ( route.Kind == (int)SX2000DEF.RT_SRC_KIND.SRC_KIND_BUS ) {
+							int num = route.Num;
+							if ( 1 <= num && num <= SX2000DEF.INPUT_BUS_MAX ) {
 								bOtherOut[num-1] = true;
 							}
 						}
@@ -486,8 +486,8 @@ namespace SX2000Utl {
 				// Slot columns beyond the real output count are hidden. For example, with 2
 				// outputs, slots 2 and 3 (columns 3+2*ZONE_MAX onward) are hidden.
 				for ( int i=nAOCount; i<DISP_AO_MAX; i++ ) {
-					for ( int k=0; k<(int)SX2000DEF.ZONE_MAX; k++ ) {
-						int index = k + (int)SX2000DEF.ZONE_MAX*i + 3;
+					for ( int k=0; k<SX2000DEF.ZONE_MAX; k++ ) {
+						int index = k + SX2000DEF.ZONE_MAX*i + 3;
 						this.exGrid.Columns[index].Visible = false;
 					}
 				}
@@ -496,17 +496,17 @@ namespace SX2000Utl {
 			if ( nAOCount > DISP_AO_MAX ) {
 				int index = this.exGrid.Columns.Count-1;
 				this.exGrid.Columns[index].Visible = true;
-				nCount += this.exGrid.Columns[index].Width;
-				for ( int i=0; i<(int)SX2000DEF.INPUT_BUS_MAX; i++ ) {
+				gridWidth += this.exGrid.Columns[index].Width;
+				for ( int i=0; i<SX2000DEF.INPUT_BUS_MAX; i++ ) {
 					this.exGrid.Rows[i].Cells[index].Value = bOtherOut[i];
 				}
 			}
 			else {
 				this.exGrid.Columns[this.exGrid.Columns.Count-1].Visible = false;
 			}
-			// The grid is shrunk to the visible columns. nCount already includes the fixed
+			// The grid is shrunk to the visible columns. gridWidth already includes the fixed
 			// columns, the row header and a one-pixel border.
-			this.exGrid.Width = nCount+1;
+			this.exGrid.Width = gridWidth+1;
 			this.exGrid.Invalidate();
 		}
 		#region カラムヘッダ部分のイメージ
@@ -517,7 +517,7 @@ namespace SX2000Utl {
 				m_nHWidth += exGrid.Columns[i].Width;
 			}
 			m_nAOWidth = 0;
-			for ( int k=3; k<(int)SX2000DEF.ZONE_MAX+3; k++ ) {
+			for ( int k=3; k<SX2000DEF.ZONE_MAX+3; k++ ) {
 				m_nAOWidth += exGrid.Columns[k].Width;
 			}
 			int nHeight = exGrid.ColumnHeadersHeight;
@@ -562,7 +562,7 @@ namespace SX2000Utl {
 			drawFormat.LineAlignment = StringAlignment.Center;
 			drawFormat.Trimming = StringTrimming.EllipsisCharacter;
 			drawFormat.FormatFlags = drawFormat.FormatFlags | StringFormatFlags.NoWrap;
-			for ( int i=0; i<(int)SX2000DEF.AO_MAX; i++ ) {
+			for ( int i=0; i<SX2000DEF.AO_MAX; i++ ) {
 				drawFormat.Alignment = StringAlignment.Center;
 				int nAOWidth = this.m_nAOWidth;
 				// AO blocks start one pixel left of their column, so that the thick left border
@@ -574,20 +574,18 @@ namespace SX2000Utl {
 				Rectangle rectAOText = new Rectangle(wkRectAO.X+1,wkRectAO.Y+3,wkRectAO.Width-2,wkRectAO.Height-3);
 				gp.DrawString(strWk, exGrid.Font, ForeBrush, (RectangleF)rectAOText, drawFormat);
 				int nX = rectAO.X;
-				for ( int j=0; j<(int)SX2000DEF.ZONE_MAX; j++ ) {
+				for ( int j=0; j<SX2000DEF.ZONE_MAX; j++ ) {
 					drawFormat.Alignment = StringAlignment.Center;
 					int nWidth2 = exGrid.Columns[j+3].Width;
 					Rectangle wkRect = new Rectangle(nX,rectAO.Bottom,nWidth2,20);
-					Rectangle rect2 = new Rectangle(wkRect.X,wkRect.Y,wkRect.Width,wkRect.Height);
-					gp.DrawRectangle(RectPen, rect2);
+					gp.DrawRectangle(RectPen, wkRect);
 					strWk = String.Format("{0}",j+1);
-					Rectangle rectText = new Rectangle(rect2.X+1,rect2.Y+2, rect2.Width-2,rect2.Height-2);
+					Rectangle rectText = new Rectangle(wkRect.X+1,wkRect.Y+2, wkRect.Width-2,wkRect.Height-2);
 					gp.DrawString(strWk, exGrid.Font, ForeBrush, (RectangleF)rectText, drawFormat);
 
 					wkRect.Y = wkRect.Bottom;
 					wkRect.Height = nHeight-wkRect.Y-1;
-					Rectangle wkRect2 = new Rectangle(wkRect.X+2,wkRect.Y+2,wkRect.Width-3,wkRect.Height-3);
-					Rectangle rect3 = wkRect2;
+					Rectangle rect3 = new Rectangle(wkRect.X+2,wkRect.Y+2,wkRect.Width-3,wkRect.Height-3);
 					// The first zone of each AO has a column one pixel wider (set in the
 					// constructor), so its text area is shifted to keep clear of the 2px border.
 					if ( j == 0 ) {
@@ -608,46 +606,41 @@ namespace SX2000Utl {
 						drawFormat.Alignment = StringAlignment.Near;
 						strWk = m_Connect.AO[i].ZoneNames[j];
 					}
-					Rectangle rect5 = new Rectangle(0,0,imgWk.Width, imgWk.Height);
-					gp3.DrawString(strWk, exGrid.Font, ForeBrush, (RectangleF)rect5, drawFormat);
-					Point[] posAI = new Point[] {new Point(rect3.X, rect3.Y+rect3.Height),
+					gp3.DrawString(strWk, exGrid.Font, ForeBrush, (RectangleF)rect4, drawFormat);
+					Point[] rotatedCorners = new Point[] {new Point(rect3.X, rect3.Y+rect3.Height),
 													new Point(rect3.X, rect3.Y),
 													new Point(rect3.X+rect3.Width, rect3.Y+rect3.Height)};
-					gp.DrawImage(imgWk, posAI);
-					Rectangle drawRect = new Rectangle(wkRect.X,wkRect.Y,wkRect.Width,wkRect.Height);
-					gp.DrawRectangle(RectPen, drawRect);
-					if ( gp3 != null ) ((IDisposable)gp3).Dispose();
+					gp.DrawImage(imgWk, rotatedCorners);
+					gp.DrawRectangle(RectPen, wkRect);
+					if ( gp3 != null ) gp3.Dispose();
 					imgWk.Dispose();
 					nX += nWidth2;
 				}
 				gp.DrawLine(RectPen, wkRectAO.X+1, wkRectAO.Y, wkRectAO.X+1, nHeight);
 			}
-			Rectangle rectWk = new Rectangle(m_nAOWidth*(int)SX2000DEF.AO_MAX+m_nHWidth,1,
+			Rectangle rectWk = new Rectangle(m_nAOWidth*SX2000DEF.AO_MAX+m_nHWidth,1,
 				this.ColumnOther.Width, nHeight-1);
-			Rectangle crectWk = new Rectangle(rectWk.X+2,rectWk.Y+2, rectWk.Width-4, rectWk.Height-4);
-			Rectangle crect = crectWk;
+			Rectangle crect = new Rectangle(rectWk.X+2,rectWk.Y+2, rectWk.Width-4, rectWk.Height-4);
 			Image img = new Bitmap(crect.Height, crect.Width, g);
 			Graphics gp2 = Graphics.FromImage(img);
 			Rectangle rect2b = new Rectangle(0,0,img.Width, img.Height);
 			gp2.FillRectangle(BackBrush, rect2b);
 			drawFormat.Alignment = StringAlignment.Center;
-			Rectangle rect6 = new Rectangle(0,0,img.Width, img.Height);
-			gp2.DrawString(lang.Other.Text, exGrid.Font, ForeBrush, (RectangleF)rect6, drawFormat);
+			gp2.DrawString(lang.Other.Text, exGrid.Font, ForeBrush, (RectangleF)rect2b, drawFormat);
 			Point[] pos = new Point[] {new Point(crect.X, crect.Y+crect.Height),
 										  new Point(crect.X, crect.Y),
 										  new Point(crect.X+crect.Width, crect.Y+crect.Height)};
 			gp.DrawImage(img, pos);
-			Rectangle drawRectAO = new Rectangle(rectWk.X,rectWk.Y, rectWk.Width, rectWk.Height);
-			gp.DrawRectangle(LinePen, drawRectAO);
+			gp.DrawRectangle(LinePen, rectWk);
 			gp.DrawLine(LinePen, 0,nHeight,nWidth,nHeight);
-			if ( gp2 != null ) ((IDisposable)gp2).Dispose();
+			if ( gp2 != null ) gp2.Dispose();
 			img.Dispose();
 			BackBrush.Dispose();
 			RectPen.Dispose();
 			ForeBrush.Dispose();
 			LinePen.Dispose();
-			if ( gp != null ) ((IDisposable)gp).Dispose();
-			if ( g != null ) ((IDisposable)g).Dispose();
+			if ( gp != null ) gp.Dispose();
+			if ( g != null ) g.Dispose();
 		}
 		#endregion
 
@@ -660,53 +653,53 @@ namespace SX2000Utl {
 		/// identical refreshes.
 		/// </summary>
 		private void CheckUpdateRootingState(RootingStatus sts) {
-			bool[] wk = new bool[(int)SX2000DEF.INPUT_BUS_MAX];
+			bool[] changed = new bool[SX2000DEF.INPUT_BUS_MAX];
 			bool bUpdate = false;
 			int nAOCount = m_Connect.AOCount();
 			// Only the configured outputs are compared. Zones of unconfigured outputs never raise
 			// a mark.
 			for ( int i=0; i<nAOCount; i++ ) {
-				for ( int j=0; j<(int)SX2000DEF.ZONE_MAX; j++ ) {
+				for ( int j=0; j<SX2000DEF.ZONE_MAX; j++ ) {
 					if ( m_Rooting.PageOut[i,j].Kind != sts.PageOut[i,j].Kind ||
 						m_Rooting.PageOut[i,j].Num != sts.PageOut[i,j].Num ) {
 						int address = sts.PageOut[i,j].Num;
-						if ( 1 <= address && address <= (int)SX2000DEF.INPUT_BUS_MAX ) {
-							wk[address-1] = true;
+						if ( 1 <= address && address <= SX2000DEF.INPUT_BUS_MAX ) {
+							changed[address-1] = true;
 						}
 						address = m_Rooting.PageOut[i,j].Num;
-						if ( 1 <= address && address <= (int)SX2000DEF.INPUT_BUS_MAX ) {
-							wk[address-1] = true;
+						if ( 1 <= address && address <= SX2000DEF.INPUT_BUS_MAX ) {
+							changed[address-1] = true;
 						}
 						bUpdate = true;
 					}
 					if ( m_Rooting.BGMOut[i,j].Kind != sts.BGMOut[i,j].Kind ||
 						m_Rooting.BGMOut[i,j].Num != sts.BGMOut[i,j].Num ) {
 						int address = sts.BGMOut[i,j].Num;
-						if ( 1 <= address && address <= (int)SX2000DEF.INPUT_BUS_MAX ) {
-							wk[address-1] = true;
+						if ( 1 <= address && address <= SX2000DEF.INPUT_BUS_MAX ) {
+							changed[address-1] = true;
 						}
 						address = m_Rooting.BGMOut[i,j].Num;
-						if ( 1 <= address && address <= (int)SX2000DEF.INPUT_BUS_MAX ) {
-							wk[address-1] = true;
+						if ( 1 <= address && address <= SX2000DEF.INPUT_BUS_MAX ) {
+							changed[address-1] = true;
 						}
 						bUpdate = true;
 					}
 				}
 			}
-			for ( int k=0; k<(int)SX2000DEF.INPUT_BUS_MAX; k++ ) {
+			for ( int k=0; k<SX2000DEF.INPUT_BUS_MAX; k++ ) {
 				if ( m_Rooting.Bus[k].Address != sts.Bus[k].Address ||
 					m_Rooting.Bus[k].CH != sts.Bus[k].CH ) {
-					wk[k] = true;
+					changed[k] = true;
 					bUpdate = true;
 				}
 				// A bus with both Address and CH at zero is never marked, even when it just
 				// changed to that state.
 				if ( sts.Bus[k].Address == 0 && sts.Bus[k].CH == 0 ) {
-					wk[k] = false;
+					changed[k] = false;
 				}
 			}
 			if ( bUpdate ) {
-				m_Update = wk;
+				m_Update = changed;
 			}
 		}
 		#endregion
@@ -716,18 +709,15 @@ namespace SX2000Utl {
 			if ( e.RowIndex == -1 ) {
 				// 最上部行で残りの列（固定列とその他列の時は左固定）
 				if ( e.ColumnIndex < 3 ) {
-					Rectangle wk4 = new Rectangle(e.CellBounds.Left,e.CellBounds.Top,e.CellBounds.Width,e.CellBounds.Height);
-					Rectangle wk3 = new Rectangle(e.CellBounds.Left,e.CellBounds.Top,e.CellBounds.Width,e.CellBounds.Height);
-					e.Graphics.DrawImage(m_Image,wk3,wk4,GraphicsUnit.Pixel);
+					e.Graphics.DrawImage(m_Image,e.CellBounds,e.CellBounds,GraphicsUnit.Pixel);
 				}
 				else if ( e.ColumnIndex == exGrid.ColumnCount - 1 ) {
 					// The Other header always comes from the right end of the bitmap, after all
 					// AO_MAX blocks.
-					int nX = this.m_nAOWidth*(int)SX2000DEF.AO_MAX+m_nHWidth;
+					int nX = this.m_nAOWidth*SX2000DEF.AO_MAX+m_nHWidth;
 					Rectangle wk = new Rectangle(nX,e.CellBounds.Top
 						,e.CellBounds.Width, e.ClipBounds.Height);
-					Rectangle wk3 = new Rectangle(e.CellBounds.Left,e.CellBounds.Top,e.CellBounds.Width,e.CellBounds.Height);
-					e.Graphics.DrawImage(m_Image,wk3,wk,GraphicsUnit.Pixel);
+					e.Graphics.DrawImage(m_Image,e.CellBounds,wk,GraphicsUnit.Pixel);
 				}
 				else {
 					int position = this.navigator1.Position;
@@ -737,8 +727,7 @@ namespace SX2000Utl {
 					int nX = e.CellBounds.X+this.m_nAOWidth*position;
 					Rectangle wk = new Rectangle(nX,e.CellBounds.Top
 						,e.CellBounds.Width, e.ClipBounds.Height);
-					Rectangle wk3 = new Rectangle(e.CellBounds.Left,e.CellBounds.Top,e.CellBounds.Width,e.CellBounds.Height);
-					e.Graphics.DrawImage(m_Image,wk3,wk,GraphicsUnit.Pixel);
+					e.Graphics.DrawImage(m_Image,e.CellBounds,wk,GraphicsUnit.Pixel);
 				}
 				e.Handled = true;
 			}

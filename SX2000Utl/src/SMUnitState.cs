@@ -572,9 +572,9 @@ namespace SX2000Utl
 		{
 			this.SetStatusVer(this.exGrid1.Rows[0].Cells[0], m_Connect.SM.ver, 1);
 			this.exGrid1.Rows[1].Cells[0].Value = GetStatus(m_Connect, m_Failure);
-			// The (byte)1 argument marks the cell as used, so its colour follows IsError whatever
+			// The last argument, 1, marks the cell as used, so its colour follows IsError whatever
 			// the mode.
-			this.SetStatusBackStyle(this.exGrid1.Rows[1].Cells[0], IsError(m_Connect, m_Failure), (byte)1);
+			this.SetStatusBackStyle(this.exGrid1.Rows[1].Cells[0], IsError(m_Connect, m_Failure), 1);
 		}
 
 		private void DisplayStatusFailure()
@@ -583,20 +583,20 @@ namespace SX2000Utl
 			// the configuration grid.
 			byte used = (byte)(m_Connect.SM.Mode!=0xFF ? 1 : 0);
 			FailureStatus fs;
-			DCPowerFailureStatus t1;
+			DCPowerFailureStatus dcPower;
 
-			t1 = this.m_Failure.SM.DCPower;
-			this.SetStatusUsed(this.exGrid2.Rows[0].Cells[0], t1.Configuration, used);
-			this.SetStatusBackStyle(this.exGrid2.Rows[0].Cells[0], t1.DispStatus, used);
-			this.SetStatusStatus(this.exGrid2.Rows[0].Cells[1], t1.DispStatus, used);
-			this.SetStatusBackStyle(this.exGrid2.Rows[0].Cells[1], t1.DispStatus, used);
+			dcPower = this.m_Failure.SM.DCPower;
+			this.SetStatusUsed(this.exGrid2.Rows[0].Cells[0], dcPower.Configuration, used);
+			this.SetStatusBackStyle(this.exGrid2.Rows[0].Cells[0], dcPower.DispStatus, used);
+			this.SetStatusStatus(this.exGrid2.Rows[0].Cells[1], dcPower.DispStatus, used);
+			this.SetStatusBackStyle(this.exGrid2.Rows[0].Cells[1], dcPower.DispStatus, used);
 
-			SXLinkFailureStatus t2;
-			t2 = this.m_Failure.SM.SXLink;
-			this.SetStatusUsed(this.exGrid2.Rows[1].Cells[0], t2.Configuration, used);
-			this.SetStatusBackStyle(this.exGrid2.Rows[1].Cells[0], t2.DispStatus, used);
-			this.SetStatusSXLink(this.exGrid2.Rows[1].Cells[1], t2.DispStatus, used);
-			this.SetStatusBackStyle(this.exGrid2.Rows[1].Cells[1], t2.DispStatus, used);
+			SXLinkFailureStatus sxLink;
+			sxLink = this.m_Failure.SM.SXLink;
+			this.SetStatusUsed(this.exGrid2.Rows[1].Cells[0], sxLink.Configuration, used);
+			this.SetStatusBackStyle(this.exGrid2.Rows[1].Cells[0], sxLink.DispStatus, used);
+			this.SetStatusSXLink(this.exGrid2.Rows[1].Cells[1], sxLink.DispStatus, used);
+			this.SetStatusBackStyle(this.exGrid2.Rows[1].Cells[1], sxLink.DispStatus, used);
 
 			fs = this.m_Failure.SM.AnalogLink1;
 			this.SetStatusUsed(this.exGrid2.Rows[2].Cells[0], fs.Configuration, used);
@@ -611,19 +611,19 @@ namespace SX2000Utl
 			this.SetStatusStatus(this.exGrid2.Rows[3].Cells[1], fs.DispStatus, used);
 			this.SetStatusBackStyle(this.exGrid2.Rows[3].Cells[1], fs.DispStatus, used);
 
-			DSLinkFailureStatus t3;
-			t3 = this.m_Failure.SM.DSLink1;
-			this.SetStatusUsed(this.exGrid2.Rows[4].Cells[0], t3.Configuration, used);
-			this.SetStatusBackStyle(this.exGrid2.Rows[4].Cells[0], t3.DispStatus, used);
-			this.SetStatusStatus(this.exGrid2.Rows[4].Cells[1], t3.DispStatus, used);
-			this.SetStatusBackStyle(this.exGrid2.Rows[4].Cells[1], t3.DispStatus, used);
+			DSLinkFailureStatus dsLink1;
+			dsLink1 = this.m_Failure.SM.DSLink1;
+			this.SetStatusUsed(this.exGrid2.Rows[4].Cells[0], dsLink1.Configuration, used);
+			this.SetStatusBackStyle(this.exGrid2.Rows[4].Cells[0], dsLink1.DispStatus, used);
+			this.SetStatusStatus(this.exGrid2.Rows[4].Cells[1], dsLink1.DispStatus, used);
+			this.SetStatusBackStyle(this.exGrid2.Rows[4].Cells[1], dsLink1.DispStatus, used);
 
-			DSLinkFailureStatus t4;
-			t4 = this.m_Failure.SM.DSLink2;
-			this.SetStatusUsed(this.exGrid2.Rows[5].Cells[0], t4.Configuration, used);
-			this.SetStatusBackStyle(this.exGrid2.Rows[5].Cells[0], t4.DispStatus, used);
-			this.SetStatusStatus(this.exGrid2.Rows[5].Cells[1], t4.DispStatus, used);
-			this.SetStatusBackStyle(this.exGrid2.Rows[5].Cells[1], t4.DispStatus, used);
+			DSLinkFailureStatus dsLink2;
+			dsLink2 = this.m_Failure.SM.DSLink2;
+			this.SetStatusUsed(this.exGrid2.Rows[5].Cells[0], dsLink2.Configuration, used);
+			this.SetStatusBackStyle(this.exGrid2.Rows[5].Cells[0], dsLink2.DispStatus, used);
+			this.SetStatusStatus(this.exGrid2.Rows[5].Cells[1], dsLink2.DispStatus, used);
+			this.SetStatusBackStyle(this.exGrid2.Rows[5].Cells[1], dsLink2.DispStatus, used);
 		}
 
 

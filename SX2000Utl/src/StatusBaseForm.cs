@@ -39,13 +39,13 @@ namespace SX2000Utl
         [System.ComponentModel.Browsable(true)]
         public event ShowStatusEventHandler ShowStatus;
         [System.Runtime.CompilerServices.SpecialName]
-        protected void raise_ShowStatus(object value0, EnumStatusKind value1, int value2, int value3)
+        protected void raise_ShowStatus(object sender, EnumStatusKind kind, int no, int no2)
         {
             // Nothing happens when no handler is attached. All four arguments pass through
             // unchanged.
             if (ShowStatus != null)
             {
-                ShowStatus(value0, value1, value2, value3);
+                ShowStatus(sender, kind, no, no2);
             }
         }
 
@@ -169,8 +169,7 @@ namespace SX2000Utl
         {
             // Maps false to 0 and true to 1, so a true flag on a connected unit paints the cell
             // red and false paints it white.
-            int wSts = sts == false ? 0 : 1;
-            SetStatusBackStyle(cell, (byte)wSts, Connect);
+            SetStatusBackStyle(cell, (byte)(sts ? 1 : 0), Connect);
         }
         /// <summary>
         /// Red highlight only when the unit is connected and the code is neither 0x00 nor 0xFF, so

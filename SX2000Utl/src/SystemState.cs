@@ -1116,7 +1116,7 @@ namespace SX2000Utl
 					if(m_UnitStates[i] != null && !m_UnitStates[i].IsDisposed)
 					{
 						m_UnitStates[i].Close();
-						((IDisposable)m_UnitStates[i]).Dispose();
+						m_UnitStates[i].Dispose();
 						m_UnitStates[i] = null;
 					}
 				}
@@ -1130,43 +1130,40 @@ namespace SX2000Utl
 		/// </summary>
 		private void InitGrid()
 		{
-			bool ReadOnly = CurrentDatas.ReadOnly;
-			StatusLang lang = Language.Current;
-			SystemStatusLang SuLang = lang.SysSts;
+			SystemStatusLang SuLang = Language.Current.SysSts;
 			// m_bNoUpdate is raised while the cells are rebuilt and lowered again once they are
 			// filled.
 			m_bNoUpdate = true;
 			exGridSM.Font= SuLang.MainGridSM.Font;
 			exGridSM.RowCount = 1;
-			((ExGridRoundButtonCell)exGridSM.Rows[0].Cells[0]).Style.Padding = new System.Windows.Forms.Padding(2, 2, 2, 1);
+			exGridSM.Rows[0].Cells[0].Style.Padding = new System.Windows.Forms.Padding(2, 2, 2, 1);
 			exGridSM.Size = new System.Drawing.Size(184, 36+2);
 			exGridSM.Rows[0].HeaderCell.Value = SuLang.MainGridSM.Text;	// 余白調整のため
 
 			exGridAI.RowCount = 1;
 			exGridAI.Font = SuLang.MainGridAI.Font;
 			exGridAI.RowColHeaderTitle = SuLang.MainGridAI.Text;
-			for(int tmp = 0; tmp < SX2000DEF.AI_MAX; tmp++)
+			for(int col = 0; col < SX2000DEF.AI_MAX; col++)
 			{
-				((ExGridRoundButtonCell)exGridAI.Rows[0].Cells[tmp]).Style.Padding = new System.Windows.Forms.Padding(2, 2, 2, 1);
+				exGridAI.Rows[0].Cells[col].Style.Padding = new System.Windows.Forms.Padding(2, 2, 2, 1);
 			}
 
 			exGridAO1.Font = SuLang.MainGridAO.Font;
 			lblAO.Font = SuLang.MainGridAO.Font;
 
 			ExGrid[] grid = {exGridAO1, exGridAO2, exGridAO3, exGridAO4};
-			int tmp2;
 			// AO_MAX/8 gives the number of AO grids, each showing 8 units. The grid array has 4
 			// entries, so AO_MAX must not exceed 32.
-			for(int tmp = 0; tmp < SX2000DEF.AO_MAX/8; tmp++)
+			for(int gridNo = 0; gridNo < SX2000DEF.AO_MAX/8; gridNo++)
 			{
-				grid[tmp].RowCount = 1;
-				for(tmp2 = 0; tmp2 < 8; tmp2++)
+				grid[gridNo].RowCount = 1;
+				for(int col = 0; col < 8; col++)
 				{
-					((ExGridRoundButtonCell)grid[tmp].Rows[0].Cells[tmp2]).Style.Padding = new System.Windows.Forms.Padding(2, 2, 2, 1);
+					grid[gridNo].Rows[0].Cells[col].Style.Padding = new System.Windows.Forms.Padding(2, 2, 2, 1);
 				}
-				grid[tmp].Font = SuLang.MainGridAO.Font;
-				grid[tmp].Rows[0].Height = 36;
-				grid[tmp].ColumnHeadersHeight = 22;
+				grid[gridNo].Font = SuLang.MainGridAO.Font;
+				grid[gridNo].Rows[0].Height = 36;
+				grid[gridNo].ColumnHeadersHeight = 22;
 			}
 
 			exGridAI.Size = new System.Drawing.Size(
@@ -1182,12 +1179,12 @@ namespace SX2000Utl
 			// Starts 1 pixel right of AO1 and below AO1's header and first row, for example Y =
 			// 220 + 22 + 36 = 278.
 			Point pt = new Point(exGridAO1.Location.X +1, exGridAO1.Location.Y + exGridAO1.ColumnHeadersHeight + exGridAO1.RowTemplate.Height);
-			for(tmp2 = 1; tmp2 < 4; tmp2++)
+			for(int gridNo = 1; gridNo < 4; gridNo++)
 			{
-				org_height = (grid[tmp2].RowTemplate.Height + grid[tmp2].ColumnHeadersHeight);
-				grid[tmp2].Location = pt;
-				grid[tmp2].Size = new System.Drawing.Size(
-					exGridAO1.Columns[0].Width * 8 + grid[tmp2].RowHeadersWidth,
+				org_height = (grid[gridNo].RowTemplate.Height + grid[gridNo].ColumnHeadersHeight);
+				grid[gridNo].Location = pt;
+				grid[gridNo].Size = new System.Drawing.Size(
+					exGridAO1.Columns[0].Width * 8 + grid[gridNo].RowHeadersWidth,
 					org_height);
 				pt.Y = org_height + pt.Y - 1;
 			}
@@ -1203,13 +1200,10 @@ namespace SX2000Utl
 		private void DispStatusData()
 		{
 			ExGridRoundButtonCell cell;
-			int tmp2;
 			int count;
 			int no;
 			ExGrid[] grid = {exGridAO1, exGridAO2, exGridAO3, exGridAO4};
-			StatusLang lang = Language.Current;
-			SystemStatusLang SuLang = lang.SysSts;
-			int tmp6;
+			SystemStatusLang SuLang = Language.Current.SysSts;
 
 			m_bNoUpdate = true;
 
@@ -1237,19 +1231,19 @@ namespace SX2000Utl
 			byte bViewEnable, bViewEmerAll; 
 			// A link failure is shown only while the unit's link flag is set. Otherwise the cell
 			// shows the unit's own status code, and any code other than 0 is shown red.
-			for(int tmp = 0; tmp < SX2000DEF.AI_MAX; tmp++)
+			for(int ai = 0; ai < SX2000DEF.AI_MAX; ai++)
 			{
-				bViewEnable = m_Connect.AI[tmp].Link.Connect;
-				cell = (ExGridRoundButtonCell)exGridAI.Rows[0].Cells[tmp];
-				if(bViewEnable != 0 && m_Failure.AI[tmp].Status == (byte)AIFailure.eStatus.LINK )
+				bViewEnable = m_Connect.AI[ai].Link.Connect;
+				cell = (ExGridRoundButtonCell)exGridAI.Rows[0].Cells[ai];
+				if(bViewEnable != 0 && m_Failure.AI[ai].Status == (byte)AIFailure.eStatus.LINK )
 				{
 					cell.Text = SuLang.get_StatusStatus((int)AIFailure.eStatus.LINK).Text;
 					cell.ControlBackColor = ErrorColor;
 				}
 				else
 				{
-					cell.Text = SuLang.get_StatusCorrect(m_Connect.AI[tmp].Status).Text;
-					if(m_Connect.AI[tmp].Status != 0)
+					cell.Text = SuLang.get_StatusCorrect(m_Connect.AI[ai].Status).Text;
+					if(m_Connect.AI[ai].Status != 0)
 					{
 						cell.ControlBackColor = ErrorColor;
 					}
@@ -1262,33 +1256,32 @@ namespace SX2000Utl
 
 				// Columns at or beyond the configured AI count are made read-only with a blank
 				// header, so clicking them opens nothing.
-				if(tmp < m_Connect.AICount())
+				if(ai < m_Connect.AICount())
 				{
 					cell.ReadOnly = false;
 					cell.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.White;
-					exGridAI.Columns[tmp].HeaderText = string.Format("{0}", tmp + 1);
+					exGridAI.Columns[ai].HeaderText = string.Format("{0}", ai + 1);
 				}
 				else
 				{
 					cell.ReadOnly = true;
 					cell.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.LightGray;
-					exGridAI.Columns[tmp].HeaderText = "";
+					exGridAI.Columns[ai].HeaderText = "";
 				}
 			}
 
 			count = m_Connect.AOCount();
 
-			for(int tmp = 0; tmp < SX2000DEF.AO_MAX/8; tmp++)
+			for(int gridNo = 0; gridNo < SX2000DEF.AO_MAX/8; gridNo++)
 			{
-				tmp2 = 0;
-				no = tmp * 8;
+				no = gridNo * 8;
 
-				for(tmp6 = 0; tmp6 < 8; tmp6++)
+				for(int col = 0; col < 8; col++)
 				{
 					// 24V異常表示状態取得
 					bViewEmerAll = m_Connect.Emer24V[no];
 					bViewEnable = m_Connect.AO[no].Link.Connect;
-					cell = (ExGridRoundButtonCell)grid[tmp].Rows[0].Cells[tmp2];
+					cell = (ExGridRoundButtonCell)grid[gridNo].Rows[0].Cells[col];
 					// A 24V alarm takes priority over a link failure, which takes priority over
 					// the unit's own status.
 					if(bViewEnable != 0 && bViewEmerAll == 1)
@@ -1321,15 +1314,14 @@ namespace SX2000Utl
 					{
 						cell.ReadOnly = false;
 						cell.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.White;
-						grid[tmp].Columns[tmp2].HeaderText = string.Format("{0}", no + 1);
+						grid[gridNo].Columns[col].HeaderText = string.Format("{0}", no + 1);
 					}
 					else
 					{
 						cell.ReadOnly = true;
 						cell.ReadOnlyDisplayMode = EnumReadOnlyDisplayMode.LightGray;
-						grid[tmp].Columns[tmp2].HeaderText = "";
+						grid[gridNo].Columns[col].HeaderText = "";
 					}
-					tmp2++;
 					no++;
 				}
 			}
@@ -1370,8 +1362,7 @@ namespace SX2000Utl
 			{
 				// The header rectangle is stretched down over every row, so one title cell covers
 				// the whole AI row header.
-				Rectangle rc = new Rectangle();
-				rc = exGridAI.GetCellDisplayRectangle(e.ColumnIndex, -1, false);
+				Rectangle rc = exGridAI.GetCellDisplayRectangle(e.ColumnIndex, -1, false);
 				rc.Y++;
 				rc.Height--;
 				for(int i=0; i<exGridAI.RowCount; i++)
@@ -1573,11 +1564,10 @@ namespace SX2000Utl
 		/// </summary>
 		private void IntervalTimer_Tick(object sender, System.EventArgs e)
 		{
-			bool bVisible = true;
 			IntervalTimer.Enabled = false;
 			// The control may have been hidden before the tick fired. In that case the feed must
 			// not be started.
-			if(this.Visible == bVisible)
+			if(this.Visible)
 			{
 				if(CommSM.TCP.IsConnect)
 				{
@@ -1682,11 +1672,11 @@ namespace SX2000Utl
 					// up, so Shift+Tab moves backwards.
 					case 0x0100:	// WM_KEYDOWN
 					{
-						if(9 == m.WParam.ToInt32())
+						if((int)Keys.Tab == m.WParam.ToInt32())
 						{
 							m_SS.SetCurrentCell(m_Shift);
 						}
-						else if(16 == m.WParam.ToInt32())
+						else if((int)Keys.ShiftKey == m.WParam.ToInt32())
 						{
 							m_Shift = true;
 						}
@@ -1694,7 +1684,7 @@ namespace SX2000Utl
 					}
 					case 0x0101:	// WM_KEYUP
 					{
-						if(16 == m.WParam.ToInt32())
+						if((int)Keys.ShiftKey == m.WParam.ToInt32())
 						{
 							m_Shift = false;
 						}

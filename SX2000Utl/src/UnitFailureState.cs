@@ -483,7 +483,7 @@ namespace SX2000Utl
             byte cin;
             CICOFailureStatus cicofail;
 			byte cond, link;
-			int stspos, line;
+			int half, line;
 
             // m_ID picks the unit within the AO entry and m_No picks the AO entry. Both index the
             // failure and connect tables with no range check.
@@ -602,10 +602,10 @@ namespace SX2000Utl
             //--- Control Input Error Status ---
 
             // 半数
-            stspos = SX2000DEF.CICTRL_MAX / 2;
+            half = SX2000DEF.CICTRL_MAX / 2;
 
             // Control Input Error Status
-            for (line = 0;line < stspos;++line)
+            for (line = 0;line < half;++line)
             {
                 // The Used cell gets the channel configuration and cond, but its background gets
                 // the channel status and link. This keeps the two arguments apart on purpose.
@@ -644,15 +644,15 @@ namespace SX2000Utl
                     cfg);
             }
 
-            for (line = 0;line < stspos;++line)
+            for (line = 0;line < half;++line)
             {
-                // exGrid3 row line shows channel line + stspos. With a maximum of 16 this puts
+                // exGrid3 row line shows channel line + half. With a maximum of 16 this puts
                 // CIn[8] in row 0, and InitGrid labels that row 9.
-                cin = cicofail.CIn[line + stspos].Status;
+                cin = cicofail.CIn[line + half].Status;
                 // CI Status
                 SetStatusUsed(
                     exGrid3.Rows[line].Cells[0], 
-                    cicofail.CIn[line + stspos].Configuration, 
+                    cicofail.CIn[line + half].Configuration, 
                     cond);
 
                 // 背景色
@@ -666,7 +666,7 @@ namespace SX2000Utl
 
                 if (link != 0)
                 {
-                    cfg = cicofail.CIn[line + stspos].Configuration;
+                    cfg = cicofail.CIn[line + half].Configuration;
                 }
 
                 SetStatusStatus(
@@ -808,7 +808,7 @@ namespace SX2000Utl
             // 行数決定
             exGrid1.RowCount = 5;
 
-            int line, pos2, idx, colwid, rowhig, col, row;
+            int line, firstRowNo, bodyHeight, idx, colwid, rowhig, col, row;
 
             // 行ヘッダ
             line = 0;
@@ -883,10 +883,10 @@ namespace SX2000Utl
                 exGrid3.RowCount = cnt;
 
                 // 行ヘッダ
-                for (idx = 0, pos2 = cnt + 1;idx < cnt;++idx)
+                for (idx = 0, firstRowNo = cnt + 1;idx < cnt;++idx)
                 {
                     exGrid3.Rows[idx].HeaderCell.Value =
-                        string.Format(sysstslang.gridCInRow.Text, pos2 + idx);
+                        string.Format(sysstslang.gridCInRow.Text, firstRowNo + idx);
                 }
             }
             else
@@ -900,7 +900,7 @@ namespace SX2000Utl
             if (m_Type == EnumUnitType.CI)
             {
                 // Control Input Error Status
-                pos2 = 
+                bodyHeight = 
                     panel1.Height +
                     pnlClose.Height +
                     panel2.Height + 
@@ -909,7 +909,7 @@ namespace SX2000Utl
                 size = new Size(
                     Width, 
                     SystemInformation.CaptionHeight + 
-                    pos2);
+                    bodyHeight);
 
                 Size = size;
             }
@@ -936,11 +936,9 @@ namespace SX2000Utl
             // 位置調整
             Size max = SystemInformation.MaxWindowTrackSize;
             Size cur = Size;
-            Point pos3 = new Point(
+            this.Location = new Point(
                 (max.Width - cur.Width) / 2, 
                 (max.Height - cur.Height) / 2);
-            
-            this.Location = pos3;
         }
 
         #endregion

@@ -212,7 +212,7 @@ namespace SX2000Ctrl
           int lParam = unchecked((int) m.LParam.ToInt64());
           int wParam = unchecked((int) m.WParam.ToInt64());
           int parentHandle = unchecked((int) this.Parent.Handle.ToInt64());
-          Module1.SendMessage(parentHandle, (uint) m.Msg, (uint) wParam, lParam);
+          User32.SendMessage(parentHandle, (uint) m.Msg, (uint) wParam, lParam);
         }
       }
       else

@@ -103,7 +103,7 @@ namespace SX2000Ctrl
 			{
 				// Only the first top-level box whose caption and label text both exactly match the
 				// last Show call is destroyed.
-				Module1.EnumWindows(new SX2000Ctrl.WinLib.CallbackWNDENUMPROC(WndEnumProc), 0);
+				User32.EnumWindows(new SX2000Ctrl.WinLib.CallbackWNDENUMPROC(WndEnumProc), 0);
 
 				// The flag is set even when no window matched.
 				m_bForcedClose = true;
@@ -120,7 +120,7 @@ namespace SX2000Ctrl
 			// Without a result, the pending Show returns DialogResult.None.
 			if(m_ParentForm != null)
 			{
-				Module1.EnumWindows(new SX2000Ctrl.WinLib.CallbackWNDENUMPROC(WndEnumProc), 0);
+				User32.EnumWindows(new SX2000Ctrl.WinLib.CallbackWNDENUMPROC(WndEnumProc), 0);
 
 				m_bForcedClose = true;
 				m_Result = DialogResult.None;
@@ -160,14 +160,14 @@ namespace SX2000Ctrl
 			// With a 256-character buffer, texts of 256 characters or more come back cut short and
 			// never match.
 			StringBuilder str = new StringBuilder(256);
-			Module1.GetClassName(hwnd, str, 256);
+			User32.GetClassName(hwnd, str, 256);
 
 			//クラスを確認(処理を軽くするため)
 			if(String.Compare(str.ToString(), MESSAGEBOX_CLASS) == 0)
 			{
 
 				//キャプションを確認（タイトルの取得）
-				Module1.GetWindowTextW(hwnd, str, 256);
+				User32.GetWindowTextW(hwnd, str, 256);
 				if(0 == String.Compare(str.ToString(), m_Caption))
 				{
 					SX2000Ctrl.WinLib.CallbackWNDENUMPROC fn = new SX2000Ctrl.WinLib.CallbackWNDENUMPROC(WndEnumChildProc);
@@ -175,14 +175,14 @@ namespace SX2000Ctrl
 					//目的のテキストかどうか見つかっていないとき
 					m_bTextFound = false;
 
-					Module1.EnumChildWindows(hwnd, fn, 0);
+					User32.EnumChildWindows(hwnd, fn, 0);
 
 					//テキストと一致したとき
 					if(m_bTextFound)
 					{
 						System.Diagnostics.Debug.WriteLine("メッセージボックスを発見！！");
 
-						Module1.DestroyWindow(hwnd);
+						User32.DestroyWindow(hwnd);
 
 						//メッセージボックスを閉じたら終了
 						return 0;
@@ -196,12 +196,12 @@ namespace SX2000Ctrl
 		private int  WndEnumChildProc(IntPtr hwnd, int lParam)
 		{
 			StringBuilder str = new StringBuilder(256);
-			Module1.GetClassName(hwnd, str, 256);
+			User32.GetClassName(hwnd, str, 256);
 			//クラスを確認(処理を軽くするため)
 			if(String.Compare(str.ToString(), LABEL_CLASS) == 0)
 			{
 				//テキストを確認
-				Module1.GetWindowTextW(hwnd, str, 256);
+				User32.GetWindowTextW(hwnd, str, 256);
 				if(String.Compare(str.ToString(), m_Text) == 0)
 				{
 					m_bTextFound = true;

@@ -3,7 +3,7 @@ using System;
 namespace SX2000Ctrl
 {
 	/// <summary>
-	/// Types shared with the user32 calls in Module1.
+	/// Types shared with the calls in User32.
 	/// </summary>
 	public class WinLib
 	{

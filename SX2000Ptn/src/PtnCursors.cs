@@ -20,9 +20,9 @@ namespace SX2000Ptn
 			{
 			unsafe
 			{
-				m_RightArrow = new Cursor(new IntPtr(Module1.LoadCursorW(hInstance.ToInt32(), 101)));
-				m_DownArrow = new Cursor(new IntPtr(Module1.LoadCursorW(hInstance.ToInt32(), 102)));
-				m_Cross = new Cursor(new IntPtr(Module1.LoadCursorW(hInstance.ToInt32(), 103)));
+				m_RightArrow = new Cursor(new IntPtr(User32.LoadCursorW(hInstance.ToInt32(), 101)));
+				m_DownArrow = new Cursor(new IntPtr(User32.LoadCursorW(hInstance.ToInt32(), 102)));
+				m_Cross = new Cursor(new IntPtr(User32.LoadCursorW(hInstance.ToInt32(), 103)));
 			}
 				if (m_RightArrow.Handle == IntPtr.Zero || m_DownArrow.Handle == IntPtr.Zero || m_Cross.Handle == IntPtr.Zero)
 					throw new ExternalException("LoadCursorW");
@@ -78,19 +78,19 @@ namespace SX2000Ptn
 			m_RightArrow?.Dispose();
 			unsafe
 			{
-				Module1.DestroyCursor(handle.ToInt32());
+				User32.DestroyCursor(handle.ToInt32());
 			}
 			handle = m_DownArrow.Handle;
 			m_DownArrow?.Dispose();
 			unsafe
 			{
-				Module1.DestroyCursor(handle.ToInt32());
+				User32.DestroyCursor(handle.ToInt32());
 			}
 			handle = m_Cross.Handle;
 			m_Cross?.Dispose();
 			unsafe
 			{
-				Module1.DestroyCursor(handle.ToInt32());
+				User32.DestroyCursor(handle.ToInt32());
 			}
 		}
 		Cursor m_RightArrow;

@@ -102,7 +102,7 @@ namespace SX2000System
 				hInstance = System.Runtime.InteropServices.Marshal.GetHINSTANCE(System.Reflection.Assembly.GetAssembly(this.GetType()).GetModules()[0]);
 				// Cursor resource 101 is loaded from this assembly's module. It is shown over the row
 				// headers of rows 3 and below.
-				hIcon = new IntPtr(Module1.LoadCursorW(hInstance.ToInt32(), 101));
+				hIcon = new IntPtr(User32.LoadCursorW(hInstance.ToInt32(), 101));
 				m_RightArrow = new System.Windows.Forms.Cursor(hIcon);
 				m_bNativeCursor = true;
 			}
@@ -154,7 +154,7 @@ namespace SX2000System
 				{
 					IntPtr hIcon = m_RightArrow.Handle;
 					m_RightArrow.Dispose();
-					Module1.DestroyCursor(hIcon.ToInt32());
+					User32.DestroyCursor(hIcon.ToInt32());
 				}
 
 				if(components != null)

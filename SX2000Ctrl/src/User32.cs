@@ -8,7 +8,7 @@ namespace SX2000Ctrl
 	/// The user32 functions the controls call. Where user32 does not exist (Mono on Linux) each
 	/// call does nothing and returns 0, so its caller carries on.
 	/// </summary>
-	public static unsafe class Module1
+	public static unsafe class User32
 	{
 		[DllImport("user32.dll", EntryPoint = "EnumWindows")]
 		private static extern int _EnumWindows(WinLib.CallbackWNDENUMPROC lpEnumFunc, int lParam);

@@ -136,7 +136,7 @@ namespace SX2000Com
 		/// </summary>
 		/// <param name="ip">ＩＰアドレス</param>
 		/// <param name="dd">親フォーム</param>
-		public string FtpDownlordEv(string ip, ContainerControl dd)
+		public string FtpDownloadEv(string ip, ContainerControl dd)
 		{
 			string rpath1 = null;
 			Uri 	uri;
@@ -259,7 +259,7 @@ namespace SX2000Com
 		/// </summary>
 		/// <param name="ip">ＩＰアドレス</param>
 		/// <param name="dd">親フォーム</param>
-		public string FtpDownlord(string ip, ContainerControl dd)
+		public string FtpDownload(string ip, ContainerControl dd)
 		{
 			Object[] aryObject;
 
@@ -673,7 +673,7 @@ namespace SX2000Com
 		/// <param name="sendip">ＩＰアドレス</param>
 		/// <param name="dd">親フォーム</param>
 		/// <param name="FileName">送信ファイルフォルダ</param>
-		public bool FtpUplord(string sendip, ContainerControl dd, string FileName)
+		public bool FtpUpload(string sendip, ContainerControl dd, string FileName)
 		{
 			Uri uri = null;
 			Debug.WriteLine(FileName);
@@ -1193,7 +1193,7 @@ namespace SX2000Com
 		/// <param name="ip">ＩＰアドレス</param>
 		/// <param name="dd">親フォーム</param>
 		/// <param name="savePath">指定ファイルパス</param>
-        public bool FtpAlllogDownlord(string ip, ContainerControl dd, string savePath)
+        public bool FtpAllLogDownload(string ip, ContainerControl dd, string savePath)
 		{
 			Object[] aryObject;
 			string temps = null;

@@ -640,7 +640,7 @@ namespace SX2000Com
         }
 
         /// <summary>
-        /// A "bits" byte goes to the struct's SetFialure. SM: DCPower (Configuration, bits),
+        /// A "bits" byte goes to the struct's SetFailure. SM: DCPower (Configuration, bits),
         /// SXLink (Configuration, StatusA, StatusB), AnalogLink1, AnalogLink2 (Configuration,
         /// Status), DSLink1, DSLink2 (Configuration, bits), CIn x8. AI x8: DCPower, SXLink,
         /// AnalogLink, RM x8 (Configuration, Connection, bits). AO x32: DCPower, SXLink,
@@ -653,21 +653,21 @@ namespace SX2000Com
             SystemFailure sf = new SystemFailure();
             SMFailureStatus sm = sf.SM;
             sm.DCPower.Configuration = r.B();
-            sm.DCPower.SetFialure(r.B());
+            sm.DCPower.SetFailure(r.B());
             sm.SXLink.Configuration = r.B();
             sm.SXLink.StatusA = r.B();
             sm.SXLink.StatusB = r.B();
             sm.AnalogLink1 = r.FS();
             sm.AnalogLink2 = r.FS();
             sm.DSLink1.Configuration = r.B();
-            sm.DSLink1.SetFialure(r.B());
+            sm.DSLink1.SetFailure(r.B());
             sm.DSLink2.Configuration = r.B();
-            sm.DSLink2.SetFialure(r.B());
+            sm.DSLink2.SetFailure(r.B());
             for (int i = 0; i < 8; i++) sm.CIn[i] = r.FS();
             foreach (AIFailureStatus ai in sf.AI)
             {
                 ai.DCPower.Configuration = r.B();
-                ai.DCPower.SetFialure(r.B());
+                ai.DCPower.SetFailure(r.B());
                 ai.SXLink.Configuration = r.B();
                 ai.SXLink.StatusA = r.B();
                 ai.SXLink.StatusB = r.B();
@@ -676,22 +676,22 @@ namespace SX2000Com
                 {
                     ai.RM[i].Configuration = r.B();
                     ai.RM[i].Connection = r.B();
-                    ai.RM[i].SetFialure(r.B());
+                    ai.RM[i].SetFailure(r.B());
                 }
             }
             foreach (AOFailureStatus ao in sf.AO)
             {
                 ao.DCPower.Configuration = r.B();
-                ao.DCPower.SetFialure(r.B());
+                ao.DCPower.SetFailure(r.B());
                 ao.SXLink.Configuration = r.B();
                 ao.SXLink.StatusA = r.B();
                 ao.SXLink.StatusB = r.B();
                 ao.AnalogLink = r.FS();
                 ao.CICOLink = r.FS();
                 ao.DSLink1.Configuration = r.B();
-                ao.DSLink1.SetFialure(r.B());
+                ao.DSLink1.SetFailure(r.B());
                 ao.DSLink2.Configuration = r.B();
-                ao.DSLink2.SetFialure(r.B());
+                ao.DSLink2.SetFailure(r.B());
                 foreach (CICOFailureStatus cico in ao.CICO)
                 {
                     cico.Configuration = r.B();
@@ -705,7 +705,7 @@ namespace SX2000Com
                 for (int i = 0; i < 9; i++)
                 {
                     ao.Amplifier[i].Configuration = r.B();
-                    ao.Amplifier[i].SetFialure(r.B());
+                    ao.Amplifier[i].SetFailure(r.B());
                 }
                 for (int i = 0; i < 8; i++) ao.Speaker[i] = r.FS();
                 ao.SwitchOverStndbyAmp = (EnumZoneBits)r.B();

@@ -404,7 +404,7 @@ namespace SX2000Data {
 		/// Each of bits 0 to 5 of data becomes a 0/1 flag; bits 6 and 7 are ignored. For 0x21,
 		/// DCPowerA and PCBPower are 1 and the rest 0.
 		/// </summary>
-		public void SetFialure( byte data ) {
+		public void SetFailure( byte data ) {
 			byte bit0 = (byte)(data & 0x01);
 			byte bit1 = (byte)((data >>1) & 0x01);
 			byte bit2 = (byte)((data >>2) & 0x01);
@@ -482,7 +482,7 @@ namespace SX2000Data {
 		public byte Configuration;
 		public byte Connection;            // 0:正常 1:未接続
 		/// <summary>
-		/// Value 2 can only come from a direct field assignment, since SetFialure writes only 0 or
+		/// Value 2 can only come from a direct field assignment, since SetFailure writes only 0 or
 		/// 1.
 		/// </summary>
 		public byte ACPower;               // 0:正常 1:異常 2:判定不能
@@ -562,7 +562,7 @@ namespace SX2000Data {
 		/// Bits 0 to 3 map to ChargeCircuit, Battery, ACPower and DCPower, and bit 7 to Connection;
 		/// bits 4 to 6 are ignored. For 0x84, ACPower and Connection are 1.
 		/// </summary>
-		public void SetFialure( byte data ) {
+		public void SetFailure( byte data ) {
 			byte bit0 = (byte)( data        & 0x01 );
 			byte bit1 = (byte)( ( data >> 1 ) & 0x01 );
 			byte bit2 = (byte)( ( data >> 2 ) & 0x01 );
@@ -694,7 +694,7 @@ namespace SX2000Data {
 		/// Bits 0 and 1 are not read and Connection is not set here, so Connection keeps whatever
 		/// value it already had. For 0x84, MicElement and Output are 1.
 		/// </summary>
-		public void SetFialure( byte data ) {
+		public void SetFailure( byte data ) {
 			byte bit2 = (byte)(( data >>2) & 0x01);
 			byte bit3 = (byte)(( data >>3) & 0x01);
 			byte bit4 = (byte)(( data >>4) & 0x01);
@@ -800,7 +800,7 @@ namespace SX2000Data {
 		/// Bits map as Overheating 0, DCFuse 1, LineReturn 2, AmpSpOutput 3 and Connection 7; bits
 		/// 4 to 6 are ignored. For 0x09, Overheating and AmpSpOutput are 1.
 		/// </summary>
-		public void SetFialure( byte data ) {
+		public void SetFailure( byte data ) {
 			byte bit0 = (byte)(data & 0x01);
 			byte bit1 = (byte)((data >>1) & 0x01);
 			byte bit2 = (byte)((data >>2) & 0x01);

@@ -351,11 +351,11 @@ namespace SX2000Main
 			// FtpStart reads the setting file; every other state reads the Ev files, whose stored
 			// path gets "\Temp" appended.
 			if(ConnectState == (int)EnumMode2007.FtpStart) {
-				SaveFileTemp	= ftp1.FtpDownlord(p_IpAddressStr, this);
+				SaveFileTemp	= ftp1.FtpDownload(p_IpAddressStr, this);
 				g_FileNamePcSave = SaveFileTemp;
 				Debug.WriteLine(SaveFileTemp);
 			} else{
-				SaveFileTempEv	= ftp1.FtpDownlordEv(p_IpAddressStr, this);
+				SaveFileTempEv	= ftp1.FtpDownloadEv(p_IpAddressStr, this);
 				g_FileNamePcSaveEv = SaveFileTempEv;
 				Debug.WriteLine(SaveFileTempEv);
 				
@@ -371,7 +371,7 @@ namespace SX2000Main
 		{
 			String p_IpAddressStr = CommSM.TCP.IPAddress.ToString();
 			Debug.WriteLine("書き込みデータ場所" + gFileNameWrite);
-			ftp1.FtpUplord(p_IpAddressStr, this,gFileNameWrite);
+			ftp1.FtpUpload(p_IpAddressStr, this,gFileNameWrite);
 		}
 
 		//
@@ -380,7 +380,7 @@ namespace SX2000Main
 		public void AllLogFileDownload()
 		{
 			string p_IpAddressStr = CommSM.TCP.IPAddress.ToString();	// 2007ポートのアドレス
-			ftp1.FtpAlllogDownlord(p_IpAddressStr, this, folderBrowserDialog1.SelectedPath);
+			ftp1.FtpAllLogDownload(p_IpAddressStr, this, folderBrowserDialog1.SelectedPath);
 		}
 
 

@@ -365,7 +365,7 @@ namespace SX2000Main
 
 		/// <summary>
 		/// allLogToolStripMenuItem_Clickの全ログ取得：選んだフォルダへ、2007ポートのログファイル
-		/// 開始・終了の間にFtpReadWrite.FtpAlllogDownlordで受け取る。
+		/// 開始・終了の間にFtpReadWrite.FtpAllLogDownloadで受け取る。
 		/// </summary>
 		private class SX2000Ftp
 		{
@@ -395,7 +395,7 @@ namespace SX2000Main
 						ftp.dlg = dlg;
 						ftp.Complete += delegate(object sender, int st) { state = st; dlg.CloseDialog(); };
 						ftp.Progress += delegate(object sender, int progress) { dlg.progressBar1.Value = progress; };
-						dlg.Shown += delegate { ftp.FtpAlllogDownlord(addr, dlg, folder.SelectedPath); };
+						dlg.Shown += delegate { ftp.FtpAllLogDownload(addr, dlg, folder.SelectedPath); };
 						dlg.ShowDialog();
 						tcp.EndLogFileSync();
 					}

@@ -325,7 +325,7 @@ namespace SX2000.Tests
 				FtpReadWrite ftp = new FtpReadWrite();
 				int state = -1;
 				ftp.Complete += delegate(object s, int st) { state = st; };
-				Assert.Null(ftp.FtpDownlord("127.0.0.1", null));
+				Assert.Null(ftp.FtpDownload("127.0.0.1", null));
 				Assert.Equal(1, state);
 				Assert.False(ftp.gSmdExists);
 				Assert.True(ftp.gSumExists);

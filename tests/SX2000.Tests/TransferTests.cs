@@ -103,18 +103,18 @@ namespace SX2000.Tests
 				{
 					Assert.True(tcp.ConnectSync(Loopback));
 					Assert.Equal(TcpSM.ActionStatus.Sucsess, tcp.StartCFWriteSync().Status);
-					Assert.Equal(0, Ftp(delegate(FtpReadWrite ftp) { ftp.FtpUplord("127.0.0.1", null, pc); }));
+					Assert.Equal(0, Ftp(delegate(FtpReadWrite ftp) { ftp.FtpUpload("127.0.0.1", null, pc); }));
 					Assert.Equal(TcpSM.ActionStatus.Sucsess, tcp.EndCFWriteSync().Status);
 
 					string temp = null;
 					Assert.Equal(TcpSM.ActionStatus.Sucsess, tcp.StartCFReadSync().Status);
-					Assert.Equal(0, Ftp(delegate(FtpReadWrite ftp) { temp = ftp.FtpDownlord("127.0.0.1", null); }));
+					Assert.Equal(0, Ftp(delegate(FtpReadWrite ftp) { temp = ftp.FtpDownload("127.0.0.1", null); }));
 					Assert.Equal(TcpSM.ActionStatus.Sucsess, tcp.EndCFReadSync().Status);
 
 					Assert.Equal(smd, File.ReadAllBytes(temp + "Sx2k2nd.smd"));
 					Assert.Equal("1A2B", File.ReadAllText(temp + "Sx2k2nd.sum"));
 					Assert.Equal(wav, File.ReadAllBytes(temp + "Message\\EvMsg001.wav"));
-					// FtpDownlord saves beside the running exe (here the test host).
+					// FtpDownload saves beside the running exe (here the test host).
 					Directory.Delete(temp.TrimEnd('\\'), true);
 				}
 			}
@@ -136,7 +136,7 @@ namespace SX2000.Tests
 				File.WriteAllBytes(Path.Combine(st.Device.Folder, "Failure", "Sx2kFa02.s2l"), Record(t, 3));
 
 				string pc = Path.Combine(st.Folder, "logs");
-				Assert.Equal(0, Ftp(delegate(FtpReadWrite ftp) { ftp.FtpAlllogDownlord("127.0.0.1", null, pc); }));
+				Assert.Equal(0, Ftp(delegate(FtpReadWrite ftp) { ftp.FtpAllLogDownload("127.0.0.1", null, pc); }));
 
 				HistoryDataList list = new HistoryDataList();
 				Assert.True(list.Load(Path.Combine(pc, "Operate", "Sx2kOp01.s2l")));

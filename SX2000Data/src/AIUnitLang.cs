@@ -40,78 +40,78 @@ namespace SX2000Data
 		{
 			// Label
 			// audio input unit
-			lblTitle = new LangInfo("Audio input unit", 1);
+			lblTitle = new LangInfo("Audio input unit", LangFontSet.Header1);
  
 			// fkey
-			lblFKey = new LangInfo("Function key", 0);
+			lblFKey = new LangInfo("Function key", LangFontSet.Default);
  
 			// chkey
-			lblCHKey = new LangInfo("Channel key", 0);
+			lblCHKey = new LangInfo("Channel key", LangFontSet.Default);
  
 			// control input
-			lblCin = new LangInfo("Control input", 0);
+			lblCin = new LangInfo("Control input", LangFontSet.Default);
  
 			// control output
-			lblCout = new LangInfo("Control output", 0);
+			lblCout = new LangInfo("Control output", LangFontSet.Default);
 
 			// group
 			// type
-			gBoxType = new LangInfo("Type", 0);
+			gBoxType = new LangInfo("Type", LangFontSet.Default);
  
 			// num
-			gBoxNo = new LangInfo("Unit number", 0);
+			gBoxNo = new LangInfo("Unit number", LangFontSet.Default);
  
 			// key
-			gBoxKey = new LangInfo("Key name", 0);
+			gBoxKey = new LangInfo("Key name", LangFontSet.Default);
  
 			// control input/output
-			gbCtrl = new LangInfo("Control input/output", 0);
+			gbCtrl = new LangInfo("Control input/output", LangFontSet.Default);
  
 			// functionkey grid
-			GridFKey = new LangInfo("Name", 0);
+			GridFKey = new LangInfo("Name", LangFontSet.Default);
  
 			// channelkey grid
-			GridCHKey = new LangInfo("Name", 0);
+			GridCHKey = new LangInfo("Name", LangFontSet.Default);
  
 			// control Input grid
-			GridCin = new LangInfo("Name", 0);
+			GridCin = new LangInfo("Name", LangFontSet.Default);
  
 			// control Output grid
-			GridCout = new LangInfo("Name", 0);
+			GridCout = new LangInfo("Name", LangFontSet.Default);
 
 			// Audio Input Grid
 			m_GridAI = new LangInfo[10];
 			// Ten column headers. The Index of a Grid/AI entry in the language file selects the
 			// column; for example, Index 6 replaces "Attenuation (dB)".
-			m_GridAI[0] = new LangInfo("Name", 0);
-			m_GridAI[1] = new LangInfo("Type", 0);
-			m_GridAI[2] = new LangInfo("Volume (dB)", 0);
-			m_GridAI[3] = new LangInfo("Mixing setting", 0);
-			m_GridAI[4] = new LangInfo("Fade out (sec)", 0);
-			m_GridAI[5] = new LangInfo("Fade in (sec)", 0);
-			m_GridAI[6] = new LangInfo("Attenuation (dB)", 0);
-			m_GridAI[7] = new LangInfo("PAD", 0);
-			m_GridAI[8] = new LangInfo("Phantom power", 0);
-			m_GridAI[9] = new LangInfo("Input", 0);
+			m_GridAI[0] = new LangInfo("Name", LangFontSet.Default);
+			m_GridAI[1] = new LangInfo("Type", LangFontSet.Default);
+			m_GridAI[2] = new LangInfo("Volume (dB)", LangFontSet.Default);
+			m_GridAI[3] = new LangInfo("Mixing setting", LangFontSet.Default);
+			m_GridAI[4] = new LangInfo("Fade out (sec)", LangFontSet.Default);
+			m_GridAI[5] = new LangInfo("Fade in (sec)", LangFontSet.Default);
+			m_GridAI[6] = new LangInfo("Attenuation (dB)", LangFontSet.Default);
+			m_GridAI[7] = new LangInfo("PAD", LangFontSet.Default);
+			m_GridAI[8] = new LangInfo("Phantom power", LangFontSet.Default);
+			m_GridAI[9] = new LangInfo("Input", LangFontSet.Default);
 			m_cmbType = new LangInfo[2];
-			m_cmbType[0] = new LangInfo("General", 0);
-			m_cmbType[1] = new LangInfo("BGM", 0);
+			m_cmbType[0] = new LangInfo("General", LangFontSet.Default);
+			m_cmbType[1] = new LangInfo("BGM", LangFontSet.Default);
 			// Four input level choices. The level figures are part of the default text, so a
 			// translation has to carry them itself.
 			m_cmbPAD = new LangInfo[4];
-			m_cmbPAD[0] = new LangInfo("LINE  +4dB", 0);
-			m_cmbPAD[1] = new LangInfo("LINE -10dB", 0);
-			m_cmbPAD[2] = new LangInfo("MIC  -36dB", 0);
-			m_cmbPAD[3] = new LangInfo("MIC  -50dB", 0);
+			m_cmbPAD[0] = new LangInfo("LINE  +4dB", LangFontSet.Default);
+			m_cmbPAD[1] = new LangInfo("LINE -10dB", LangFontSet.Default);
+			m_cmbPAD[2] = new LangInfo("MIC  -36dB", LangFontSet.Default);
+			m_cmbPAD[3] = new LangInfo("MIC  -50dB", LangFontSet.Default);
 			m_cmbOFFON = new LangInfo[2];
-			m_cmbOFFON[0] = new LangInfo("OFF", 0);
-			m_cmbOFFON[1] = new LangInfo("ON", 0);
+			m_cmbOFFON[0] = new LangInfo("OFF", LangFontSet.Default);
+			m_cmbOFFON[1] = new LangInfo("ON", LangFontSet.Default);
 			m_cmbMix = new LangInfo[3];
 			// Three mix choices here against two in SMUnitLang, so the same index means a
 			// different choice: index 1 is reduction here and BGM cut there.
-			m_cmbMix[0] = new LangInfo("MIXING", 0);
-			m_cmbMix[1] = new LangInfo("REDUCTION", 0);
-			m_cmbMix[2] = new LangInfo("BGM CUT", 0);
+			m_cmbMix[0] = new LangInfo("MIXING", LangFontSet.Default);
+			m_cmbMix[1] = new LangInfo("REDUCTION", LangFontSet.Default);
+			m_cmbMix[2] = new LangInfo("BGM CUT", LangFontSet.Default);
 		}
 
 		/// <summary>
@@ -123,7 +123,7 @@ namespace SX2000Data
 			{
 				return m_GridAI[idx];
 			}
-			return new LangInfo("", 0);
+			return new LangInfo("", LangFontSet.Default);
 		}
 		public void set_GridAI(int idx , LangInfo str){
 			if(0<=idx && idx<m_GridAI.Length)
@@ -137,7 +137,7 @@ namespace SX2000Data
 			{
 				return m_cmbType[idx];
 			}
-			return new LangInfo("", 0);
+			return new LangInfo("", LangFontSet.Default);
 		}
 		public void set_cmbType(int idx , LangInfo str){
 			if(0<=idx && idx<m_cmbType.Length)
@@ -151,7 +151,7 @@ namespace SX2000Data
 			{
 				return m_cmbPAD[idx];
 			}
-			return new LangInfo("", 0);
+			return new LangInfo("", LangFontSet.Default);
 		}
 		public void set_cmbPAD(int idx , LangInfo str){
 			if(0<=idx && idx<m_cmbPAD.Length)
@@ -165,7 +165,7 @@ namespace SX2000Data
 			{
 				return m_cmbOFFON[idx];
 			}
-			return new LangInfo("", 0);
+			return new LangInfo("", LangFontSet.Default);
 		}
 		public void set_cmbOFFON(int idx , LangInfo str){
 			if(0<=idx && idx<m_cmbOFFON.Length)
@@ -184,7 +184,7 @@ namespace SX2000Data
 				{
 					return m_cmbMix[idx];
 				}
-				return new LangInfo("", 0);
+				return new LangInfo("", LangFontSet.Default);
 			}
 			set{
 				if(0 <= idx && idx <m_cmbMix.Length)

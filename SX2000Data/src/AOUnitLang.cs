@@ -33,7 +33,7 @@ namespace SX2000Data
 		/// number 0 instead of throwing. That entry is not stored, so changing it changes nothing
 		/// here.
 		/// </summary>
-		public LangInfo get_GridAO(int idx) { if (0 <= idx)if (idx < m_GridAO.Length) return m_GridAO[idx]; return new LangInfo("", 0); }
+		public LangInfo get_GridAO(int idx) { if (0 <= idx)if (idx < m_GridAO.Length) return m_GridAO[idx]; return new LangInfo("", LangFontSet.Default); }
 		/// <summary>
 		/// Out-of-range indexes are ignored without error. The whole entry is replaced, whereas
 		/// SetLang changes Text and FontNo of the entry already held.
@@ -41,31 +41,31 @@ namespace SX2000Data
 		public void set_GridAO(int idx, LangInfo str) { if (0 <= idx)if (idx < m_GridAO.Length) m_GridAO[idx] = str; }
 
 		private LangInfo[] m_cmbType;
-		public LangInfo get_cmbType(int idx) { if (0 <= idx)if (idx < m_cmbType.Length) return m_cmbType[idx]; return new LangInfo("", 0); }
+		public LangInfo get_cmbType(int idx) { if (0 <= idx)if (idx < m_cmbType.Length) return m_cmbType[idx]; return new LangInfo("", LangFontSet.Default); }
 		public void set_cmbType(int idx, LangInfo str) { if (0 <= idx)if (idx < m_cmbType.Length) m_cmbType[idx] = str; }
 
 		LangInfo[] m_GridLocal;
-		public LangInfo get_GridLocal(int idx) { if (0 <= idx)if (idx < m_GridLocal.Length) return m_GridLocal[idx]; return new LangInfo("", 0); }
+		public LangInfo get_GridLocal(int idx) { if (0 <= idx)if (idx < m_GridLocal.Length) return m_GridLocal[idx]; return new LangInfo("", LangFontSet.Default); }
 		public void set_GridLocal(int idx, LangInfo str) { if (0 <= idx)if (idx < m_GridLocal.Length) m_GridLocal[idx] = str; }
 
 		LangInfo[] m_AmpModel;
-		public LangInfo get_AmpModel(int idx) { if (0 <= idx)if (idx < m_AmpModel.Length) return m_AmpModel[idx]; return new LangInfo("", 0); }
+		public LangInfo get_AmpModel(int idx) { if (0 <= idx)if (idx < m_AmpModel.Length) return m_AmpModel[idx]; return new LangInfo("", LangFontSet.Default); }
 		public void set_AmpModel(int idx, LangInfo str) { if (0 <= idx)if (idx < m_AmpModel.Length) m_AmpModel[idx] = str; }
 
 		LangInfo[] m_SpLineVol;
-		public LangInfo get_SpLineVol(int idx) { if (0 <= idx)if (idx < m_SpLineVol.Length) return m_SpLineVol[idx]; return new LangInfo("", 0); }
+		public LangInfo get_SpLineVol(int idx) { if (0 <= idx)if (idx < m_SpLineVol.Length) return m_SpLineVol[idx]; return new LangInfo("", LangFontSet.Default); }
 		public void set_SpLineVol(int idx, LangInfo str) { if (0 <= idx)if (idx < m_SpLineVol.Length) m_SpLineVol[idx] = str; }
 
 		LangInfo[] m_ATT;
-		public LangInfo get_ATT(int idx) { if (0 <= idx)if (idx < m_ATT.Length) return m_ATT[idx]; return new LangInfo("", 0); }
+		public LangInfo get_ATT(int idx) { if (0 <= idx)if (idx < m_ATT.Length) return m_ATT[idx]; return new LangInfo("", LangFontSet.Default); }
 		public void set_ATT(int idx, LangInfo str) { if (0 <= idx)if (idx < m_ATT.Length) m_ATT[idx] = str; }
 
 		LangInfo[] m_EL;
-		public LangInfo get_EL(int idx) { if (0 <= idx)if (idx < m_EL.Length) return m_EL[idx]; return new LangInfo("", 0); }
+		public LangInfo get_EL(int idx) { if (0 <= idx)if (idx < m_EL.Length) return m_EL[idx]; return new LangInfo("", LangFontSet.Default); }
 		public void set_EL(int idx, LangInfo str) { if (0 <= idx)if (idx < m_EL.Length) m_EL[idx] = str; }
 
 		LangInfo[] m_PT;
-		public LangInfo get_PT(int idx) { if (0 <= idx)if (idx < m_PT.Length) return m_PT[idx]; return new LangInfo("", 0); }
+		public LangInfo get_PT(int idx) { if (0 <= idx)if (idx < m_PT.Length) return m_PT[idx]; return new LangInfo("", LangFontSet.Default); }
 		public void set_PT(int idx, LangInfo str) { if (0 <= idx)if (idx < m_PT.Length) m_PT[idx] = str; }
 
 		LangInfo[] m_GridStby;
@@ -80,7 +80,7 @@ namespace SX2000Data
 			{
 				if (0 <= idx)
 					if (idx < m_GridStby.Length) return m_GridStby[idx];
-				return new LangInfo("", 0);
+				return new LangInfo("", LangFontSet.Default);
 			}
 			set
 			{
@@ -97,80 +97,80 @@ namespace SX2000Data
 		public AOUnitLang()
 		{
 			// Font number 1 is used only for the screen title; every other default uses 0.
-			lblTitle = new LangInfo("Audio output unit", 1);
-			gBoxType = new LangInfo("Type", 0);
-			gBoxNo = new LangInfo("Unit Number", 0);
-			gBoxKey = new LangInfo("Key name", 0);
-			lblFKey = new LangInfo("Function key", 0);
-			lblCHKey = new LangInfo("Channel key", 0);
-			gbCtrl = new LangInfo("Control input/output", 0);
-			lblCin = new LangInfo("Control input", 0);
-			lblCout = new LangInfo("Control output", 0);
-			gbLocal = new LangInfo("Local input", 0);
-			GridFKey = new LangInfo("Name", 0);
-			GridCHKey = new LangInfo("Name", 0);
-			GridCin = new LangInfo("Name", 0);
-			GridCout = new LangInfo("Name", 0);
-			gbStandby = new LangInfo("Standby amplifier", 0);
+			lblTitle = new LangInfo("Audio output unit", LangFontSet.Header1);
+			gBoxType = new LangInfo("Type", LangFontSet.Default);
+			gBoxNo = new LangInfo("Unit Number", LangFontSet.Default);
+			gBoxKey = new LangInfo("Key name", LangFontSet.Default);
+			lblFKey = new LangInfo("Function key", LangFontSet.Default);
+			lblCHKey = new LangInfo("Channel key", LangFontSet.Default);
+			gbCtrl = new LangInfo("Control input/output", LangFontSet.Default);
+			lblCin = new LangInfo("Control input", LangFontSet.Default);
+			lblCout = new LangInfo("Control output", LangFontSet.Default);
+			gbLocal = new LangInfo("Local input", LangFontSet.Default);
+			GridFKey = new LangInfo("Name", LangFontSet.Default);
+			GridCHKey = new LangInfo("Name", LangFontSet.Default);
+			GridCin = new LangInfo("Name", LangFontSet.Default);
+			GridCout = new LangInfo("Name", LangFontSet.Default);
+			gbStandby = new LangInfo("Standby amplifier", LangFontSet.Default);
 
 			m_GridAO = new LangInfo[9];
-			m_GridAO[0] = new LangInfo("Name", 0);
-			m_GridAO[1] = new LangInfo("Volume (dB)", 0);
-			m_GridAO[2] = new LangInfo("BGM offset (dB)", 0);
-			m_GridAO[3] = new LangInfo("Amplifier", 0);
-			m_GridAO[4] = new LangInfo("SP line voltage", 0);
-			m_GridAO[5] = new LangInfo("Attenuator", 0);
-			m_GridAO[6] = new LangInfo("End-of-line", 0);
+			m_GridAO[0] = new LangInfo("Name", LangFontSet.Default);
+			m_GridAO[1] = new LangInfo("Volume (dB)", LangFontSet.Default);
+			m_GridAO[2] = new LangInfo("BGM offset (dB)", LangFontSet.Default);
+			m_GridAO[3] = new LangInfo("Amplifier", LangFontSet.Default);
+			m_GridAO[4] = new LangInfo("SP line voltage", LangFontSet.Default);
+			m_GridAO[5] = new LangInfo("Attenuator", LangFontSet.Default);
+			m_GridAO[6] = new LangInfo("End-of-line", LangFontSet.Default);
 			// The embedded line break makes this column header two lines high.
-			m_GridAO[7] = new LangInfo("Pilot tone\n(20kHz)", 0);
-			m_GridAO[8] = new LangInfo("Zone", 0);
+			m_GridAO[7] = new LangInfo("Pilot tone\n(20kHz)", LangFontSet.Default);
+			m_GridAO[8] = new LangInfo("Zone", LangFontSet.Default);
 
 			// Seven entries, so SetLang accepts AmpModel indexes 0 to 6. "Not used" sits at both 0
 			// and 5, and each can be replaced separately.
 			m_AmpModel = new LangInfo[7];
-			m_AmpModel[0] = new LangInfo("Not used", 0);
-			m_AmpModel[1] = new LangInfo("VP-2064", 0);
-			m_AmpModel[2] = new LangInfo("VP-2122", 0);
-			m_AmpModel[3] = new LangInfo("VP-2241", 0);
-			m_AmpModel[4] = new LangInfo("VP-2421", 0);
-			m_AmpModel[5] = new LangInfo("Not used", 0);
-			m_AmpModel[6] = new LangInfo("Used", 0);
+			m_AmpModel[0] = new LangInfo("Not used", LangFontSet.Default);
+			m_AmpModel[1] = new LangInfo("VP-2064", LangFontSet.Default);
+			m_AmpModel[2] = new LangInfo("VP-2122", LangFontSet.Default);
+			m_AmpModel[3] = new LangInfo("VP-2241", LangFontSet.Default);
+			m_AmpModel[4] = new LangInfo("VP-2421", LangFontSet.Default);
+			m_AmpModel[5] = new LangInfo("Not used", LangFontSet.Default);
+			m_AmpModel[6] = new LangInfo("Used", LangFontSet.Default);
 
 			m_SpLineVol = new LangInfo[3];
-			m_SpLineVol[0] = new LangInfo("100V", 0);
-			m_SpLineVol[1] = new LangInfo("70V", 0);
-			m_SpLineVol[2] = new LangInfo("50V", 0);
+			m_SpLineVol[0] = new LangInfo("100V", LangFontSet.Default);
+			m_SpLineVol[1] = new LangInfo("70V", LangFontSet.Default);
+			m_SpLineVol[2] = new LangInfo("50V", LangFontSet.Default);
 
 			m_ATT = new LangInfo[2];
-			m_ATT[0] = new LangInfo("Not used", 0);
-			m_ATT[1] = new LangInfo("Used", 0);
+			m_ATT[0] = new LangInfo("Not used", LangFontSet.Default);
+			m_ATT[1] = new LangInfo("Used", LangFontSet.Default);
 
 			m_EL = new LangInfo[2];
-			m_EL[0] = new LangInfo("Not used", 0);
-			m_EL[1] = new LangInfo("Used", 0);
+			m_EL[0] = new LangInfo("Not used", LangFontSet.Default);
+			m_EL[1] = new LangInfo("Used", LangFontSet.Default);
 
 			m_PT = new LangInfo[2];
-			m_PT[0] = new LangInfo("Not used", 0);
-			m_PT[1] = new LangInfo("Used", 0);
+			m_PT[0] = new LangInfo("Not used", LangFontSet.Default);
+			m_PT[1] = new LangInfo("Used", LangFontSet.Default);
 
 			m_GridStby = new LangInfo[2];
-			m_GridStby[0] = new LangInfo("Amplifier", 0);
-			m_GridStby[1] = new LangInfo("SP line voltage", 0);
+			m_GridStby[0] = new LangInfo("Amplifier", LangFontSet.Default);
+			m_GridStby[1] = new LangInfo("SP line voltage", LangFontSet.Default);
 
 			m_cmbType = new LangInfo[3];
-			m_cmbType[0] = new LangInfo("Not used", 0);
-			m_cmbType[1] = new LangInfo("Local General", 0);
-			m_cmbType[2] = new LangInfo("Local BGM", 0);
+			m_cmbType[0] = new LangInfo("Not used", LangFontSet.Default);
+			m_cmbType[1] = new LangInfo("Local General", LangFontSet.Default);
+			m_cmbType[2] = new LangInfo("Local BGM", LangFontSet.Default);
 
 			m_GridLocal = new LangInfo[8];
-			m_GridLocal[0] = new LangInfo("Name", 0);
-			m_GridLocal[1] = new LangInfo("Type", 0);
-			m_GridLocal[2] = new LangInfo("Volume (dB)", 0);
-			m_GridLocal[3] = new LangInfo("Fade in/out", 0);
-			m_GridLocal[4] = new LangInfo("Fade out(sec)", 0);
-			m_GridLocal[5] = new LangInfo("Fade in(sec)", 0);
-			m_GridLocal[6] = new LangInfo("Depth(dB)", 0);
-			m_GridLocal[7] = new LangInfo("Local input", 0);
+			m_GridLocal[0] = new LangInfo("Name", LangFontSet.Default);
+			m_GridLocal[1] = new LangInfo("Type", LangFontSet.Default);
+			m_GridLocal[2] = new LangInfo("Volume (dB)", LangFontSet.Default);
+			m_GridLocal[3] = new LangInfo("Fade in/out", LangFontSet.Default);
+			m_GridLocal[4] = new LangInfo("Fade out(sec)", LangFontSet.Default);
+			m_GridLocal[5] = new LangInfo("Fade in(sec)", LangFontSet.Default);
+			m_GridLocal[6] = new LangInfo("Depth(dB)", LangFontSet.Default);
+			m_GridLocal[7] = new LangInfo("Local input", LangFontSet.Default);
 		}
 
 		/// <summary>

@@ -18,13 +18,13 @@ namespace SX2000Data
 
         public BGMPtnLang()
         {
-            lbTitle = new LangInfo("BGM pattern settings", 1);
-            lbNumber = new LangInfo("Number", 0);
-            lbName = new LangInfo("Name", 0);
+            lbTitle = new LangInfo("BGM pattern settings", LangFontSet.Header1);
+            lbNumber = new LangInfo("Number", LangFontSet.Default);
+            lbName = new LangInfo("Name", LangFontSet.Default);
             // The field and its key say Sound, but the default caption reads "Input".
-            lbSound = new LangInfo("Input", 0);
-            GridAO = new LangInfo("AO", 0);
-            GridZone = new LangInfo("Zone", 0);
+            lbSound = new LangInfo("Input", LangFontSet.Default);
+            GridAO = new LangInfo("AO", LangFontSet.Default);
+            GridZone = new LangInfo("Zone", LangFontSet.Default);
         }
 
         //----------------------------------------------

@@ -148,53 +148,53 @@ namespace SX2000Data
 		{
 			// Only the form title starts with font number 1; every other default uses 0. An entry
 			// the language file omits keeps the English text given here.
-			Title = new LangInfo("Basic settings",1);
-			this.Lang = new LangInfo("Language",0);
-			SystemName = new LangInfo("System name",0);
-			NetSet = new LangInfo("Network settings",0);
-			IPAdd = new LangInfo("IP address:",0);
-			lblSubnetMask = new LangInfo("Subnet mask:",0);
-			lblDefaultGateway = new LangInfo("Default gateway:",0);
-			btnDetection = new LangInfo("Detect",0);
-			btnDefaultGatewayChange = new LangInfo("Change",0);
-			lblPort = new LangInfo("HTTP server port:",0);
-			grpBTimeSetting = new LangInfo("Time settings",0);
-			lblYear = new LangInfo("Year",0);
-			lblMonth = new LangInfo("Month",0);
-			lblDay = new LangInfo("Day",0);
-			lblHour = new LangInfo("Hour",0);
-			lblMinute = new LangInfo("Minute",0);
-			lblSecond = new LangInfo("Second",0);
-			btnTimeChange = new LangInfo("Change",0);
-			btnOnlineStart = new LangInfo("On line",0);
-			btnOnlineEnd = new LangInfo("Off line",0);
-			grpBCommonSetting = new LangInfo("Common settings",0);
-			lblAiAoDisplay = new LangInfo("AI/AO display settings",0);
-			lblBreakDownDetection = new LangInfo("Surveillance function",0);
-			lblEmer = new LangInfo("Emergency broadcasting function",0);
-			lblEvMsg = new LangInfo("EV message to zone after emergency paging",0);
-			lblPowerFailure = new LangInfo("General broadcast (AC-mains failure status)",0);
+			Title = new LangInfo("Basic settings",LangFontSet.Header1);
+			this.Lang = new LangInfo("Language",LangFontSet.Default);
+			SystemName = new LangInfo("System name",LangFontSet.Default);
+			NetSet = new LangInfo("Network settings",LangFontSet.Default);
+			IPAdd = new LangInfo("IP address:",LangFontSet.Default);
+			lblSubnetMask = new LangInfo("Subnet mask:",LangFontSet.Default);
+			lblDefaultGateway = new LangInfo("Default gateway:",LangFontSet.Default);
+			btnDetection = new LangInfo("Detect",LangFontSet.Default);
+			btnDefaultGatewayChange = new LangInfo("Change",LangFontSet.Default);
+			lblPort = new LangInfo("HTTP server port:",LangFontSet.Default);
+			grpBTimeSetting = new LangInfo("Time settings",LangFontSet.Default);
+			lblYear = new LangInfo("Year",LangFontSet.Default);
+			lblMonth = new LangInfo("Month",LangFontSet.Default);
+			lblDay = new LangInfo("Day",LangFontSet.Default);
+			lblHour = new LangInfo("Hour",LangFontSet.Default);
+			lblMinute = new LangInfo("Minute",LangFontSet.Default);
+			lblSecond = new LangInfo("Second",LangFontSet.Default);
+			btnTimeChange = new LangInfo("Change",LangFontSet.Default);
+			btnOnlineStart = new LangInfo("On line",LangFontSet.Default);
+			btnOnlineEnd = new LangInfo("Off line",LangFontSet.Default);
+			grpBCommonSetting = new LangInfo("Common settings",LangFontSet.Default);
+			lblAiAoDisplay = new LangInfo("AI/AO display settings",LangFontSet.Default);
+			lblBreakDownDetection = new LangInfo("Surveillance function",LangFontSet.Default);
+			lblEmer = new LangInfo("Emergency broadcasting function",LangFontSet.Default);
+			lblEvMsg = new LangInfo("EV message to zone after emergency paging",LangFontSet.Default);
+			lblPowerFailure = new LangInfo("General broadcast (AC-mains failure status)",LangFontSet.Default);
 			// Each combo list holds exactly two entries, and ComboboxList lines in the language
 			// file address them by Index 0 or 1. Changing an array's size changes which indexes
 			// the get_/set_ methods, the indexer and SetLang will accept.
 			m_cmbAiAoDisplay = new LangInfo[2];
-			m_cmbAiAoDisplay[0] = new LangInfo("Switch off illumination after 5 minutes",0);		//操作がない場合、5分消灯
-			m_cmbAiAoDisplay[1] = new LangInfo("Always illuminated",0);						//常時点灯
+			m_cmbAiAoDisplay[0] = new LangInfo("Switch off illumination after 5 minutes",LangFontSet.Default);		//操作がない場合、5分消灯
+			m_cmbAiAoDisplay[1] = new LangInfo("Always illuminated",LangFontSet.Default);						//常時点灯
 			m_cmbSurveillance = new LangInfo[2];
-			m_cmbSurveillance[0] = new LangInfo("Not used",0);						//しない
-			m_cmbSurveillance[1] = new LangInfo("Used",0);						//する
+			m_cmbSurveillance[0] = new LangInfo("Not used",LangFontSet.Default);						//しない
+			m_cmbSurveillance[1] = new LangInfo("Used",LangFontSet.Default);						//する
 			m_cmbEmer = new LangInfo[2];
-			m_cmbEmer[0] = new LangInfo("Not used",0);								//しない
-			m_cmbEmer[1] = new LangInfo("Used",0);								//する
+			m_cmbEmer[0] = new LangInfo("Not used",LangFontSet.Default);								//しない
+			m_cmbEmer[1] = new LangInfo("Used",LangFontSet.Default);								//する
 			m_cmbEvMsg = new LangInfo[2];
-			m_cmbEvMsg[0] = new LangInfo("Continue",0);							//継続する
-			m_cmbEvMsg[1] = new LangInfo("Stop",0);							//停止する
+			m_cmbEvMsg[0] = new LangInfo("Continue",LangFontSet.Default);							//継続する
+			m_cmbEvMsg[1] = new LangInfo("Stop",LangFontSet.Default);							//停止する
 			m_cmbPowerFailure = new LangInfo[2];
-			m_cmbPowerFailure[0] = new LangInfo("Continue",0);					//継続する
-			m_cmbPowerFailure[1] = new LangInfo("Stop",0);					//停止する
+			m_cmbPowerFailure[0] = new LangInfo("Continue",LangFontSet.Default);					//継続する
+			m_cmbPowerFailure[1] = new LangInfo("Stop",LangFontSet.Default);					//停止する
 			// The \n splits the button caption over two lines.
-			btnReset = new LangInfo("System\nreset",0);
-			btnTimeGet = new LangInfo("Read",0);
+			btnReset = new LangInfo("System\nreset",LangFontSet.Default);
+			btnTimeGet = new LangInfo("Read",LangFontSet.Default);
 		}
 		
 		/// <summary>
@@ -210,7 +210,7 @@ namespace SX2000Data
 			{
 				return m_cmbAiAoDisplay[idx];
 			}
-			return new LangInfo("",0);
+			return new LangInfo("",LangFontSet.Default);
 		}
 		
 		/// <summary>
@@ -240,7 +240,7 @@ namespace SX2000Data
 			{
 				return m_cmbSurveillance[idx];
 			}
-			return new LangInfo("",0);
+			return new LangInfo("",LangFontSet.Default);
 		}
 		
 		/// <summary>
@@ -269,7 +269,7 @@ namespace SX2000Data
 			{
 				return m_cmbEmer[idx];
 			}
-			return new LangInfo("",0);
+			return new LangInfo("",LangFontSet.Default);
 		}
 		
 		/// <summary>
@@ -298,7 +298,7 @@ namespace SX2000Data
 			{
 				return m_cmbEvMsg[idx];
 			}
-			return new LangInfo("",0);
+			return new LangInfo("",LangFontSet.Default);
 		}
 		
 		/// <summary>
@@ -332,7 +332,7 @@ namespace SX2000Data
 				{
 					return m_cmbPowerFailure[idx];
 				}
-				return new LangInfo("",0);
+				return new LangInfo("",LangFontSet.Default);
 			}
 			// Out-of-range writes are dropped, the same as in the set_ methods.
 			set

@@ -19,7 +19,7 @@ namespace SX2000Data
 		/// An out-of-range index returns a fresh empty entry that is not stored; the setter ignores
 		/// it.
 		/// </summary>
-		public LangInfo get_Info(int idx) { if (0 <= idx)if (idx < m_lblInfo.Length) return m_lblInfo[idx]; return new LangInfo("", 0); }
+		public LangInfo get_Info(int idx) { if (0 <= idx)if (idx < m_lblInfo.Length) return m_lblInfo[idx]; return new LangInfo("", LangFontSet.Default); }
 		public void set_Info(int idx, LangInfo str) { if (0 <= idx)if (idx < m_lblInfo.Length) m_lblInfo[idx] = str; }
 
 		LangInfo[] m_RowTitles;
@@ -33,7 +33,7 @@ namespace SX2000Data
 			{
 				if (0 <= idx)
 					if (idx < m_RowTitles.Length) return m_RowTitles[idx];
-				return new LangInfo("", 0);
+				return new LangInfo("", LangFontSet.Default);
 			}
 			set
 			{
@@ -44,16 +44,16 @@ namespace SX2000Data
 
 		public COUnitLang()
 		{
-			lblCOTitle = new LangInfo("SX-2000CO", 1);
-			groupBoxCO = new LangInfo("Name", 0);
+			lblCOTitle = new LangInfo("SX-2000CO", LangFontSet.Header1);
+			groupBoxCO = new LangInfo("Name", LangFontSet.Default);
 
 			m_lblInfo = new LangInfo[2];
-			m_lblInfo[0] = new LangInfo("AO-", 0);
-			m_lblInfo[1] = new LangInfo("ID:", 0);
+			m_lblInfo[0] = new LangInfo("AO-", LangFontSet.Default);
+			m_lblInfo[1] = new LangInfo("ID:", LangFontSet.Default);
 
 			m_RowTitles = new LangInfo[2];
-			m_RowTitles[0] = new LangInfo("", 0);
-			m_RowTitles[1] = new LangInfo("Name", 0);
+			m_RowTitles[0] = new LangInfo("", LangFontSet.Default);
+			m_RowTitles[1] = new LangInfo("Name", LangFontSet.Default);
 		}
 		/// <summary>
 		/// Only Label/COTitle, Label/Info, Group/CO and Grid/Titles are recognised. Anything else,

@@ -23,15 +23,15 @@ namespace SX2000Data
 
 		public CsvLang()
 		{
-			SysConfTitle = new LangInfo("System settings",1);
-			SysConfSubTitle = new LangInfo("Configuration",0);
+			SysConfTitle = new LangInfo("System settings",LangFontSet.Header1);
+			SysConfSubTitle = new LangInfo("Configuration",LangFontSet.Default);
 			// {0} is a composite-format placeholder, so SLOT{0} formatted with 3 gives SLOT3. A
 			// replacement text should keep it.
-			SysConfSlot = new LangInfo("SLOT{0}",0);
-			SysConfID = new LangInfo("ID{0}",0);
-			PriorityTitle = new LangInfo("Priority settings",1);
-			PatternTitle = new LangInfo("Pattern settings",1);
-			EventTitle = new LangInfo("Event settings",1);
+			SysConfSlot = new LangInfo("SLOT{0}",LangFontSet.Default);
+			SysConfID = new LangInfo("ID{0}",LangFontSet.Default);
+			PriorityTitle = new LangInfo("Priority settings",LangFontSet.Header1);
+			PatternTitle = new LangInfo("Pattern settings",LangFontSet.Header1);
+			EventTitle = new LangInfo("Event settings",LangFontSet.Header1);
 		}
 		
 		

@@ -20,15 +20,15 @@ namespace SX2000Data
         public CtrlPtnLang()
         {
             // Only the title starts at font number 1.
-            lbTitle = new LangInfo("Control output pattern settings", 1);
-            lbNumber = new LangInfo("Number", 0);
-            lbName = new LangInfo("Name", 0);
-            GridSM = new LangInfo("SM", 0);
-            GridAI = new LangInfo("AI", 0);
-            GridAO = new LangInfo("AO", 0);
+            lbTitle = new LangInfo("Control output pattern settings", LangFontSet.Header1);
+            lbNumber = new LangInfo("Number", LangFontSet.Default);
+            lbName = new LangInfo("Name", LangFontSet.Default);
+            GridSM = new LangInfo("SM", LangFontSet.Default);
+            GridAI = new LangInfo("AI", LangFontSet.Default);
+            GridAO = new LangInfo("AO", LangFontSet.Default);
             // Starts with empty text. SetLang has no branch for it, so only a direct assignment to
             // this public field changes it.
-            GridCO = new LangInfo("", 0);
+            GridCO = new LangInfo("", LangFontSet.Default);
         }
 
         public void SetLang(string Name1, string Name2, int Index, int FontNo, string strLang)

@@ -49,183 +49,183 @@ namespace SX2000Data
 
 		public HistoryLang()
 		{
-			No				= new LangInfo("No.", 0);
-			Date			= new LangInfo("Y/M/D h:m:s", 0);
-			Mode			= new LangInfo("Mode", 0);
-			Event			= new LangInfo("Kind", 0);
-			Equipment		= new LangInfo("Equipment", 0);
-			Address			= new LangInfo("Address", 0);
-			Factor			= new LangInfo("Factor", 0);
-			Function		= new LangInfo("Function", 0);
-			Contents1		= new LangInfo("Contents 1", 0);
-			Contents2		= new LangInfo("Contents 2", 0);
-			Action			= new LangInfo("Action", 0);
-			LoadButton		= new LangInfo("Read log file", 0);
-			SaveButton		= new LangInfo("Save log file", 0);
-			UpdateButton	= new LangInfo("Update", 0);
-			StopButton		= new LangInfo("Stop", 0);
+			No				= new LangInfo("No.", LangFontSet.Default);
+			Date			= new LangInfo("Y/M/D h:m:s", LangFontSet.Default);
+			Mode			= new LangInfo("Mode", LangFontSet.Default);
+			Event			= new LangInfo("Kind", LangFontSet.Default);
+			Equipment		= new LangInfo("Equipment", LangFontSet.Default);
+			Address			= new LangInfo("Address", LangFontSet.Default);
+			Factor			= new LangInfo("Factor", LangFontSet.Default);
+			Function		= new LangInfo("Function", LangFontSet.Default);
+			Contents1		= new LangInfo("Contents 1", LangFontSet.Default);
+			Contents2		= new LangInfo("Contents 2", LangFontSet.Default);
+			Action			= new LangInfo("Action", LangFontSet.Default);
+			LoadButton		= new LangInfo("Read log file", LangFontSet.Default);
+			SaveButton		= new LangInfo("Save log file", LangFontSet.Default);
+			UpdateButton	= new LangInfo("Update", LangFontSet.Default);
+			StopButton		= new LangInfo("Stop", LangFontSet.Default);
 			// In a .NET custom format, "/" and ":" stand for the current culture's date and time
 			// separators, not for literal characters.
-			DateFormat		= new LangInfo("yyyy/MM/dd HH:mm:ss", 0);
+			DateFormat		= new LangInfo("yyyy/MM/dd HH:mm:ss", LangFontSet.Default);
 
-			m_ModeList[0] = new LangInfo("Normal", 0);
-			m_ModeList[1] = new LangInfo("Power failure(N)", 0);
-			m_ModeList[2] = new LangInfo("Emergency", 0);
-			m_ModeList[3] = new LangInfo("Power failure(E)", 0);
-			m_ModeList[4] = new LangInfo("Data abnormality", 0);
-			m_ModeList[5] = new LangInfo("Initialization", 0);
-			m_ModeList[6] = new LangInfo("Maintenance", 0);
-			m_EventList[0] = new LangInfo("Event", 0);
-			m_EventList[1] = new LangInfo("Failure", 0);
-			m_EventList[2] = new LangInfo("Error", 0);
-			m_EquipmentList[0] = new LangInfo("SM", 0);
-			m_EquipmentList[1] = new LangInfo("AI", 0);
-			m_EquipmentList[2] = new LangInfo("AO", 0);
-			m_EquipmentList[3] = new LangInfo("RM", 0);
-			m_EquipmentList[4] = new LangInfo("CI", 0);
-			m_EquipmentList[5] = new LangInfo("CO", 0);
-			m_EquipmentList[6] = new LangInfo("SP", 0);
-			m_EquipmentList[7] = new LangInfo("CPU OFF", 0);
-			m_EquipmentList[8] = new LangInfo("SM KEY", 0);
-			m_EquipmentList[9] = new LangInfo("Setting data", 0);
-			m_EquipmentList[10] = new LangInfo("System", 0);
-			m_EquipmentList[11] = new LangInfo("PC", 0);
-			m_EquipmentList[12] = new LangInfo("Amplifier", 0);
-			m_EquipmentList[13] = new LangInfo("Standby amplifier", 0);
-			m_EquipmentList[14] = new LangInfo("Loudspeaker", 0);
-			m_AddressList[0] = new LangInfo("", 0);
+			m_ModeList[0] = new LangInfo("Normal", LangFontSet.Default);
+			m_ModeList[1] = new LangInfo("Power failure(N)", LangFontSet.Default);
+			m_ModeList[2] = new LangInfo("Emergency", LangFontSet.Default);
+			m_ModeList[3] = new LangInfo("Power failure(E)", LangFontSet.Default);
+			m_ModeList[4] = new LangInfo("Data abnormality", LangFontSet.Default);
+			m_ModeList[5] = new LangInfo("Initialization", LangFontSet.Default);
+			m_ModeList[6] = new LangInfo("Maintenance", LangFontSet.Default);
+			m_EventList[0] = new LangInfo("Event", LangFontSet.Default);
+			m_EventList[1] = new LangInfo("Failure", LangFontSet.Default);
+			m_EventList[2] = new LangInfo("Error", LangFontSet.Default);
+			m_EquipmentList[0] = new LangInfo("SM", LangFontSet.Default);
+			m_EquipmentList[1] = new LangInfo("AI", LangFontSet.Default);
+			m_EquipmentList[2] = new LangInfo("AO", LangFontSet.Default);
+			m_EquipmentList[3] = new LangInfo("RM", LangFontSet.Default);
+			m_EquipmentList[4] = new LangInfo("CI", LangFontSet.Default);
+			m_EquipmentList[5] = new LangInfo("CO", LangFontSet.Default);
+			m_EquipmentList[6] = new LangInfo("SP", LangFontSet.Default);
+			m_EquipmentList[7] = new LangInfo("CPU OFF", LangFontSet.Default);
+			m_EquipmentList[8] = new LangInfo("SM KEY", LangFontSet.Default);
+			m_EquipmentList[9] = new LangInfo("Setting data", LangFontSet.Default);
+			m_EquipmentList[10] = new LangInfo("System", LangFontSet.Default);
+			m_EquipmentList[11] = new LangInfo("PC", LangFontSet.Default);
+			m_EquipmentList[12] = new LangInfo("Amplifier", LangFontSet.Default);
+			m_EquipmentList[13] = new LangInfo("Standby amplifier", LangFontSet.Default);
+			m_EquipmentList[14] = new LangInfo("Loudspeaker", LangFontSet.Default);
+			m_AddressList[0] = new LangInfo("", LangFontSet.Default);
 			// Texts with {0} or {1} are passed to string.Format. A translation may reorder or drop
 			// these placeholders. A higher index such as {2}, or a single unpaired brace, makes
 			// string.Format throw.
-			m_AddressList[1] = new LangInfo("{0}", 0);
-			m_AddressList[2] = new LangInfo("AI{0}", 0);
-			m_AddressList[3] = new LangInfo("AO{0}", 0);
-			m_AddressList[4] = new LangInfo("AI{1}-ID{0}", 0);
-			m_AddressList[5] = new LangInfo("AO{1}-Zone{0}", 0);
-			m_AddressList[6] = new LangInfo("AO{1}-ID{0}", 0);
-			m_FactorList[0] = new LangInfo("", 0);
-			m_FactorList[1] = new LangInfo("KEY{0}", 0);
-			m_FactorList[2] = new LangInfo("Control input{0}", 0);
-			m_FactorList[3] = new LangInfo("Function key{0}", 0);
-			m_FactorList[4] = new LangInfo("Channel key{0}", 0);
-			m_FactorList[5] = new LangInfo("ANALOG LINK", 0);
-			m_FactorList[6] = new LangInfo("DC POWER", 0);
-			m_FactorList[7] = new LangInfo("SX LINK", 0);
-			m_FactorList[8] = new LangInfo("Control input", 0);
-			m_FactorList[9] = new LangInfo("Card abnormality", 0);
-			m_FactorList[10] = new LangInfo("DS LINK", 0);
-			m_FactorList[11] = new LangInfo("DS", 0);
-			m_FactorList[12] = new LangInfo("Unit failure", 0);
-			m_FactorList[13] = new LangInfo("SM-AI", 0);
-			m_FactorList[14] = new LangInfo("RM LINK", 0);
-			m_FactorList[15] = new LangInfo("Composition", 0);
-			m_FactorList[16] = new LangInfo("Microphone", 0);
-			m_FactorList[17] = new LangInfo("KEY", 0);
-			m_FactorList[18] = new LangInfo("AI-RM", 0);
-			m_FactorList[19] = new LangInfo("PA LINK", 0);
-			m_FactorList[20] = new LangInfo("CI/CO LINK", 0);
-			m_FactorList[21] = new LangInfo("SM-AO", 0);
-			m_FactorList[22] = new LangInfo("Amplifier", 0);
-			m_FactorList[23] = new LangInfo("Standby amplifier", 0);
-			m_FactorList[24] = new LangInfo("Loudspeaker", 0);
-			m_FactorList[25] = new LangInfo("Communication", 0);
-			m_FactorList[26] = new LangInfo("AO-SP", 0);
-			m_FactorList[27] = new LangInfo("EV status", 0);
-			m_FactorList[28] = new LangInfo("AO-CI", 0);
-			m_FactorList[29] = new LangInfo("AO-CO", 0);
-			m_FactorList[30] = new LangInfo("EMG", 0);
-			m_FactorList[31] = new LangInfo("SYS1", 0);
-			m_FactorList[32] = new LangInfo("SYS2", 0);
-			m_FactorList[33] = new LangInfo("SYS3", 0);
-			m_FactorList[34] = new LangInfo("TALK", 0);
-			m_FactorList[35] = new LangInfo("Changeover", 0);
-			m_Contents1List[0] = new LangInfo("", 0);
-			m_Contents1List[1] = new LangInfo("General broadcast pattern none", 0);
-			m_Contents1List[2] = new LangInfo("General broadcast pattern {0}", 0);
-			m_Contents1List[3] = new LangInfo("End", 0);
-			m_Contents1List[4] = new LangInfo("BGM pattern {0}", 0);
-			m_Contents1List[5] = new LangInfo("Volume pattern none", 0);
-			m_Contents1List[6] = new LangInfo("Volume pattern {0}", 0);
-			m_Contents1List[7] = new LangInfo("Failure when turning it off", 0);
-			m_Contents1List[8] = new LangInfo("Failure when turning it on", 0);
-			m_Contents1List[9] = new LangInfo("Emergency broadcast pattern none", 0);
-			m_Contents1List[10] = new LangInfo("Emergency broadcast pattern {0}", 0);
-			m_Contents1List[11] = new LangInfo("Sequence {0}", 0);
-			m_Contents1List[12] = new LangInfo("EV message none", 0);
-			m_Contents1List[13] = new LangInfo("EV message {0}", 0);
-			m_Contents1List[14] = new LangInfo("Output zone pattern none", 0);
-			m_Contents1List[15] = new LangInfo("Output zone pattern {0}", 0);
-			m_Contents1List[16] = new LangInfo("None", 0);
-			m_Contents1List[17] = new LangInfo("AO{0} Zone{1}", 0);
-			m_Contents1List[18] = new LangInfo("Failure output pattern {0}", 0);
-			m_Contents1List[19] = new LangInfo("PTT", 0);
-			m_Contents1List[20] = new LangInfo("LOCK", 0);
-			m_Contents1List[21] = new LangInfo("Switched amplifier {0}", 0);
-			m_Contents1List[22] = new LangInfo("SETDATA", 0);
-			m_Contents1List[23] = new LangInfo("REQUEST", 0);
-			m_Contents1List[24] = new LangInfo("RELEASE", 0);
-			m_Contents1List[25] = new LangInfo("RESET", 0);
-			m_Contents1List[26] = new LangInfo("Connector{0}", 0);
-			m_Contents1List[27] = new LangInfo("DC POWER A", 0);
-			m_Contents1List[28] = new LangInfo("DC POWER B", 0);
-			m_Contents1List[29] = new LangInfo("Connector A", 0);
-			m_Contents1List[30] = new LangInfo("Connector B", 0);
-			m_Contents1List[31] = new LangInfo("Control input {0}", 0);
-			m_Contents1List[32] = new LangInfo("EV message {0}", 0);
-			m_Contents1List[33] = new LangInfo("DS {0}", 0);
-			m_Contents1List[34] = new LangInfo("Slot {0}", 0);
-			m_Contents1List[35] = new LangInfo("Ch.{0}", 0);
-			m_Contents1List[36] = new LangInfo("", 0);
-			m_Contents1List[37] = new LangInfo("A", 0);
-			m_Contents1List[38] = new LangInfo("B", 0);
-			m_Contents2List[0] = new LangInfo("", 0);
-			m_Contents2List[1] = new LangInfo("", 0);
-			m_Contents2List[2] = new LangInfo("Control output pattern none", 0);
-			m_Contents2List[3] = new LangInfo("Control output pattern {0}", 0);
-			m_Contents2List[4] = new LangInfo("", 0);
-			m_Contents2List[5] = new LangInfo("Up", 0);
-			m_Contents2List[6] = new LangInfo("Down", 0);
-			m_Contents2List[7] = new LangInfo("Change width(dB) -Inginity", 0);
-			m_Contents2List[8] = new LangInfo("Change width(dB) {0}", 0);
-			m_Contents2List[9] = new LangInfo("TIME", 0);
-			m_Contents2List[10] = new LangInfo("SM-CIN", 0);
-			m_Contents2List[11] = new LangInfo("AO-CIN", 0);
-			m_Contents2List[12] = new LangInfo("SM-COUT", 0);
-			m_Contents2List[13] = new LangInfo("AO-COUT", 0);
-			m_Contents2List[14] = new LangInfo("AI-SLOT", 0);
-			m_Contents2List[15] = new LangInfo("AI-SLOTVOL", 0);
-			m_Contents2List[16] = new LangInfo("PAGE-VOL", 0);
-			m_Contents2List[17] = new LangInfo("BGM-VOL", 0);
-			m_Contents2List[18] = new LangInfo("SYSTEM", 0);
-			m_Contents2List[19] = new LangInfo("AI-CIN", 0);
-			m_Contents2List[20] = new LangInfo("AI-COUT", 0);
-			m_Contents2List[21] = new LangInfo("CI-CIN", 0);
-			m_Contents2List[22] = new LangInfo("CO-COUT", 0);
-			m_ActionList[0] = new LangInfo("", 0);
-			m_ActionList[1] = new LangInfo("Off", 0);
-			m_ActionList[2] = new LangInfo("On", 0);
-			m_ActionList[3] = new LangInfo("", 0);
-			m_ActionList[4] = new LangInfo("On", 0);
-			m_ActionList[5] = new LangInfo("End", 0);
-			m_ActionList[6] = new LangInfo("Start", 0);
-			m_ActionList[7] = new LangInfo("Restoration", 0);
-			m_ActionList[8] = new LangInfo("Occurrence", 0);
-			m_ActionList[9] = new LangInfo("RTC update", 0);
-			m_ActionList[10] = new LangInfo("CPU CLOCK update", 0);
-			m_ActionList[11] = new LangInfo("Data save", 0);
-			m_ActionList[12] = new LangInfo("Appearance", 0);
-			m_ActionList[13] = new LangInfo("Disappearance", 0);
-			m_ActionList[14] = new LangInfo("Power on reset", 0);
-			m_ActionList[15] = new LangInfo("Watch dog reset", 0);
-			m_ActionList[16] = new LangInfo("Power off", 0);
-			m_ActionList[17] = new LangInfo("Reset", 0);
-			m_ActionList[18] = new LangInfo("Remote reset", 0);
-			m_ActionList[19] = new LangInfo("OK", 0);
-			m_ActionList[20] = new LangInfo("NG", 0);
-			m_ActionList[21] = new LangInfo("Restoration(OK)", 0);
-			m_ActionList[22] = new LangInfo("Occurrence(NG)", 0);
-			m_ActionList[23] = new LangInfo("Break", 0);
-			m_ActionList[24] = new LangInfo("Make", 0);
+			m_AddressList[1] = new LangInfo("{0}", LangFontSet.Default);
+			m_AddressList[2] = new LangInfo("AI{0}", LangFontSet.Default);
+			m_AddressList[3] = new LangInfo("AO{0}", LangFontSet.Default);
+			m_AddressList[4] = new LangInfo("AI{1}-ID{0}", LangFontSet.Default);
+			m_AddressList[5] = new LangInfo("AO{1}-Zone{0}", LangFontSet.Default);
+			m_AddressList[6] = new LangInfo("AO{1}-ID{0}", LangFontSet.Default);
+			m_FactorList[0] = new LangInfo("", LangFontSet.Default);
+			m_FactorList[1] = new LangInfo("KEY{0}", LangFontSet.Default);
+			m_FactorList[2] = new LangInfo("Control input{0}", LangFontSet.Default);
+			m_FactorList[3] = new LangInfo("Function key{0}", LangFontSet.Default);
+			m_FactorList[4] = new LangInfo("Channel key{0}", LangFontSet.Default);
+			m_FactorList[5] = new LangInfo("ANALOG LINK", LangFontSet.Default);
+			m_FactorList[6] = new LangInfo("DC POWER", LangFontSet.Default);
+			m_FactorList[7] = new LangInfo("SX LINK", LangFontSet.Default);
+			m_FactorList[8] = new LangInfo("Control input", LangFontSet.Default);
+			m_FactorList[9] = new LangInfo("Card abnormality", LangFontSet.Default);
+			m_FactorList[10] = new LangInfo("DS LINK", LangFontSet.Default);
+			m_FactorList[11] = new LangInfo("DS", LangFontSet.Default);
+			m_FactorList[12] = new LangInfo("Unit failure", LangFontSet.Default);
+			m_FactorList[13] = new LangInfo("SM-AI", LangFontSet.Default);
+			m_FactorList[14] = new LangInfo("RM LINK", LangFontSet.Default);
+			m_FactorList[15] = new LangInfo("Composition", LangFontSet.Default);
+			m_FactorList[16] = new LangInfo("Microphone", LangFontSet.Default);
+			m_FactorList[17] = new LangInfo("KEY", LangFontSet.Default);
+			m_FactorList[18] = new LangInfo("AI-RM", LangFontSet.Default);
+			m_FactorList[19] = new LangInfo("PA LINK", LangFontSet.Default);
+			m_FactorList[20] = new LangInfo("CI/CO LINK", LangFontSet.Default);
+			m_FactorList[21] = new LangInfo("SM-AO", LangFontSet.Default);
+			m_FactorList[22] = new LangInfo("Amplifier", LangFontSet.Default);
+			m_FactorList[23] = new LangInfo("Standby amplifier", LangFontSet.Default);
+			m_FactorList[24] = new LangInfo("Loudspeaker", LangFontSet.Default);
+			m_FactorList[25] = new LangInfo("Communication", LangFontSet.Default);
+			m_FactorList[26] = new LangInfo("AO-SP", LangFontSet.Default);
+			m_FactorList[27] = new LangInfo("EV status", LangFontSet.Default);
+			m_FactorList[28] = new LangInfo("AO-CI", LangFontSet.Default);
+			m_FactorList[29] = new LangInfo("AO-CO", LangFontSet.Default);
+			m_FactorList[30] = new LangInfo("EMG", LangFontSet.Default);
+			m_FactorList[31] = new LangInfo("SYS1", LangFontSet.Default);
+			m_FactorList[32] = new LangInfo("SYS2", LangFontSet.Default);
+			m_FactorList[33] = new LangInfo("SYS3", LangFontSet.Default);
+			m_FactorList[34] = new LangInfo("TALK", LangFontSet.Default);
+			m_FactorList[35] = new LangInfo("Changeover", LangFontSet.Default);
+			m_Contents1List[0] = new LangInfo("", LangFontSet.Default);
+			m_Contents1List[1] = new LangInfo("General broadcast pattern none", LangFontSet.Default);
+			m_Contents1List[2] = new LangInfo("General broadcast pattern {0}", LangFontSet.Default);
+			m_Contents1List[3] = new LangInfo("End", LangFontSet.Default);
+			m_Contents1List[4] = new LangInfo("BGM pattern {0}", LangFontSet.Default);
+			m_Contents1List[5] = new LangInfo("Volume pattern none", LangFontSet.Default);
+			m_Contents1List[6] = new LangInfo("Volume pattern {0}", LangFontSet.Default);
+			m_Contents1List[7] = new LangInfo("Failure when turning it off", LangFontSet.Default);
+			m_Contents1List[8] = new LangInfo("Failure when turning it on", LangFontSet.Default);
+			m_Contents1List[9] = new LangInfo("Emergency broadcast pattern none", LangFontSet.Default);
+			m_Contents1List[10] = new LangInfo("Emergency broadcast pattern {0}", LangFontSet.Default);
+			m_Contents1List[11] = new LangInfo("Sequence {0}", LangFontSet.Default);
+			m_Contents1List[12] = new LangInfo("EV message none", LangFontSet.Default);
+			m_Contents1List[13] = new LangInfo("EV message {0}", LangFontSet.Default);
+			m_Contents1List[14] = new LangInfo("Output zone pattern none", LangFontSet.Default);
+			m_Contents1List[15] = new LangInfo("Output zone pattern {0}", LangFontSet.Default);
+			m_Contents1List[16] = new LangInfo("None", LangFontSet.Default);
+			m_Contents1List[17] = new LangInfo("AO{0} Zone{1}", LangFontSet.Default);
+			m_Contents1List[18] = new LangInfo("Failure output pattern {0}", LangFontSet.Default);
+			m_Contents1List[19] = new LangInfo("PTT", LangFontSet.Default);
+			m_Contents1List[20] = new LangInfo("LOCK", LangFontSet.Default);
+			m_Contents1List[21] = new LangInfo("Switched amplifier {0}", LangFontSet.Default);
+			m_Contents1List[22] = new LangInfo("SETDATA", LangFontSet.Default);
+			m_Contents1List[23] = new LangInfo("REQUEST", LangFontSet.Default);
+			m_Contents1List[24] = new LangInfo("RELEASE", LangFontSet.Default);
+			m_Contents1List[25] = new LangInfo("RESET", LangFontSet.Default);
+			m_Contents1List[26] = new LangInfo("Connector{0}", LangFontSet.Default);
+			m_Contents1List[27] = new LangInfo("DC POWER A", LangFontSet.Default);
+			m_Contents1List[28] = new LangInfo("DC POWER B", LangFontSet.Default);
+			m_Contents1List[29] = new LangInfo("Connector A", LangFontSet.Default);
+			m_Contents1List[30] = new LangInfo("Connector B", LangFontSet.Default);
+			m_Contents1List[31] = new LangInfo("Control input {0}", LangFontSet.Default);
+			m_Contents1List[32] = new LangInfo("EV message {0}", LangFontSet.Default);
+			m_Contents1List[33] = new LangInfo("DS {0}", LangFontSet.Default);
+			m_Contents1List[34] = new LangInfo("Slot {0}", LangFontSet.Default);
+			m_Contents1List[35] = new LangInfo("Ch.{0}", LangFontSet.Default);
+			m_Contents1List[36] = new LangInfo("", LangFontSet.Default);
+			m_Contents1List[37] = new LangInfo("A", LangFontSet.Default);
+			m_Contents1List[38] = new LangInfo("B", LangFontSet.Default);
+			m_Contents2List[0] = new LangInfo("", LangFontSet.Default);
+			m_Contents2List[1] = new LangInfo("", LangFontSet.Default);
+			m_Contents2List[2] = new LangInfo("Control output pattern none", LangFontSet.Default);
+			m_Contents2List[3] = new LangInfo("Control output pattern {0}", LangFontSet.Default);
+			m_Contents2List[4] = new LangInfo("", LangFontSet.Default);
+			m_Contents2List[5] = new LangInfo("Up", LangFontSet.Default);
+			m_Contents2List[6] = new LangInfo("Down", LangFontSet.Default);
+			m_Contents2List[7] = new LangInfo("Change width(dB) -Inginity", LangFontSet.Default);
+			m_Contents2List[8] = new LangInfo("Change width(dB) {0}", LangFontSet.Default);
+			m_Contents2List[9] = new LangInfo("TIME", LangFontSet.Default);
+			m_Contents2List[10] = new LangInfo("SM-CIN", LangFontSet.Default);
+			m_Contents2List[11] = new LangInfo("AO-CIN", LangFontSet.Default);
+			m_Contents2List[12] = new LangInfo("SM-COUT", LangFontSet.Default);
+			m_Contents2List[13] = new LangInfo("AO-COUT", LangFontSet.Default);
+			m_Contents2List[14] = new LangInfo("AI-SLOT", LangFontSet.Default);
+			m_Contents2List[15] = new LangInfo("AI-SLOTVOL", LangFontSet.Default);
+			m_Contents2List[16] = new LangInfo("PAGE-VOL", LangFontSet.Default);
+			m_Contents2List[17] = new LangInfo("BGM-VOL", LangFontSet.Default);
+			m_Contents2List[18] = new LangInfo("SYSTEM", LangFontSet.Default);
+			m_Contents2List[19] = new LangInfo("AI-CIN", LangFontSet.Default);
+			m_Contents2List[20] = new LangInfo("AI-COUT", LangFontSet.Default);
+			m_Contents2List[21] = new LangInfo("CI-CIN", LangFontSet.Default);
+			m_Contents2List[22] = new LangInfo("CO-COUT", LangFontSet.Default);
+			m_ActionList[0] = new LangInfo("", LangFontSet.Default);
+			m_ActionList[1] = new LangInfo("Off", LangFontSet.Default);
+			m_ActionList[2] = new LangInfo("On", LangFontSet.Default);
+			m_ActionList[3] = new LangInfo("", LangFontSet.Default);
+			m_ActionList[4] = new LangInfo("On", LangFontSet.Default);
+			m_ActionList[5] = new LangInfo("End", LangFontSet.Default);
+			m_ActionList[6] = new LangInfo("Start", LangFontSet.Default);
+			m_ActionList[7] = new LangInfo("Restoration", LangFontSet.Default);
+			m_ActionList[8] = new LangInfo("Occurrence", LangFontSet.Default);
+			m_ActionList[9] = new LangInfo("RTC update", LangFontSet.Default);
+			m_ActionList[10] = new LangInfo("CPU CLOCK update", LangFontSet.Default);
+			m_ActionList[11] = new LangInfo("Data save", LangFontSet.Default);
+			m_ActionList[12] = new LangInfo("Appearance", LangFontSet.Default);
+			m_ActionList[13] = new LangInfo("Disappearance", LangFontSet.Default);
+			m_ActionList[14] = new LangInfo("Power on reset", LangFontSet.Default);
+			m_ActionList[15] = new LangInfo("Watch dog reset", LangFontSet.Default);
+			m_ActionList[16] = new LangInfo("Power off", LangFontSet.Default);
+			m_ActionList[17] = new LangInfo("Reset", LangFontSet.Default);
+			m_ActionList[18] = new LangInfo("Remote reset", LangFontSet.Default);
+			m_ActionList[19] = new LangInfo("OK", LangFontSet.Default);
+			m_ActionList[20] = new LangInfo("NG", LangFontSet.Default);
+			m_ActionList[21] = new LangInfo("Restoration(OK)", LangFontSet.Default);
+			m_ActionList[22] = new LangInfo("Occurrence(NG)", LangFontSet.Default);
+			m_ActionList[23] = new LangInfo("Break", LangFontSet.Default);
+			m_ActionList[24] = new LangInfo("Make", LangFontSet.Default);
 		}
 
 		//配列の参照用プロパティ
@@ -235,7 +235,7 @@ namespace SX2000Data
 			// An out-of-range read returns a new empty entry instead of throwing. Changes made to
 			// that entry never reach the list.
 			if( idx<0 || MODE_MAX<=idx)
-				return new LangInfo("", 0);
+				return new LangInfo("", LangFontSet.Default);
 			return m_ModeList[idx];
 		}
 
@@ -250,7 +250,7 @@ namespace SX2000Data
 		public LangInfo get_EventList(int idx)
 		{
 			if( idx<0 || EVENT_MAX<=idx)
-				return new LangInfo("", 0);
+				return new LangInfo("", LangFontSet.Default);
 			return m_EventList[idx];
 		}
 		
@@ -264,7 +264,7 @@ namespace SX2000Data
 		public LangInfo get_EquipmentList(int idx)
 		{
 			if( idx<0 || EQUIPMENT_MAX<=idx)
-				return new LangInfo("", 0);
+				return new LangInfo("", LangFontSet.Default);
 			return m_EquipmentList[idx];
 		}
 
@@ -278,7 +278,7 @@ namespace SX2000Data
 		public LangInfo get_FactorList(int idx)
 		{
 			if( idx<0 || FACTOR_MAX<=idx)
-				return new LangInfo("", 0);
+				return new LangInfo("", LangFontSet.Default);
 			return m_FactorList[idx];
 		}
 
@@ -292,7 +292,7 @@ namespace SX2000Data
 		public LangInfo get_Contents1List(int idx)
 		{
 			if( idx<0 || CONTENTS1_MAX<=idx)
-				return new LangInfo("", 0);
+				return new LangInfo("", LangFontSet.Default);
 			return m_Contents1List[idx];
 		}
 
@@ -306,7 +306,7 @@ namespace SX2000Data
 		public LangInfo get_Contents2List(int idx)
 		{
 			if( idx<0 || CONTENTS2_MAX<=idx)
-				return new LangInfo("", 0);
+				return new LangInfo("", LangFontSet.Default);
 			return m_Contents2List[idx];
 		}
 
@@ -333,7 +333,7 @@ namespace SX2000Data
 			get
 			{
 				if( idx<0 || ACTION_MAX<=idx)
-					return new LangInfo("", 0);
+					return new LangInfo("", LangFontSet.Default);
 				return m_ActionList[idx];
 			}
 		}

@@ -181,106 +181,106 @@ namespace SX2000Data
         /// </summary>
         public CommonLang()
         {
-            this.RM200SA = new LangInfo("RM-200SA", 0);
-            this.RM200SF = new LangInfo("RM-200SF", 0);
-            this.RM200S = new LangInfo("RM-200S", 0);
-            RM210 = new LangInfo("RM-210", 0);
-            SX200RM = new LangInfo("SX-200RM", 0);
+            this.RM200SA = new LangInfo("RM-200SA", LangFontSet.Default);
+            this.RM200SF = new LangInfo("RM-200SF", LangFontSet.Default);
+            this.RM200S = new LangInfo("RM-200S", LangFontSet.Default);
+            RM210 = new LangInfo("RM-210", LangFontSet.Default);
+            SX200RM = new LangInfo("SX-200RM", LangFontSet.Default);
 
-            D921F = new LangInfo("D-921F", 0);
-            D921E = new LangInfo("D-921E", 0);
-            D922F = new LangInfo("D-922F", 0);
-            D922E = new LangInfo("D-922E", 0);
-            D936R = new LangInfo("D-936R", 0);
+            D921F = new LangInfo("D-921F", LangFontSet.Default);
+            D921E = new LangInfo("D-921E", LangFontSet.Default);
+            D922F = new LangInfo("D-922F", LangFontSet.Default);
+            D922E = new LangInfo("D-922E", LangFontSet.Default);
+            D936R = new LangInfo("D-936R", LangFontSet.Default);
 
-            AMP = new LangInfo("Amplifier", 0);
-            ATT = new LangInfo("Attenuator", 0);
-            EL = new LangInfo("EL", 0);
+            AMP = new LangInfo("Amplifier", LangFontSet.Default);
+            ATT = new LangInfo("Attenuator", LangFontSet.Default);
+            EL = new LangInfo("EL", LangFontSet.Default);
 
-            this.SX2000AI = new LangInfo("SX-2000AI", 0);
-            SX2100AI = new LangInfo("SX-2100AI", 0);
-            this.SX2000AO = new LangInfo("SX-2000AO", 0);
-            SX2100AO = new LangInfo("SX-2100AO", 0);
-            this.SX2000CI = new LangInfo("SX-2000CI", 0);
-            this.SX2000CO = new LangInfo("SX-2000CO", 0);
-            this.SX2000SP = new LangInfo("SX-2000SP", 0);
+            this.SX2000AI = new LangInfo("SX-2000AI", LangFontSet.Default);
+            SX2100AI = new LangInfo("SX-2100AI", LangFontSet.Default);
+            this.SX2000AO = new LangInfo("SX-2000AO", LangFontSet.Default);
+            SX2100AO = new LangInfo("SX-2100AO", LangFontSet.Default);
+            this.SX2000CI = new LangInfo("SX-2000CI", LangFontSet.Default);
+            this.SX2000CO = new LangInfo("SX-2000CO", LangFontSet.Default);
+            this.SX2000SP = new LangInfo("SX-2000SP", LangFontSet.Default);
 
-            Infinite = new LangInfo("-Infinity", 0);
-            dB = new LangInfo("dB", 0);
-            None = new LangInfo("None", 0);
-            End = new LangInfo("End", 0);
+            Infinite = new LangInfo("-Infinity", LangFontSet.Default);
+            dB = new LangInfo("dB", LangFontSet.Default);
+            None = new LangInfo("None", LangFontSet.Default);
+            End = new LangInfo("End", LangFontSet.Default);
 
-            Copy = new LangInfo("Copy", 0);
-            Paste = new LangInfo("Paste", 0);
+            Copy = new LangInfo("Copy", LangFontSet.Default);
+            Paste = new LangInfo("Paste", LangFontSet.Default);
 
-            RM200SAConnectNoExt = new LangInfo("RM-200SA (ID {0})", 0);
-            RM200SAConnect = new LangInfo("RM-200SA (ID {0}) + EXT{1}", 0);
-            RM200SFConnectNoExt = new LangInfo("RM-200SF (ID {0})", 0);
-            RM200SFConnect = new LangInfo("RM-200SF (ID {0}) + EXT{1}", 0);
-            RM200SConnectNoExt = new LangInfo("RM-200S (ID {0})", 0);
-            RM200SConnect = new LangInfo("RM-200S (ID {0}) + EXT{1}", 0);
-            SX2000CIConnect = new LangInfo("SX-2000CI (ID {0})", 0);
-            SX2000COConnect = new LangInfo("SX-2000CO (ID {0})", 0);
-            SX2000SPConnect = new LangInfo("SX-2000SP (ID {0})", 0);
-            SX2000AIConnect = new LangInfo("SX-2000AI (ID {0})", 0);
-            SX2100AIConnect = new LangInfo("SX-2100AI (ID {0})", 0);
-            SX2000AOConnect = new LangInfo("SX-2000AO (ID {0})", 0);
-            SX2100AOConnect = new LangInfo("SX-2100AO (ID {0})", 0);
+            RM200SAConnectNoExt = new LangInfo("RM-200SA (ID {0})", LangFontSet.Default);
+            RM200SAConnect = new LangInfo("RM-200SA (ID {0}) + EXT{1}", LangFontSet.Default);
+            RM200SFConnectNoExt = new LangInfo("RM-200SF (ID {0})", LangFontSet.Default);
+            RM200SFConnect = new LangInfo("RM-200SF (ID {0}) + EXT{1}", LangFontSet.Default);
+            RM200SConnectNoExt = new LangInfo("RM-200S (ID {0})", LangFontSet.Default);
+            RM200SConnect = new LangInfo("RM-200S (ID {0}) + EXT{1}", LangFontSet.Default);
+            SX2000CIConnect = new LangInfo("SX-2000CI (ID {0})", LangFontSet.Default);
+            SX2000COConnect = new LangInfo("SX-2000CO (ID {0})", LangFontSet.Default);
+            SX2000SPConnect = new LangInfo("SX-2000SP (ID {0})", LangFontSet.Default);
+            SX2000AIConnect = new LangInfo("SX-2000AI (ID {0})", LangFontSet.Default);
+            SX2100AIConnect = new LangInfo("SX-2100AI (ID {0})", LangFontSet.Default);
+            SX2000AOConnect = new LangInfo("SX-2000AO (ID {0})", LangFontSet.Default);
+            SX2100AOConnect = new LangInfo("SX-2100AO (ID {0})", LangFontSet.Default);
 
             // Has no slot, unlike the other DefaultName entries.
-            DefaultSystem = new LangInfo("SX-2000", 0);
-            DefaultSMCin = new LangInfo("SM-CIN{0}", 0);
-            DefaultSMCout = new LangInfo("SM-COUT{0}", 0);
+            DefaultSystem = new LangInfo("SX-2000", LangFontSet.Default);
+            DefaultSMCin = new LangInfo("SM-CIN{0}", LangFontSet.Default);
+            DefaultSMCout = new LangInfo("SM-COUT{0}", LangFontSet.Default);
 
-            DefaultAI = new LangInfo("AI{0}", 0);
-            DefaultAICh = new LangInfo("AI{0}-IN{1}", 0);
-            DefaultAICin = new LangInfo("AI{0}-CIN{1}", 0);
-            DefaultAICout = new LangInfo("AI{0}-COUT{1}", 0);
-            DefaultAIFkey = new LangInfo("AI{0}-FKEY{1}", 0);
-            DefaultAIChkey = new LangInfo("AI{0}-CHKEY{1}", 0);
+            DefaultAI = new LangInfo("AI{0}", LangFontSet.Default);
+            DefaultAICh = new LangInfo("AI{0}-IN{1}", LangFontSet.Default);
+            DefaultAICin = new LangInfo("AI{0}-CIN{1}", LangFontSet.Default);
+            DefaultAICout = new LangInfo("AI{0}-COUT{1}", LangFontSet.Default);
+            DefaultAIFkey = new LangInfo("AI{0}-FKEY{1}", LangFontSet.Default);
+            DefaultAIChkey = new LangInfo("AI{0}-CHKEY{1}", LangFontSet.Default);
 
-            DefaultAO = new LangInfo("AO{0}", 0);
-            DefaultAOZone = new LangInfo("AO{0}-ZONE{1}", 0);
-            DefaultAOCin = new LangInfo("AO{0}-CIN{1}", 0);
-            DefaultAOCout = new LangInfo("AO{0}-COUT{1}", 0);
-            DefaultAOFkey = new LangInfo("AO{0}-FKEY{1}", 0);
-            DefaultAOChkey = new LangInfo("AO{0}-CHKEY{1}", 0);
-            DefaultAOLocalinput = new LangInfo("AO{0}-LocalIn{1}", 0);
+            DefaultAO = new LangInfo("AO{0}", LangFontSet.Default);
+            DefaultAOZone = new LangInfo("AO{0}-ZONE{1}", LangFontSet.Default);
+            DefaultAOCin = new LangInfo("AO{0}-CIN{1}", LangFontSet.Default);
+            DefaultAOCout = new LangInfo("AO{0}-COUT{1}", LangFontSet.Default);
+            DefaultAOFkey = new LangInfo("AO{0}-FKEY{1}", LangFontSet.Default);
+            DefaultAOChkey = new LangInfo("AO{0}-CHKEY{1}", LangFontSet.Default);
+            DefaultAOLocalinput = new LangInfo("AO{0}-LocalIn{1}", LangFontSet.Default);
 
-            DefaultCI = new LangInfo("AO{0}-CI{1}", 0);
-            DefaultCICin = new LangInfo("AO{0}-CI-{1}", 0);
-            DefaultCO = new LangInfo("AO{0}-CO{1}", 0);
-            DefaultCOCout = new LangInfo("AO{0}-CO-{1}", 0);
+            DefaultCI = new LangInfo("AO{0}-CI{1}", LangFontSet.Default);
+            DefaultCICin = new LangInfo("AO{0}-CI-{1}", LangFontSet.Default);
+            DefaultCO = new LangInfo("AO{0}-CO{1}", LangFontSet.Default);
+            DefaultCOCout = new LangInfo("AO{0}-CO-{1}", LangFontSet.Default);
 
-            DefaultRM = new LangInfo("AI{0}-RM{1}", 0);
-            DefaultRMKeyemg = new LangInfo("EMGKEY", 0);
-            DefaultRMKeysys1 = new LangInfo("SYSKEY1", 0);
-            DefaultRMKeysys2 = new LangInfo("SYSKEY2", 0);
-            DefaultRMKeysys3 = new LangInfo("SYSKEY3", 0);
+            DefaultRM = new LangInfo("AI{0}-RM{1}", LangFontSet.Default);
+            DefaultRMKeyemg = new LangInfo("EMGKEY", LangFontSet.Default);
+            DefaultRMKeysys1 = new LangInfo("SYSKEY1", LangFontSet.Default);
+            DefaultRMKeysys2 = new LangInfo("SYSKEY2", LangFontSet.Default);
+            DefaultRMKeysys3 = new LangInfo("SYSKEY3", LangFontSet.Default);
             // Takes the key number as {0}. The emergency and system key defaults above have no
             // slot.
-            DefaultRMKey = new LangInfo("KEY{0}", 0);
+            DefaultRMKey = new LangInfo("KEY{0}", LangFontSet.Default);
 
             // Pattern defaults take only the pattern number as {0}, so 4 gives "Zone pattern 4".
             // Their SetLang keys all start with "Pattern".
-            DefaultPatternZone = new LangInfo("Zone pattern {0}", 0);
-            DefaultPatternBGM = new LangInfo("BGM pattern {0}", 0);
-            DefaultPatternPage = new LangInfo("General pattern {0}", 0);
-            DefaultPatternCtrloutput = new LangInfo("Control output pattern {0}", 0);
-            DefaultPatternEmgSeq = new LangInfo("Emergency sequence {0}", 0);
-            DefaultPatternEmgPtn = new LangInfo("Emergency pattern {0}", 0);
-            DefaultPatternFailoutput = new LangInfo("Failure output pattern {0}", 0);
+            DefaultPatternZone = new LangInfo("Zone pattern {0}", LangFontSet.Default);
+            DefaultPatternBGM = new LangInfo("BGM pattern {0}", LangFontSet.Default);
+            DefaultPatternPage = new LangInfo("General pattern {0}", LangFontSet.Default);
+            DefaultPatternCtrloutput = new LangInfo("Control output pattern {0}", LangFontSet.Default);
+            DefaultPatternEmgSeq = new LangInfo("Emergency sequence {0}", LangFontSet.Default);
+            DefaultPatternEmgPtn = new LangInfo("Emergency pattern {0}", LangFontSet.Default);
+            DefaultPatternFailoutput = new LangInfo("Failure output pattern {0}", LangFontSet.Default);
 
-            FileNameRMLabelTemplate = new LangInfo("labelTemplate.xls", 0);
+            FileNameRMLabelTemplate = new LangInfo("labelTemplate.xls", LangFontSet.Default);
 
             // Texts for the two check states, set under the "Check" group.
-            CheckON = new LangInfo("ON", 0);
-            CheckOFF = new LangInfo("OFF", 0);
+            CheckON = new LangInfo("ON", LangFontSet.Default);
+            CheckOFF = new LangInfo("OFF", LangFontSet.Default);
 
-            DefaultEvMsg = new LangInfo("EvMsg{0:000}", 0);
+            DefaultEvMsg = new LangInfo("EvMsg{0:000}", LangFontSet.Default);
 
-            DlgBtnOK = new LangInfo("OK", 0);
-            DlgBtnCancel = new LangInfo("Cancel", 0);
+            DlgBtnOK = new LangInfo("OK", LangFontSet.Default);
+            DlgBtnCancel = new LangInfo("Cancel", LangFontSet.Default);
         }
 
         /// <summary>
@@ -779,21 +779,21 @@ namespace SX2000Data
         /// </summary>
         public PasswordLang()
         {
-            Title = new LangInfo("SX-2000 Management tool", 0);
-            NewPassTitle = new LangInfo("Change in password", 0);
-            LabelInfo = new LangInfo("Please select mode and input the password.", 0);
-            LabelNewPass = new LangInfo("New password", 0);
-            LabelCheckPass = new LangInfo("Password for confirmation", 0);
-            RadioSuperuser = new LangInfo("Superuser mode", 0);
-            RadioReadOnly = new LangInfo("User mode(Read only)", 0);
+            Title = new LangInfo("SX-2000 Management tool", LangFontSet.Default);
+            NewPassTitle = new LangInfo("Change in password", LangFontSet.Default);
+            LabelInfo = new LangInfo("Please select mode and input the password.", LangFontSet.Default);
+            LabelNewPass = new LangInfo("New password", LangFontSet.Default);
+            LabelCheckPass = new LangInfo("Password for confirmation", LangFontSet.Default);
+            RadioSuperuser = new LangInfo("Superuser mode", LangFontSet.Default);
+            RadioReadOnly = new LangInfo("User mode(Read only)", LangFontSet.Default);
 
-            BtnLogin = new LangInfo("Login", 0);
-            BtnFinish = new LangInfo("Finish", 0);
-            BtnChange = new LangInfo("Change", 0);
-            BtnOK = new LangInfo("OK", 0);
-            BtnCancel = new LangInfo("Cancel", 0);
+            BtnLogin = new LangInfo("Login", LangFontSet.Default);
+            BtnFinish = new LangInfo("Finish", LangFontSet.Default);
+            BtnChange = new LangInfo("Change", LangFontSet.Default);
+            BtnOK = new LangInfo("OK", LangFontSet.Default);
+            BtnCancel = new LangInfo("Cancel", LangFontSet.Default);
 
-            MsgInpErr = new LangInfo("The password is wrong.", 0);
+            MsgInpErr = new LangInfo("The password is wrong.", LangFontSet.Default);
 
         }
 

@@ -9,42 +9,42 @@ namespace SX2000Data
 	/// </summary>
 	public class LogtoolLang : IDisposable
 	{
-		public LangInfo Title = new LangInfo("SX-2000 Log tool", 0);
+		public LangInfo Title = new LangInfo("SX-2000 Log tool", LangFontSet.Default);
 
 		/// <summary>
 		/// In Windows Forms menus, &amp; underlines the next letter as the access key. A
 		/// replacement without &amp; loses the keyboard shortcut, and &amp;&amp; shows a literal
 		/// ampersand.
 		/// </summary>
-		public LangInfo MenuFile = new LangInfo("&File", 0);
-		public LangInfo MenuOpen = new LangInfo("&Open", 0);
-		public LangInfo MenuSave = new LangInfo("&Save", 0);
-		public LangInfo MenuExit = new LangInfo("&Exit", 0);
-		public LangInfo MenuLanguage = new LangInfo("&Language", 0);
-		public LangInfo MenuHelp = new LangInfo("&Help", 0);
+		public LangInfo MenuFile = new LangInfo("&File", LangFontSet.Default);
+		public LangInfo MenuOpen = new LangInfo("&Open", LangFontSet.Default);
+		public LangInfo MenuSave = new LangInfo("&Save", LangFontSet.Default);
+		public LangInfo MenuExit = new LangInfo("&Exit", LangFontSet.Default);
+		public LangInfo MenuLanguage = new LangInfo("&Language", LangFontSet.Default);
+		public LangInfo MenuHelp = new LangInfo("&Help", LangFontSet.Default);
 		/// <summary>
 		/// Here the access key is A, written in parentheses after the word.
 		/// </summary>
-		public LangInfo MenuVersion = new LangInfo("Version(&A)", 0);
+		public LangInfo MenuVersion = new LangInfo("Version(&A)", LangFontSet.Default);
 
-		public LangInfo VersionTitle = new LangInfo("Version", 0);
-		public LangInfo VersionVersion = new LangInfo("SX-2000 Log tool version", 0);
-		public LangInfo VersionCopyRight = new LangInfo("Copyright (C) 2010 Northwind Sound Ltd. All rights reserved.", 0);
-		public LangInfo VersionOKButton = new LangInfo("OK", 0);
+		public LangInfo VersionTitle = new LangInfo("Version", LangFontSet.Default);
+		public LangInfo VersionVersion = new LangInfo("SX-2000 Log tool version", LangFontSet.Default);
+		public LangInfo VersionCopyRight = new LangInfo("Copyright (C) 2010 Northwind Sound Ltd. All rights reserved.", LangFontSet.Default);
+		public LangInfo VersionOKButton = new LangInfo("OK", LangFontSet.Default);
 
-		public LangInfo DialogOpenTitle = new LangInfo("Open history file", 0);
+		public LangInfo DialogOpenTitle = new LangInfo("Open history file", LangFontSet.Default);
 		/// <summary>
 		/// FileDialog.Filter format: description and pattern pairs, all separated by |. "s2l files
 		/// (*.s2l)|*.s2l" is one pair, and this text has two. A replacement with an odd number of
 		/// parts makes setting Filter throw ArgumentException.
 		/// </summary>
-		public LangInfo DialogOpenFilter = new LangInfo("s2l files (*.s2l)|*.s2l|All files (*.*)|*.*", 0);
-		public LangInfo DialogSaveTitle = new LangInfo("Save history file", 0);
-		public LangInfo DialogSaveFilter = new LangInfo("csv files (*.csv)|*.csv|All files (*.*)|*.*", 0);
+		public LangInfo DialogOpenFilter = new LangInfo("s2l files (*.s2l)|*.s2l|All files (*.*)|*.*", LangFontSet.Default);
+		public LangInfo DialogSaveTitle = new LangInfo("Save history file", LangFontSet.Default);
+		public LangInfo DialogSaveFilter = new LangInfo("csv files (*.csv)|*.csv|All files (*.*)|*.*", LangFontSet.Default);
 
-		public LangInfo MsgTitle = new LangInfo("SX-2000 Log Tool", 0);
-		public LangInfo MsgFailLoad = new LangInfo("Reading the history file failed.", 0);
-		public LangInfo MsgFailSave = new LangInfo("Writing the history file failed.", 0);
+		public LangInfo MsgTitle = new LangInfo("SX-2000 Log Tool", LangFontSet.Default);
+		public LangInfo MsgFailLoad = new LangInfo("Reading the history file failed.", LangFontSet.Default);
+		public LangInfo MsgFailSave = new LangInfo("Writing the history file failed.", LangFontSet.Default);
 
 		public LogtoolLang ()
 		{

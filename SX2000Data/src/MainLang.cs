@@ -274,43 +274,43 @@ namespace SX2000Data
 			// English defaults that stay in place for any entry a language file does not supply.
 			// Only the eight main-screen buttons start with font number 2; every other entry
 			// starts with 0. A language file entry replaces the text and font number together.
-			Title = new LangInfo("SX-2000 Management tool",0);
-			TitleSuperuser = new LangInfo("(Superuser)",0);
-			TitleReadonly = new LangInfo("(Readonly)",0);
-			MenuFile = new LangInfo("&File",0);
-			MenuNew = new LangInfo("&New",0);
-			MenuOpen = new LangInfo("&Open",0);
-			MenuSave = new LangInfo("&Save",0);
+			Title = new LangInfo("SX-2000 Management tool",LangFontSet.Default);
+			TitleSuperuser = new LangInfo("(Superuser)",LangFontSet.Default);
+			TitleReadonly = new LangInfo("(Readonly)",LangFontSet.Default);
+			MenuFile = new LangInfo("&File",LangFontSet.Default);
+			MenuNew = new LangInfo("&New",LangFontSet.Default);
+			MenuOpen = new LangInfo("&Open",LangFontSet.Default);
+			MenuSave = new LangInfo("&Save",LangFontSet.Default);
 			// Windows Forms underlines the character after &. Where the access letter is not in
 			// the English word, it is written as a trailing (&X), so "Data output(&P)" is opened
 			// with P.
-			MenuOutput = new LangInfo("Data output(&P)",0);
-			MenuOutputCsv = new LangInfo("Setting data(&C)",0);
-			MenuOutputLabel = new LangInfo("RM label(&L)",0);
-			MenuExit = new LangInfo("&Exit",0);
-			MenuView = new LangInfo("&View",0);
-			MenuBasicSetting = new LangInfo("&Basic settings",0);
-			MenuSystemSetting = new LangInfo("&System settings",0);
-			MenuSurveillanceSetting = new LangInfo("Surveillance settings(&V)",0);
-			MenuPrioritySetting = new LangInfo("&Priority settings",0);
-			MenuPatternSetting = new LangInfo("Pattern settings(&A)",0);
-			MenuEventSetting = new LangInfo("&Event settings",0);
-			MenuUtility = new LangInfo("&Utility",0);
-			MenuModuleBox = new LangInfo("&Module box",0);
-			MenuRMBox = new LangInfo("&RM box",0);
-			MenuUnitBox = new LangInfo("&Unit box",0);
-			MenuHelp = new LangInfo("&Help",0);
+			MenuOutput = new LangInfo("Data output(&P)",LangFontSet.Default);
+			MenuOutputCsv = new LangInfo("Setting data(&C)",LangFontSet.Default);
+			MenuOutputLabel = new LangInfo("RM label(&L)",LangFontSet.Default);
+			MenuExit = new LangInfo("&Exit",LangFontSet.Default);
+			MenuView = new LangInfo("&View",LangFontSet.Default);
+			MenuBasicSetting = new LangInfo("&Basic settings",LangFontSet.Default);
+			MenuSystemSetting = new LangInfo("&System settings",LangFontSet.Default);
+			MenuSurveillanceSetting = new LangInfo("Surveillance settings(&V)",LangFontSet.Default);
+			MenuPrioritySetting = new LangInfo("&Priority settings",LangFontSet.Default);
+			MenuPatternSetting = new LangInfo("Pattern settings(&A)",LangFontSet.Default);
+			MenuEventSetting = new LangInfo("&Event settings",LangFontSet.Default);
+			MenuUtility = new LangInfo("&Utility",LangFontSet.Default);
+			MenuModuleBox = new LangInfo("&Module box",LangFontSet.Default);
+			MenuRMBox = new LangInfo("&RM box",LangFontSet.Default);
+			MenuUnitBox = new LangInfo("&Unit box",LangFontSet.Default);
+			MenuHelp = new LangInfo("&Help",LangFontSet.Default);
 			// This shares &A with Pattern settings and Receive all log files shares &L with RM
 			// label. The existing comments place each pair under different menus, so a translation
 			// that moves an item to another menu must recheck its key.
-			MenuVersion = new LangInfo("Version(&A)",0);
-			MenuConnection = new LangInfo("&Communication",0);
-			MenuConnect = new LangInfo("&Connect",0);
-			MenuCut = new LangInfo("&Disconnect",0);
-			MenuCfread = new LangInfo("SX CF Online read [SX->PC] (&R)",0);
-			MenuCfwrite = new LangInfo("SX CF Online write [PC->SX] (&W)",0);
-			MenuConfigurationRcv = new LangInfo("Receive configuration (&S)",0);
-			MenuAllLogRcv = new LangInfo("Receive all log files (&L)",0);
+			MenuVersion = new LangInfo("Version(&A)",LangFontSet.Default);
+			MenuConnection = new LangInfo("&Communication",LangFontSet.Default);
+			MenuConnect = new LangInfo("&Connect",LangFontSet.Default);
+			MenuCut = new LangInfo("&Disconnect",LangFontSet.Default);
+			MenuCfread = new LangInfo("SX CF Online read [SX->PC] (&R)",LangFontSet.Default);
+			MenuCfwrite = new LangInfo("SX CF Online write [PC->SX] (&W)",LangFontSet.Default);
+			MenuConfigurationRcv = new LangInfo("Receive configuration (&S)",LangFontSet.Default);
+			MenuAllLogRcv = new LangInfo("Receive all log files (&L)",LangFontSet.Default);
 			// Font number 2 here is the starting value only. A language file entry for Button Main
 			// sets the font number it gives.
 			BtnMainBasic = new LangInfo("Basic settings",2);
@@ -321,31 +321,31 @@ namespace SX2000Data
 			BtnMainEvent = new LangInfo("Event settings",2);
 			BtnMainUtility = new LangInfo("Utility",2);
 			BtnMainBack = new LangInfo("Back",2);
-			BtnEvSystem = new LangInfo("System event",0);
-			BtnEvSM = new LangInfo("SM event",0);
-			BtnEvAI = new LangInfo("AI event",0);
-			BtnEvAO = new LangInfo("AO event",0);
-			BtnEvRM = new LangInfo("RM event",0);
-			BtnEvCI = new LangInfo("CI event",0);
-			BtnPtnZone = new LangInfo("Output zone",0);
-			BtnPtnBGM = new LangInfo("BGM",0);
-			BtnPtnPage = new LangInfo("General broadcast",0);
-			BtnPtnOutput = new LangInfo("Control output",0);
-			BtnPtnSeq = new LangInfo("Emergency sequence",0);
-			BtnPtnSeqPtn = new LangInfo("Emergency broadcast",0);
-			BtnPtnFail = new LangInfo("Failure output",0);
-			BtnUtlFileLog = new LangInfo("Log file",0);
-			BtnUtlOnlineLog = new LangInfo("Online log",0);
-			BtnUtlSystemStatus = new LangInfo("System status",0);
-			BtnUtlRootingStatus = new LangInfo("Audio in/out status",0);
-			BtnUtlControlStatus = new LangInfo("Control in/out status",0);
-			StatusConnect = new LangInfo("Connection",0);
-			StatusUnConnect = new LangInfo("切断",0);
-			StatusWaitConnect = new LangInfo("SM busy",0);
-			VersionTitle = new LangInfo("Version",0);
-			VersionVersion = new LangInfo("SX-2000 Management tool version",0);
-			VersionCopyRight = new LangInfo("Copyright (C) 2010 MELDARIA Corporation. All rights reserved.",0);
-			VersionOKButton = new LangInfo("OK",0);
+			BtnEvSystem = new LangInfo("System event",LangFontSet.Default);
+			BtnEvSM = new LangInfo("SM event",LangFontSet.Default);
+			BtnEvAI = new LangInfo("AI event",LangFontSet.Default);
+			BtnEvAO = new LangInfo("AO event",LangFontSet.Default);
+			BtnEvRM = new LangInfo("RM event",LangFontSet.Default);
+			BtnEvCI = new LangInfo("CI event",LangFontSet.Default);
+			BtnPtnZone = new LangInfo("Output zone",LangFontSet.Default);
+			BtnPtnBGM = new LangInfo("BGM",LangFontSet.Default);
+			BtnPtnPage = new LangInfo("General broadcast",LangFontSet.Default);
+			BtnPtnOutput = new LangInfo("Control output",LangFontSet.Default);
+			BtnPtnSeq = new LangInfo("Emergency sequence",LangFontSet.Default);
+			BtnPtnSeqPtn = new LangInfo("Emergency broadcast",LangFontSet.Default);
+			BtnPtnFail = new LangInfo("Failure output",LangFontSet.Default);
+			BtnUtlFileLog = new LangInfo("Log file",LangFontSet.Default);
+			BtnUtlOnlineLog = new LangInfo("Online log",LangFontSet.Default);
+			BtnUtlSystemStatus = new LangInfo("System status",LangFontSet.Default);
+			BtnUtlRootingStatus = new LangInfo("Audio in/out status",LangFontSet.Default);
+			BtnUtlControlStatus = new LangInfo("Control in/out status",LangFontSet.Default);
+			StatusConnect = new LangInfo("Connection",LangFontSet.Default);
+			StatusUnConnect = new LangInfo("切断",LangFontSet.Default);
+			StatusWaitConnect = new LangInfo("SM busy",LangFontSet.Default);
+			VersionTitle = new LangInfo("Version",LangFontSet.Default);
+			VersionVersion = new LangInfo("SX-2000 Management tool version",LangFontSet.Default);
+			VersionCopyRight = new LangInfo("Copyright (C) 2010 MELDARIA Corporation. All rights reserved.",LangFontSet.Default);
+			VersionOKButton = new LangInfo("OK",LangFontSet.Default);
 		}
 		
 		/// <summary>

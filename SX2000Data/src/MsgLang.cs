@@ -20,160 +20,160 @@ public class MsgLang : IDisposable{
     /// one.
     /// </summary>
     public MsgLang() {
-      DlgTitleMain = new LangInfo("SX-2000 Management Tool",0);
-      DlgTitleOpen = new LangInfo("Open",0);
-      DlgTitleSave = new LangInfo("Save",0);
-      DlgTitleOutputSetting = new LangInfo("Setting data output",0);
-      DlgTitleOutputRMLabel = new LangInfo("RM label output",0);
+      DlgTitleMain = new LangInfo("SX-2000 Management Tool",LangFontSet.Default);
+      DlgTitleOpen = new LangInfo("Open",LangFontSet.Default);
+      DlgTitleSave = new LangInfo("Save",LangFontSet.Default);
+      DlgTitleOutputSetting = new LangInfo("Setting data output",LangFontSet.Default);
+      DlgTitleOutputRMLabel = new LangInfo("RM label output",LangFontSet.Default);
 
       // Six default file names, addressed by index through get_DlgFileName and the
       // "DialogTitle"/"FileName" key.
       m_DlgFileName = new LangInfo[6];
-      m_DlgFileName[0] = new LangInfo("Sx2k2nd.smd",0);
-      m_DlgFileName[1] = new LangInfo("Sx2k2nd.xls",0);
-      m_DlgFileName[2] = new LangInfo("Sx2k2nd.csv",0);
-      m_DlgFileName[3] = new LangInfo("Sx2k2nd.sum",0);
-      m_DlgFileName[4] = new LangInfo("EvMsg.sum",0);
-      m_DlgFileName[5] = new LangInfo("labelTemplate.xls",0);
+      m_DlgFileName[0] = new LangInfo("Sx2k2nd.smd",LangFontSet.Default);
+      m_DlgFileName[1] = new LangInfo("Sx2k2nd.xls",LangFontSet.Default);
+      m_DlgFileName[2] = new LangInfo("Sx2k2nd.csv",LangFontSet.Default);
+      m_DlgFileName[3] = new LangInfo("Sx2k2nd.sum",LangFontSet.Default);
+      m_DlgFileName[4] = new LangInfo("EvMsg.sum",LangFontSet.Default);
+      m_DlgFileName[5] = new LangInfo("labelTemplate.xls",LangFontSet.Default);
 
       m_MsgReading =new LangInfo[MSG_MAX];
-      m_MsgReading[0] = new LangInfo("Setting data file reading",0);
-      m_MsgReading[1] = new LangInfo("Please wait for a moment.",0);
-      m_MsgReading[2] = new LangInfo("Reading of setting data failed.",0);
-      m_MsgReading[3] = new LangInfo("Reading of setting data completed.",0);
+      m_MsgReading[0] = new LangInfo("Setting data file reading",LangFontSet.Default);
+      m_MsgReading[1] = new LangInfo("Please wait for a moment.",LangFontSet.Default);
+      m_MsgReading[2] = new LangInfo("Reading of setting data failed.",LangFontSet.Default);
+      m_MsgReading[3] = new LangInfo("Reading of setting data completed.",LangFontSet.Default);
       // Slot 4 of each group is a file dialog filter made of "description|pattern" pairs, with
       // further pairs joined by more pipes. A translation must keep the pipes and patterns. When
       // such a text is assigned to FileDialog.Filter, an odd number of parts throws
       // ArgumentException.
-      m_MsgReading[4] = new LangInfo("SMD files (*.SMD)|*.SMD|S2D files (*.S2D)|*.S2D",0);
+      m_MsgReading[4] = new LangInfo("SMD files (*.SMD)|*.SMD|S2D files (*.S2D)|*.S2D",LangFontSet.Default);
 
       m_MsgWriting =new LangInfo[MSG_MAX];
-      m_MsgWriting[0] = new LangInfo("Writing setting data file",0);
-      m_MsgWriting[1] = new LangInfo("Please wait for a moment.",0);
-      m_MsgWriting[2] = new LangInfo("Writing of setting data failed. ",0);
-      m_MsgWriting[3] = new LangInfo("Writing of setting data completed.",0);
-      m_MsgWriting[4] = new LangInfo("SMD files (*.SMD)|*.SMD",0);
+      m_MsgWriting[0] = new LangInfo("Writing setting data file",LangFontSet.Default);
+      m_MsgWriting[1] = new LangInfo("Please wait for a moment.",LangFontSet.Default);
+      m_MsgWriting[2] = new LangInfo("Writing of setting data failed. ",LangFontSet.Default);
+      m_MsgWriting[3] = new LangInfo("Writing of setting data completed.",LangFontSet.Default);
+      m_MsgWriting[4] = new LangInfo("SMD files (*.SMD)|*.SMD",LangFontSet.Default);
 
       m_MsgRMLabel =new LangInfo[MSG_MAX];
-      m_MsgRMLabel[0] = new LangInfo("The RM label is being output.",0);
-      m_MsgRMLabel[1] = new LangInfo("Please wait for a moment.",0);
-      m_MsgRMLabel[2] = new LangInfo("The RM label export failed.",0);
-      m_MsgRMLabel[3] = new LangInfo("RM label export completed.",0);
-      m_MsgRMLabel[4] = new LangInfo("xls files (*.xls)|*.xls|All files (*.*)|*.*",0);
+      m_MsgRMLabel[0] = new LangInfo("The RM label is being output.",LangFontSet.Default);
+      m_MsgRMLabel[1] = new LangInfo("Please wait for a moment.",LangFontSet.Default);
+      m_MsgRMLabel[2] = new LangInfo("The RM label export failed.",LangFontSet.Default);
+      m_MsgRMLabel[3] = new LangInfo("RM label export completed.",LangFontSet.Default);
+      m_MsgRMLabel[4] = new LangInfo("xls files (*.xls)|*.xls|All files (*.*)|*.*",LangFontSet.Default);
 
       m_MsgCsvOut =new LangInfo[MSG_MAX];
-      m_MsgCsvOut[0] = new LangInfo("Exporting the CSV file ...",0);
-      m_MsgCsvOut[1] = new LangInfo("Please wait for a moment.",0);
-      m_MsgCsvOut[2] = new LangInfo("The CSV file export failed.",0);
-      m_MsgCsvOut[3] = new LangInfo("CSV file export completed.",0);
-      m_MsgCsvOut[4] = new LangInfo("csv files (*.csv)|*.csv|All files (*.*)|*.*",0);
+      m_MsgCsvOut[0] = new LangInfo("Exporting the CSV file ...",LangFontSet.Default);
+      m_MsgCsvOut[1] = new LangInfo("Please wait for a moment.",LangFontSet.Default);
+      m_MsgCsvOut[2] = new LangInfo("The CSV file export failed.",LangFontSet.Default);
+      m_MsgCsvOut[3] = new LangInfo("CSV file export completed.",LangFontSet.Default);
+      m_MsgCsvOut[4] = new LangInfo("csv files (*.csv)|*.csv|All files (*.*)|*.*",LangFontSet.Default);
 
       // Captions for the CSV export: 0 is the title line and 1 to 3 are the column headers. The
       // language file fills them through category "CSVOut", key "Title".
       m_CsvOut =new LangInfo[4];
-      m_CsvOut[0] = new LangInfo("SX-2000 setting data",0);
-      m_CsvOut[1] = new LangInfo("Category",0);
-      m_CsvOut[2] = new LangInfo("Item",0);
-      m_CsvOut[3] = new LangInfo("Value",0);
+      m_CsvOut[0] = new LangInfo("SX-2000 setting data",LangFontSet.Default);
+      m_CsvOut[1] = new LangInfo("Category",LangFontSet.Default);
+      m_CsvOut[2] = new LangInfo("Item",LangFontSet.Default);
+      m_CsvOut[3] = new LangInfo("Value",LangFontSet.Default);
 
       m_MsgEV = new LangInfo[MSG_MAX];
-      m_MsgEV[0] = new LangInfo("The EV file is registered.",0);
-      m_MsgEV[1] = new LangInfo("Please wait for a moment.",0);
-      m_MsgEV[2] = new LangInfo("Registration of the EV file failed.",0);
-      m_MsgEV[3] = new LangInfo("The registration of the EV file was completed.",0);
-      m_MsgEV[4] = new LangInfo("Wave files (*.WAV)|*.WAV",0);
+      m_MsgEV[0] = new LangInfo("The EV file is registered.",LangFontSet.Default);
+      m_MsgEV[1] = new LangInfo("Please wait for a moment.",LangFontSet.Default);
+      m_MsgEV[2] = new LangInfo("Registration of the EV file failed.",LangFontSet.Default);
+      m_MsgEV[3] = new LangInfo("The registration of the EV file was completed.",LangFontSet.Default);
+      m_MsgEV[4] = new LangInfo("Wave files (*.WAV)|*.WAV",LangFontSet.Default);
 
-      MsgEVError = new LangInfo("This sound source file is neither 16bit monaural, nor 48kHz sampling nor PCM format.",0);
-      MsgCurSave = new LangInfo("Do you want to save the present setting file?",0);
-      MsgHistory = new LangInfo("Reading the history file failed.",0);
-      MsgHisWErr = new LangInfo("Writing the history file failed.",0);
+      MsgEVError = new LangInfo("This sound source file is neither 16bit monaural, nor 48kHz sampling nor PCM format.",LangFontSet.Default);
+      MsgCurSave = new LangInfo("Do you want to save the present setting file?",LangFontSet.Default);
+      MsgHistory = new LangInfo("Reading the history file failed.",LangFontSet.Default);
+      MsgHisWErr = new LangInfo("Writing the history file failed.",LangFontSet.Default);
 
-      MsgHistoryRFilter = new LangInfo("s2l files (*.s2l)|*.s2l|All files (*.*)|*.*",0);
-      MsgHistoryWFilter = new LangInfo("csv files (*.csv)|*.csv|All files (*.*)|*.*",0);
+      MsgHistoryRFilter = new LangInfo("s2l files (*.s2l)|*.s2l|All files (*.*)|*.*",LangFontSet.Default);
+      MsgHistoryWFilter = new LangInfo("csv files (*.csv)|*.csv|All files (*.*)|*.*",LangFontSet.Default);
 
-      MsgIPAddress = new LangInfo("Detection of the IP address went wrong.",0);
-      MsgSMDetection = new LangInfo("Enabled SM was not detected.",0);
-      MsgFileErr = new LangInfo("The file name is illegal.",0);
+      MsgIPAddress = new LangInfo("Detection of the IP address went wrong.",LangFontSet.Default);
+      MsgSMDetection = new LangInfo("Enabled SM was not detected.",LangFontSet.Default);
+      MsgFileErr = new LangInfo("The file name is illegal.",LangFontSet.Default);
 
       m_Convert=new LangInfo[2];
-      m_Convert[0] = new LangInfo("A file of the old data format was selected.",0);
-      m_Convert[1] = new LangInfo("Shall the file be converted?",0);
+      m_Convert[0] = new LangInfo("A file of the old data format was selected.",LangFontSet.Default);
+      m_Convert[1] = new LangInfo("Shall the file be converted?",LangFontSet.Default);
 
       // Holds 21 dialog messages, addressed by index through the DlgMsg indexer and the
       // "Dialog"/"Mes" key. Indexes 0 to 18 and 20 are confirmation questions. The meaning of each
       // index is fixed, so a new text goes at the end and the array grows with it.
       m_DlgMsg = new LangInfo[21];
-      m_DlgMsg[0] = new LangInfo("Is it OK?",0);
+      m_DlgMsg[0] = new LangInfo("Is it OK?",LangFontSet.Default);
       m_DlgMsg[1] = new LangInfo("The failure detection function will be deleted from the event "
-                 +"setting by this setting change. Is it OK?",0);
+                 +"setting by this setting change. Is it OK?",LangFontSet.Default);
       m_DlgMsg[2] = new LangInfo("The emergency function will be deleted from the event setting by this "
-                 +"setting change.  Is it OK?",0);
+                 +"setting change.  Is it OK?",LangFontSet.Default);
       m_DlgMsg[3] = new LangInfo("The zone volume adjustment event (pulse or level) and zone "
                  +"selection (pattern) event to which the corresponding output zone pattern is set will be "
                  +"changed to an initial value by this setting change. Moreover, the output of the "
                  +"emergency broadcast pattern and the (individual) zone selection of the RM event being set for "
                  +"the corresponding output zone will be changed to an initial value.  "
-                 +"Is it OK?",0);
+                 +"Is it OK?",LangFontSet.Default);
       m_DlgMsg[4] = new LangInfo("The message of the emergency sequence setting is changed to an "
                  +"initial value by this setting change. Moreover, The emergency reset "
                  +"setting of the event setting is changed to an initial value by this setting change.  Is "
-                 +"it OK?",0);
+                 +"it OK?",LangFontSet.Default);
       m_DlgMsg[5] = new LangInfo("The message of the emergency sequence setting will be changed to "
-                 +"an initial value by this setting change.  Is it OK?",0);
+                 +"an initial value by this setting change.  Is it OK?",LangFontSet.Default);
       m_DlgMsg[6] = new LangInfo("The emergency reset setting of the event setting is changed to an "
-                 +"initial value by this setting change.  Is it OK?",0);
+                 +"initial value by this setting change.  Is it OK?",LangFontSet.Default);
       m_DlgMsg[7] = new LangInfo("The BGM pattern of the event setting will be changed to an initial "
-                 +"value by this setting change.  Is it OK?",0);
+                 +"value by this setting change.  Is it OK?",LangFontSet.Default);
       m_DlgMsg[8] = new LangInfo("Corresponding zone volume adjustment (Pulse),"
                  +"zone volume attenuation(Level) and zone selection (pattern) to which "
                  +"the event setting is changed to an initial value by this setting change.  "
                  +"Moreover, the output of the emergency broadcast pattern to which the corresponding output "
                  +"zone pattern is set is changed to an initial value.  "
-                 +"Is it OK?",0);
+                 +"Is it OK?",LangFontSet.Default);
       m_DlgMsg[9] = new LangInfo("The corresponding BGM pattern of the event setting will be changed "
-                 +"to an initial value by this setting change.  Is it OK?",0);
+                 +"to an initial value by this setting change.  Is it OK?",LangFontSet.Default);
       m_DlgMsg[10] = new LangInfo("The corresponding general broadcast pattern of the event setting "
-                 +"will be changed to an initial value by this setting change.  Is it OK?",0);
+                 +"will be changed to an initial value by this setting change.  Is it OK?",LangFontSet.Default);
       m_DlgMsg[11] = new LangInfo("The corresponding control output pattern to the event setting will "
                  +"be changed to an initial value by this setting change. Moreover, "
                  +"the output of the emergency pattern that uses the corresponding control output pattern "
-                 +"will be changed to an initial value.  Is it OK?",0);
+                 +"will be changed to an initial value.  Is it OK?",LangFontSet.Default);
       m_DlgMsg[12] = new LangInfo("The corresponding emergency pattern to the event setting is "
-                 +"changed to an initial value by this setting change.  Is it OK?",0);
+                 +"changed to an initial value by this setting change.  Is it OK?",LangFontSet.Default);
       m_DlgMsg[13] = new LangInfo("The corresponding failure output pattern of the RM event setting will "
-                 +"be changed to an initial value by this setting change.  Is it OK?",0);
+                 +"be changed to an initial value by this setting change.  Is it OK?",LangFontSet.Default);
       m_DlgMsg[14] = new LangInfo("By this setting change, an applicable general broadcast pattern "
-                 +"and  BGM pattern are changed into an initial value. Is it OK?",0);
+                 +"and  BGM pattern are changed into an initial value. Is it OK?",LangFontSet.Default);
       m_DlgMsg[15] = new LangInfo("By this setting change, applicable RM setup and applicable RM "
-                 +"event setup will be changed into an initial value. Is it OK?",0);
+                 +"event setup will be changed into an initial value. Is it OK?",LangFontSet.Default);
       m_DlgMsg[16] = new LangInfo("By this setting change, applicable CI setup and applicable CI event setup "
-                 +"will be changed into an initial value. Is it OK?",0);
+                 +"will be changed into an initial value. Is it OK?",LangFontSet.Default);
       m_DlgMsg[17] = new LangInfo("Applicable CO setup will be changed into an initial value by"
-                 +" this setting change. Is it OK?",0);
+                 +" this setting change. Is it OK?",LangFontSet.Default);
       m_DlgMsg[18] = new LangInfo("This change in quantity will revert all the current settings of"
-                 +" the unit to be deleted to the default value. Is it OK?",0);
+                 +" the unit to be deleted to the default value. Is it OK?",LangFontSet.Default);
 
       // Index 19 is a notice rather than a question, although it sits among the confirmations.
-      m_DlgMsg[19] = new LangInfo("There is no sound source which can be chosen.",0);
+      m_DlgMsg[19] = new LangInfo("There is no sound source which can be chosen.",LangFontSet.Default);
 
       m_DlgMsg[20] = new LangInfo("By this setting change, the sound source included in the general broadcast pattern and"
-                 +" event setting will be changed into an initial value. Is it OK?",0);
+                 +" event setting will be changed into an initial value. Is it OK?",LangFontSet.Default);
 
-      MsgFilelessErr = new LangInfo("1.1 MB or less is available.",0);
-      MsgFileWriteErr = new LangInfo("Since it is in use with another application it cannot write.",0);
+      MsgFilelessErr = new LangInfo("1.1 MB or less is available.",LangFontSet.Default);
+      MsgFileWriteErr = new LangInfo("Since it is in use with another application it cannot write.",LangFontSet.Default);
       // {0} is a composite-format placeholder. A translation must keep it, and a stray brace or a
       // higher index makes string.Format throw FormatException.
-      MsgFileOverWrite = new LangInfo("The file {0} already exists.\nDo you want to replace it?",0);
-      MsgBGMPtnSoundOver = new LangInfo("Please set up within 16 sound sources.",0);
+      MsgFileOverWrite = new LangInfo("The file {0} already exists.\nDo you want to replace it?",LangFontSet.Default);
+      MsgBGMPtnSoundOver = new LangInfo("Please set up within 16 sound sources.",LangFontSet.Default);
       // This text also holds the {0} placeholder, and the same rule applies to translations.
-      NotExistRMLabelTamplate = new LangInfo("The template file ({0}) for the RM label output cannot be found.",0);
-      ExcelNotFound = new LangInfo("Excel is not found.",0);
+      NotExistRMLabelTamplate = new LangInfo("The template file ({0}) for the RM label output cannot be found.",LangFontSet.Default);
+      ExcelNotFound = new LangInfo("Excel is not found.",LangFontSet.Default);
 
       ExistInvalidData = new LangInfo("Data outside the range is included. "
-                 +"The data will be set to an initial value.",0);
+                 +"The data will be set to an initial value.",LangFontSet.Default);
 
       ExistInvalidDataConvert = new LangInfo("Incompatible data is included. "
-                 +"The data will be set to an initial value.",0);
+                 +"The data will be set to an initial value.",LangFontSet.Default);
 
       // The connection, detection and communication errors share one checklist layout. "\n" breaks
       // the lines and two leading spaces indent each item, and translations should keep both so
@@ -182,134 +182,134 @@ public class MsgLang : IDisposable{
                              "  Connection of LAN cable.\n" +
                              "  Power of HUB.\n" +
                              "  DC Power, LAN Connection port, firmware version of SX-2000SM.\n" +
-                             "  Network settings.",0);
+                             "  Network settings.",LangFontSet.Default);
 
       SMVer = new LangInfo("The firmware version of the SX-2000SM is below 3.0.\n" +
                         "Please download and update latest version from \n" +
-                        "http://www.sx-vendor.example/",0);
+                        "http://www.sx-vendor.example/",LangFontSet.Default);
 
       CommunicationErr = new LangInfo("Communication error occurred.\nPlease check.\n\n" +
                                    "  Connection of LAN cable.\n" +
                                    "  Power of HUB.\n" +
                                    "  DC Power, LAN Connection port, firmware version of SX-2000SM.\n" +
-                                   "  Network settings.",0);
+                                   "  Network settings.",LangFontSet.Default);
 
-      SMmode = new LangInfo("Maintenance mode cannot be executed.",0);
-      NoDlFile = new LangInfo("There is no data to download.",0);
-      Communications = new LangInfo("Communicating.",0);
+      SMmode = new LangInfo("Maintenance mode cannot be executed.",LangFontSet.Default);
+      NoDlFile = new LangInfo("There is no data to download.",LangFontSet.Default);
+      Communications = new LangInfo("Communicating.",LangFontSet.Default);
 
       NoUpFile = new LangInfo("There is no file necessary to transfer.\n" +
                            "The name of folder or file might be changed.\n" +
-                           "Online write is canceled.",0);
+                           "Online write is canceled.",LangFontSet.Default);
 
-      CFFullErr = new LangInfo("There is not enough capacity on the CF card.\nPlease shorten the sound files.",0);
+      CFFullErr = new LangInfo("There is not enough capacity on the CF card.\nPlease shorten the sound files.",LangFontSet.Default);
 
-      SelectFolder = new LangInfo("Select folder to save.",0);
-      OverwriteSave = new LangInfo("Same file exists.\nOverwrite it?",0);
+      SelectFolder = new LangInfo("Select folder to save.",LangFontSet.Default);
+      OverwriteSave = new LangInfo("Same file exists.\nOverwrite it?",LangFontSet.Default);
 
-      SMInit = new LangInfo("SX-2000SM is initializing.\nPlease wait a moment.",0);
-      AIAONumErr = new LangInfo("Minimum 1 AI and 1 AO must be connected!",0);
+      SMInit = new LangInfo("SX-2000SM is initializing.\nPlease wait a moment.",LangFontSet.Default);
+      AIAONumErr = new LangInfo("Minimum 1 AI and 1 AO must be connected!",LangFontSet.Default);
 
       DetectionErr = new LangInfo("SX-2000SM couldn't be detected.\nPlease check.\n\n" +
                                "  Connection of LAN cable.\n" +
                                "  Power of HUB.\n" +
                                "  DC Power, Connection port, firmware version of SX-2000SM.\n" +
-                               "  Network settings.",0);
+                               "  Network settings.",LangFontSet.Default);
 
-      Cancel = new LangInfo("Detecting was canceled.",0);
+      Cancel = new LangInfo("Detecting was canceled.",LangFontSet.Default);
 
       NoDetection = new LangInfo("SX-2000SM couldn't be detected.\nPlease check.\n\n" +
                               "  Connection of LAN cable.\n" +
                               "  Power of HUB.\n" +
                               "  DC Power, Connection port, firmware version of SX-2000SM.\n" +
-                              "  Network settings.",0);
+                              "  Network settings.",LangFontSet.Default);
 
       GetNumberOfIp = new LangInfo("Several network units were detected. \nPlease select the IP" +
                                 " address of the " +
-                                "SX-2000SM you want to connect to.",0);
+                                "SX-2000SM you want to connect to.",LangFontSet.Default);
 
-      IPAddress = new LangInfo("IP Address",0);
-      NoGetIP = new LangInfo("NoGetIP",0);
+      IPAddress = new LangInfo("IP Address",LangFontSet.Default);
+      NoGetIP = new LangInfo("NoGetIP",LangFontSet.Default);
 
       GetNumberOfSM = new LangInfo("Several SX-2000SM were detected.\nPlease select the unit " +
-                                "by MAC address.",0);
+                                "by MAC address.",LangFontSet.Default);
 
       Reset = new LangInfo("Online system reset will be executed.\nThe current broadcast will be stopped and" +
-                        " the system be set into the initial status.\nIs it OK?",0);
+                        " the system be set into the initial status.\nIs it OK?",LangFontSet.Default);
 
       CheckReset = new LangInfo[2];
       // The trailing "\n\n" separates this text from CheckReset[1] when Check joins them. A
       // translation should keep these line breaks, or the two parts run together.
-      CheckReset[0] = new LangInfo("If the system does not reboot within 10 seconds, then please check.\n\n",0);
+      CheckReset[0] = new LangInfo("If the system does not reboot within 10 seconds, then please check.\n\n",LangFontSet.Default);
 
       CheckReset[1] = new LangInfo("DIP SW of SX-2000SM is write protected.\n\n" +
                                 "The analog link cable is not connected.\n\n" +
                                 "Circuit board of SX-2000SM doesn't correspond to system reset.\n\n\n" +
-                                "Please read install manual.",0);
+                                "Please read install manual.",LangFontSet.Default);
 
-      CheckBox = new LangInfo("Don't show this message any more.",0);
+      CheckBox = new LangInfo("Don't show this message any more.",LangFontSet.Default);
 
-      ChangeReset = new LangInfo("Execute system reset after changing the network setting?",0);
+      ChangeReset = new LangInfo("Execute system reset after changing the network setting?",LangFontSet.Default);
 
-      IPChangeErr = new LangInfo("IP Address is invalid.",0);
-      SameIpErr = new LangInfo("Some IP addresses in the network are the same.",0);
-      SubChangeErr = new LangInfo("The subnet mask is invalid.",0);
-      GwChangeErr = new LangInfo("The default gateway is invalid.",0);
-      HttpChangeErr = new LangInfo("The HTTP server port is invalid.",0);
+      IPChangeErr = new LangInfo("IP Address is invalid.",LangFontSet.Default);
+      SameIpErr = new LangInfo("Some IP addresses in the network are the same.",LangFontSet.Default);
+      SubChangeErr = new LangInfo("The subnet mask is invalid.",LangFontSet.Default);
+      GwChangeErr = new LangInfo("The default gateway is invalid.",LangFontSet.Default);
+      HttpChangeErr = new LangInfo("The HTTP server port is invalid.",LangFontSet.Default);
 
-      ChangeDisconnect = new LangInfo("IP address of the SX-2000SM has been changed and network communication has been interrupted.\nConnect again?",0);
+      ChangeDisconnect = new LangInfo("IP address of the SX-2000SM has been changed and network communication has been interrupted.\nConnect again?",LangFontSet.Default);
 
-      GetTimeErr = new LangInfo("Communication error occurred.\nThe time is out of range.",0);
-      InputTimeYearErr = new LangInfo("Input data is invalid.\nInput the year within the range from 2000 to 2099.",0);
-      InputTimeErr = new LangInfo("Input data is invalid.",0);
-      SetTimeErr = new LangInfo("Time change failed.",0);
+      GetTimeErr = new LangInfo("Communication error occurred.\nThe time is out of range.",LangFontSet.Default);
+      InputTimeYearErr = new LangInfo("Input data is invalid.\nInput the year within the range from 2000 to 2099.",LangFontSet.Default);
+      InputTimeErr = new LangInfo("Input data is invalid.",LangFontSet.Default);
+      SetTimeErr = new LangInfo("Time change failed.",LangFontSet.Default);
 
       Saved = new LangInfo("Current setting data must be stored before starting to send.\n"+
                         "Please press OK button to store and send the data.\n" +
-                        "(When press the Cancel button, data transmission will be terminated automatically.)",0);
+                        "(When press the Cancel button, data transmission will be terminated automatically.)",LangFontSet.Default);
 
-      ConfigRcv = new LangInfo("Receiving configuration ...",0);
-      MacAddress = new LangInfo("MAC Address",0);
-      TcpCommunication = new LangInfo("Connecting.",0);
-      TcpCommunicationWait = new LangInfo("Please wait a moment.",0);
+      ConfigRcv = new LangInfo("Receiving configuration ...",LangFontSet.Default);
+      MacAddress = new LangInfo("MAC Address",LangFontSet.Default);
+      TcpCommunication = new LangInfo("Connecting.",LangFontSet.Default);
+      TcpCommunicationWait = new LangInfo("Please wait a moment.",LangFontSet.Default);
 
-      ControlOutputStatus = new LangInfo("Receiving control input/output status ...",0);
-      RootingStatus = new LangInfo("Receiving Audio input/output status ...",0);
-      SystemFailureStatus = new LangInfo("Receiving system status ...",0);
+      ControlOutputStatus = new LangInfo("Receiving control input/output status ...",LangFontSet.Default);
+      RootingStatus = new LangInfo("Receiving Audio input/output status ...",LangFontSet.Default);
+      SystemFailureStatus = new LangInfo("Receiving system status ...",LangFontSet.Default);
 
-      OnlineLogConnectErr = new LangInfo("Communication error occurred.\nAll logs will be available after re-connection.",0);
+      OnlineLogConnectErr = new LangInfo("Communication error occurred.\nAll logs will be available after re-connection.",LangFontSet.Default);
 
-      SaveFolder = new LangInfo("Please select folder to save.",0);
+      SaveFolder = new LangInfo("Please select folder to save.",LangFontSet.Default);
 
-      CfOnlineReadEnd = new LangInfo("CF-card online read finished normal.",0);
-      CfOnlineWriteEnd = new LangInfo("CF-card online write finished normal.",0);
-      ConfigRcvEnd = new LangInfo("Configuration receive finished normal.",0);
-      AllLogRcvEnd = new LangInfo("The reception of all log files finished normal.",0);
+      CfOnlineReadEnd = new LangInfo("CF-card online read finished normal.",LangFontSet.Default);
+      CfOnlineWriteEnd = new LangInfo("CF-card online write finished normal.",LangFontSet.Default);
+      ConfigRcvEnd = new LangInfo("Configuration receive finished normal.",LangFontSet.Default);
+      AllLogRcvEnd = new LangInfo("The reception of all log files finished normal.",LangFontSet.Default);
 
       // EvDownLoadMsg and EvUpLoadMsg share one default text but have separate keys, so a language
       // file may word them differently.
-      EvDownLoadMsg = new LangInfo("The same EV messages have already been registered in the SX-2000SM.\nContinue to overwrite all of the EV messages?\nWhen press the Cancel button, only the configuration data will be transmitted.",0);
-      EvUpLoadMsg = new LangInfo("The same EV messages have already been registered in the SX-2000SM.\nContinue to overwrite all of the EV messages?\nWhen press the Cancel button, only the configuration data will be transmitted.",0);
+      EvDownLoadMsg = new LangInfo("The same EV messages have already been registered in the SX-2000SM.\nContinue to overwrite all of the EV messages?\nWhen press the Cancel button, only the configuration data will be transmitted.",LangFontSet.Default);
+      EvUpLoadMsg = new LangInfo("The same EV messages have already been registered in the SX-2000SM.\nContinue to overwrite all of the EV messages?\nWhen press the Cancel button, only the configuration data will be transmitted.",LangFontSet.Default);
 
-      ConnectCut = new LangInfo("The communication was disconnected.",0);
-      ConnectRetry = new LangInfo("Network communication has been interrupted. Connect again?",0);
-      SmConnectCancel = new LangInfo("CF card error has been detected on the SX-2000SM during the data communication.\nPlease check the CF card.\n\nNetwork communication is terminated.",0);
+      ConnectCut = new LangInfo("The communication was disconnected.",LangFontSet.Default);
+      ConnectRetry = new LangInfo("Network communication has been interrupted. Connect again?",LangFontSet.Default);
+      SmConnectCancel = new LangInfo("CF card error has been detected on the SX-2000SM during the data communication.\nPlease check the CF card.\n\nNetwork communication is terminated.",LangFontSet.Default);
       NetWorkChangeNG = new LangInfo("CF card is not inserted in the SX-2000SM, or invaild.\n" +
-                                  "Network configuration hasn't been changed.",0);
+                                  "Network configuration hasn't been changed.",LangFontSet.Default);
 
-      DlgCloseBtn = new LangInfo("Close",0);
-      NetWorkSettingRead = new LangInfo("Use the last network setting?",0);
+      DlgCloseBtn = new LangInfo("Close",LangFontSet.Default);
+      NetWorkSettingRead = new LangInfo("Use the last network setting?",LangFontSet.Default);
 
-      CfOnlineWriteStart = new LangInfo("System reset will be executed after data transmission is completed.\nCurrent broadcasts will be terminated and the system will be started in initial status.\nOK?",0);
+      CfOnlineWriteStart = new LangInfo("System reset will be executed after data transmission is completed.\nCurrent broadcasts will be terminated and the system will be started in initial status.\nOK?",LangFontSet.Default);
 
-      OverWriteErr = new LangInfo("Download failed.\nThere is a possibility overwrite for using file.",0);
+      OverWriteErr = new LangInfo("Download failed.\nThere is a possibility overwrite for using file.",LangFontSet.Default);
 
-      MediaPlayerVersion = new LangInfo("The version of Windows Media Player might be old.\nPlease install the latest version.", 0);
+      MediaPlayerVersion = new LangInfo("The version of Windows Media Player might be old.\nPlease install the latest version.", LangFontSet.Default);
       ConfigSaveChk = new LangInfo("Current setting data will be set to an initial value by this operating.\n" +
-                                "Do you want to save the present setting file?", 0);
-      SaveNoEvFile = new LangInfo("There is no file necessary to saving.\nThe name of folder or file might be changed.\nSave is canceled.", 0);
+                                "Do you want to save the present setting file?", LangFontSet.Default);
+      SaveNoEvFile = new LangInfo("There is no file necessary to saving.\nThe name of folder or file might be changed.\nSave is canceled.", LangFontSet.Default);
 
-      CfOnlineReads2d = new LangInfo("There is no file necessary to save.\nThe name of folder or file might be changed.\nSave is canceled.", 0);
+      CfOnlineReads2d = new LangInfo("There is no file necessary to save.\nThe name of folder or file might be changed.\nSave is canceled.", LangFontSet.Default);
 
     }
 
@@ -422,7 +422,7 @@ public class MsgLang : IDisposable{
       if(0<=idx && idx<6){
         return m_DlgFileName[idx];
       } else {
-        return new LangInfo("",0);
+        return new LangInfo("",LangFontSet.Default);
       }
     }
 
@@ -445,7 +445,7 @@ public class MsgLang : IDisposable{
       if(0<=idx && idx<MSG_MAX){
         return m_MsgReading[idx];
       } else {
-        return new LangInfo("",0);
+        return new LangInfo("",LangFontSet.Default);
       }
     }
 
@@ -462,7 +462,7 @@ public class MsgLang : IDisposable{
       if(0<=idx && idx<MSG_MAX){
         return m_MsgWriting[idx];
       } else {
-        return new LangInfo("",0);
+        return new LangInfo("",LangFontSet.Default);
       }
     }
 
@@ -476,7 +476,7 @@ public class MsgLang : IDisposable{
       if(0<=idx && idx<MSG_MAX){
         return m_MsgRMLabel[idx];
       } else {
-        return new LangInfo("",0);
+        return new LangInfo("",LangFontSet.Default);
       }
     }
 
@@ -490,7 +490,7 @@ public class MsgLang : IDisposable{
       if(0<=idx && idx<MSG_MAX){
         return m_MsgCsvOut[idx];
       } else {
-        return new LangInfo("",0);
+        return new LangInfo("",LangFontSet.Default);
       }
     }
 
@@ -508,7 +508,7 @@ public class MsgLang : IDisposable{
       if(0<=idx && idx<4){
         return m_CsvOut[idx];
       } else {
-        return new LangInfo("",0);
+        return new LangInfo("",LangFontSet.Default);
       }
     }
 
@@ -522,7 +522,7 @@ public class MsgLang : IDisposable{
       if(0<=idx && idx<MSG_MAX){
         return m_MsgEV[idx];
       } else {
-        return new LangInfo("",0);
+        return new LangInfo("",LangFontSet.Default);
       }
     }
 
@@ -540,7 +540,7 @@ public class MsgLang : IDisposable{
       if(0<=idx && idx<2){
         return m_Convert[idx];
       } else {
-        return new LangInfo("",0);
+        return new LangInfo("",LangFontSet.Default);
       }
     }
 
@@ -563,7 +563,7 @@ public class MsgLang : IDisposable{
          } else {
            // An out-of-range read returns a fresh entry with no text and font 0 rather than
            // throwing.
-           return new LangInfo("", 0);
+           return new LangInfo("", LangFontSet.Default);
          }
       }
       set {

@@ -26,17 +26,17 @@ namespace SX2000Data
 
         public PagePtnLang()
         {
-            lbTitle = new LangInfo("General broadcast pattern settings", 1);
-            lbNumber = new LangInfo("Number", 0);
-            lbName = new LangInfo("Name", 0);
-            lblSound = new LangInfo("Input", 0);
-            lbOutput = new LangInfo("Output", 0);
-            RadioZone = new LangInfo("Individual zone", 0);
-            RadioPattern = new LangInfo("Zone pattern", 0);
-            GridAO = new LangInfo("AO", 0);
-            GridZone = new LangInfo("Zone", 0);
+            lbTitle = new LangInfo("General broadcast pattern settings", LangFontSet.Header1);
+            lbNumber = new LangInfo("Number", LangFontSet.Default);
+            lbName = new LangInfo("Name", LangFontSet.Default);
+            lblSound = new LangInfo("Input", LangFontSet.Default);
+            lbOutput = new LangInfo("Output", LangFontSet.Default);
+            RadioZone = new LangInfo("Individual zone", LangFontSet.Default);
+            RadioPattern = new LangInfo("Zone pattern", LangFontSet.Default);
+            GridAO = new LangInfo("AO", LangFontSet.Default);
+            GridZone = new LangInfo("Zone", LangFontSet.Default);
             // A note that points to the zone pattern screen. Its table key is Label "Notes".
-            lbNotes = new LangInfo("*Please edit it on the zone pattern setting display.", 0);
+            lbNotes = new LangInfo("*Please edit it on the zone pattern setting display.", LangFontSet.Default);
         }
 
         //----------------------------------------------

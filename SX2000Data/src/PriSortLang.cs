@@ -14,8 +14,8 @@ namespace SX2000Data
         public PriSortLang()
         {
             // The title starts at font number 1 and the button at 0.
-            lblSortTitle = new LangInfo("Sort display", 1);
-            btnPriDisp = new LangInfo("Priority settings", 0);
+            lblSortTitle = new LangInfo("Sort display", LangFontSet.Header1);
+            btnPriDisp = new LangInfo("Priority settings", LangFontSet.Default);
         }
         //----------------------------------------------
         // 言語切替

@@ -24,38 +24,38 @@ namespace SX2000Data
         public PriorityLang()
         {
             // Only the title starts with font number 1.
-            lblPriTitle = new LangInfo("Priority settings", 1);
-            lblPriSet = new LangInfo("音源が設定されていません", 0);
-            btnSortDisp = new LangInfo("Sort display", 0);
-            lblPriCtrl = new LangInfo("Priority control", 0);
+            lblPriTitle = new LangInfo("Priority settings", LangFontSet.Header1);
+            lblPriSet = new LangInfo("音源が設定されていません", LangFontSet.Default);
+            btnSortDisp = new LangInfo("Sort display", LangFontSet.Default);
+            lblPriCtrl = new LangInfo("Priority control", LangFontSet.Default);
             // The entries are ordered LIFO then FIFO. A PriCtrl row addresses them as Index 0 and
             // 1.
             m_cmbPriCtrl = new LangInfo[2];
-            m_cmbPriCtrl[0] = new LangInfo("LIFO", 0);
-            m_cmbPriCtrl[1] = new LangInfo("FIFO", 0);
+            m_cmbPriCtrl[0] = new LangInfo("LIFO", LangFontSet.Default);
+            m_cmbPriCtrl[1] = new LangInfo("FIFO", LangFontSet.Default);
             // SM headers take indexes 0 to 6 and AI headers 0 to 7. AI has the extra "Input "
             // column at 7.
             m_exGridSM = new LangInfo[7];
-            m_exGridSM[0] = new LangInfo("Unit", 0);
-            m_exGridSM[1] = new LangInfo("SM", 0);
-            m_exGridSM[2] = new LangInfo("Sound source", 0);
-            m_exGridSM[3] = new LangInfo("Name", 0);
-            m_exGridSM[4] = new LangInfo("Type", 0);
-            m_exGridSM[5] = new LangInfo("Priority", 0);
-            m_exGridSM[6] = new LangInfo("EV", 0);
+            m_exGridSM[0] = new LangInfo("Unit", LangFontSet.Default);
+            m_exGridSM[1] = new LangInfo("SM", LangFontSet.Default);
+            m_exGridSM[2] = new LangInfo("Sound source", LangFontSet.Default);
+            m_exGridSM[3] = new LangInfo("Name", LangFontSet.Default);
+            m_exGridSM[4] = new LangInfo("Type", LangFontSet.Default);
+            m_exGridSM[5] = new LangInfo("Priority", LangFontSet.Default);
+            m_exGridSM[6] = new LangInfo("EV", LangFontSet.Default);
             m_exGridAI = new LangInfo[8];
-            m_exGridAI[0] = new LangInfo("Unit", 0);
+            m_exGridAI[0] = new LangInfo("Unit", LangFontSet.Default);
             // The trailing hyphen and spaces in these defaults are part of the text.
-            m_exGridAI[1] = new LangInfo("AI-", 0);
-            m_exGridAI[2] = new LangInfo("Sound source", 0);
-            m_exGridAI[3] = new LangInfo("Name", 0);
-            m_exGridAI[4] = new LangInfo("Type", 0);
-            m_exGridAI[5] = new LangInfo("Priority", 0);
-            m_exGridAI[6] = new LangInfo("RM ", 0);
-            m_exGridAI[7] = new LangInfo("Input ", 0);
+            m_exGridAI[1] = new LangInfo("AI-", LangFontSet.Default);
+            m_exGridAI[2] = new LangInfo("Sound source", LangFontSet.Default);
+            m_exGridAI[3] = new LangInfo("Name", LangFontSet.Default);
+            m_exGridAI[4] = new LangInfo("Type", LangFontSet.Default);
+            m_exGridAI[5] = new LangInfo("Priority", LangFontSet.Default);
+            m_exGridAI[6] = new LangInfo("RM ", LangFontSet.Default);
+            m_exGridAI[7] = new LangInfo("Input ", LangFontSet.Default);
             m_GuideText = new LangInfo[2];
-            m_GuideText[0] = new LangInfo("High", 0);
-            m_GuideText[1] = new LangInfo("Low", 0);
+            m_GuideText[0] = new LangInfo("High", LangFontSet.Default);
+            m_GuideText[1] = new LangInfo("Low", LangFontSet.Default);
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace SX2000Data
             {
                 return m_cmbPriCtrl[idx];
             }
-            return new LangInfo("", 0);
+            return new LangInfo("", LangFontSet.Default);
         }
         public void set_cmbPriCtrl(int idx, LangInfo str)
         {
@@ -84,7 +84,7 @@ namespace SX2000Data
             {
                 return m_exGridSM[idx];
             }
-            return new LangInfo("", 0);
+            return new LangInfo("", LangFontSet.Default);
         }
         public void set_exGridSM(int idx, LangInfo str)
         {
@@ -99,7 +99,7 @@ namespace SX2000Data
             {
                 return m_exGridAI[idx];
             }
-            return new LangInfo("", 0);
+            return new LangInfo("", LangFontSet.Default);
         }
         public void set_exGridAI(int idx, LangInfo str)
         {
@@ -122,7 +122,7 @@ namespace SX2000Data
                 {
                     return m_GuideText[idx];
                 }
-                return new LangInfo("", 0);
+                return new LangInfo("", LangFontSet.Default);
             }
             set
             {

@@ -20,19 +20,19 @@ namespace SX2000Data
 		/// An out-of-range index returns a new, unstored empty entry with font number 0. The setter
 		/// ignores such indexes.
 		/// </summary>
-		public LangInfo get_Info(int idx) { if (0 <= idx)if (idx < m_lblInfo.Length) return m_lblInfo[idx]; return new LangInfo("", 0); }
+		public LangInfo get_Info(int idx) { if (0 <= idx)if (idx < m_lblInfo.Length) return m_lblInfo[idx]; return new LangInfo("", LangFontSet.Default); }
 		public void set_Info(int idx, LangInfo str) { if (0 <= idx)if (idx < m_lblInfo.Length) m_lblInfo[idx] = str; }
 
 		LangInfo[] m_RowTitles;
-		public LangInfo get_RowTitles(int idx) { if (0 <= idx)if (idx < m_RowTitles.Length) return m_RowTitles[idx]; return new LangInfo("", 0); }
+		public LangInfo get_RowTitles(int idx) { if (0 <= idx)if (idx < m_RowTitles.Length) return m_RowTitles[idx]; return new LangInfo("", LangFontSet.Default); }
 		public void set_RowTitles(int idx, LangInfo str) { if (0 <= idx)if (idx < m_RowTitles.Length) m_RowTitles[idx] = str; }
 
 		LangInfo[] m_cmbType;
-		public LangInfo get_cmbType(int idx) { if (0 <= idx)if (idx < m_cmbType.Length) return m_cmbType[idx]; return new LangInfo("", 0); }
+		public LangInfo get_cmbType(int idx) { if (0 <= idx)if (idx < m_cmbType.Length) return m_cmbType[idx]; return new LangInfo("", LangFontSet.Default); }
 		public void set_cmbType(int idx, LangInfo str) { if (0 <= idx)if (idx < m_cmbType.Length) m_cmbType[idx] = str; }
 
 		LangInfo[] m_cmbPttLock;
-		public LangInfo get_cmbPttLock(int idx) { if (0 <= idx)if (idx < m_cmbPttLock.Length) return m_cmbPttLock[idx]; return new LangInfo("", 0); }
+		public LangInfo get_cmbPttLock(int idx) { if (0 <= idx)if (idx < m_cmbPttLock.Length) return m_cmbPttLock[idx]; return new LangInfo("", LangFontSet.Default); }
 		public void set_cmbPttLock(int idx, LangInfo str) { if (0 <= idx)if (idx < m_cmbPttLock.Length) m_cmbPttLock[idx] = str; }
 
 		LangInfo[] m_GridKey;
@@ -47,7 +47,7 @@ namespace SX2000Data
 			{
 				if (0 <= idx)
 					if (idx < m_GridKey.Length) return m_GridKey[idx];
-				return new LangInfo("", 0);
+				return new LangInfo("", LangFontSet.Default);
 			}
 			set
 			{
@@ -58,47 +58,47 @@ namespace SX2000Data
 
 		public RMUnitLang()
 		{
-			lblRmTitle = new LangInfo("Remote microphone", 1);
-			groupBoxRm = new LangInfo("Name", 0);
+			lblRmTitle = new LangInfo("Remote microphone", LangFontSet.Header1);
+			groupBoxRm = new LangInfo("Name", LangFontSet.Default);
 
 			m_lblInfo = new LangInfo[3];
-			m_lblInfo[0] = new LangInfo("AI-", 0);
-			m_lblInfo[1] = new LangInfo("ID:", 0);
-			m_lblInfo[2] = new LangInfo("Model:", 0);
+			m_lblInfo[0] = new LangInfo("AI-", LangFontSet.Default);
+			m_lblInfo[1] = new LangInfo("ID:", LangFontSet.Default);
+			m_lblInfo[2] = new LangInfo("Model:", LangFontSet.Default);
 
 			m_RowTitles = new LangInfo[10];
-			m_RowTitles[0] = new LangInfo("Name", 0);
-			m_RowTitles[1] = new LangInfo("Type", 0);
-			m_RowTitles[2] = new LangInfo("PTT or LOCK", 0);
-			m_RowTitles[3] = new LangInfo("Time out (min)", 0);
-			m_RowTitles[4] = new LangInfo("Start chime", 0);
-			m_RowTitles[5] = new LangInfo("End chime", 0);
-			m_RowTitles[6] = new LangInfo("Chime volume (dB)", 0);
-			m_RowTitles[7] = new LangInfo("Wait time (sec)", 0);
-			m_RowTitles[8] = new LangInfo("RM-210", 0);
-			m_RowTitles[9] = new LangInfo("Property", 0);
+			m_RowTitles[0] = new LangInfo("Name", LangFontSet.Default);
+			m_RowTitles[1] = new LangInfo("Type", LangFontSet.Default);
+			m_RowTitles[2] = new LangInfo("PTT or LOCK", LangFontSet.Default);
+			m_RowTitles[3] = new LangInfo("Time out (min)", LangFontSet.Default);
+			m_RowTitles[4] = new LangInfo("Start chime", LangFontSet.Default);
+			m_RowTitles[5] = new LangInfo("End chime", LangFontSet.Default);
+			m_RowTitles[6] = new LangInfo("Chime volume (dB)", LangFontSet.Default);
+			m_RowTitles[7] = new LangInfo("Wait time (sec)", LangFontSet.Default);
+			m_RowTitles[8] = new LangInfo("RM-210", LangFontSet.Default);
+			m_RowTitles[9] = new LangInfo("Property", LangFontSet.Default);
 
 			m_cmbType = new LangInfo[3];
-			m_cmbType[0] = new LangInfo("General", 0);
-			m_cmbType[1] = new LangInfo("Emergency/General", 0);
-			m_cmbType[2] = new LangInfo("Emergency", 0);
+			m_cmbType[0] = new LangInfo("General", LangFontSet.Default);
+			m_cmbType[1] = new LangInfo("Emergency/General", LangFontSet.Default);
+			m_cmbType[2] = new LangInfo("Emergency", LangFontSet.Default);
 			// TimeOut is a single entry, set through ComboboxList/TimeOut with no Index, unlike
 			// the indexed lists beside it.
-			TimeOut = new LangInfo("None", 0);
+			TimeOut = new LangInfo("None", LangFontSet.Default);
 
 			m_cmbPttLock = new LangInfo[2];
-			m_cmbPttLock[0] = new LangInfo("PTT", 0);
-			m_cmbPttLock[1] = new LangInfo("LOCK", 0);
+			m_cmbPttLock[0] = new LangInfo("PTT", LangFontSet.Default);
+			m_cmbPttLock[1] = new LangInfo("LOCK", LangFontSet.Default);
 
 			m_GridKey = new LangInfo[6];
 			// Entry 0 starts with empty text, but a language file can still fill it through
 			// Grid/Key index 0.
-			m_GridKey[0] = new LangInfo("", 0);
-			m_GridKey[1] = new LangInfo("ENG", 0);
-			m_GridKey[2] = new LangInfo("SYS1", 0);
-			m_GridKey[3] = new LangInfo("SYS2", 0);
-			m_GridKey[4] = new LangInfo("SYS3", 0);
-			m_GridKey[5] = new LangInfo("Name", 0);
+			m_GridKey[0] = new LangInfo("", LangFontSet.Default);
+			m_GridKey[1] = new LangInfo("ENG", LangFontSet.Default);
+			m_GridKey[2] = new LangInfo("SYS1", LangFontSet.Default);
+			m_GridKey[3] = new LangInfo("SYS2", LangFontSet.Default);
+			m_GridKey[4] = new LangInfo("SYS3", LangFontSet.Default);
+			m_GridKey[5] = new LangInfo("Name", LangFontSet.Default);
 		}
 		/// <summary>
 		/// A Name1/Name2 pair that matches nothing, or an Index at or past the list length, leaves

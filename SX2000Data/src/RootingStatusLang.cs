@@ -10,12 +10,12 @@ namespace SX2000Data
 	/// </summary>
 	public class RootingStatusLang : IDisposable
 	{
-		public LangInfo ColHeader = new LangInfo("Output", 0);
+		public LangInfo ColHeader = new LangInfo("Output", LangFontSet.Default);
 		/// <summary>
 		/// The \n breaks this header into two lines.
 		/// </summary>
-		public LangInfo RowHeader1 = new LangInfo("BUS\nNo", 0);
-		public LangInfo RowHeader2 = new LangInfo("Input", 0);
+		public LangInfo RowHeader1 = new LangInfo("BUS\nNo", LangFontSet.Default);
+		public LangInfo RowHeader2 = new LangInfo("Input", LangFontSet.Default);
 		/// <summary>
 		/// Both unit labels keep a {0} format placeholder that a replacement text has to keep.
 		/// </summary>
@@ -32,7 +32,7 @@ namespace SX2000Data
 			new LangInfo ("EmgRM", 0),
 			new LangInfo ("Alert", 0),
 			new LangInfo ("Evac", 0),
-			new LangInfo("Reset", 0)
+			new LangInfo("Reset", LangFontSet.Default)
 		};
 
 		public RootingStatusLang ()

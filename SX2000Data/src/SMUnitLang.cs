@@ -43,7 +43,7 @@ namespace SX2000Data
 				{
 					return m_cmbEvMix[idx];
 				}
-				return new LangInfo("", 0);
+				return new LangInfo("", LangFontSet.Default);
 			}
 			set{
 				if(0 <= idx && idx <m_cmbEvMix.Length)
@@ -62,7 +62,7 @@ namespace SX2000Data
 			{
 				return m_cmbEvList[idx];
 			}
-			return new LangInfo("", 0);
+			return new LangInfo("", LangFontSet.Default);
 		}
 		public void set_cmbEvList(int idx , LangInfo str){
 			if(0 <= idx && idx <m_cmbEvList.Length)
@@ -77,7 +77,7 @@ namespace SX2000Data
 			{
 				return m_GridEvFile[idx];
 			}
-			return new LangInfo("", 0);
+			return new LangInfo("", LangFontSet.Default);
 		}
 		public void set_GridEvFile(int idx , LangInfo str){
 			if(0 <= idx && idx <m_GridEvFile.Length)
@@ -91,7 +91,7 @@ namespace SX2000Data
 			{
 				return m_cmbEvTimes[idx];
 			}
-			return new LangInfo("", 0);
+			return new LangInfo("", LangFontSet.Default);
 		}
 		public void set_cmbEvTimes(int idx , LangInfo str){
 			if(0 <= idx && idx <m_cmbEvTimes.Length)
@@ -108,69 +108,69 @@ namespace SX2000Data
 		{
 			// Label
 			// system manager
-			lblSMTitle = new LangInfo("System manager", 1);
+			lblSMTitle = new LangInfo("System manager", LangFontSet.Header1);
  
 			// control input
-			lblCin = new LangInfo("Control input", 0);
+			lblCin = new LangInfo("Control input", LangFontSet.Default);
  
 			// control output
-			lblCout = new LangInfo("Control output", 0);
+			lblCout = new LangInfo("Control output", LangFontSet.Default);
 
 			// group
 			// control input/output
-			gbCtrl = new LangInfo("Control input/output", 0);
+			gbCtrl = new LangInfo("Control input/output", LangFontSet.Default);
 			// EV Message
-			grBoxEvMessage = new LangInfo("EV message", 0);
+			grBoxEvMessage = new LangInfo("EV message", LangFontSet.Default);
 
 			// button
 			// load
-			btnEnter = new LangInfo("Load", 0);
+			btnEnter = new LangInfo("Load", LangFontSet.Default);
 			// delete
-			btnDelete = new LangInfo("Delete", 0);
+			btnDelete = new LangInfo("Delete", LangFontSet.Default);
 			// test
-			btnTest = new LangInfo("Play", 0);
+			btnTest = new LangInfo("Play", LangFontSet.Default);
 
 			// search file for load
-			tOpenDialog = new LangInfo("Select file", 0);
+			tOpenDialog = new LangInfo("Select file", LangFontSet.Default);
 
 			// name
-			GridCinName = new LangInfo("Name", 0);
+			GridCinName = new LangInfo("Name", LangFontSet.Default);
 			// Kept separate from GridCinName although both default to "Name", so the two grids can
 			// be translated differently.
-			GridCoutName = new LangInfo("Name", 0);
+			GridCoutName = new LangInfo("Name", LangFontSet.Default);
 			
 			// EV LIST
 			m_cmbEvList = new LangInfo[5]; // #EMGLiveEV
 			// Language file entries address these slots by position. A new event kind goes at the
 			// end, with the array size raised to match; inserting one shifts every later
 			// translation.
-			m_cmbEvList[0] = new LangInfo("Not used", 0);	// NOT_USED , not use
-			m_cmbEvList[1] = new LangInfo("Alert", 0);	
-			m_cmbEvList[2] = new LangInfo("Evacuation", 0);	
-			m_cmbEvList[3] = new LangInfo("Reset (All clear)", 0);	
+			m_cmbEvList[0] = new LangInfo("Not used", LangFontSet.Default);	// NOT_USED , not use
+			m_cmbEvList[1] = new LangInfo("Alert", LangFontSet.Default);	
+			m_cmbEvList[2] = new LangInfo("Evacuation", LangFontSet.Default);	
+			m_cmbEvList[3] = new LangInfo("Reset (All clear)", LangFontSet.Default);	
 			// #EMGLiveEV start
-			m_cmbEvList[4] = new LangInfo("General", 0);		// GENERAL_USE
+			m_cmbEvList[4] = new LangInfo("General", LangFontSet.Default);		// GENERAL_USE
 			// #EMGLiveEV end
 
 			// EV File List
 			m_GridEvFile = new LangInfo[5];
-			m_GridEvFile[0] = new LangInfo("Sound source file", 0);
-			m_GridEvFile[1] = new LangInfo("Name", 0);
-			m_GridEvFile[2] = new LangInfo("Type", 0);
-			m_GridEvFile[3] = new LangInfo("Playback method", 0);
-			m_GridEvFile[4] = new LangInfo("Mixing setting", 0);
+			m_GridEvFile[0] = new LangInfo("Sound source file", LangFontSet.Default);
+			m_GridEvFile[1] = new LangInfo("Name", LangFontSet.Default);
+			m_GridEvFile[2] = new LangInfo("Type", LangFontSet.Default);
+			m_GridEvFile[3] = new LangInfo("Playback method", LangFontSet.Default);
+			m_GridEvFile[4] = new LangInfo("Mixing setting", LangFontSet.Default);
 			
 			// Evtimes list
 			m_cmbEvTimes = new LangInfo[2];
-			m_cmbEvTimes[0] = new LangInfo("Endless", 0);
-			m_cmbEvTimes[1] = new LangInfo("Once", 0);
+			m_cmbEvTimes[0] = new LangInfo("Endless", LangFontSet.Default);
+			m_cmbEvTimes[1] = new LangInfo("Once", LangFontSet.Default);
 
 			// 混合
 			m_cmbEvMix = new LangInfo[2];
 			// This list has only two mix choices, against three for the audio input unit, so index
 			// 1 is BGM cut here.
-			m_cmbEvMix[0] = new LangInfo("MIXING", 0);
-			m_cmbEvMix[1] = new LangInfo("BGM CUT", 0);
+			m_cmbEvMix[0] = new LangInfo("MIXING", LangFontSet.Default);
+			m_cmbEvMix[1] = new LangInfo("BGM CUT", LangFontSet.Default);
 		}
 
 		/// <summary>言語情報の更新を行います。

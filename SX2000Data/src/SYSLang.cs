@@ -15,34 +15,34 @@ namespace SX2000Data
         /// </summary>
         public AOEvLang()
         {
-            lblAOEvTitle = new LangInfo("AO event settings", 1);
-            gBoxAONum = new LangInfo("Unit number", 0);
-            lblFeyTitle = new LangInfo("Function key", 0);
-            lblChKeyTitle = new LangInfo("Channel key", 0);
-            lblCInTitle = new LangInfo("Control input", 0);
-            lblLocalInTitle = new LangInfo("Local control input", 0);
+            lblAOEvTitle = new LangInfo("AO event settings", LangFontSet.Header1);
+            gBoxAONum = new LangInfo("Unit number", LangFontSet.Default);
+            lblFeyTitle = new LangInfo("Function key", LangFontSet.Default);
+            lblChKeyTitle = new LangInfo("Channel key", LangFontSet.Default);
+            lblCInTitle = new LangInfo("Control input", LangFontSet.Default);
+            lblLocalInTitle = new LangInfo("Local control input", LangFontSet.Default);
             // Four column titles, indices 0 to 3.
             m_exGridF = new LangInfo[4] {
-                new LangInfo("" ,0),
-                new LangInfo("Name",0),
-                new LangInfo("Function",0),
-                new LangInfo("Contents",0) };
+                new LangInfo("" ,LangFontSet.Default),
+                new LangInfo("Name",LangFontSet.Default),
+                new LangInfo("Function",LangFontSet.Default),
+                new LangInfo("Contents",LangFontSet.Default) };
             m_exGridCH = new LangInfo[4] {
-                new LangInfo("" ,0),
-                new LangInfo("Name",0),
-                new LangInfo("Function",0),
-                new LangInfo("Contents",0) };
+                new LangInfo("" ,LangFontSet.Default),
+                new LangInfo("Name",LangFontSet.Default),
+                new LangInfo("Function",LangFontSet.Default),
+                new LangInfo("Contents",LangFontSet.Default) };
             m_exGridCtrl = new LangInfo[4] {
-                new LangInfo("" ,0),
-                new LangInfo("Name",0),
-                new LangInfo("Function",0),
-                new LangInfo("Contents",0) };
+                new LangInfo("" ,LangFontSet.Default),
+                new LangInfo("Name",LangFontSet.Default),
+                new LangInfo("Function",LangFontSet.Default),
+                new LangInfo("Contents",LangFontSet.Default) };
             // The local input grid has only three columns, indices 0 to 2, ending with "Zone"
             // instead of "Function" and "Contents".
             m_exGridLocal = new LangInfo[3] {
-                new LangInfo("" ,0),
-                new LangInfo("Name",0),
-                new LangInfo("Zone",0) };
+                new LangInfo("" ,LangFontSet.Default),
+                new LangInfo("Name",LangFontSet.Default),
+                new LangInfo("Zone",LangFontSet.Default) };
         }
         public LangInfo lblAOEvTitle;
         public LangInfo gBoxAONum;
@@ -60,7 +60,7 @@ namespace SX2000Data
         {
             if (idx >= 0 && idx < m_exGridF.Length)
                 return m_exGridF[idx];
-            return new LangInfo("", 0);
+            return new LangInfo("", LangFontSet.Default);
         }
         /// <summary>
         /// An index out of range is ignored without error.
@@ -76,7 +76,7 @@ namespace SX2000Data
         {
             if (idx >= 0 && idx < m_exGridCH.Length)
                 return m_exGridCH[idx];
-            return new LangInfo("", 0);
+            return new LangInfo("", LangFontSet.Default);
         }
         public void set_exGridCH(int idx, LangInfo str)
         {
@@ -89,7 +89,7 @@ namespace SX2000Data
         {
             if (idx >= 0 && idx < m_exGridCtrl.Length)
                 return m_exGridCtrl[idx];
-            return new LangInfo("", 0);
+            return new LangInfo("", LangFontSet.Default);
         }
         public void set_exGridCtrl(int idx, LangInfo str)
         {
@@ -110,7 +110,7 @@ namespace SX2000Data
             {
                 if (idx >= 0 && idx < m_exGridLocal.Length)
                     return m_exGridLocal[idx];
-                return new LangInfo("", 0);
+                return new LangInfo("", LangFontSet.Default);
             }
             set
             {
@@ -233,25 +233,25 @@ namespace SX2000Data
     {
         public RMEvLang()
         {
-            lblRMEvTitle = new LangInfo("RM event settings", 1);
-            groupBoxRm = new LangInfo("Name", 0);
-            lblFeyTitle = new LangInfo("Function key", 0);
-            cmbRMUnitName = new LangInfo("There is no RM.", 0);
+            lblRMEvTitle = new LangInfo("RM event settings", LangFontSet.Header1);
+            groupBoxRm = new LangInfo("Name", LangFontSet.Default);
+            lblFeyTitle = new LangInfo("Function key", LangFontSet.Default);
+            cmbRMUnitName = new LangInfo("There is no RM.", LangFontSet.Default);
             // Two info label pieces, indices 0 and 1.
             m_lblInfo = new LangInfo[2] {
-                new LangInfo("AI-",0) ,
-                new LangInfo(" ID:",0) };
+                new LangInfo("AI-",LangFontSet.Default) ,
+                new LangInfo(" ID:",LangFontSet.Default) };
 
             // Eight column titles, indices 0 to 7. "Contents" is followed by EMG and SYS1 to SYS3.
             m_exGrid = new LangInfo[8] {
-                new LangInfo("" ,0),
-                new LangInfo("Name",0),
-                new LangInfo("Function",0),
-                new LangInfo("Contents",0),
-                new LangInfo("EMG",0),
-                new LangInfo("SYS1",0),
-                new LangInfo("SYS2",0),
-                new LangInfo("SYS3",0) };
+                new LangInfo("" ,LangFontSet.Default),
+                new LangInfo("Name",LangFontSet.Default),
+                new LangInfo("Function",LangFontSet.Default),
+                new LangInfo("Contents",LangFontSet.Default),
+                new LangInfo("EMG",LangFontSet.Default),
+                new LangInfo("SYS1",LangFontSet.Default),
+                new LangInfo("SYS2",LangFontSet.Default),
+                new LangInfo("SYS3",LangFontSet.Default) };
         }
 
         public LangInfo lblRMEvTitle;
@@ -264,7 +264,7 @@ namespace SX2000Data
         {
             if (idx >= 0 && idx < m_lblInfo.Length)
                 return m_lblInfo[idx];
-            return new LangInfo("", 0);
+            return new LangInfo("", LangFontSet.Default);
         }
         public void set_lblInfo(int idx, LangInfo str)
         {
@@ -280,7 +280,7 @@ namespace SX2000Data
             {
                 if (idx >= 0 && idx < m_exGrid.Length)
                     return m_exGrid[idx];
-                return new LangInfo("", 0);
+                return new LangInfo("", LangFontSet.Default);
             }
             set
             {
@@ -373,19 +373,19 @@ namespace SX2000Data
     {
         public CIEvLang()
         {
-            lblCIEvTitle = new LangInfo("CI event settings", 1);
-            groupBoxCI = new LangInfo("Unit Number", 0);
-            lblCInTitle = new LangInfo("Control input", 0);
-            cmbCIUnitName = new LangInfo("There is no CI.", 0);
+            lblCIEvTitle = new LangInfo("CI event settings", LangFontSet.Header1);
+            groupBoxCI = new LangInfo("Unit Number", LangFontSet.Default);
+            lblCInTitle = new LangInfo("Control input", LangFontSet.Default);
+            cmbCIUnitName = new LangInfo("There is no CI.", LangFontSet.Default);
             m_lblInfo = new LangInfo[2] {
-                new LangInfo("AO-",0) ,
-                new LangInfo(" ID:",0) };
+                new LangInfo("AO-",LangFontSet.Default) ,
+                new LangInfo(" ID:",LangFontSet.Default) };
 
             m_exGridCtrl = new LangInfo[4] {
-                new LangInfo("" ,0),
-                new LangInfo("Name",0),
-                new LangInfo("Function",0),
-                new LangInfo("Contents",0) };
+                new LangInfo("" ,LangFontSet.Default),
+                new LangInfo("Name",LangFontSet.Default),
+                new LangInfo("Function",LangFontSet.Default),
+                new LangInfo("Contents",LangFontSet.Default) };
         }
         public LangInfo lblCIEvTitle;
         public LangInfo groupBoxCI;
@@ -397,7 +397,7 @@ namespace SX2000Data
         {
             if (idx >= 0 && idx < m_lblInfo.Length)
                 return m_lblInfo[idx];
-            return new LangInfo("", 0);
+            return new LangInfo("", LangFontSet.Default);
         }
         public void set_lblInfo(int idx, LangInfo str)
         {
@@ -413,7 +413,7 @@ namespace SX2000Data
             {
                 if (idx >= 0 && idx < m_exGridCtrl.Length)
                     return m_exGridCtrl[idx];
-                return new LangInfo("", 0);
+                return new LangInfo("", LangFontSet.Default);
             }
             set
             {

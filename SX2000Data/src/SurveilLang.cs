@@ -45,77 +45,77 @@ namespace SX2000Data
         public SurveilLang()
         {
             // Only the title starts with font number 1; every other default here uses 0.
-            Title = new LangInfo("Surveillance settings", 1);
-            grpInterval = new LangInfo("Interval settings", 0);
-            lblBattery = new LangInfo("Battery check interval", 0);
-            lblBatteryTime = new LangInfo("Start time", 0);
-            cmbBatteryTime = new LangInfo("None", 0);
-            lblBatteryInterval = new LangInfo("Interval", 0);
+            Title = new LangInfo("Surveillance settings", LangFontSet.Header1);
+            grpInterval = new LangInfo("Interval settings", LangFontSet.Default);
+            lblBattery = new LangInfo("Battery check interval", LangFontSet.Default);
+            lblBatteryTime = new LangInfo("Start time", LangFontSet.Default);
+            cmbBatteryTime = new LangInfo("None", LangFontSet.Default);
+            lblBatteryInterval = new LangInfo("Interval", LangFontSet.Default);
             // The battery list has three choices, against four for the attenuator and amplifier
             // lists. A BatteryInterval row with Index 3 or more is therefore ignored.
             m_cmbBatteryInterval = new LangInfo[3];
-            m_cmbBatteryInterval[0] = new LangInfo("Every 4 hours", 0);
-            m_cmbBatteryInterval[1] = new LangInfo("Every 12 hours", 0);
-            m_cmbBatteryInterval[2] = new LangInfo("Every 24 hours", 0);
-            lblATT = new LangInfo("External attenuator use zone surveillance interval(Normal state)", 0);
-            lblATTTime = new LangInfo("Start time", 0);
-            lblATTInterval = new LangInfo("Interval", 0);
-            cmbATTTime = new LangInfo("None", 0);
+            m_cmbBatteryInterval[0] = new LangInfo("Every 4 hours", LangFontSet.Default);
+            m_cmbBatteryInterval[1] = new LangInfo("Every 12 hours", LangFontSet.Default);
+            m_cmbBatteryInterval[2] = new LangInfo("Every 24 hours", LangFontSet.Default);
+            lblATT = new LangInfo("External attenuator use zone surveillance interval(Normal state)", LangFontSet.Default);
+            lblATTTime = new LangInfo("Start time", LangFontSet.Default);
+            lblATTInterval = new LangInfo("Interval", LangFontSet.Default);
+            cmbATTTime = new LangInfo("None", LangFontSet.Default);
             m_cmbATTInterval = new LangInfo[4];
-            m_cmbATTInterval[0] = new LangInfo("Every hour", 0);
-            m_cmbATTInterval[1] = new LangInfo("Every 6 hours", 0);
-            m_cmbATTInterval[2] = new LangInfo("Every 12 hours", 0);
-            m_cmbATTInterval[3] = new LangInfo("Every 24 hours", 0);
-            lblAMP = new LangInfo("Amplifier/speaker surveillance interval (AC-mains failure status)", 0);
-            lblAMPTime = new LangInfo("Start time", 0);
-            lblAMPInterval = new LangInfo("Interval", 0);
-            cmbAMPTime = new LangInfo("None", 0);
+            m_cmbATTInterval[0] = new LangInfo("Every hour", LangFontSet.Default);
+            m_cmbATTInterval[1] = new LangInfo("Every 6 hours", LangFontSet.Default);
+            m_cmbATTInterval[2] = new LangInfo("Every 12 hours", LangFontSet.Default);
+            m_cmbATTInterval[3] = new LangInfo("Every 24 hours", LangFontSet.Default);
+            lblAMP = new LangInfo("Amplifier/speaker surveillance interval (AC-mains failure status)", LangFontSet.Default);
+            lblAMPTime = new LangInfo("Start time", LangFontSet.Default);
+            lblAMPInterval = new LangInfo("Interval", LangFontSet.Default);
+            cmbAMPTime = new LangInfo("None", LangFontSet.Default);
             m_cmbAMPInterval = new LangInfo[4];
-            m_cmbAMPInterval[0] = new LangInfo("Every hour", 0);
-            m_cmbAMPInterval[1] = new LangInfo("Every 6 hours", 0);
-            m_cmbAMPInterval[2] = new LangInfo("Every 12 hours", 0);
-            m_cmbAMPInterval[3] = new LangInfo("Every 24 hours", 0);
-            lblIndividual = new LangInfo("Surveillance individual settings", 0);
+            m_cmbAMPInterval[0] = new LangInfo("Every hour", LangFontSet.Default);
+            m_cmbAMPInterval[1] = new LangInfo("Every 6 hours", LangFontSet.Default);
+            m_cmbAMPInterval[2] = new LangInfo("Every 12 hours", LangFontSet.Default);
+            m_cmbAMPInterval[3] = new LangInfo("Every 24 hours", LangFontSet.Default);
+            lblIndividual = new LangInfo("Surveillance individual settings", LangFontSet.Default);
             // In SM, AI and AO, index 0 holds the unit code and index 1 "All", with the checked
             // items after it. CI has no code entry and starts at "All", so a shared item sits one
             // place lower: DC POWER is index 2 in SM but 1 in CI.
             m_GridSM = new LangInfo[7];
-            m_GridSM[0] = new LangInfo("SM", 0);
-            m_GridSM[1] = new LangInfo("All", 0);
-            m_GridSM[2] = new LangInfo("DC POWER", 0);
-            m_GridSM[3] = new LangInfo("SX LINK", 0);
-            m_GridSM[4] = new LangInfo("ANALOG LINK", 0);
-            m_GridSM[5] = new LangInfo("DS LINK", 0);
-            m_GridSM[6] = new LangInfo("Control input", 0);
+            m_GridSM[0] = new LangInfo("SM", LangFontSet.Default);
+            m_GridSM[1] = new LangInfo("All", LangFontSet.Default);
+            m_GridSM[2] = new LangInfo("DC POWER", LangFontSet.Default);
+            m_GridSM[3] = new LangInfo("SX LINK", LangFontSet.Default);
+            m_GridSM[4] = new LangInfo("ANALOG LINK", LangFontSet.Default);
+            m_GridSM[5] = new LangInfo("DS LINK", LangFontSet.Default);
+            m_GridSM[6] = new LangInfo("Control input", LangFontSet.Default);
             m_GridAI = new LangInfo[6];
-            m_GridAI[0] = new LangInfo("AI", 0);
-            m_GridAI[1] = new LangInfo("All", 0);
-            m_GridAI[2] = new LangInfo("DC POWER", 0);
-            m_GridAI[3] = new LangInfo("SX LINK", 0);
-            m_GridAI[4] = new LangInfo("ANALOG LINK OUT", 0);
-            m_GridAI[5] = new LangInfo("RM", 0);
+            m_GridAI[0] = new LangInfo("AI", LangFontSet.Default);
+            m_GridAI[1] = new LangInfo("All", LangFontSet.Default);
+            m_GridAI[2] = new LangInfo("DC POWER", LangFontSet.Default);
+            m_GridAI[3] = new LangInfo("SX LINK", LangFontSet.Default);
+            m_GridAI[4] = new LangInfo("ANALOG LINK OUT", LangFontSet.Default);
+            m_GridAI[5] = new LangInfo("RM", LangFontSet.Default);
             m_GridAO = new LangInfo[7];
-            m_GridAO[0] = new LangInfo("AO", 0);
-            m_GridAO[1] = new LangInfo("All", 0);
-            m_GridAO[2] = new LangInfo("DC POWER", 0);
-            m_GridAO[3] = new LangInfo("SX LINK", 0);
-            m_GridAO[4] = new LangInfo("ANALOG LINK OUT", 0);
-            m_GridAO[5] = new LangInfo("DS LINK", 0);
-            m_GridAO[6] = new LangInfo("CI/CO LINK", 0);
+            m_GridAO[0] = new LangInfo("AO", LangFontSet.Default);
+            m_GridAO[1] = new LangInfo("All", LangFontSet.Default);
+            m_GridAO[2] = new LangInfo("DC POWER", LangFontSet.Default);
+            m_GridAO[3] = new LangInfo("SX LINK", LangFontSet.Default);
+            m_GridAO[4] = new LangInfo("ANALOG LINK OUT", LangFontSet.Default);
+            m_GridAO[5] = new LangInfo("DS LINK", LangFontSet.Default);
+            m_GridAO[6] = new LangInfo("CI/CO LINK", LangFontSet.Default);
             // AMP keeps two entries. The loudspeaker-line header is the single field GridSP, so
             // its table row needs no index.
             m_GridAMP = new LangInfo[2];
-            m_GridAMP[0] = new LangInfo("Amplifier", 0);
-            m_GridAMP[1] = new LangInfo("STANDBY", 0);
-            GridSP = new LangInfo("Loudspeaker line", 0);
+            m_GridAMP[0] = new LangInfo("Amplifier", LangFontSet.Default);
+            m_GridAMP[1] = new LangInfo("STANDBY", LangFontSet.Default);
+            GridSP = new LangInfo("Loudspeaker line", LangFontSet.Default);
             m_GridCI = new LangInfo[3];
-            m_GridCI[0] = new LangInfo("All", 0);
-            m_GridCI[1] = new LangInfo("DC POWER", 0);
-            m_GridCI[2] = new LangInfo("Control input", 0);
+            m_GridCI[0] = new LangInfo("All", LangFontSet.Default);
+            m_GridCI[1] = new LangInfo("DC POWER", LangFontSet.Default);
+            m_GridCI[2] = new LangInfo("Control input", LangFontSet.Default);
             // CO has one entry and is reached through the GridCO indexer, not through a get_/set_
             // pair.
             m_GridCO = new LangInfo[1];
-            m_GridCO[0] = new LangInfo("DC POWER", 0);
+            m_GridCO[0] = new LangInfo("DC POWER", LangFontSet.Default);
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace SX2000Data
             {
                 return m_cmbATTInterval[idx];
             }
-            return new LangInfo("", 0);
+            return new LangInfo("", LangFontSet.Default);
         }
         /// <summary>
         /// Replaces the stored entry. An index outside 0 to 3 is dropped without notice, and the
@@ -151,7 +151,7 @@ namespace SX2000Data
             {
                 return m_cmbAMPInterval[idx];
             }
-            return new LangInfo("", 0);
+            return new LangInfo("", LangFontSet.Default);
         }
         public void set_cmbAMPInterval(int idx, LangInfo str)
         {
@@ -169,7 +169,7 @@ namespace SX2000Data
             {
                 return m_cmbBatteryInterval[idx];
             }
-            return new LangInfo("", 0);
+            return new LangInfo("", LangFontSet.Default);
         }
         public void set_cmbBatteryInterval(int idx, LangInfo str)
         {
@@ -188,7 +188,7 @@ namespace SX2000Data
             {
                 return m_GridSM[idx];
             }
-            return new LangInfo("", 0);
+            return new LangInfo("", LangFontSet.Default);
         }
         public void set_GridSM(int idx, LangInfo str)
         {
@@ -203,7 +203,7 @@ namespace SX2000Data
             {
                 return m_GridAI[idx];
             }
-            return new LangInfo("", 0);
+            return new LangInfo("", LangFontSet.Default);
         }
         public void set_GridAI(int idx, LangInfo str)
         {
@@ -218,7 +218,7 @@ namespace SX2000Data
             {
                 return m_GridAO[idx];
             }
-            return new LangInfo("", 0);
+            return new LangInfo("", LangFontSet.Default);
         }
         public void set_GridAO(int idx, LangInfo str)
         {
@@ -233,7 +233,7 @@ namespace SX2000Data
             {
                 return m_GridAMP[idx];
             }
-            return new LangInfo("", 0);
+            return new LangInfo("", LangFontSet.Default);
         }
         public void set_GridAMP(int idx, LangInfo str)
         {
@@ -248,7 +248,7 @@ namespace SX2000Data
             {
                 return m_GridCI[idx];
             }
-            return new LangInfo("", 0);
+            return new LangInfo("", LangFontSet.Default);
         }
         public void set_GridCI(int idx, LangInfo str)
         {
@@ -273,7 +273,7 @@ namespace SX2000Data
                 {
                     return m_GridCO[idx];
                 }
-                return new LangInfo("", 0);
+                return new LangInfo("", LangFontSet.Default);
             }
             set
             {

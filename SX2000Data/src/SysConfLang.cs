@@ -30,20 +30,20 @@ namespace SX2000Data
 		public SysConfLang()
 		{
 			// Label
-			SM = new LangInfo("System manager", 0);
-			AINum = new LangInfo("Audio input unit", 0);
-			AONum = new LangInfo("Audio output unit", 0);
+			SM = new LangInfo("System manager", LangFontSet.Default);
+			AINum = new LangInfo("Audio input unit", LangFontSet.Default);
+			AONum = new LangInfo("Audio output unit", LangFontSet.Default);
 
 			// Menu
-			Delete = new LangInfo("Delete", 0);
+			Delete = new LangInfo("Delete", LangFontSet.Default);
 
 			// String
-			ModuleBox = new LangInfo("Module box", 0);
-			UnitBox = new LangInfo("Unit box", 0);
-			RMBox = new LangInfo("RM Box", 0);
+			ModuleBox = new LangInfo("Module box", LangFontSet.Default);
+			UnitBox = new LangInfo("Unit box", LangFontSet.Default);
+			RMBox = new LangInfo("RM Box", LangFontSet.Default);
 
-			AI = new LangInfo("AI", 0);
-			AO = new LangInfo("AO", 0);
+			AI = new LangInfo("AI", LangFontSet.Default);
+			AO = new LangInfo("AO", LangFontSet.Default);
 		}
 
 		/// <summary>言語情報の更新を行います。

@@ -24,7 +24,7 @@ namespace SX2000Data
 			// An index outside 0 to Length-1 returns a new blank entry with font 0 rather than
 			// throwing.
 			if(0<=idx&&idx<m_GridUnitConfCol.Length) return m_GridUnitConfCol[idx];
-			else return new LangInfo("",0);
+			else return new LangInfo("",LangFontSet.Default);
 		}
 
 		public void set_gridUnitConfCol(int idx, LangInfo str)
@@ -38,7 +38,7 @@ namespace SX2000Data
 		public LangInfo get_gridUnitConfRow(int idx)
 		{
 			if(0<=idx&&idx<m_GridUnitConfRow.Length) return m_GridUnitConfRow[idx];
-			else return new LangInfo("",0);
+			else return new LangInfo("",LangFontSet.Default);
 		}
 
 		public void set_gridUnitConfRow(int idx, LangInfo str)
@@ -51,7 +51,7 @@ namespace SX2000Data
 		public LangInfo get_gridSlotConfCol(int idx)
 		{
 			if(0<=idx&&idx<m_GridSlotConfCol.Length) return m_GridSlotConfCol[idx];
-			else return new LangInfo("",0);
+			else return new LangInfo("",LangFontSet.Default);
 		}
 
 		public void set_gridSlotConfCol(int idx, LangInfo str)
@@ -67,7 +67,7 @@ namespace SX2000Data
 		public LangInfo get_gridRMConfCol(int idx)
 		{
 			if(0<=idx&&idx<m_GridRMConfCol.Length) return m_GridRMConfCol[idx];
-			else return new LangInfo("",0);
+			else return new LangInfo("",LangFontSet.Default);
 		}
 
 		public void set_gridRMConfCol(int idx, LangInfo str)
@@ -82,7 +82,7 @@ namespace SX2000Data
 		public LangInfo get_gridUnitFailureCol(int idx)
 		{
 			if(0<=idx&&idx<m_GridUnitFailureCol.Length) return m_GridUnitFailureCol[idx];
-			else return new LangInfo("",0);
+			else return new LangInfo("",LangFontSet.Default);
 		}
 
 		public void set_gridUnitFailureCol(int idx, LangInfo str)
@@ -95,7 +95,7 @@ namespace SX2000Data
 		public LangInfo get_gridUnitFailureRow(int idx)
 		{
 			if(0<=idx&&idx<m_GridUnitFailureRow.Length) return m_GridUnitFailureRow[idx];
-			else return new LangInfo("",0);
+			else return new LangInfo("",LangFontSet.Default);
 		}
 
 		public void set_gridUnitFailureRow(int idx, LangInfo str)
@@ -117,7 +117,7 @@ namespace SX2000Data
 			get
 			{
 				if(0<=idx&&idx<m_GridRMFailureCol.Length) return m_GridRMFailureCol[idx];
-				else return new LangInfo("",0);
+				else return new LangInfo("",LangFontSet.Default);
 			}
 			set
 			{
@@ -136,7 +136,7 @@ namespace SX2000Data
 		{
 			// Formatting Unit AI-{0} with 2 gives Unit AI-2, so a replacement title should keep
 			// {0}.
-			Title = new LangInfo("Unit AI-{0}",0);
+			Title = new LangInfo("Unit AI-{0}",LangFontSet.Default);
 			lblUnitConfig = new LangInfo("Unit configuration",3);
 			lblSlotConfig = new LangInfo("Slot configuration",3);
 			lblRMConfig = new LangInfo("RM configuration",3);
@@ -146,55 +146,55 @@ namespace SX2000Data
 			
 			//Grid Unit Configuration
 			m_GridUnitConfCol = new LangInfo[4];
-			m_GridUnitConfCol[0] = new LangInfo("Configuration",0);
-			m_GridUnitConfCol[1] = new LangInfo("Current",0);
-			m_GridUnitConfCol[2] = new LangInfo("Status",0);
-			m_GridUnitConfCol[3] = new LangInfo("Version",0);
+			m_GridUnitConfCol[0] = new LangInfo("Configuration",LangFontSet.Default);
+			m_GridUnitConfCol[1] = new LangInfo("Current",LangFontSet.Default);
+			m_GridUnitConfCol[2] = new LangInfo("Status",LangFontSet.Default);
+			m_GridUnitConfCol[3] = new LangInfo("Version",LangFontSet.Default);
 			
 			m_GridUnitConfRow = new LangInfo[2];
-			m_GridUnitConfRow[0] = new LangInfo("Link",0);
-			m_GridUnitConfRow[1] = new LangInfo("Type",0);
+			m_GridUnitConfRow[0] = new LangInfo("Link",LangFontSet.Default);
+			m_GridUnitConfRow[1] = new LangInfo("Type",LangFontSet.Default);
 
 			//Grid Slot Configuration
 			m_GridSlotConfCol = new LangInfo[3];
-			m_GridSlotConfCol[0] = new LangInfo("Configuration",0);
-			m_GridSlotConfCol[1] = new LangInfo("Current",0);
-			m_GridSlotConfCol[2] = new LangInfo("Status",0);
+			m_GridSlotConfCol[0] = new LangInfo("Configuration",LangFontSet.Default);
+			m_GridSlotConfCol[1] = new LangInfo("Current",LangFontSet.Default);
+			m_GridSlotConfCol[2] = new LangInfo("Status",LangFontSet.Default);
 			
 			// One template covers every slot row, so Slot {0} formatted with 5 gives Slot 5.
-			gridSlotConfRow = new LangInfo("Slot {0}",0);
+			gridSlotConfRow = new LangInfo("Slot {0}",LangFontSet.Default);
 			
 			//Grid RM Configuration
 			m_GridRMConfCol = new LangInfo[4];
-			m_GridRMConfCol[0] = new LangInfo("Configuration",0);
-			m_GridRMConfCol[1] = new LangInfo("Current",0);
-			m_GridRMConfCol[2] = new LangInfo("Status",0);
-			m_GridRMConfCol[3] = new LangInfo("Version",0);
+			m_GridRMConfCol[0] = new LangInfo("Configuration",LangFontSet.Default);
+			m_GridRMConfCol[1] = new LangInfo("Current",LangFontSet.Default);
+			m_GridRMConfCol[2] = new LangInfo("Status",LangFontSet.Default);
+			m_GridRMConfCol[3] = new LangInfo("Version",LangFontSet.Default);
 			
-			gridRMConfRow = new LangInfo("RM {0}",0);
+			gridRMConfRow = new LangInfo("RM {0}",LangFontSet.Default);
 			
 			
 			//Grid Unit Failure
 			m_GridUnitFailureCol = new LangInfo[2];
-			m_GridUnitFailureCol[0] = new LangInfo("Configuration",0);
-			m_GridUnitFailureCol[1] = new LangInfo("Status",0);
+			m_GridUnitFailureCol[0] = new LangInfo("Configuration",LangFontSet.Default);
+			m_GridUnitFailureCol[1] = new LangInfo("Status",LangFontSet.Default);
 
 			// This grid has three rows, against six in the SM unit failure grid. A language entry
 			// with a row index of 3 or more is ignored here.
 			m_GridUnitFailureRow = new LangInfo[3];
-			m_GridUnitFailureRow[0] = new LangInfo("DC POWER",0);
-			m_GridUnitFailureRow[1] = new LangInfo("SX LINK",0);
-			m_GridUnitFailureRow[2] = new LangInfo("Analog LINK",0);
+			m_GridUnitFailureRow[0] = new LangInfo("DC POWER",LangFontSet.Default);
+			m_GridUnitFailureRow[1] = new LangInfo("SX LINK",LangFontSet.Default);
+			m_GridUnitFailureRow[2] = new LangInfo("Analog LINK",LangFontSet.Default);
 
 			//Grid RM Failure
 			m_GridRMFailureCol = new LangInfo[2];
-			m_GridRMFailureCol[0] = new LangInfo("Configuration",0);
-			m_GridRMFailureCol[1] = new LangInfo("Status",0);
+			m_GridRMFailureCol[0] = new LangInfo("Configuration",LangFontSet.Default);
+			m_GridRMFailureCol[1] = new LangInfo("Status",LangFontSet.Default);
 			
 			// This has the same default text as gridRMConfRow but is a separate object. A
 			// gridRMFailureRow entry in a language file therefore leaves the configuration grid's
 			// RM rows as they were.
-			gridRMFailureRow = new LangInfo("RM {0}",0);
+			gridRMFailureRow = new LangInfo("RM {0}",LangFontSet.Default);
 			
 		}
 		

@@ -34,7 +34,7 @@ namespace SX2000Data
 		{
 			// {0} is a composite-format slot, so a replacement Title that drops it loses the
 			// number when formatted. Labels start with font 3 and all other entries with font 0.
-			Title = new LangInfo("Unit AO-{0}", 0);
+			Title = new LangInfo("Unit AO-{0}", LangFontSet.Default);
 			lblUnitConfig = new LangInfo("Unit configuration", 3);
 			lblCICOConfig = new LangInfo("CI/CO configuration", 3);
 			lblUnitFailure = new LangInfo("Unit failure status", 3);
@@ -45,53 +45,53 @@ namespace SX2000Data
 			// Array lengths are fixed here. SetLang and the accessors only touch existing slots,
 			// so a new heading needs a larger array and its default together.
 			m_GridUnitConfCol = new LangInfo[4];
-			m_GridUnitConfCol[0] = new LangInfo("Configuration", 0);
-			m_GridUnitConfCol[1] = new LangInfo("Current", 0);
-			m_GridUnitConfCol[2] = new LangInfo("Status", 0);
-			m_GridUnitConfCol[3] = new LangInfo("Version", 0);
+			m_GridUnitConfCol[0] = new LangInfo("Configuration", LangFontSet.Default);
+			m_GridUnitConfCol[1] = new LangInfo("Current", LangFontSet.Default);
+			m_GridUnitConfCol[2] = new LangInfo("Status", LangFontSet.Default);
+			m_GridUnitConfCol[3] = new LangInfo("Version", LangFontSet.Default);
 			m_GridUnitConfRow = new LangInfo[2];
-			m_GridUnitConfRow[0] = new LangInfo("Link", 0);
-			m_GridUnitConfRow[1] = new LangInfo("Type", 0);
+			m_GridUnitConfRow[0] = new LangInfo("Link", LangFontSet.Default);
+			m_GridUnitConfRow[1] = new LangInfo("Type", LangFontSet.Default);
 
 			m_GridCICOConfCol = new LangInfo[4];
-			m_GridCICOConfCol[0] = new LangInfo("Configuration", 0);
-			m_GridCICOConfCol[1] = new LangInfo("Current", 0);
-			m_GridCICOConfCol[2] = new LangInfo("Status", 0);
-			m_GridCICOConfCol[3] = new LangInfo("Version", 0);
-			gridCICOConfRow = new LangInfo("ID {0}", 0);
+			m_GridCICOConfCol[0] = new LangInfo("Configuration", LangFontSet.Default);
+			m_GridCICOConfCol[1] = new LangInfo("Current", LangFontSet.Default);
+			m_GridCICOConfCol[2] = new LangInfo("Status", LangFontSet.Default);
+			m_GridCICOConfCol[3] = new LangInfo("Version", LangFontSet.Default);
+			gridCICOConfRow = new LangInfo("ID {0}", LangFontSet.Default);
 
 			m_GridUnitFailureCol = new LangInfo[2];
-			m_GridUnitFailureCol[0] = new LangInfo("Configuration", 0);
-			m_GridUnitFailureCol[1] = new LangInfo("Status", 0);
+			m_GridUnitFailureCol[0] = new LangInfo("Configuration", LangFontSet.Default);
+			m_GridUnitFailureCol[1] = new LangInfo("Status", LangFontSet.Default);
 			// The language file addresses these rows by zero-based Index in this order, so
 			// reordering them changes which row a file entry replaces.
 			m_GridUnitFailureRow = new LangInfo[6];
-			m_GridUnitFailureRow[0] = new LangInfo("DC POWER", 0);
-			m_GridUnitFailureRow[1] = new LangInfo("SX LINK", 0);
-			m_GridUnitFailureRow[2] = new LangInfo("Analog LINK", 0);
-			m_GridUnitFailureRow[3] = new LangInfo("CI/CO LINK", 0);
-			m_GridUnitFailureRow[4] = new LangInfo("DS LINK1", 0);
-			m_GridUnitFailureRow[5] = new LangInfo("DS LINK2", 0);
+			m_GridUnitFailureRow[0] = new LangInfo("DC POWER", LangFontSet.Default);
+			m_GridUnitFailureRow[1] = new LangInfo("SX LINK", LangFontSet.Default);
+			m_GridUnitFailureRow[2] = new LangInfo("Analog LINK", LangFontSet.Default);
+			m_GridUnitFailureRow[3] = new LangInfo("CI/CO LINK", LangFontSet.Default);
+			m_GridUnitFailureRow[4] = new LangInfo("DS LINK1", LangFontSet.Default);
+			m_GridUnitFailureRow[5] = new LangInfo("DS LINK2", LangFontSet.Default);
 
 			m_GridCICOFailureCol = new LangInfo[2];
-			m_GridCICOFailureCol[0] = new LangInfo("Configuration", 0);
-			m_GridCICOFailureCol[1] = new LangInfo("Status", 0);
+			m_GridCICOFailureCol[0] = new LangInfo("Configuration", LangFontSet.Default);
+			m_GridCICOFailureCol[1] = new LangInfo("Status", LangFontSet.Default);
 			// This has the same default as gridCICOConfRow but is a separate entry with its own
 			// key.
-			gridCICOFailureRow = new LangInfo("ID {0}", 0);
+			gridCICOFailureRow = new LangInfo("ID {0}", LangFontSet.Default);
 
 			m_GridAmpFailureCol = new LangInfo[2];
-			m_GridAmpFailureCol[0] = new LangInfo("Configuration", 0);
-			m_GridAmpFailureCol[1] = new LangInfo("Status", 0);
-			gridAmpFailureRow = new LangInfo("AMP {0}", 0);
+			m_GridAmpFailureCol[0] = new LangInfo("Configuration", LangFontSet.Default);
+			m_GridAmpFailureCol[1] = new LangInfo("Status", LangFontSet.Default);
+			gridAmpFailureRow = new LangInfo("AMP {0}", LangFontSet.Default);
 			// A single entry with no {0} slot, set by key rather than by an index.
-			gridAmpFailureRow9 = new LangInfo("Standby AMP", 0);
-			lblAmpFailureSwitch = new LangInfo("Switch over amplifier number", 0);
+			gridAmpFailureRow9 = new LangInfo("Standby AMP", LangFontSet.Default);
+			lblAmpFailureSwitch = new LangInfo("Switch over amplifier number", LangFontSet.Default);
 
 			m_GridSpeakerLineCol = new LangInfo[2];
-			m_GridSpeakerLineCol[0] = new LangInfo("Configuration", 0);
-			m_GridSpeakerLineCol[1] = new LangInfo("Status", 0);
-			gridSpeakerLineRow = new LangInfo("SP {0}", 0);
+			m_GridSpeakerLineCol[0] = new LangInfo("Configuration", LangFontSet.Default);
+			m_GridSpeakerLineCol[1] = new LangInfo("Status", LangFontSet.Default);
+			gridSpeakerLineRow = new LangInfo("SP {0}", LangFontSet.Default);
 		}
 
 		/// <summary>
@@ -108,7 +108,7 @@ namespace SX2000Data
 					return m_GridSpeakerLineCol[idx];
 				// An out-of-range index returns a fresh empty entry instead of throwing, and
 				// writing to that entry changes nothing stored.
-				return new LangInfo("", 0);
+				return new LangInfo("", LangFontSet.Default);
 			}
 			set
 			{
@@ -124,7 +124,7 @@ namespace SX2000Data
 		{
 			if (0 <= idx && idx < m_GridUnitConfCol.Length)
 				return m_GridUnitConfCol[idx];
-			return new LangInfo("", 0);
+			return new LangInfo("", LangFontSet.Default);
 		}
 		public void set_gridUnitConfCol(int idx, LangInfo str)
 		{
@@ -135,7 +135,7 @@ namespace SX2000Data
 		{
 			if (0 <= idx && idx < m_GridUnitConfRow.Length)
 				return m_GridUnitConfRow[idx];
-			return new LangInfo("", 0);
+			return new LangInfo("", LangFontSet.Default);
 		}
 		public void set_gridUnitConfRow(int idx, LangInfo str)
 		{
@@ -146,7 +146,7 @@ namespace SX2000Data
 		{
 			if (0 <= idx && idx < m_GridCICOConfCol.Length)
 				return m_GridCICOConfCol[idx];
-			return new LangInfo("", 0);
+			return new LangInfo("", LangFontSet.Default);
 		}
 		public void set_gridCICOConfCol(int idx, LangInfo str)
 		{
@@ -157,7 +157,7 @@ namespace SX2000Data
 		{
 			if (0 <= idx && idx < m_GridUnitFailureCol.Length)
 				return m_GridUnitFailureCol[idx];
-			return new LangInfo("", 0);
+			return new LangInfo("", LangFontSet.Default);
 		}
 		public void set_gridUnitFailureCol(int idx, LangInfo str)
 		{
@@ -168,7 +168,7 @@ namespace SX2000Data
 		{
 			if (0 <= idx && idx < m_GridUnitFailureRow.Length)
 				return m_GridUnitFailureRow[idx];
-			return new LangInfo("", 0);
+			return new LangInfo("", LangFontSet.Default);
 		}
 		public void set_gridUnitFailureRow(int idx, LangInfo str)
 		{
@@ -179,7 +179,7 @@ namespace SX2000Data
 		{
 			if (0 <= idx && idx < m_GridCICOFailureCol.Length)
 				return m_GridCICOFailureCol[idx];
-			return new LangInfo("", 0);
+			return new LangInfo("", LangFontSet.Default);
 		}
 		public void set_gridCICOFailureCol(int idx, LangInfo str)
 		{
@@ -190,7 +190,7 @@ namespace SX2000Data
 		{
 			if (0 <= idx && idx < m_GridAmpFailureCol.Length)
 				return m_GridAmpFailureCol[idx];
-			return new LangInfo("", 0);
+			return new LangInfo("", LangFontSet.Default);
 		}
 		public void set_gridAmpFailureCol(int idx, LangInfo str)
 		{

@@ -19,31 +19,31 @@ namespace SX2000Data
 		{
 			// Index 0 is the ID1 title and index 1 the ID2 title. Both keep a {0} slot.
 			m_Title = new LangInfo[2];
-			m_Title[0] = new LangInfo("Unit AO-{0} - ID1 (Unit CI)", 0);
-			m_Title[1] = new LangInfo("Unit AO-{0} - ID2 (Unit CO)", 0);
+			m_Title[0] = new LangInfo("Unit AO-{0} - ID1 (Unit CI)", LangFontSet.Default);
+			m_Title[1] = new LangInfo("Unit AO-{0} - ID2 (Unit CO)", LangFontSet.Default);
 			lblUnitFailure = new LangInfo("Unit failure status", 3);
 			lblCInError = new LangInfo("Control input failure status", 3);
-			gridStatusCol = new LangInfo("Status", 0);
+			gridStatusCol = new LangInfo("Status", LangFontSet.Default);
 			// These defaults match the DC screen's first five rows, but this is a separate list
 			// with its own keys and no PCB Power row.
 			m_GridStatusRow = new LangInfo[5];
-			m_GridStatusRow[0] = new LangInfo("DC Power A", 0);
-			m_GridStatusRow[1] = new LangInfo("DC Power B", 0);
-			m_GridStatusRow[2] = new LangInfo("DC Fuse A", 0);
-			m_GridStatusRow[3] = new LangInfo("DC Fuse B", 0);
-			m_GridStatusRow[4] = new LangInfo("Unit start status", 0);
+			m_GridStatusRow[0] = new LangInfo("DC Power A", LangFontSet.Default);
+			m_GridStatusRow[1] = new LangInfo("DC Power B", LangFontSet.Default);
+			m_GridStatusRow[2] = new LangInfo("DC Fuse A", LangFontSet.Default);
+			m_GridStatusRow[3] = new LangInfo("DC Fuse B", LangFontSet.Default);
+			m_GridStatusRow[4] = new LangInfo("Unit start status", LangFontSet.Default);
 			m_GridCInCol = new LangInfo[2];
-			m_GridCInCol[0] = new LangInfo("Configuration", 0);
-			m_GridCInCol[1] = new LangInfo("Status", 0);
+			m_GridCInCol[0] = new LangInfo("Configuration", LangFontSet.Default);
+			m_GridCInCol[1] = new LangInfo("Status", LangFontSet.Default);
 			// A single template rather than an array, so a replacement should keep {0}.
-			gridCInRow = new LangInfo("CIN {0}", 0);
+			gridCInRow = new LangInfo("CIN {0}", LangFontSet.Default);
 		}
 
 		public LangInfo get_Title(int idx)
 		{
 			if (0 <= idx && idx < m_Title.Length)
 				return m_Title[idx];
-			return new LangInfo("", 0);
+			return new LangInfo("", LangFontSet.Default);
 		}
 
 		public void set_Title(int idx, LangInfo str)
@@ -56,7 +56,7 @@ namespace SX2000Data
 		{
 			if (0 <= idx && idx < m_GridStatusRow.Length)
 				return m_GridStatusRow[idx];
-			return new LangInfo("", 0);
+			return new LangInfo("", LangFontSet.Default);
 		}
 
 		public void set_gridStatusRow(int idx, LangInfo str)
@@ -76,7 +76,7 @@ namespace SX2000Data
 			{
 				if (0 <= idx && idx < m_GridCInCol.Length)
 					return m_GridCInCol[idx];
-				return new LangInfo("", 0);
+				return new LangInfo("", LangFontSet.Default);
 			}
 			set
 			{

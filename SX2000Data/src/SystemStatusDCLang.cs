@@ -17,24 +17,24 @@ namespace SX2000Data
 			// Title 0 has no {0} slot while titles 1 and 2 do, so a replacement should keep
 			// whatever slot its index has.
 			m_Title = new LangInfo[3];
-			m_Title[0] = new LangInfo("Unit SM - DC Power status", 0);
-			m_Title[1] = new LangInfo("Unit AI-{0} - DC Power status", 0);
-			m_Title[2] = new LangInfo("Unit AO-{0} - DC Power status", 0);
-			gridStatusCol = new LangInfo("Status", 0);
+			m_Title[0] = new LangInfo("Unit SM - DC Power status", LangFontSet.Default);
+			m_Title[1] = new LangInfo("Unit AI-{0} - DC Power status", LangFontSet.Default);
+			m_Title[2] = new LangInfo("Unit AO-{0} - DC Power status", LangFontSet.Default);
+			gridStatusCol = new LangInfo("Status", LangFontSet.Default);
 			m_GridStatusRow = new LangInfo[6];
-			m_GridStatusRow[0] = new LangInfo("DC Power A", 0);
-			m_GridStatusRow[1] = new LangInfo("DC Power B", 0);
-			m_GridStatusRow[2] = new LangInfo("DC Fuse A", 0);
-			m_GridStatusRow[3] = new LangInfo("DC Fuse B", 0);
-			m_GridStatusRow[4] = new LangInfo("Unit start status", 0);
-			m_GridStatusRow[5] = new LangInfo("PCB Power", 0);
+			m_GridStatusRow[0] = new LangInfo("DC Power A", LangFontSet.Default);
+			m_GridStatusRow[1] = new LangInfo("DC Power B", LangFontSet.Default);
+			m_GridStatusRow[2] = new LangInfo("DC Fuse A", LangFontSet.Default);
+			m_GridStatusRow[3] = new LangInfo("DC Fuse B", LangFontSet.Default);
+			m_GridStatusRow[4] = new LangInfo("Unit start status", LangFontSet.Default);
+			m_GridStatusRow[5] = new LangInfo("PCB Power", LangFontSet.Default);
 		}
 
 		public LangInfo get_Title(int idx)
 		{
 			if (0 <= idx && idx < m_Title.Length)
 				return m_Title[idx];
-			return new LangInfo("", 0);
+			return new LangInfo("", LangFontSet.Default);
 		}
 
 		public void set_Title(int idx, LangInfo str)
@@ -50,7 +50,7 @@ namespace SX2000Data
 			{
 				if (0 <= idx && idx < m_GridStatusRow.Length)
 					return m_GridStatusRow[idx];
-				return new LangInfo("", 0);
+				return new LangInfo("", LangFontSet.Default);
 			}
 			set
 			{

@@ -17,24 +17,24 @@ namespace SX2000Data
 		{
 			// As on the DC screen, title 0 has no {0} slot and title 1 has one.
 			m_Title = new LangInfo[2];
-			m_Title[0] = new LangInfo("Unit SM - DS LINK status", 0);
-			m_Title[1] = new LangInfo("Unit AO-{0} - DS LINK status", 0);
+			m_Title[0] = new LangInfo("Unit SM - DS LINK status", LangFontSet.Default);
+			m_Title[1] = new LangInfo("Unit AO-{0} - DS LINK status", LangFontSet.Default);
 			m_GridStatusCol = new LangInfo[2];
-			m_GridStatusCol[0] = new LangInfo("DS LINK 1", 0);
-			m_GridStatusCol[1] = new LangInfo("DS LINK 2", 0);
+			m_GridStatusCol[0] = new LangInfo("DS LINK 1", LangFontSet.Default);
+			m_GridStatusCol[1] = new LangInfo("DS LINK 2", LangFontSet.Default);
 			m_GridStatusRow = new LangInfo[5];
-			m_GridStatusRow[0] = new LangInfo("Connection", 0);
-			m_GridStatusRow[1] = new LangInfo("AC Power", 0);
-			m_GridStatusRow[2] = new LangInfo("Charger circuit", 0);
-			m_GridStatusRow[3] = new LangInfo("Battery", 0);
-			m_GridStatusRow[4] = new LangInfo("DC Power", 0);
+			m_GridStatusRow[0] = new LangInfo("Connection", LangFontSet.Default);
+			m_GridStatusRow[1] = new LangInfo("AC Power", LangFontSet.Default);
+			m_GridStatusRow[2] = new LangInfo("Charger circuit", LangFontSet.Default);
+			m_GridStatusRow[3] = new LangInfo("Battery", LangFontSet.Default);
+			m_GridStatusRow[4] = new LangInfo("DC Power", LangFontSet.Default);
 		}
 
 		public LangInfo get_Title(int idx)
 		{
 			if (0 <= idx && idx < m_Title.Length)
 				return m_Title[idx];
-			return new LangInfo("", 0);
+			return new LangInfo("", LangFontSet.Default);
 		}
 
 		public void set_Title(int idx, LangInfo str)
@@ -47,7 +47,7 @@ namespace SX2000Data
 		{
 			if (0 <= idx && idx < m_GridStatusCol.Length)
 				return m_GridStatusCol[idx];
-			return new LangInfo("", 0);
+			return new LangInfo("", LangFontSet.Default);
 		}
 
 		public void set_gridStatusCol(int idx, LangInfo str)
@@ -67,7 +67,7 @@ namespace SX2000Data
 			{
 				if (0 <= idx && idx < m_GridStatusRow.Length)
 					return m_GridStatusRow[idx];
-				return new LangInfo("", 0);
+				return new LangInfo("", LangFontSet.Default);
 			}
 			set
 			{

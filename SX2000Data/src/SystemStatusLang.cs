@@ -11,60 +11,60 @@ namespace SX2000Data
 	/// </summary>
 	public class SystemStatusLang : IDisposable
 	{
-		public LangInfo btnClose = new LangInfo("Close", 0);
-		public LangInfo btnDetail = new LangInfo("Detail", 0);
+		public LangInfo btnClose = new LangInfo("Close", LangFontSet.Default);
+		public LangInfo btnDetail = new LangInfo("Detail", LangFontSet.Default);
 		/// <summary>
 		/// Table positions are the indexes that callers and language files use, so inserting or
 		/// reordering entries shifts the meaning of every later one. Index 0 of this table shows an
 		/// empty text.
 		/// </summary>
 		LangInfo[] m_Set = new LangInfo[]{
-			new LangInfo("", 0),
-			new LangInfo("Set", 0)
+			new LangInfo("", LangFontSet.Default),
+			new LangInfo("Set", LangFontSet.Default)
 		};
 		LangInfo[] m_Connect = new LangInfo[]{
-			new LangInfo("Disconnect", 0),
-			new LangInfo("Connect", 0)
+			new LangInfo("Disconnect", LangFontSet.Default),
+			new LangInfo("Connect", LangFontSet.Default)
 		};
 		LangInfo[] m_Link = new LangInfo[]{
 			new LangInfo ("Link", 0),
-			new LangInfo("Unlink", 0),
-			new LangInfo("Overlap", 0),
-			new LangInfo("Mismatch version", 0)
+			new LangInfo("Unlink", LangFontSet.Default),
+			new LangInfo("Overlap", LangFontSet.Default),
+			new LangInfo("Mismatch version", LangFontSet.Default)
 		};
 		LangInfo[] m_Correct = new LangInfo[]{
-			new LangInfo("Correct", 0),
-			new LangInfo("Difference", 0)
+			new LangInfo("Correct", LangFontSet.Default),
+			new LangInfo("Difference", LangFontSet.Default)
 		};
 		LangInfo[] m_Used = new LangInfo[]{
-			new LangInfo("Unused", 0),
-			new LangInfo("Used", 0)
+			new LangInfo("Unused", LangFontSet.Default),
+			new LangInfo("Used", LangFontSet.Default)
 		};
 		LangInfo[] m_Status = new LangInfo[]{
-			new LangInfo("Normal", 0),
-			new LangInfo("Error", 0)
+			new LangInfo("Normal", LangFontSet.Default),
+			new LangInfo("Error", LangFontSet.Default)
 		};
 		/// <summary>
 		/// Ordered so that index 3 = 1 | 2 names both link errors together.
 		/// </summary>
 		LangInfo[] m_StatusSX = new LangInfo[]{
-			new LangInfo("Normal", 0),
+			new LangInfo("Normal", LangFontSet.Default),
 			new LangInfo ("Link-A error", 0),
 			new LangInfo ("Link-B error", 0),
 			new LangInfo ("Link-A/B error", 0)
 		};
 		LangInfo[] m_StatusSP = new LangInfo[]{
 			new LangInfo ("Normal", 0),
-			new LangInfo("Interruption", 0),
-			new LangInfo("Short circuit", 0),
-			new LangInfo("Earth leakage", 0),
-			new LangInfo("Initialization fault", 0),
-			new LangInfo("Reserved", 0),
-			new LangInfo("Under initializing", 0),
-			new LangInfo("Uninitialized", 0)
+			new LangInfo("Interruption", LangFontSet.Default),
+			new LangInfo("Short circuit", LangFontSet.Default),
+			new LangInfo("Earth leakage", LangFontSet.Default),
+			new LangInfo("Initialization fault", LangFontSet.Default),
+			new LangInfo("Reserved", LangFontSet.Default),
+			new LangInfo("Under initializing", LangFontSet.Default),
+			new LangInfo("Uninitialized", LangFontSet.Default)
 		};
-		public LangInfo StatusNone = new LangInfo("None", 0);
-		public LangInfo StatusBlank = new LangInfo("-", 0);
+		public LangInfo StatusNone = new LangInfo("None", LangFontSet.Default);
+		public LangInfo StatusBlank = new LangInfo("-", LangFontSet.Default);
 		public LangInfo StatusUnknown = new LangInfo ("Unknown", 0);
 		/// <summary>
 		/// The index picks a model name; a language file can still replace any of them.
@@ -91,7 +91,7 @@ namespace SX2000Data
 			new LangInfo ("Initialization", 0),
 			new LangInfo ("CPU off", 0),
 			new LangInfo ("Emergency cutoff", 0),
-			new LangInfo("Error", 0)
+			new LangInfo("Error", LangFontSet.Default)
 		};
 		/// <summary>
 		/// The {0} is a composite format placeholder, so a replacement text has to keep it.

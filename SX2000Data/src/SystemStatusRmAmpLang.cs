@@ -19,33 +19,33 @@ namespace SX2000Data
 
 		public SystemStatusRmAmpLang()
 		{
-			TitleRM = new LangInfo("Unit AI-{0} - RM status", 0);
-			gridRMCol = new LangInfo("RM {0}", 0);
+			TitleRM = new LangInfo("Unit AI-{0} - RM status", LangFontSet.Default);
+			gridRMCol = new LangInfo("RM {0}", LangFontSet.Default);
 			m_GridRMRow = new LangInfo[7];
-			m_GridRMRow[0] = new LangInfo("Connection", 0);
-			m_GridRMRow[1] = new LangInfo("Mic element", 0);
-			m_GridRMRow[2] = new LangInfo("Mic connector", 0);
-			m_GridRMRow[3] = new LangInfo("Unit power", 0);
-			m_GridRMRow[4] = new LangInfo("Talk switch", 0);
-			m_GridRMRow[5] = new LangInfo("Emg switch", 0);
-			m_GridRMRow[6] = new LangInfo("20kHz", 0);
-			TitleAmp = new LangInfo("Unit AO-{0} - Amplifier status", 0);
-			gridAmpCol = new LangInfo("AMP {0}", 0);
+			m_GridRMRow[0] = new LangInfo("Connection", LangFontSet.Default);
+			m_GridRMRow[1] = new LangInfo("Mic element", LangFontSet.Default);
+			m_GridRMRow[2] = new LangInfo("Mic connector", LangFontSet.Default);
+			m_GridRMRow[3] = new LangInfo("Unit power", LangFontSet.Default);
+			m_GridRMRow[4] = new LangInfo("Talk switch", LangFontSet.Default);
+			m_GridRMRow[5] = new LangInfo("Emg switch", LangFontSet.Default);
+			m_GridRMRow[6] = new LangInfo("20kHz", LangFontSet.Default);
+			TitleAmp = new LangInfo("Unit AO-{0} - Amplifier status", LangFontSet.Default);
+			gridAmpCol = new LangInfo("AMP {0}", LangFontSet.Default);
 			// A separate entry with no {0} slot, set by key gridAmpCol9 rather than by index.
-			gridAmpCol9 = new LangInfo("Standby AMP", 0);
+			gridAmpCol9 = new LangInfo("Standby AMP", LangFontSet.Default);
 			m_GridAmpRow = new LangInfo[5];
-			m_GridAmpRow[0] = new LangInfo("Connection", 0);
-			m_GridAmpRow[1] = new LangInfo("DC fuse", 0);
-			m_GridAmpRow[2] = new LangInfo("Overheat", 0);
-			m_GridAmpRow[3] = new LangInfo("20kHz(NF)", 0);
-			m_GridAmpRow[4] = new LangInfo("Amp return", 0);
+			m_GridAmpRow[0] = new LangInfo("Connection", LangFontSet.Default);
+			m_GridAmpRow[1] = new LangInfo("DC fuse", LangFontSet.Default);
+			m_GridAmpRow[2] = new LangInfo("Overheat", LangFontSet.Default);
+			m_GridAmpRow[3] = new LangInfo("20kHz(NF)", LangFontSet.Default);
+			m_GridAmpRow[4] = new LangInfo("Amp return", LangFontSet.Default);
 		}
 
 		public LangInfo get_gridRMRow(int idx)
 		{
 			if (0 <= idx && idx < m_GridRMRow.Length)
 				return m_GridRMRow[idx];
-			return new LangInfo("", 0);
+			return new LangInfo("", LangFontSet.Default);
 		}
 		public void set_gridRMRow(int idx, LangInfo str)
 		{
@@ -65,7 +65,7 @@ namespace SX2000Data
 			{
 				if (0 <= idx && idx < m_GridAmpRow.Length)
 					return m_GridAmpRow[idx];
-				return new LangInfo("", 0);
+				return new LangInfo("", LangFontSet.Default);
 			}
 			set
 			{

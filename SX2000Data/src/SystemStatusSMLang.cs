@@ -19,7 +19,7 @@ namespace SX2000Data
 			// An index outside 0 to Length-1 returns a new blank entry with font 0 instead of
 			// throwing.
 			if(0<=idx&&idx<m_GridConf.Length) return m_GridConf[idx];
-			else return new LangInfo("",0);
+			else return new LangInfo("",LangFontSet.Default);
 		}
 
 		public void set_gridConf(int idx, LangInfo str)
@@ -33,7 +33,7 @@ namespace SX2000Data
 		public LangInfo get_gridFailureCol(int idx)
 		{
 			if(0<=idx&&idx<m_GridFailureCol.Length) return m_GridFailureCol[idx];
-			else return new LangInfo("",0);
+			else return new LangInfo("",LangFontSet.Default);
 		}
 
 		public void set_gridFailureCol(int idx, LangInfo str)
@@ -45,7 +45,7 @@ namespace SX2000Data
 		public LangInfo get_gridFailureRow(int idx)
 		{
 			if(0<=idx&&idx<m_GridFailureRow.Length) return m_GridFailureRow[idx];
-			else return new LangInfo("",0);
+			else return new LangInfo("",LangFontSet.Default);
 		}
 
 		public void set_gridFailureRow(int idx, LangInfo str)
@@ -68,7 +68,7 @@ namespace SX2000Data
 			get
 			{
 				if(0<=idx&&idx<m_GridCInFailureCol.Length) return m_GridCInFailureCol[idx];
-				else return new LangInfo("",0);
+				else return new LangInfo("",LangFontSet.Default);
 			}
 			set
 			{
@@ -80,37 +80,37 @@ namespace SX2000Data
 
 		public SystemStatusSMLang()
 		{
-			Title = new LangInfo("Unit SM",0);
+			Title = new LangInfo("Unit SM",LangFontSet.Default);
 			lblConfig = new LangInfo("Unit configuration",3);
 			lblFailure = new LangInfo("Unit failure status",3);
 			lblCInFailure = new LangInfo("Control input failure status",3);
 			
 			m_GridConf = new LangInfo[2];
-			m_GridConf[0] = new LangInfo("Version",0);
-			m_GridConf[1] = new LangInfo("Status",0);
+			m_GridConf[0] = new LangInfo("Version",LangFontSet.Default);
+			m_GridConf[1] = new LangInfo("Status",LangFontSet.Default);
 			
 			m_GridFailureCol = new LangInfo[2];
-			m_GridFailureCol[0] = new LangInfo("Configuration",0);
-			m_GridFailureCol[1] = new LangInfo("Status",0);
+			m_GridFailureCol[0] = new LangInfo("Configuration",LangFontSet.Default);
+			m_GridFailureCol[1] = new LangInfo("Status",LangFontSet.Default);
 			
 			
 			// Array lengths set here cap what a language file can replace. A gridFailureRow entry
 			// with Index 6 is ignored, because only rows 0 to 5 exist.
 			m_GridFailureRow = new LangInfo[6];
-			m_GridFailureRow[0] = new LangInfo("DC POWER",0);
-			m_GridFailureRow[1] = new LangInfo("SX LINK",0);
-			m_GridFailureRow[2] = new LangInfo("Analog LINK1",0);
-			m_GridFailureRow[3] = new LangInfo("Analog LINK2",0);
-			m_GridFailureRow[4] = new LangInfo("DS LINK1",0);
-			m_GridFailureRow[5] = new LangInfo("DS LINK2",0);
+			m_GridFailureRow[0] = new LangInfo("DC POWER",LangFontSet.Default);
+			m_GridFailureRow[1] = new LangInfo("SX LINK",LangFontSet.Default);
+			m_GridFailureRow[2] = new LangInfo("Analog LINK1",LangFontSet.Default);
+			m_GridFailureRow[3] = new LangInfo("Analog LINK2",LangFontSet.Default);
+			m_GridFailureRow[4] = new LangInfo("DS LINK1",LangFontSet.Default);
+			m_GridFailureRow[5] = new LangInfo("DS LINK2",LangFontSet.Default);
 			
 			m_GridCInFailureCol = new LangInfo[2];
-			m_GridCInFailureCol[0] = new LangInfo("Configuration",0);
-			m_GridCInFailureCol[1] = new LangInfo("Status",0);
+			m_GridCInFailureCol[0] = new LangInfo("Configuration",LangFontSet.Default);
+			m_GridCInFailureCol[1] = new LangInfo("Status",LangFontSet.Default);
 			
 			// One template serves every control-input row, so CIN {0} formatted with 4 gives CIN
 			// 4.
-			gridCInFailureRow = new LangInfo("CIN {0}",0);
+			gridCInFailureRow = new LangInfo("CIN {0}",LangFontSet.Default);
 
 		}
 		

@@ -18,11 +18,11 @@ namespace SX2000Data
         public ZonePtnLang()
         {
             // The title starts at font number 1, the rest at 0.
-            lbTitle = new LangInfo("Output zone pattern settings", 1);
-            lbNumber = new LangInfo("Number", 0);
-            lbName = new LangInfo("Name", 0);
-            GridAO = new LangInfo("AO", 0);
-            GridZone = new LangInfo("Zone", 0);
+            lbTitle = new LangInfo("Output zone pattern settings", LangFontSet.Header1);
+            lbNumber = new LangInfo("Number", LangFontSet.Default);
+            lbName = new LangInfo("Name", LangFontSet.Default);
+            GridAO = new LangInfo("AO", LangFontSet.Default);
+            GridZone = new LangInfo("Zone", LangFontSet.Default);
         }
 
         //----------------------------------------------

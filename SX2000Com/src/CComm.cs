@@ -1573,7 +1573,7 @@ namespace SX2000Com
 					// only the low byte.
 					ushort SetLength;
 					SetLength = (ushort)(AiCInName.Length + 5);
-					SendBuffer[0] = (byte)((int)((SetLength >> 8) + 0x80));
+					SendBuffer[0] = (byte)((SetLength >> 8) + 0x80);
 					SendBuffer[1] = (byte)SetLength;
 				}
 				else
@@ -1618,7 +1618,7 @@ namespace SX2000Com
 				{
 					ushort SetLength;
 					SetLength = (ushort)(AiCOutName.Length + 5);
-					SendBuffer[0] = (byte)((int)((SetLength >> 8) + 0x80));
+					SendBuffer[0] = (byte)((SetLength >> 8) + 0x80);
 					SendBuffer[1] = (byte)SetLength;
 				}
 				else
@@ -1663,7 +1663,7 @@ namespace SX2000Com
 				{
 					ushort SetLength;
 					SetLength = (ushort)(AiFKeyName.Length + 5);
-					SendBuffer[0] = (byte)((int)((SetLength >> 8) + 0x80));
+					SendBuffer[0] = (byte)((SetLength >> 8) + 0x80);
 					SendBuffer[1] = (byte)SetLength;
 				}
 				else
@@ -1708,7 +1708,7 @@ namespace SX2000Com
 				{
 					ushort SetLength;
 					SetLength = (ushort)(AiCHKeyName.Length + 5);
-					SendBuffer[0] = (byte)((int)((SetLength >> 8) + 0x80));
+					SendBuffer[0] = (byte)((SetLength >> 8) + 0x80);
 					SendBuffer[1] = (byte)SetLength;
 				}
 				else
@@ -1901,7 +1901,7 @@ namespace SX2000Com
 				{
 					ushort SetLength;
 					SetLength = (ushort)(AoZoneName.Length + 5);
-					SendBuffer[0] = (byte)((int)((SetLength >> 8) + 0x80));
+					SendBuffer[0] = (byte)((SetLength >> 8) + 0x80);
 					SendBuffer[1] = (byte)SetLength;
 				}
 				else
@@ -2068,7 +2068,7 @@ namespace SX2000Com
 					// Each zone contributes two bytes, an AMPType byte followed by an SPLineVol
 					// byte, so SPLineVol must be at least as long as AMPType.
 					SetLength = (ushort)(AMPType.Length * 2 + 5);
-					SendBuffer[0] = (byte)((int)((SetLength >> 8) + 0x80));
+					SendBuffer[0] = (byte)((SetLength >> 8) + 0x80);
 					SendBuffer[1] = (byte)SetLength;
 				}
 				else
@@ -2116,7 +2116,7 @@ namespace SX2000Com
 				{
 					ushort SetLength;
 					SetLength = (ushort)(AoCInName.Length + 5);
-					SendBuffer[0] = (byte)((int)((SetLength >> 8) + 0x80));
+					SendBuffer[0] = (byte)((SetLength >> 8) + 0x80);
 					SendBuffer[1] = (byte)SetLength;
 				}
 				else
@@ -2162,7 +2162,7 @@ namespace SX2000Com
 				{
 					ushort SetLength;
 					SetLength = (ushort)(AoCOutName.Length + 5);
-					SendBuffer[0] = (byte)((int)((SetLength >> 8) + 0x80));
+					SendBuffer[0] = (byte)((SetLength >> 8) + 0x80);
 					SendBuffer[1] = (byte)SetLength;
 				}
 				else
@@ -2211,7 +2211,7 @@ namespace SX2000Com
 				{
 					ushort SetLength;
 					SetLength = (ushort)(AoLocalInfo2.Length + AoLocalInfo1.Length + 6);
-					SendBuffer[0] = (byte)((int)((SetLength >> 8) + 0x80));
+					SendBuffer[0] = (byte)((SetLength >> 8) + 0x80);
 					SendBuffer[1] = (byte)SetLength;
 				}
 				else
@@ -2334,7 +2334,7 @@ namespace SX2000Com
 				{
 					ushort SetLength;
 					SetLength = (ushort)(AoFKeyName.Length + 5);
-					SendBuffer[0] = (byte)((int)((SetLength >> 8) + 0x80));
+					SendBuffer[0] = (byte)((SetLength >> 8) + 0x80);
 					SendBuffer[1] = (byte)SetLength;
 				}
 				else
@@ -2380,7 +2380,7 @@ namespace SX2000Com
 				{
 					ushort SetLength;
 					SetLength = (ushort)(AoCHKeyName.Length + 5);
-					SendBuffer[0] = (byte)((int)((SetLength >> 8) + 0x80));
+					SendBuffer[0] = (byte)((SetLength >> 8) + 0x80);
 					SendBuffer[1] = (byte)SetLength;
 				}
 				else
@@ -2631,7 +2631,7 @@ namespace SX2000Com
 				// high byte is below 0x80. Example: length 20 gives -128, which is 0x80 as a byte.
 				// Length 300 gives 1 - 128 = -127, which is 0x81.
 				short SetLength = (short)(CiInName.Length + 5);
-				SendBuffer[0] = (byte)(((int)SetLength >> 8) - 0x80);
+				SendBuffer[0] = (byte)((SetLength >> 8) - 0x80);
 				SendBuffer[1] = (byte)SetLength;
 			}
 			else
@@ -2669,7 +2669,7 @@ namespace SX2000Com
 			if (SetFlag == SET)
 			{
 				short SetLength = (short)(CiInName.Length + 6);
-				SendBuffer[0] = (byte)(((int)SetLength >> 8) - 0x80);
+				SendBuffer[0] = (byte)((SetLength >> 8) - 0x80);
 				SendBuffer[1] = (byte)SetLength;
 			}
 			else
@@ -2707,7 +2707,7 @@ namespace SX2000Com
 			if (SetFlag == SET)
 			{
 				short SetLength = (short)(CoOutName.Length + 5);
-				SendBuffer[0] = (byte) (((int)SetLength >> 8) - 0x80);
+				SendBuffer[0] = (byte) ((SetLength >> 8) - 0x80);
 				SendBuffer[1] = (byte)SetLength;
 			}
 			else
@@ -2744,7 +2744,7 @@ namespace SX2000Com
 			if (SetFlag == SET)
 			{
 				short SetLength = (short)(CoOutName.Length + 6);
-				SendBuffer[0] = (byte)(((int)SetLength >> 8) - 0x80);
+				SendBuffer[0] = (byte)((SetLength >> 8) - 0x80);
 				SendBuffer[1] = (byte)SetLength;
 			}
 			else
@@ -2801,7 +2801,7 @@ namespace SX2000Com
 			{
 				// The pattern number is sent as two big-endian bytes. Example: 258 becomes 0x01,
 				// 0x02.
-				SendBuffer[5] = (byte)((int)PtnNo >> 8);
+				SendBuffer[5] = (byte)(PtnNo >> 8);
 				SendBuffer[6] = (byte)PtnNo;
 				dataOffset = 7;
 			}
@@ -2915,7 +2915,7 @@ namespace SX2000Com
 			SendBuffer[2] = 3;		//Api	3:Pattern Info
 			SendBuffer[3] = 8;		//Com	8:page pattern set
 			SendBuffer[4] = 0;		//Req	0:page pattern
-			SendBuffer[5] = (byte)((int)PtnNo >> 8);
+			SendBuffer[5] = (byte)(PtnNo >> 8);
 			SendBuffer[6] = (byte)PtnNo;
 			dataOffset = 7;
 			if (SetFlag == SET)
@@ -2931,7 +2931,7 @@ namespace SX2000Com
 				dataOffset++;
 				SendBuffer[dataOffset] = ZoneType;
 				dataOffset++;
-				SendBuffer[dataOffset] = (byte)((int)ZoneInfo >> 8);
+				SendBuffer[dataOffset] = (byte)(ZoneInfo >> 8);
 				dataOffset++;
 				SendBuffer[dataOffset] = (byte)ZoneInfo;
 				dataOffset++;
@@ -2966,7 +2966,7 @@ namespace SX2000Com
 			SendBuffer[2] = 3;		//Api	3:Pattern Info
 			SendBuffer[3] = 8;		//Com	8:page pattern set
 			SendBuffer[4] = 1;		//Req	1:BGM pattern
-			SendBuffer[5] = (byte)((int)PtnNo >> 8);
+			SendBuffer[5] = (byte)(PtnNo >> 8);
 			SendBuffer[6] = (byte)PtnNo;
 			dataOffset = 7;
 			if (SetFlag == SET)
@@ -3013,7 +3013,7 @@ namespace SX2000Com
 			// Command1 chooses the volume pattern kind as the Req byte. This method uses the same
 			// body layout for every kind.
 			SendBuffer[4] = Command1;		//Req	volume pattern type
-			SendBuffer[5] = (byte) ((int)PtnNo >> 8);
+			SendBuffer[5] = (byte) (PtnNo >> 8);
 			SendBuffer[6] = (byte)PtnNo;
 			dataOffset = 7;
 			if (SetFlag == SET)
@@ -3027,7 +3027,7 @@ namespace SX2000Com
 				dataOffset++;
 				SendBuffer[dataOffset] = ZoneType;
 				dataOffset++;
-				SendBuffer[dataOffset] = (byte) ((int)ZoneInfo >> 8);
+				SendBuffer[dataOffset] = (byte) (ZoneInfo >> 8);
 				dataOffset++;
 				SendBuffer[dataOffset] = (byte)ZoneInfo;
 				dataOffset++;
@@ -3082,7 +3082,7 @@ namespace SX2000Com
 			SendBuffer[2] = 3;		//Api	3:Pattern Info
 			SendBuffer[3] = 8;		//Com	8:page pattern set
 			SendBuffer[4] = 4;		//Req	4:control pattern
-			SendBuffer[5] = (byte)((int)PtnNo >> 8);
+			SendBuffer[5] = (byte)(PtnNo >> 8);
 			SendBuffer[6] = (byte)PtnNo;
 
 			// DataType is part of the body for reads too. That is why reads use length 6.
@@ -3158,7 +3158,7 @@ namespace SX2000Com
 			SendBuffer[2] = 3;		//Api	3:Pattern Info
 			SendBuffer[3] = 8;		//Com	8:page pattern set
 			SendBuffer[4] = 5;		//Req	5:RM zone pattern
-			SendBuffer[5] = (byte)((int)PtnNo >> 8);
+			SendBuffer[5] = (byte)(PtnNo >> 8);
 			SendBuffer[6] = (byte)PtnNo;
 			dataOffset = 7;
 			if (SetFlag == SET)
@@ -3170,7 +3170,7 @@ namespace SX2000Com
 				}
 				SendBuffer[dataOffset] = ZoneType;
 				dataOffset++;
-				SendBuffer[dataOffset] = (byte)((int)ZoneInfo >> 8);
+				SendBuffer[dataOffset] = (byte)(ZoneInfo >> 8);
 				dataOffset++;
 				SendBuffer[dataOffset] = (byte)ZoneInfo;
 				dataOffset++;
@@ -3205,7 +3205,7 @@ namespace SX2000Com
 			SendBuffer[2] = 3;		//Api	3:Pattern Info
 			SendBuffer[3] = 8;		//Com	8:page pattern set
 			SendBuffer[4] = 6;		//Req	6:zone pattern
-			SendBuffer[5] = (byte)((int)PtnNo >> 8);
+			SendBuffer[5] = (byte)(PtnNo >> 8);
 			SendBuffer[6] = (byte)PtnNo;
 			dataOffset = 7;
 			if (SetFlag == SET)
@@ -3252,7 +3252,7 @@ namespace SX2000Com
 			SendBuffer[2] = 3;		//Api	3:Pattern Info
 			SendBuffer[3] = 9;		//Com	9:emergency pattern set
 			SendBuffer[4] = 0;		//Req	0:sequence pattern
-			SendBuffer[5] = (byte)((int)PtnNo >> 8);
+			SendBuffer[5] = (byte)(PtnNo >> 8);
 			SendBuffer[6] = (byte)PtnNo;
 			dataOffset = 7;
 			if (SetFlag == SET)
@@ -3335,7 +3335,7 @@ namespace SX2000Com
 			SendBuffer[2] = 3;		//Api	3:Pattern Info
 			SendBuffer[3] = 10;		//Com	10:surveillance pattern set
 			SendBuffer[4] = 0;		//Req	0:surveillance pattern
-			SendBuffer[5] = (byte)((int)PtnNo >> 8);
+			SendBuffer[5] = (byte)(PtnNo >> 8);
 			SendBuffer[6] = (byte)PtnNo;
 
 			SendBuffer[7] = DataType;

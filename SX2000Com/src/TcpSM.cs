@@ -278,7 +278,7 @@ namespace SX2000Com
         private ComleteEventArgs OnlineForwardRequestSync(byte code, byte type)
         {
             ComleteEventArgs ret = new ComleteEventArgs(m_CurAction, ActionStatus.Error, null);
-            byte[] Rcev = null;
+            byte[] received = null;
 
             if (!m_bConnect)
             {
@@ -316,20 +316,20 @@ namespace SX2000Com
             // Only one Read is made, so the whole reply frame must arrive in it. A partial frame
             // fails the framing or CRC checks in Analyze, and a Read of 0 bytes gives a length
             // error.
-            Rcev = new byte[1500];
+            received = new byte[1500];
             int readCount = 0;
 
             try
             {
-                readCount = m_NStream.Read(Rcev, 0, Rcev.Length);
+                readCount = m_NStream.Read(received, 0, received.Length);
             }
             catch (Exception)
             {
                 return ret;
             }
 
-            Array.Resize(ref Rcev, readCount);
-            return Analyze(Rcev);
+            Array.Resize(ref received, readCount);
+            return Analyze(received);
         }
         #endregion
 
@@ -951,7 +951,7 @@ namespace SX2000Com
         {
             ComleteEventArgs ret;
 
-            byte[] Rcev = null;
+            byte[] received = null;
 
             m_CurAction = ActionType.GetSMMode;
 
@@ -987,20 +987,20 @@ namespace SX2000Com
             }
             m_NStream.ReadTimeout = 10000;
 
-            Rcev = new byte[1500];
+            received = new byte[1500];
             int readCount = 0;
 
             try
             {
-                readCount = m_NStream.Read(Rcev, 0, Rcev.Length);
+                readCount = m_NStream.Read(received, 0, received.Length);
             }
             catch (Exception)
             {
                 return ret;
             }
 
-            Array.Resize(ref Rcev, readCount);
-            return Analyze(Rcev);
+            Array.Resize(ref received, readCount);
+            return Analyze(received);
 
         }
 
@@ -1011,7 +1011,7 @@ namespace SX2000Com
         {
             ComleteEventArgs ret;
 
-            byte[] Rcev = null;
+            byte[] received = null;
 
             m_CurAction = ActionType.GetTimeStamp;
 
@@ -1047,26 +1047,26 @@ namespace SX2000Com
             }
             m_NStream.ReadTimeout = 10000;
 
-            Rcev = new byte[1500];
+            received = new byte[1500];
             int readCount = 0;
 
             try
             {
-                readCount = m_NStream.Read(Rcev, 0, Rcev.Length);
+                readCount = m_NStream.Read(received, 0, received.Length);
             }
             catch (Exception)
             {
                 return ret;
             }
 
-            Array.Resize(ref Rcev, readCount);
-            return Analyze(Rcev);
+            Array.Resize(ref received, readCount);
+            return Analyze(received);
         }
 
         public ComleteEventArgs GetSMErrSync()
         {
             ComleteEventArgs ret;
-            byte[] Rcev = null;
+            byte[] received = null;
 
             m_CurAction = ActionType.GetSMError;
 
@@ -1102,20 +1102,20 @@ namespace SX2000Com
             }
             m_NStream.ReadTimeout = 10000;
 
-            Rcev = new byte[1500];
+            received = new byte[1500];
             int readCount = 0;
 
             try
             {
-                readCount = m_NStream.Read(Rcev, 0, Rcev.Length);
+                readCount = m_NStream.Read(received, 0, received.Length);
             }
             catch (Exception)
             {
                 return ret;
             }
 
-            Array.Resize(ref Rcev, readCount);
-            return Analyze(Rcev);
+            Array.Resize(ref received, readCount);
+            return Analyze(received);
         }
 
         /// <summary>
@@ -1127,7 +1127,7 @@ namespace SX2000Com
         {
             ComleteEventArgs ret;
 
-            byte[] Rcev = null;
+            byte[] received = null;
 
             m_CurAction = ActionType.GetTimeStampEx;
             m_TimeStampType = type;
@@ -1165,20 +1165,20 @@ namespace SX2000Com
             }
             m_NStream.ReadTimeout = 10000;
 
-            Rcev = new byte[1500];
+            received = new byte[1500];
             int readCount = 0;
 
             try
             {
-                readCount = m_NStream.Read(Rcev, 0, Rcev.Length);
+                readCount = m_NStream.Read(received, 0, received.Length);
             }
             catch (Exception)
             {
                 return ret;
             }
 
-            Array.Resize(ref Rcev, readCount);
-            return Analyze(Rcev);
+            Array.Resize(ref received, readCount);
+            return Analyze(received);
         }
 
 

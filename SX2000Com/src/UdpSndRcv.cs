@@ -74,9 +74,9 @@ namespace SX2000Com
 		/// </summary>
 		protected void raise_ReceiveDetect(object Sender, DetectData[] arg)
 		{
-			ReceiveDetectHandler __temp = this.ReceiveDetectEvent;
-			if (__temp != null)
-				__temp(Sender, arg);
+			ReceiveDetectHandler handler = this.ReceiveDetectEvent;
+			if (handler != null)
+				handler(Sender, arg);
 		}
 
 		private ReceiveDetectHandler ReceiveChangeEvent;
@@ -89,9 +89,9 @@ namespace SX2000Com
 		}
 		protected void raise_ReceiveChange(object Sender, DetectData[] arg)
 		{
-			ReceiveDetectHandler __temp = this.ReceiveChangeEvent;
-			if (__temp != null)
-				__temp(Sender, arg);
+			ReceiveDetectHandler handler = this.ReceiveChangeEvent;
+			if (handler != null)
+				handler(Sender, arg);
 		}
 
 		private ReceiveDetectHandler ReceiveResetEvent;
@@ -104,9 +104,9 @@ namespace SX2000Com
 		}
 		protected void raise_ReceiveReset(object Sender, DetectData[] arg)
 		{
-			ReceiveDetectHandler __temp = this.ReceiveResetEvent;
-			if (__temp != null)
-				__temp(Sender, arg);
+			ReceiveDetectHandler handler = this.ReceiveResetEvent;
+			if (handler != null)
+				handler(Sender, arg);
 		}
 
 
@@ -345,10 +345,10 @@ namespace SX2000Com
 			SX2000Lib.__Debug("Detect:SendCallback");
 
 			Debug.WriteLine("送信した");
-			UdpSndRcv udp1 = (UdpSndRcv)ar.AsyncState;
+			UdpSndRcv owner = (UdpSndRcv)ar.AsyncState;
 			try
 			{
-				udp1.udp.EndSend(ar);
+				owner.udp.EndSend(ar);
 			}
 			catch (Exception e)
 			{
@@ -357,11 +357,11 @@ namespace SX2000Com
 
 			// Marks when the broadcast left. This starts the 3 s window that DetectToutEvent
 			// measures.
-			udp1.DetectTime = DateTime.Now;
+			owner.DetectTime = DateTime.Now;
 			try
 			{
 				SX2000Lib.__Debug("Detect:BeginReceive", DateTime.Now.ToString());
-				udp1.result = udp1.udp.BeginReceive(new AsyncCallback(ReceiveCallback), ar.AsyncState);
+				owner.result = owner.udp.BeginReceive(new AsyncCallback(ReceiveCallback), ar.AsyncState);
 			}
 			catch( Exception e)
 			{
@@ -377,10 +377,10 @@ namespace SX2000Com
 			SX2000Lib.__Debug("Change:SndCallbackChange");
 			
 			Debug.WriteLine("変更を送信した");
-			UdpSndRcv udp1 = (UdpSndRcv)ar.AsyncState;
+			UdpSndRcv owner = (UdpSndRcv)ar.AsyncState;
 			try
 			{
-				udp1.udp.EndSend(ar);
+				owner.udp.EndSend(ar);
 			}
 			catch (Exception e)
 			{
@@ -390,7 +390,7 @@ namespace SX2000Com
 			{
 				SX2000Lib.__Debug("Change:BeginReceive");
 				// データの受信開始
-				udp1.result = udp1.udp.BeginReceive(new AsyncCallback(ReceiveCallbackChange), ar.AsyncState);
+				owner.result = owner.udp.BeginReceive(new AsyncCallback(ReceiveCallbackChange), ar.AsyncState);
 			}
 			catch (Exception e)
 			{
@@ -405,10 +405,10 @@ namespace SX2000Com
 			SX2000Lib.__Debug("Reset:SndCallbackReset");
 			
 			Debug.WriteLine("リセットを送信した");
-			UdpSndRcv udp1 = (UdpSndRcv)ar.AsyncState;
+			UdpSndRcv owner = (UdpSndRcv)ar.AsyncState;
 			try
 			{
-				int i = udp1.udp.EndSend(ar);
+				int i = owner.udp.EndSend(ar);
 				SX2000Lib.__Debug("Reset:EndSend ret", i.ToString());
 			}
 			catch (Exception e)
@@ -419,7 +419,7 @@ namespace SX2000Com
 			{
 				SX2000Lib.__Debug("Reset:BeginReceive ");
 				// データの受信開始
-				udp1.result = udp1.udp.BeginReceive(new AsyncCallback(ReceiveCallbackReset), ar.AsyncState);
+				owner.result = owner.udp.BeginReceive(new AsyncCallback(ReceiveCallbackReset), ar.AsyncState);
 			}
 			catch (Exception e)
 			{
@@ -438,11 +438,11 @@ namespace SX2000Com
 
 			// AsyncStateにUdpReceiveオブジェクトが帰ってくるようにしたので、データの取り出し方法を
 			// 変更しています
-			UdpSndRcv udp1 = (UdpSndRcv)ar.AsyncState;
+			UdpSndRcv owner = (UdpSndRcv)ar.AsyncState;
 
 			// Replies are only accepted while the timer is enabled. Once a timeout has disabled
 			// it, the socket is closed and the receive loop is not re-armed.
-			if(udp1.aTimer.Enabled)
+			if(owner.aTimer.Enabled)
 			{
 				DetectData wdata = new DetectData();
 
@@ -451,7 +451,7 @@ namespace SX2000Com
 
 				//e.udp.EndReceiveを呼ぶことで、受信完了する
 				//第２引数のremoteIPEndPointには、送信者の情報が入る
-				wdata.Datas = udp1.udp.EndReceive(ar, ref remoteIPEndPoint);	
+				wdata.Datas = owner.udp.EndReceive(ar, ref remoteIPEndPoint);	
 				SX2000Lib.__Debug("Detect:wdata->ModelNameString = ", wdata.ModelNameString);
 				SX2000Lib.__Debug("Detect:wdata->MacAddressString = ", wdata.MacAddressString);
 				Debug.WriteLine(wdata.ModelNameString + wdata.MacAddressString);
@@ -459,7 +459,7 @@ namespace SX2000Com
 				if(wdata.ModelNameString.CompareTo("SX-2000SM") == 0)
 				{
 					isNew = true;
-					int array_cnt = udp1.RcvDetect.Length;
+					int array_cnt = owner.RcvDetect.Length;
 
 					//すでに探索したかを確認する。
 					if( array_cnt > 0 )
@@ -468,7 +468,7 @@ namespace SX2000Com
 						// for example after its reply is received again during a retry window.
 						for( int ic = 0; ic < array_cnt; ++ic )
 						{
-							if( 0 == string.Compare(wdata.MacAddressString, udp1.RcvDetect[ic].MacAddressString) )
+							if( 0 == string.Compare(wdata.MacAddressString, owner.RcvDetect[ic].MacAddressString) )
 							{
 								isNew = false;
 							}
@@ -479,13 +479,13 @@ namespace SX2000Com
 					{
 						SX2000Lib.__Debug("Detect:Save wdata");
 						// データ保存
-						Array.Resize(ref udp1.RcvDetect, udp1.RcvDetect.Length + 1);
-						udp1.RcvDetect[udp1.RcvDetect.Length-1] = wdata;
+						Array.Resize(ref owner.RcvDetect, owner.RcvDetect.Length + 1);
+						owner.RcvDetect[owner.RcvDetect.Length-1] = wdata;
 					}
 				}
 
 				// データの受信開始
-				udp1.result = udp1.udp.BeginReceive(new AsyncCallback(ReceiveCallback), ar.AsyncState);
+				owner.result = owner.udp.BeginReceive(new AsyncCallback(ReceiveCallback), ar.AsyncState);
 			}
 		}
 
@@ -494,29 +494,29 @@ namespace SX2000Com
 		{
 			// AsyncStateにUdpReceiveオブジェクトが帰ってくるようにしたので、
 			// データの取り出し方法を変更しています
-			UdpSndRcv udp1 = (UdpSndRcv)ar.AsyncState;
+			UdpSndRcv owner = (UdpSndRcv)ar.AsyncState;
 
 			SX2000Lib.__Debug("Change:ReceiveCallbackChange");
 			
-			if(udp1.aTimer.Enabled)
+			if(owner.aTimer.Enabled)
 			{
 				Debug.WriteLine("受信した");
 				// 受信者側の情報を保持する変数
-				Array.Resize(ref udp1.RcvChange, udp1.RcvChange.Length + 1);
-				udp1.RcvChange[udp1.RcvChange.Length - 1] = new DetectData();
+				Array.Resize(ref owner.RcvChange, owner.RcvChange.Length + 1);
+				owner.RcvChange[owner.RcvChange.Length - 1] = new DetectData();
 				IPEndPoint remoteIPEndPoint = new IPEndPoint(IPAddress.Any, 35286);
 
 				//e.udp.EndReceiveを呼ぶことで、受信完了する
 				//第２引数のremoteIPEndPointには、送信者の情報が入る
-				udp1.RcvChange[udp1.RcvChange.Length - 1].Datas =
-					udp1.udp.EndReceive(ar, ref remoteIPEndPoint);
+				owner.RcvChange[owner.RcvChange.Length - 1].Datas =
+					owner.udp.EndReceive(ar, ref remoteIPEndPoint);
 				// The first reply ends the operation. The timer is stopped before Close so that
 				// ChangeToutEvent cannot also raise the event.
-				udp1.aTimer.Enabled = false;
-				udp1.udp.Close();	
-				ReceiveDetectHandler __temp = udp1.ReceiveChangeEvent;
-				if (__temp != null)
-					__temp(udp1, udp1.RcvChange);
+				owner.aTimer.Enabled = false;
+				owner.udp.Close();	
+				ReceiveDetectHandler handler = owner.ReceiveChangeEvent;
+				if (handler != null)
+					handler(owner, owner.RcvChange);
 				SX2000Lib.__Debug("Change:ReceiveCallbackChange End");
 			}
 		}
@@ -526,27 +526,27 @@ namespace SX2000Com
 		{
 			// AsyncStateにUdpReceiveオブジェクトが帰ってくるようにしたので、
 			// データの取り出し方法を変更しています
-			UdpSndRcv udp1 = (UdpSndRcv)ar.AsyncState;
+			UdpSndRcv owner = (UdpSndRcv)ar.AsyncState;
 
 			SX2000Lib.__Debug("Reset:ReceiveCallbackReset");
 			
-			if(udp1.aTimer.Enabled)
+			if(owner.aTimer.Enabled)
 			{
 				Debug.WriteLine("受信した");
 				// 受信者側の情報を保持する変数
-				Array.Resize(ref udp1.RcvReset, udp1.RcvReset.Length + 1);
-				udp1.RcvReset[udp1.RcvReset.Length - 1] = new DetectData();
+				Array.Resize(ref owner.RcvReset, owner.RcvReset.Length + 1);
+				owner.RcvReset[owner.RcvReset.Length - 1] = new DetectData();
 				IPEndPoint remoteIPEndPoint = new IPEndPoint(IPAddress.Any, 35286);
 
 				//e.udp.EndReceiveを呼ぶことで、受信完了する
 				//第２引数のremoteIPEndPointには、送信者の情報が入る
-				udp1.RcvReset[udp1.RcvReset.Length - 1].Datas =
-					udp1.udp.EndReceive(ar, ref remoteIPEndPoint);
-				udp1.aTimer.Enabled = false;
-				udp1.udp.Close();	
-				ReceiveDetectHandler __temp = udp1.ReceiveResetEvent;
-				if (__temp != null)
-					__temp(udp1, udp1.RcvReset);
+				owner.RcvReset[owner.RcvReset.Length - 1].Datas =
+					owner.udp.EndReceive(ar, ref remoteIPEndPoint);
+				owner.aTimer.Enabled = false;
+				owner.udp.Close();	
+				ReceiveDetectHandler handler = owner.ReceiveResetEvent;
+				if (handler != null)
+					handler(owner, owner.RcvReset);
 				Debug.WriteLine("終了");
 				SX2000Lib.__Debug("Reset:ReceiveCallbackReset End");
 			}
@@ -683,9 +683,9 @@ namespace SX2000Com
 						Debug.WriteLine("タイムアウトした");
 						aTimer.Enabled = false;
 						udp.Close();
-						ReceiveDetectHandler __temp = ReceiveDetectEvent;
-						if (__temp != null)
-							__temp(this, RcvDetect);
+						ReceiveDetectHandler handler = ReceiveDetectEvent;
+						if (handler != null)
+							handler(this, RcvDetect);
 						SX2000Lib.__Debug("Detect:DetectToutEvent End");
 						// Closing the dialog makes UdpDetection return 0. Listeners have already
 						// been notified just above.
@@ -703,9 +703,9 @@ namespace SX2000Com
 
 			aTimer.Enabled = false;
 			udp.Close();
-			ReceiveDetectHandler __temp = ReceiveChangeEvent;
-			if (__temp != null)
-				__temp(this, RcvChange);
+			ReceiveDetectHandler handler = ReceiveChangeEvent;
+			if (handler != null)
+				handler(this, RcvChange);
 			SX2000Lib.__Debug("Change:ChangeToutEvent End");
 		}
 		//　Reset
@@ -715,9 +715,9 @@ namespace SX2000Com
 			
 			aTimer.Enabled = false;
 			udp.Close();
-			ReceiveDetectHandler __temp = ReceiveResetEvent;
-			if (__temp != null)
-				__temp(this, RcvReset);
+			ReceiveDetectHandler handler = ReceiveResetEvent;
+			if (handler != null)
+				handler(this, RcvReset);
 			SX2000Lib.__Debug("Reset:ResetToutEvent End");
 		}
 

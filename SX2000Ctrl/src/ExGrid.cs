@@ -363,28 +363,28 @@ namespace SX2000Ctrl
 		/// </summary>
 		protected Size GetNecessarySize()
 		{
-			int num;
-			int num2;
+			int height;
+			int width;
 
 			if (ColumnHeadersVisible)
-				num = ColumnHeadersHeight + 2;
+				height = ColumnHeadersHeight + 2;
 			else
-				num = 3;
+				height = 3;
 			for (int i = 0; i < RowCount; i++)
 			{
 				if (Rows[i].Visible)
-					num = Rows[i].Height + num;
+					height = Rows[i].Height + height;
 			}
 			if (RowHeadersVisible)
-				num2 = RowHeadersWidth + 2;
+				width = RowHeadersWidth + 2;
 			else
-				num2 = 3;
+				width = 3;
 			for (int j = 0; j < ColumnCount; j++)
 			{
 				if (Columns[j].Visible)
-					num2 = Columns[j].Width + num2;
+					width = Columns[j].Width + width;
 			}
-			return new Size(num2, num);
+			return new Size(width, height);
 		}
 		
 		/// <summary>
@@ -395,35 +395,34 @@ namespace SX2000Ctrl
 		{
 			if (!DesignMode)
 			{
-				Size size = sizeMax;
 				Size necessarySize = GetNecessarySize();
-				int num;
+				int neededHeight;
 				// If the content is wider than the limit a horizontal scrollbar will appear, so
 				// its height is added to the needed height; the vertical scrollbar likewise adds
 				// width. The result is then capped by the limit.
-				if (size.Width < necessarySize.Width)
-					num = necessarySize.Height + SystemInformation.HorizontalScrollBarHeight;
+				if (sizeMax.Width < necessarySize.Width)
+					neededHeight = necessarySize.Height + SystemInformation.HorizontalScrollBarHeight;
 				else
-					num = necessarySize.Height;
-				int num2;
-				if (size.Height < necessarySize.Height)
-					num2 = necessarySize.Width + SystemInformation.VerticalScrollBarWidth;
+					neededHeight = necessarySize.Height;
+				int neededWidth;
+				if (sizeMax.Height < necessarySize.Height)
+					neededWidth = necessarySize.Width + SystemInformation.VerticalScrollBarWidth;
 				else
-					num2 = necessarySize.Width;
-				int num3;
-				if (size.Height < num)
-					num3 = size.Height;
+					neededWidth = necessarySize.Width;
+				int newHeight;
+				if (sizeMax.Height < neededHeight)
+					newHeight = sizeMax.Height;
 				else
-					num3 = num;
-				if (Height != num3)
-					Height = num3;
-				int num4;
-				if (size.Width < num2)
-					num4 = size.Width;
+					newHeight = neededHeight;
+				if (Height != newHeight)
+					Height = newHeight;
+				int newWidth;
+				if (sizeMax.Width < neededWidth)
+					newWidth = sizeMax.Width;
 				else
-					num4 = num2;
-				if (Width != num4)
-					Width = num4;
+					newWidth = neededWidth;
+				if (Width != newWidth)
+					Width = newWidth;
 			}
 		}
 		
@@ -442,37 +441,37 @@ namespace SX2000Ctrl
 				clientSize.Width -= Location.X;
 				clientSize.Height -= Location.Y;
 				necessarySize = GetNecessarySize();
-				int num;
+				int neededHeight;
 				if (clientSize.Width < necessarySize.Width)
-					num = necessarySize.Height + SystemInformation.HorizontalScrollBarHeight;
+					neededHeight = necessarySize.Height + SystemInformation.HorizontalScrollBarHeight;
 				else
-					num = necessarySize.Height;
-				int num2;
+					neededHeight = necessarySize.Height;
+				int neededWidth;
 				if (clientSize.Height < necessarySize.Height)
-					num2 = necessarySize.Width + SystemInformation.VerticalScrollBarWidth;
+					neededWidth = necessarySize.Width + SystemInformation.VerticalScrollBarWidth;
 				else
-					num2 = necessarySize.Width;
+					neededWidth = necessarySize.Width;
 				// Height is fitted only for Fill, Left or Right docking and width only for Fill,
 				// Top or Bottom; with no docking nothing is resized.
 				if (Dock == DockStyle.Fill || Dock == DockStyle.Left || Dock == DockStyle.Right)
 				{
-					int num3;
-					if (clientSize.Height < num)
-						num3 = clientSize.Height;
+					int newHeight;
+					if (clientSize.Height < neededHeight)
+						newHeight = clientSize.Height;
 					else
-						num3 = num;
-					if (Height != num3)
-						Height = num3;
+						newHeight = neededHeight;
+					if (Height != newHeight)
+						Height = newHeight;
 				}
 				if (Dock == DockStyle.Fill || Dock == DockStyle.Top || Dock == DockStyle.Bottom)
 				{
-					int num4;
-					if (clientSize.Width < num2)
-						num4 = clientSize.Width;
+					int newWidth;
+					if (clientSize.Width < neededWidth)
+						newWidth = clientSize.Width;
 					else
-						num4 = num2;
-					if (Width != num4)
-						Width = num4;
+						newWidth = neededWidth;
+					if (Width != newWidth)
+						Width = newWidth;
 				}
 			}
 		}

@@ -654,8 +654,7 @@ namespace SX2000Ctrl
 				// The display rectangle is moved to the origin because e.Location is relative to
 				// the cell, so both sides of the hit test use cell coordinates.
 				bound = this.DataGridView.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
-				Point offsetPoint = new Point(0, 0);
-				bound.Location = offsetPoint;
+				bound.Location = new Point(0, 0);
 
 				bound = GetControlRect(cCell.CtrlType, bound, cCell.Style, true);
 
@@ -674,8 +673,7 @@ namespace SX2000Ctrl
 			else if (cCell.CtrlType == EnumExGridCtrlType.TypeCheckBox)
 			{
 				contentsRect = this.DataGridView.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
-				Point offsetPoint = new Point(0, 0);
-				contentsRect.Location = offsetPoint;
+				contentsRect.Location = new Point(0, 0);
 				contentsRect = GetControlRect(cCell.CtrlType, contentsRect, cCell.Style, true);
 
 				if (((contentsRect.Left <= e.Location.X) && (e.Location.X <= contentsRect.Right))
@@ -755,8 +753,7 @@ namespace SX2000Ctrl
 			{
 				//セル領域を参照ポイントを0にして矩形として取得
 				contentsRect = this.DataGridView.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
-				Point offsetPoint = new Point(0, 0);
-				contentsRect.Location = offsetPoint;
+				contentsRect.Location = new Point(0, 0);
                 contentsRect = GetControlRect(cCell.CtrlType, contentsRect, cCell.Style, true);
 
 				if (((contentsRect.Left <= e.Location.X) && (e.Location.X <= contentsRect.Right))
@@ -793,8 +790,7 @@ namespace SX2000Ctrl
 			if ((cCell).CtrlType == EnumExGridCtrlType.TypeCheckBox)
 			{
 				contentsRect = this.DataGridView.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
-				Point offsetPoint = new Point(0, 0);
-				contentsRect.Location = offsetPoint;
+				contentsRect.Location = new Point(0, 0);
 				contentsRect = GetControlRect(cCell.CtrlType, contentsRect, cCell.Style, true);
 
 				if (((contentsRect.Left <= e.Location.X) && (e.Location.X <= contentsRect.Right))
@@ -829,8 +825,7 @@ namespace SX2000Ctrl
             if (cCell.CtrlType == EnumExGridCtrlType.TypeExComboBox)
             {
                 Rectangle bound = this.DataGridView.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
-                Point offsetPoint = new Point(0, 0);
-                bound.Location = offsetPoint;
+                bound.Location = new Point(0, 0);
                 bound = GetControlRect(cCell.CtrlType, bound, cCell.Style, true);
 
                 //セルの範囲

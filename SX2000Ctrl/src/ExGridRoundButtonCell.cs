@@ -343,28 +343,28 @@ namespace SX2000Ctrl
                 {
                     // A null value (the screens give these cells none) is off; a non-bool value
                     // becomes true.
-                    object obj = this.GetValue(e.RowIndex) ?? false;
+                    object current = this.GetValue(e.RowIndex) ?? false;
 
-                    if (obj != null)
+                    if (current != null)
                     {
-                        bool bEnable;
-                        if (obj.GetType() == typeof(bool))
+                        bool newValue;
+                        if (current.GetType() == typeof(bool))
                         {
-                            if ((bool)obj == true)
+                            if ((bool)current == true)
                             {
-                                bEnable = false;
+                                newValue = false;
                             }
                             else
                             {
-                                bEnable = true;
+                                newValue = true;
                             }
                         }
                         else
                         {
-                            bEnable = true;
+                            newValue = true;
                         }
 
-                        this.SetValue(e.RowIndex, bEnable);
+                        this.SetValue(e.RowIndex, newValue);
                     }
 
                     if (this.DataGridView != null)
@@ -441,28 +441,28 @@ namespace SX2000Ctrl
                 // A null value is off, as for a click.
                 if (e.Modifiers == Keys.None && e.KeyCode == Keys.Space && cell.m_bPress == true)
                 {
-                    object obj = this.GetValue(rowIndex) ?? false;
+                    object current = this.GetValue(rowIndex) ?? false;
 
-                    if (obj != null)
+                    if (current != null)
                     {
-                        bool bEnable;
-                        if (obj.GetType() == typeof(bool))
+                        bool newValue;
+                        if (current.GetType() == typeof(bool))
                         {
-                            if ((bool)obj == true)
+                            if ((bool)current == true)
                             {
-                                bEnable = false;
+                                newValue = false;
                             }
                             else
                             {
-                                bEnable = true;
+                                newValue = true;
                             }
                         }
                         else
                         {
-                            bEnable = true;
+                            newValue = true;
                         }
 
-                        this.SetValue(rowIndex, bEnable);
+                        this.SetValue(rowIndex, newValue);
 
                         cell.m_bPress = false;
                         this.DataGridView.UpdateCellValue(this.ColumnIndex, rowIndex);

@@ -189,7 +189,7 @@ namespace SX2000Data
         /// <summary>
         /// There is nothing to release; a derived class may override this.
         /// </summary>
-        protected virtual void Dispose(bool s)
+        protected virtual void Dispose(bool disposing)
         {
         }
 

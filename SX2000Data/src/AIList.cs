@@ -71,17 +71,17 @@ namespace SX2000Data
         {
             // An out-of-range index never throws. It flags the list invalid and returns a new
             // detached item, so writes to that item are not kept in the list.
-            SX2000AI obj;
+            SX2000AI item;
             if ((0 <= index) && (index < this.m_Items.Length))
             {
-                obj = this.m_Items[index];
+                item = this.m_Items[index];
             }
             else
             {
                 this.m_InvalidValue = true;
-                obj = new SX2000AI();
+                item = new SX2000AI();
             }
-            return obj;
+            return item;
         }
 
         public Int32 Count
@@ -127,17 +127,17 @@ namespace SX2000Data
             // new item.
             get
             {
-                SX2000AI obj;
+                SX2000AI item;
                 if ((0 <= index) && (index < this.m_Items.Length))
                 {
-                    obj = this.m_Items[index];
+                    item = this.m_Items[index];
                 }
                 else
                 {
                     this.m_InvalidValue = true;
-                    obj = new SX2000AI();
+                    item = new SX2000AI();
                 }
-                return obj;
+                return item;
             }
         }
 
@@ -147,41 +147,37 @@ namespace SX2000Data
             get
             {
                 // True as soon as any item is being edited; the scan stops at the first hit.
-                SX2000AI[] objArray = this.m_Items;
                 Int32 index = 0;
-                Boolean flag = false;
-                if (index < objArray.Length)
+                Boolean editing = false;
+                if (index < this.m_Items.Length)
                 {
-                    while (flag == false)
+                    while (editing == false)
                     {
                         if (this.m_Items[index].Editing)
                         {
-                            flag = true;
+                            editing = true;
                         }
                         index++;
-                        objArray = this.m_Items;
-                        if (index >= objArray.Length)
+                        if (index >= this.m_Items.Length)
                         {
                             break;
                         }
                     }
                 }
-                return flag;
+                return editing;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
                 // Pushes one edit state to every item; the list keeps no edit flag of its own.
-                SX2000AI[] objArray = this.m_Items;
                 Int32 index = 0;
-                if (index < objArray.Length)
+                if (index < this.m_Items.Length)
                 {
                     while (true)
                     {
                         this.m_Items[index].Editing = value;
                         index++;
-                        objArray = this.m_Items;
-                        if (index >= objArray.Length)
+                        if (index >= this.m_Items.Length)
                         {
                             break;
                         }
@@ -195,28 +191,26 @@ namespace SX2000Data
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                SX2000AI[] objArray = this.m_Items;
                 Int32 index = 0;
                 // Starts from the list's own flag, which bad indexes or an over-range Count set,
                 // then checks items until one is invalid.
-                Boolean flag = this.m_InvalidValue;
-                if (index < objArray.Length)
+                Boolean invalid = this.m_InvalidValue;
+                if (index < this.m_Items.Length)
                 {
-                    while (flag == false)
+                    while (invalid == false)
                     {
                         if (this.m_Items[index].InvalidValue)
                         {
-                            flag = true;
+                            invalid = true;
                         }
                         index++;
-                        objArray = this.m_Items;
-                        if (index >= objArray.Length)
+                        if (index >= this.m_Items.Length)
                         {
                             break;
                         }
                     }
                 }
-                return flag;
+                return invalid;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set

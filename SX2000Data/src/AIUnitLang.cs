@@ -323,7 +323,7 @@ namespace SX2000Data
 		/// Nothing is held here to release. Dispose only adds the call to suppress finalization,
 		/// and a derived class may override this to add cleanup.
 		/// </summary>
-		protected virtual void Dispose(bool s)
+		protected virtual void Dispose(bool disposing)
 		{
 		}
 		public void Dispose()

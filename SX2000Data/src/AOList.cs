@@ -68,19 +68,19 @@ namespace SX2000Data
         /// <returns>オブジェクト</returns>
         public SX2000AO get_Item(Int32 index)
         {
-            SX2000AO obj;
+            SX2000AO item;
             // An out-of-range index does not throw. It marks the list invalid and returns a fresh
             // detached item, and changes made to it are not stored.
             if ((0 <= index) && (index < this.m_Items.Length))
             {
-                obj = this.m_Items[index];
+                item = this.m_Items[index];
             }
             else
             {
                 this.m_InvalidValue = true;
-                obj = new SX2000AO();
+                item = new SX2000AO();
             }
-            return obj;
+            return item;
         }
 
         public Int32 Count
@@ -124,19 +124,19 @@ namespace SX2000Data
         {
             get
             {
-                SX2000AO obj;
+                SX2000AO item;
                 // Same range rule as get_Item: a bad index flags the list and returns a detached
                 // item.
                 if ((0 <= index) && (index < this.m_Items.Length))
                 {
-                    obj = this.m_Items[index];
+                    item = this.m_Items[index];
                 }
                 else
                 {
                     this.m_InvalidValue = true;
-                    obj = new SX2000AO();
+                    item = new SX2000AO();
                 }
-                return obj;
+                return item;
             }
         }
 
@@ -147,41 +147,37 @@ namespace SX2000Data
             {
                 // True when any item is being edited; the scan ends at the first item found
                 // editing.
-                SX2000AO[] objArray = this.m_Items;
                 Int32 index = 0;
-                Boolean flag = false;
-                if (index < objArray.Length)
+                Boolean editing = false;
+                if (index < this.m_Items.Length)
                 {
-                    while (flag == false)
+                    while (editing == false)
                     {
                         if (this.m_Items[index].Editing)
                         {
-                            flag = true;
+                            editing = true;
                         }
                         index++;
-                        objArray = this.m_Items;
-                        if (index >= objArray.Length)
+                        if (index >= this.m_Items.Length)
                         {
                             break;
                         }
                     }
                 }
-                return flag;
+                return editing;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
                 // Applies one edit state to all items; the list has no separate edit flag.
-                SX2000AO[] objArray = this.m_Items;
                 Int32 index = 0;
-                if (index < objArray.Length)
+                if (index < this.m_Items.Length)
                 {
                     while (true)
                     {
                         this.m_Items[index].Editing = value;
                         index++;
-                        objArray = this.m_Items;
-                        if (index >= objArray.Length)
+                        if (index >= this.m_Items.Length)
                         {
                             break;
                         }
@@ -195,28 +191,26 @@ namespace SX2000Data
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                SX2000AO[] objArray = this.m_Items;
                 Int32 index = 0;
                 // Begins with the list's own flag, set by bad indexes or an over-range Count, then
                 // looks through the items until one is invalid.
-                Boolean flag = this.m_InvalidValue;
-                if (index < objArray.Length)
+                Boolean invalid = this.m_InvalidValue;
+                if (index < this.m_Items.Length)
                 {
-                    while (flag == false)
+                    while (invalid == false)
                     {
                         if (this.m_Items[index].InvalidValue)
                         {
-                            flag = true;
+                            invalid = true;
                         }
                         index++;
-                        objArray = this.m_Items;
-                        if (index >= objArray.Length)
+                        if (index >= this.m_Items.Length)
                         {
                             break;
                         }
                     }
                 }
-                return flag;
+                return invalid;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set

@@ -53,7 +53,7 @@ namespace SX2000Data
         result = AnaPattern(sm, data);
         break;
       case (byte)EnumCategory.Priority:
-        int a = data[1];
+        int command = data[1];
         result = false;
         break;
       case (byte)EnumCategory.Surveil:
@@ -369,7 +369,7 @@ namespace SX2000Data
       switch (data[1])
       {
       case 0:
-        int a = data[2];
+        int subCommand = data[2];
         break;
       case (byte)EnumCommand.SM:
         break;
@@ -388,7 +388,7 @@ namespace SX2000Data
 
     private static bool AnaEventSystem(SX2000SM sm, byte[] data)
     {
-      int a = data[2];
+      int subCommand = data[2];
       return false;
     }
 
@@ -409,7 +409,7 @@ namespace SX2000Data
 
     private static bool AnaEventAI(SX2000SM sm, byte[] data)
     {
-      int a = data[2];
+      int subCommand = data[2];
       return false;
     }
 
@@ -461,7 +461,7 @@ namespace SX2000Data
       case 8:
         break;
       case 9:
-        int seqsub = data[2];
+        int subCommand = data[2];
         break;
       }
       return false;
@@ -609,7 +609,7 @@ namespace SX2000Data
       return temp;
     }
 
-    protected virtual void Dispose(bool dispose)
+    protected virtual void Dispose(bool disposing)
     {
     }
 

@@ -546,50 +546,44 @@ namespace SX2000Data
 			{
 				if(Name2.CompareTo("AiAoDisplay") == 0)			//AI/AO表示設定
 				{
-					// cmbList refers to the same array as the field, so Text and FontNo end up in
-					// the same element. Index counts from 0, and only an Index at or past the end
-					// is skipped here. Callers must therefore pass Index 0 or more, or the array
-					// access throws IndexOutOfRangeException.
-					LangInfo[] cmbList = m_cmbAiAoDisplay;
-					if(Index < cmbList.Length)
+					// Index counts from 0, and only an Index at or past the end is skipped here.
+					// Callers must therefore pass Index 0 or more, or the array access throws
+					// IndexOutOfRangeException.
+					if(Index < m_cmbAiAoDisplay.Length)
 					{
-						cmbList[Index].Text = strLang;
+						m_cmbAiAoDisplay[Index].Text = strLang;
 						m_cmbAiAoDisplay[Index].FontNo = FontNo;
 					}
 				}
 				else if(Name2.CompareTo("Surveillance") == 0)		//監視機能
 				{
-					LangInfo[] cmbList = m_cmbSurveillance;
-					if(Index < cmbList.Length)
+					if(Index < m_cmbSurveillance.Length)
 					{
-						cmbList[Index].Text = strLang;
+						m_cmbSurveillance[Index].Text = strLang;
 						m_cmbSurveillance[Index].FontNo = FontNo;
 					}
 				}
 				else if(Name2.CompareTo("Emer") == 0)				//非常放送機能
 				{
-					LangInfo[] cmbList = m_cmbEmer;
-					if(Index < cmbList.Length)
+					if(Index < m_cmbEmer.Length)
 					{
-						cmbList[Index].Text = strLang;
+						m_cmbEmer[Index].Text = strLang;
 						m_cmbEmer[Index].FontNo = FontNo;
 					}
 				}
 				else if(Name2.CompareTo("EvMsg") == 0)				//非常放送後のEVメッセージ
 				{
-					LangInfo[] cmbList = m_cmbEvMsg;
-					if(Index < cmbList.Length)
+					if(Index < m_cmbEvMsg.Length)
 					{
-						cmbList[Index].Text = strLang;
+						m_cmbEvMsg[Index].Text = strLang;
 						m_cmbEvMsg[Index].FontNo = FontNo;
 					}
 				}
 				else if(Name2.CompareTo("PowerFailure") == 0)		//一斉放送（停電時）
 				{
-					LangInfo[] cmbList = m_cmbPowerFailure;
-					if(Index < cmbList.Length)
+					if(Index < m_cmbPowerFailure.Length)
 					{
-						cmbList[Index].Text = strLang;
+						m_cmbPowerFailure[Index].Text = strLang;
 						m_cmbPowerFailure[Index].FontNo = FontNo;
 					}
 				}

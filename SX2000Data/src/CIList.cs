@@ -35,19 +35,19 @@ namespace SX2000Data
         /// <returns>オブジェクト</returns>
         public SX2000CI get_Item(Int32 index)
         {
-            SX2000CI obj;
+            SX2000CI item;
             // Any index outside 0 to Count-1, including every index on an empty list, flags the
             // list invalid and returns a new detached item that is not stored.
             if ((0 <= index) && (this.m_Items.Length > index))
             {
-                obj = this.m_Items[index];
+                item = this.m_Items[index];
             }
             else
             {
                 this.m_InvalidValue = true;
-                obj = new SX2000CI();
+                item = new SX2000CI();
             }
-            return obj;
+            return item;
         }
 
         public Int32 Count
@@ -68,19 +68,19 @@ namespace SX2000Data
         {
             get
             {
-                SX2000CI obj;
+                SX2000CI item;
                 // Same range rule as get_Item: a bad index flags the list and returns a detached
                 // item.
                 if ((0 <= index) && (this.m_Items.Length > index))
                 {
-                    obj = this.m_Items[index];
+                    item = this.m_Items[index];
                 }
                 else
                 {
                     this.m_InvalidValue = true;
-                    obj = new SX2000CI();
+                    item = new SX2000CI();
                 }
-                return obj;
+                return item;
             }
         }
 
@@ -150,41 +150,37 @@ namespace SX2000Data
             {
                 // True once any item is editing, and the scan stops there. An empty list reports
                 // false.
-                SX2000CI[] objArray = this.m_Items;
                 Int32 index = 0;
-                Boolean flag = false;
-                if (index < objArray.Length)
+                Boolean editing = false;
+                if (index < this.m_Items.Length)
                 {
-                    while (flag == false)
+                    while (editing == false)
                     {
                         if (this.m_Items[index].Editing)
                         {
-                            flag = true;
+                            editing = true;
                         }
                         index++;
-                        objArray = this.m_Items;
-                        if (index >= objArray.Length)
+                        if (index >= this.m_Items.Length)
                         {
                             break;
                         }
                     }
                 }
-                return flag;
+                return editing;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
                 // Sets every item's edit state; the list keeps none of its own.
-                SX2000CI[] objArray = this.m_Items;
                 Int32 index = 0;
-                if (index < objArray.Length)
+                if (index < this.m_Items.Length)
                 {
                     while (true)
                     {
                         this.m_Items[index].Editing = value;
                         index++;
-                        objArray = this.m_Items;
-                        if (index >= objArray.Length)
+                        if (index >= this.m_Items.Length)
                         {
                             break;
                         }
@@ -198,28 +194,26 @@ namespace SX2000Data
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                SX2000CI[] objArray = this.m_Items;
                 Int32 index = 0;
                 // Starts from the list's own flag, set by bad indexes, then checks items until one
                 // is invalid.
-                Boolean flag = this.m_InvalidValue;
-                if (index < objArray.Length)
+                Boolean invalid = this.m_InvalidValue;
+                if (index < this.m_Items.Length)
                 {
-                    while (flag == false)
+                    while (invalid == false)
                     {
                         if (this.m_Items[index].InvalidValue)
                         {
-                            flag = true;
+                            invalid = true;
                         }
                         index++;
-                        objArray = this.m_Items;
-                        if (index >= objArray.Length)
+                        if (index >= this.m_Items.Length)
                         {
                             break;
                         }
                     }
                 }
-                return flag;
+                return invalid;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set

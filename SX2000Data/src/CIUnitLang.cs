@@ -81,7 +81,7 @@ namespace SX2000Data
 				{ if (Index < m_RowTitles.Length) { this.m_RowTitles[Index].Text = strLang; this.m_RowTitles[Index].FontNo = FontNo; } }
 			}
 		}
-		protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool s)
+		protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
 		}
 

@@ -35,19 +35,19 @@ namespace SX2000Data
         /// <returns>オブジェクト</returns>
         public SX2000CO get_Item(Int32 index)
         {
-            SX2000CO obj;
+            SX2000CO item;
             // An index outside 0 to Count-1, which covers every index on an empty list, flags the
             // list invalid and returns a new detached item that is not stored.
             if ((0 <= index) && (this.m_Items.Length > index))
             {
-                obj = this.m_Items[index];
+                item = this.m_Items[index];
             }
             else
             {
                 this.m_InvalidValue = true;
-                obj = new SX2000CO();
+                item = new SX2000CO();
             }
-            return obj;
+            return item;
         }
 
         public Int32 Count
@@ -68,19 +68,19 @@ namespace SX2000Data
         {
             get
             {
-                SX2000CO obj;
+                SX2000CO item;
                 // Same range rule as get_Item: a bad index flags the list and yields a detached
                 // item.
                 if ((0 <= index) && (this.m_Items.Length > index))
                 {
-                    obj = this.m_Items[index];
+                    item = this.m_Items[index];
                 }
                 else
                 {
                     this.m_InvalidValue = true;
-                    obj = new SX2000CO();
+                    item = new SX2000CO();
                 }
-                return obj;
+                return item;
             }
         }
 
@@ -148,41 +148,37 @@ namespace SX2000Data
             get
             {
                 // True as soon as one item is editing. An empty list gives false.
-                SX2000CO[] objArray = this.m_Items;
                 Int32 index = 0;
-                Boolean flag = false;
-                if (index < objArray.Length)
+                Boolean editing = false;
+                if (index < this.m_Items.Length)
                 {
-                    while (flag == false)
+                    while (editing == false)
                     {
                         if (this.m_Items[index].Editing)
                         {
-                            flag = true;
+                            editing = true;
                         }
                         index++;
-                        objArray = this.m_Items;
-                        if (index >= objArray.Length)
+                        if (index >= this.m_Items.Length)
                         {
                             break;
                         }
                     }
                 }
-                return flag;
+                return editing;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
                 // Applies the same edit state to all items; the list has no flag of its own.
-                SX2000CO[] objArray = this.m_Items;
                 Int32 index = 0;
-                if (index < objArray.Length)
+                if (index < this.m_Items.Length)
                 {
                     while (true)
                     {
                         this.m_Items[index].Editing = value;
                         index++;
-                        objArray = this.m_Items;
-                        if (index >= objArray.Length)
+                        if (index >= this.m_Items.Length)
                         {
                             break;
                         }
@@ -196,28 +192,26 @@ namespace SX2000Data
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                SX2000CO[] objArray = this.m_Items;
                 Int32 index = 0;
                 // Begins with the list's own flag from bad indexes, then scans items until one is
                 // invalid.
-                Boolean flag = this.m_InvalidValue;
-                if (index < objArray.Length)
+                Boolean invalid = this.m_InvalidValue;
+                if (index < this.m_Items.Length)
                 {
-                    while (flag == false)
+                    while (invalid == false)
                     {
                         if (this.m_Items[index].InvalidValue)
                         {
-                            flag = true;
+                            invalid = true;
                         }
                         index++;
-                        objArray = this.m_Items;
-                        if (index >= objArray.Length)
+                        if (index >= this.m_Items.Length)
                         {
                             break;
                         }
                     }
                 }
-                return flag;
+                return invalid;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set

@@ -42,15 +42,15 @@ namespace SX2000Data
 
 		public void Add(int index, params string[] args)
 		{
-			int num = 0;
+			int i = 0;
 			if (0 < args.Length)
 			{
 				do
 				{
-					this.Add(index, args[num]);
-					num++;
+					this.Add(index, args[i]);
+					i++;
 				}
-				while (num < args.Length);
+				while (i < args.Length);
 			}
 		}
 
@@ -103,7 +103,7 @@ namespace SX2000Data
 			return base.Add(value);
 		}
 
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool s)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 		}
 

@@ -118,7 +118,7 @@ namespace SX2000Data {
 					// Null or empty source names leave the copied entry null, so an empty name
 					// comes back as null.
 					if( !string.IsNullOrEmpty( src.ChannelNames[ i ] ) ){
-						this.ChannelNames[ i ] = (string)src.ChannelNames[ i ].Clone();
+						this.ChannelNames[ i ] = src.ChannelNames[ i ];
 					}
 				}
 				this.SoundKind = (byte[])src.SoundKind.Clone();
@@ -247,7 +247,7 @@ namespace SX2000Data {
 				this.ZoneNames = new string[ 8 ];
 				for( int i = 0 ; i < 8 ; ++i  ){
 					if( !string.IsNullOrEmpty( src.ZoneNames[ i ] ) ){
-						this.ZoneNames[ i ] = (string)src.ZoneNames[ i ].Clone();
+						this.ZoneNames[ i ] = src.ZoneNames[ i ];
 					}
 				}
 				this.CICO = (CICOConnect[])src.CICO.Clone();
@@ -290,7 +290,7 @@ namespace SX2000Data {
 		public EVStatus( EVStatus src ){
 			if( src != null ){
 				if( !string.IsNullOrEmpty( src.Name ) ){
-					this.Name = (string)src.Name.Clone();
+					this.Name = src.Name;
 				}
 				this.Kind = src.Kind;
 			}

@@ -510,8 +510,7 @@ namespace SX2000Data
 			{
 				bytes						= new byte[6];
 				dataLength					= 1;
-				int curSel					= (((bool)data)			== false	? 0 : 1);
-				bytes[5]					= (byte)curSel;
+				bytes[5]					= (byte)((bool)data ? 1 : 0);
 			}
 
 			bytes[0]						= cmd1;

@@ -139,7 +139,7 @@ namespace SX2000Data
         /// Nothing here needs releasing. A derived class can override this to free its own
         /// resources.
         /// </summary>
-        protected virtual void Dispose(bool s)
+        protected virtual void Dispose(bool disposing)
         {
         }
 

@@ -139,7 +139,7 @@ namespace SX2000Data
         /// There are no resources to free. This is kept virtual so a derived class can add its own
         /// cleanup.
         /// </summary>
-        protected virtual void Dispose(bool s)
+        protected virtual void Dispose(bool disposing)
         {
         }
 

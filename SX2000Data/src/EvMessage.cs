@@ -11,14 +11,12 @@ namespace SX2000Data {
         public EvMessage(int no) {
 	        // no is 1-based (EvMessageList passes 1..32) and only feeds the default message text.
 	        m_No = no;
-	        string e = "";
-
-	        m_Msg = e;
+	        m_Msg = "";
 	        m_Type = EnumEvType.NoUse;
 	        m_Times = EnumEvTimes.Times1;
 	        m_Priority = 0;
 
-	        m_Path = e;
+	        m_Path = "";
 
 	        m_bEditing = false;
 	        m_bInvalidValue = false;
@@ -109,8 +107,7 @@ namespace SX2000Data {
                 // Writes are ignored unless the type is Page. Values above 1 become Times1 and
                 // raise InvalidValue.
                 if(m_Type == EnumEvType.Page) {
-                    byte val = (byte)value;
-                    if (val > 1) {
+                    if ((byte)value > 1) {
                         value = EnumEvTimes.Times1;
                         m_bInvalidValue = true;
                     }
@@ -257,35 +254,35 @@ namespace SX2000Data {
         public bool Delete() {
 	        // Returns true when any field changed. A priority reset alone does not count toward
 	        // the result or toward Editing. Fields are reset to "" here, not null.
-	        bool fl = false;
+	        bool changed = false;
 
 	        if(!String.IsNullOrEmpty(m_Msg)) {
 		        m_Msg = "";
-		        fl = true;
+		        changed = true;
 	        }
 	        if(m_Type != EnumEvType.NoUse) {
 		        m_Type = EnumEvType.NoUse;
-		        fl = true;
+		        changed = true;
 	        }
 	        if(!String.IsNullOrEmpty(m_Path)) {
 		        m_Path = "";
-		        fl = true;
+		        changed = true;
 	        }
             if (m_Priority != 0) {
                 m_Priority = 0;
             }
 	        if(m_Times != EnumEvTimes.Times1) {
 		        m_Times = EnumEvTimes.Times1;
-		        fl = true;
+		        changed = true;
 	        }
 	        if(m_Mix != EnumMix.Mixing) {
 		        m_Mix = EnumMix.Mixing;
-		        fl = true;
+		        changed = true;
 	        }
-            if (fl) {
+            if (changed) {
 	            m_bEditing = true;
             }
-	        return fl;
+	        return changed;
         }
 
         /// <summary>

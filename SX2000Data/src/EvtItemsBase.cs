@@ -1205,6 +1205,5 @@ namespace SX2000Data
 		{
 			-1, -2, -3, -6, -10, -20, -40, -70
 		};
-		private static short sZero = 0;
 	}
 }

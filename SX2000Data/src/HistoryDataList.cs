@@ -15,8 +15,8 @@ namespace SX2000Data
         /// <summary>
         /// Bytes per record: 32 when the file starts with the 0xBE 0xEF marker, 64 otherwise.
         /// </summary>
-        static int DATA_LENGTH2 = 32;
-        static int DATA_LENGTH1 = 64;
+        static int MARKED_RECORD_LENGTH = 32;
+        static int PLAIN_RECORD_LENGTH = 64;
 		/// <summary>
 		/// ファイル名
 		/// </summary>
@@ -81,9 +81,9 @@ namespace SX2000Data
 			// previous contents.
 			bool ret = false;
 			byte[] data;
-			HistoryData tmp = null;
+			HistoryData record = null;
             //データ長のデフォルトは32byte/1件
-            int dataSize = DATA_LENGTH2;
+            int dataSize = MARKED_RECORD_LENGTH;
             // idx counts bytes consumed. It starts at 2 because the marker bytes belong to no
             // record.
             int idx = 2;
@@ -98,7 +98,7 @@ namespace SX2000Data
                 // record. A file of 0 or 1 byte fails the indexing here and returns false.
                 if ((data[0] != 0xBE) || (data[1] != 0xEF))
                 {
-                    dataSize = DATA_LENGTH1;
+                    dataSize = PLAIN_RECORD_LENGTH;
                     br.BaseStream.Seek(0, SeekOrigin.Begin);
                     idx = 0;
                 }
@@ -127,7 +127,7 @@ namespace SX2000Data
                         //byte配列からHistoryData情報に変換
                         try
 						{
-							tmp = new HistoryData(data);
+							record = new HistoryData(data);
 						}
 						catch (Exception)
 						{
@@ -150,7 +150,7 @@ namespace SX2000Data
 							ret = true;
 						}
 						//履歴リスト追加
-						this.Add( tmp, true );
+						this.Add( record, true );
 					}
 					else
 					{

@@ -40,7 +40,7 @@ namespace SX2000Data
             }
         }
         // デストラクタ
-        protected virtual void Dispose(bool s)
+        protected virtual void Dispose(bool disposing)
         {
         }
         /// <summary>
@@ -732,7 +732,7 @@ namespace SX2000Data
         }
 
         // デストラクタ
-        protected virtual void Dispose(bool s)
+        protected virtual void Dispose(bool disposing)
         {
         }
         /// <summary>
@@ -896,7 +896,7 @@ namespace SX2000Data
         }
 
         // デストラクタ
-        protected virtual void Dispose(bool s)
+        protected virtual void Dispose(bool disposing)
         {
         }
 

@@ -34,9 +34,7 @@ namespace SX2000Data
 			if( mode == DrawMode.List ){ // 一覧表示用
 				System.Drawing.Image img = m_ListImage;
 				if( img != null ){
-					System.Drawing.Size bitmapSize = img.Size;
-					System.Drawing.Rectangle rect = new System.Drawing.Rectangle( m_Location, bitmapSize );
-					gr.DrawImage( m_ListImage, rect );
+					gr.DrawImage( m_ListImage, new System.Drawing.Rectangle( m_Location, img.Size ) );
 				}
 
 				// 文字
@@ -50,9 +48,7 @@ namespace SX2000Data
 			else{ // 接続用
 				System.Drawing.Image img = m_ConnectImage;
 				if( img != null ){
-					System.Drawing.Size bitmapSize = img.Size;
-					System.Drawing.Rectangle rect = new System.Drawing.Rectangle( m_Location, bitmapSize );
-					gr.DrawImage( m_ConnectImage, rect );
+					gr.DrawImage( m_ConnectImage, new System.Drawing.Rectangle( m_Location, img.Size ) );
 				}
 			}
 		}

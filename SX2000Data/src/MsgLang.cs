@@ -961,7 +961,7 @@ public class MsgLang : IDisposable{
   }
 //-------------------------------
 
-    protected virtual void Dispose(bool s){
+    protected virtual void Dispose(bool disposing){
     }
 
     /// <summary>

@@ -109,40 +109,40 @@ namespace SX2000Data
 			{
 				m_Name = string.Copy(src.m_Name);
 			}
-			int num = 0;
+			int ao = 0;
 			do
 			{
-				int num2 = 0;
+				int zone = 0;
 				do
 				{
-					m_Pattern[num, num2] = src.m_Pattern[num, num2];
-					num2++;
+					m_Pattern[ao, zone] = src.m_Pattern[ao, zone];
+					zone++;
 				}
-				while (num2 < SX2000DEF.ZONE_MAX);
-				num++;
+				while (zone < SX2000DEF.ZONE_MAX);
+				ao++;
 			}
-			while (num < SX2000DEF.AO_MAX);
+			while (ao < SX2000DEF.AO_MAX);
 		}
 
 		public PtnBGM Clone()
 		{
-			PtnBGM ptnBGM = (PtnBGM)MemberwiseClone();
-			ptnBGM.m_Name = ((m_Name == null) ? null : string.Copy(m_Name));
-			ptnBGM.m_Pattern = (PtnAICHZone[,])m_Pattern.Clone();
-			int num = 0;
+			PtnBGM clone = (PtnBGM)MemberwiseClone();
+			clone.m_Name = ((m_Name == null) ? null : string.Copy(m_Name));
+			clone.m_Pattern = (PtnAICHZone[,])m_Pattern.Clone();
+			int ao = 0;
 			do
 			{
-				int num2 = 0;
+				int zone = 0;
 				do
 				{
-					ptnBGM.m_Pattern[num, num2] = m_Pattern[num, num2];
-					num2++;
+					clone.m_Pattern[ao, zone] = m_Pattern[ao, zone];
+					zone++;
 				}
-				while (num2 < SX2000DEF.ZONE_MAX);
-				num++;
+				while (zone < SX2000DEF.ZONE_MAX);
+				ao++;
 			}
-			while (num < SX2000DEF.AO_MAX);
-			return ptnBGM;
+			while (ao < SX2000DEF.AO_MAX);
+			return clone;
 		}
 
 		public byte[] GetName()

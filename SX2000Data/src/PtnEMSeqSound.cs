@@ -152,15 +152,15 @@ namespace SX2000Data
 
 		public PtnEMSeqSound Clone()
 		{
-			PtnEMSeqSound ptnEMSeqSound = (PtnEMSeqSound)MemberwiseClone();
-			ptnEMSeqSound.m_Name = ((m_Name == null) ? null : string.Copy(m_Name));
-			byte[] array = (byte[])m_EvMsg.Clone();
-			ptnEMSeqSound.m_EvMsg = array;
-			m_EvMsg.CopyTo(array, 0);
-			byte[] array2 = (byte[])m_PhaseTime.Clone();
-			ptnEMSeqSound.m_PhaseTime = array2;
-			m_PhaseTime.CopyTo(array2, 0);
-			return ptnEMSeqSound;
+			PtnEMSeqSound clone = (PtnEMSeqSound)MemberwiseClone();
+			clone.m_Name = ((m_Name == null) ? null : string.Copy(m_Name));
+			byte[] evMsg = (byte[])m_EvMsg.Clone();
+			clone.m_EvMsg = evMsg;
+			m_EvMsg.CopyTo(evMsg, 0);
+			byte[] phaseTime = (byte[])m_PhaseTime.Clone();
+			clone.m_PhaseTime = phaseTime;
+			m_PhaseTime.CopyTo(phaseTime, 0);
+			return clone;
 		}
 
 		public byte[] GetName()

@@ -167,7 +167,7 @@ namespace SX2000Data
 			return ar;
 		}
 		#region IDisposable メンバ
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool s)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
         }
 

@@ -284,24 +284,24 @@ namespace SX2000Data
 
 		public PtnEMSeqZone Clone()
 		{
-			PtnEMSeqZone ptnEMSeqZone = (PtnEMSeqZone)MemberwiseClone();
-			ptnEMSeqZone.m_Name = ((m_Name == null) ? null : string.Copy(m_Name));
-			EnumZoneSelect[] array = (EnumZoneSelect[])m_Kind.Clone();
-			ptnEMSeqZone.m_Kind = array;
-			m_Kind.CopyTo(array, 0);
-			short[] array2 = (short[])m_Pattern.Clone();
-			ptnEMSeqZone.m_Pattern = array2;
-			m_Pattern.CopyTo(array2, 0);
-			byte[] array3 = (byte[])m_AO.Clone();
-			ptnEMSeqZone.m_AO = array3;
-			m_AO.CopyTo(array3, 0);
-			byte[] array4 = (byte[])m_Zone.Clone();
-			ptnEMSeqZone.m_Zone = array4;
-			m_Zone.CopyTo(array4, 0);
-			short[] array5 = (short[])m_CtrlOutput.Clone();
-			ptnEMSeqZone.m_CtrlOutput = array5;
-			m_CtrlOutput.CopyTo(array5, 0);
-			return ptnEMSeqZone;
+			PtnEMSeqZone clone = (PtnEMSeqZone)MemberwiseClone();
+			clone.m_Name = ((m_Name == null) ? null : string.Copy(m_Name));
+			EnumZoneSelect[] kind = (EnumZoneSelect[])m_Kind.Clone();
+			clone.m_Kind = kind;
+			m_Kind.CopyTo(kind, 0);
+			short[] pattern = (short[])m_Pattern.Clone();
+			clone.m_Pattern = pattern;
+			m_Pattern.CopyTo(pattern, 0);
+			byte[] ao = (byte[])m_AO.Clone();
+			clone.m_AO = ao;
+			m_AO.CopyTo(ao, 0);
+			byte[] zone = (byte[])m_Zone.Clone();
+			clone.m_Zone = zone;
+			m_Zone.CopyTo(zone, 0);
+			short[] ctrlOutput = (short[])m_CtrlOutput.Clone();
+			clone.m_CtrlOutput = ctrlOutput;
+			m_CtrlOutput.CopyTo(ctrlOutput, 0);
+			return clone;
 		}
 
 		public byte[] GetName()

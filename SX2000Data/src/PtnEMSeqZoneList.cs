@@ -182,7 +182,7 @@ namespace SX2000Data
 		}
 
 		#region IDisposable メンバ
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool s)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
         }
 

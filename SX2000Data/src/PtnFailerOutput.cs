@@ -564,7 +564,7 @@ namespace SX2000Data
         /// <summary>
         /// Holds no unmanaged resources, so there is nothing to release.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool s)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
         }
 

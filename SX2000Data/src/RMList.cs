@@ -36,19 +36,19 @@ namespace SX2000Data
         /// <returns>オブジェクト</returns>
         public RMSeries get_Item(Int32 index)
         {
-            RMSeries obj;
+            RMSeries item;
             // An index outside 0 to Count-1, which includes any index on an empty list, flags the
             // list invalid and returns a new detached item that is not kept.
             if ((0 <= index) && (this.m_Items.Length > index))
             {
-                obj = this.m_Items[index];
+                item = this.m_Items[index];
             }
             else
             {
                 this.m_InvalidValue = true;
-                obj = new RMSeries();
+                item = new RMSeries();
             }
-            return obj;
+            return item;
         }
 
         public Int32 Count
@@ -69,19 +69,19 @@ namespace SX2000Data
         {
             get
             {
-                RMSeries obj;
+                RMSeries item;
                 // Same range rule as get_Item: a bad index sets the list flag and returns a
                 // detached item.
                 if ((0 <= index) && (this.m_Items.Length > index))
                 {
-                    obj = this.m_Items[index];
+                    item = this.m_Items[index];
                 }
                 else
                 {
                     this.m_InvalidValue = true;
-                    obj = new RMSeries();
+                    item = new RMSeries();
                 }
-                return obj;
+                return item;
             }
         }
 
@@ -104,41 +104,37 @@ namespace SX2000Data
             {
                 // True when any item is editing; the scan stops at the first one. An empty list is
                 // false.
-                RMSeries[] objArray = this.m_Items;
                 Int32 index = 0;
-                Boolean flag = false;
-                if (index < objArray.Length)
+                Boolean editing = false;
+                if (index < this.m_Items.Length)
                 {
-                    while (flag == false)
+                    while (editing == false)
                     {
                         if (this.m_Items[index].Editing)
                         {
-                            flag = true;
+                            editing = true;
                         }
                         index++;
-                        objArray = this.m_Items;
-                        if (index >= objArray.Length)
+                        if (index >= this.m_Items.Length)
                         {
                             break;
                         }
                     }
                 }
-                return flag;
+                return editing;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
                 // Copies one edit state to every item; there is no list-level edit flag.
-                RMSeries[] objArray = this.m_Items;
                 Int32 index = 0;
-                if (index < objArray.Length)
+                if (index < this.m_Items.Length)
                 {
                     while (true)
                     {
                         this.m_Items[index].Editing = value;
                         index++;
-                        objArray = this.m_Items;
-                        if (index >= objArray.Length)
+                        if (index >= this.m_Items.Length)
                         {
                             break;
                         }
@@ -152,28 +148,26 @@ namespace SX2000Data
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                RMSeries[] objArray = this.m_Items;
                 Int32 index = 0;
                 // Starts from the list's own flag, which bad indexes set, then checks items until
                 // one reports invalid.
-                Boolean flag = this.m_InvalidValue;
-                if (index < objArray.Length)
+                Boolean invalid = this.m_InvalidValue;
+                if (index < this.m_Items.Length)
                 {
-                    while (flag == false)
+                    while (invalid == false)
                     {
                         if (this.m_Items[index].InvalidValue)
                         {
-                            flag = true;
+                            invalid = true;
                         }
                         index++;
-                        objArray = this.m_Items;
-                        if (index >= objArray.Length)
+                        if (index >= this.m_Items.Length)
                         {
                             break;
                         }
                     }
                 }
-                return flag;
+                return invalid;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set

@@ -79,7 +79,7 @@ namespace SX2000Data
 			cText.Add(1, "");
 			// Non-empty text gets a leading apostrophe so a spreadsheet keeps it as text instead
 			// of reading it as a number or date. An empty or null value is written unchanged.
-			cText.Add(1, SMCommaText.CheckDateData(sm.Basic.SystemName));
+			cText.Add(1, SMCommaText.MarkAsText(sm.Basic.SystemName));
 			
 			// ２－２　システムネットワーク設定
 			// システムネットワーク欄出力用文字列作成
@@ -228,7 +228,7 @@ namespace SX2000Data
 			slotHead[2] = "";
 			cText.Add(wIndex,slotHead);
 			// Four slot columns, matching the four module positions read by get_Modules(0..3).
-			for(wLoopCnt = 0; wLoopCnt < 4; wLoopCnt++)
+			for(wLoopCnt = 0; wLoopCnt < SX2000DEF.MODULE_MAX; wLoopCnt++)
 			{
 				tmpStr = String.Format(lang.Csv.SysConfSlot.Text, (wLoopCnt+1));
 				cText.Add(wIndex,tmpStr);
@@ -289,7 +289,7 @@ namespace SX2000Data
 			idHead[1] = "";
 			idHead[2] = "";
 			cText.Add(wIndex,idHead);
-			for(wLoopCnt = 0; wLoopCnt < 8; wLoopCnt++)
+			for(wLoopCnt = 0; wLoopCnt < SX2000DEF.CHANNEL_MAX; wLoopCnt++)
 			{
 				tmpStr = String.Format(lang.Csv.SysConfID.Text, (wLoopCnt+1));
 				cText.Add(wIndex,tmpStr);
@@ -304,22 +304,22 @@ namespace SX2000Data
 				cText.Add(wIndex,"");	// ユニット名
 				cText.Add(wIndex,ai.Name);		// ユニット名
 
-				for(wLoopCnt = 0; wLoopCnt < 8; wLoopCnt++)
+				for(wLoopCnt = 0; wLoopCnt < SX2000DEF.CHANNEL_MAX; wLoopCnt++)
 				{
 					tmpStr = "";
 					// A channel counts only when its unit object exists and is enabled. A missing
 					// or disabled unit produces an empty cell, not a skipped one.
 					if(ai.get_Units(wLoopCnt, 0) != null && ai.get_Units(wLoopCnt, 0).Enabled)
 					{
-						switch((byte)ai.get_Units(wLoopCnt, 0).Code)
+						switch(ai.get_Units(wLoopCnt, 0).Code)
 						{
-						case (byte)EnumUnit.RM200S:	
+						case EnumUnit.RM200S:	
 							tmpStr = lang.Comm.RM200S.Text;
 							break;
-						case (byte)EnumUnit.RM200SA:	
+						case EnumUnit.RM200SA:	
 							tmpStr = lang.Comm.RM200SA.Text;
 							break;
-						case (byte)EnumUnit.RM200SF:
+						case EnumUnit.RM200SF:
 							tmpStr = lang.Comm.RM200SF.Text;
 							break;
 						default:
@@ -362,12 +362,12 @@ namespace SX2000Data
 					// cell.
 					if(ao[wLoopCnt] != null && ao[wLoopCnt].Enabled)
 					{
-						switch((byte)ao[wLoopCnt].Code)
+						switch(ao[wLoopCnt].Code)
 						{
-						case (byte)EnumUnit.SX2000CI:	
+						case EnumUnit.SX2000CI:	
 							tmpStr = lang.Comm.SX2000CI.Text;
 							break;
-						case (byte)EnumUnit.SX2000CO:
+						case EnumUnit.SX2000CO:
 							tmpStr = lang.Comm.SX2000CO.Text;
 							break;
 						default:
@@ -423,7 +423,7 @@ namespace SX2000Data
 			cText.Add(0, lang.SMUnit.lblCin.Text);
 			cText.Add(0, lang.SMUnit.GridCinName.Text);
 			
-			for (wLoopCnt = 0; wLoopCnt < 8; wLoopCnt++)
+			for (wLoopCnt = 0; wLoopCnt < SX2000DEF.SMCTRL_MAX; wLoopCnt++)
 			{
 				String[] gateStr = new String[2];
 				gateStr[0] = "";
@@ -446,7 +446,7 @@ namespace SX2000Data
 			cText.Add(wIndex, lang.SMUnit.lblCout.Text);
 			cText.Add(wIndex, lang.SMUnit.GridCoutName.Text);
 			
-			for (wLoopCnt = 0; wLoopCnt < 8; wLoopCnt++)
+			for (wLoopCnt = 0; wLoopCnt < SX2000DEF.SMCTRL_MAX; wLoopCnt++)
 			{
 				String[] gateStr = new String[2];
 				gateStr[0] = "";
@@ -472,7 +472,7 @@ namespace SX2000Data
 			cText.Add(wIndex, lang.SMUnit.get_GridEvFile(3).Text);
 			cText.Add(wIndex, lang.SMUnit.get_GridEvFile(4).Text);
 
-			for (wLoopCnt = 0; wLoopCnt < 32; wLoopCnt++)
+			for (wLoopCnt = 0; wLoopCnt < SX2000DEF.EVMSG_MAX; wLoopCnt++)
 			{
 				// Exactly 32 entries are always read from EvMsg, so that collection must hold at
 				// least 32 items.
@@ -576,7 +576,7 @@ namespace SX2000Data
 				formatStr[1] = "";
 				formatStr[2] = "";
 				cText.Add(wIndex, formatStr);
-				for (wloopCnt2 = 0; wloopCnt2 < 8; wloopCnt2++)
+				for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.CHANNEL_MAX; wloopCnt2++)
 				{
 					cText.Add(wIndex, lang.AIUnit.get_GridAI(9).Text + (wloopCnt2 + 1));
 				}
@@ -590,9 +590,9 @@ namespace SX2000Data
 				cText.Add(wIndex, formatStr);
 				cText.Add(wIndex, lang.AIUnit.get_GridAI(0).Text);
 				// 送信情報の出力
-				for (wloopCnt2 = 0; wloopCnt2 < 8; wloopCnt2++)
+				for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.CHANNEL_MAX; wloopCnt2++)
 				{
-					cText.Add(wIndex, SMCommaText.CheckDateData(ai.get_ChNames(wloopCnt2)));
+					cText.Add(wIndex, SMCommaText.MarkAsText(ai.get_ChNames(wloopCnt2)));
 				}
 
 				// チャネルのモード情報を算出
@@ -600,22 +600,22 @@ namespace SX2000Data
 				int[] CHType = new int[8];
 				// CHType gathers each channel's effective mode once, so every property row below
 				// can decide whether its cell applies to that channel.
-				for (wloopCnt2 = 0; wloopCnt2 < 8; wloopCnt2++)
+				for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.CHANNEL_MAX; wloopCnt2++)
 				{
 					CHType[wloopCnt2] = 0;
 					// Two channels share one module slot. Example: channels 4 and 5 both map to
 					// module 2.
-					uint moduleNo = (uint)(wloopCnt2 / 2);
-					if (ai.get_Modules((int)moduleNo) == EnumModule.SX200RM)
+					int moduleNo = wloopCnt2 / 2;
+					if (ai.get_Modules(moduleNo) == EnumModule.SX200RM)
 					{
 						if (ai.get_Units(wloopCnt2, 0) != null && ai.get_Units(wloopCnt2, 0).Enabled)
 						{
-							switch ((byte)ai.get_Units(wloopCnt2, 0).Code)
+							switch (ai.get_Units(wloopCnt2, 0).Code)
 							{
 								// RM200S
-								case (byte)EnumUnit.RM200S: CHType[wloopCnt2] = 6; break;
+								case EnumUnit.RM200S: CHType[wloopCnt2] = 6; break;
 								// RM200SA
-								case (byte)EnumUnit.RM200SA:
+								case EnumUnit.RM200SA:
 									// An RM200SA channel whose sound class is neither PAGE nor
 									// EMER keeps type 0, and is shown as blank in every row below.
 									if (ai.get_Types(wloopCnt2) == EnumSoundClass.PAGE)
@@ -628,11 +628,11 @@ namespace SX2000Data
 									}
 									break;
 								// RM200SF
-								case (byte)EnumUnit.RM200SF: CHType[wloopCnt2] = 5; break;
+								case EnumUnit.RM200SF: CHType[wloopCnt2] = 5; break;
 							}
 						}
 					}
-					else if (ai.get_Modules((int)moduleNo) != EnumModule.NONE)
+					else if (ai.get_Modules(moduleNo) != EnumModule.NONE)
 					{
 						// A non-RM module channel with a sound class other than PAGE or BGM stays
 						// at type 0 (none).
@@ -656,7 +656,7 @@ namespace SX2000Data
 				cText.Add(wIndex, formatStr);
 				cText.Add(wIndex, lang.AIUnit.get_GridAI(1).Text);
 				// 送信情報の出力
-				for (wloopCnt2 = 0; wloopCnt2 < 8; wloopCnt2++)
+				for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.CHANNEL_MAX; wloopCnt2++)
 				{
 					String tmpstr = "";
 					switch (CHType[wloopCnt2])
@@ -696,14 +696,14 @@ namespace SX2000Data
 				cText.Add(wIndex, formatStr);
 				cText.Add(wIndex, lang.AIUnit.get_GridAI(2).Text);		// 初期ゲイン見出し
 				// 送信情報の出力
-				for (wloopCnt2 = 0; wloopCnt2 < 8; wloopCnt2++)
+				for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.CHANNEL_MAX; wloopCnt2++)
 				{
 					String str = "";
 					if (CHType[wloopCnt2] != 0)
 					{
 						// The gain is compared as a signed byte. The sentinel LVGauge.Infinite is
 						// written as localized text, and any other value as its signed number.
-						if ((sbyte)ai.get_InitGains(wloopCnt2) == (sbyte)LVGauge.Infinite)
+						if ((sbyte)ai.get_InitGains(wloopCnt2) == LVGauge.Infinite)
 						{
 							str = "'" + Language.Current.Comm.Infinite.Text;
 						}
@@ -724,7 +724,7 @@ namespace SX2000Data
 				cText.Add(wIndex, formatStr);
 				cText.Add(wIndex, lang.AIUnit.get_GridAI(3).Text);		// BGM制御見出し
 				// 送信情報の出力
-				for (wloopCnt2 = 0; wloopCnt2 < 8; wloopCnt2++)
+				for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.CHANNEL_MAX; wloopCnt2++)
 				{
 					String str = "";
 					// Paging-like types (1, 3, 6) treat anything other than BGMCut as Mix. BGM
@@ -771,7 +771,7 @@ namespace SX2000Data
 				cText.Add(wIndex, formatStr);
 				cText.Add(wIndex, lang.AIUnit.get_GridAI(4).Text);		// フェードアウト見出し
 				// 送信情報の出力
-				for (wloopCnt2 = 0; wloopCnt2 < 8; wloopCnt2++)
+				for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.CHANNEL_MAX; wloopCnt2++)
 				{
 					String str = "";
 					// Fade-out, fade-in and depth apply only to BGM channels whose mix mode is
@@ -795,7 +795,7 @@ namespace SX2000Data
 				cText.Add(wIndex, formatStr);
 				cText.Add(wIndex, lang.AIUnit.get_GridAI(5).Text);		// フェードイン見出し
 				// 送信情報の出力
-				for (wloopCnt2 = 0; wloopCnt2 < 8; wloopCnt2++)
+				for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.CHANNEL_MAX; wloopCnt2++)
 				{
 					String str = "";
 					if (CHType[wloopCnt2] == 2)
@@ -817,14 +817,14 @@ namespace SX2000Data
 				cText.Add(wIndex, formatStr);
 				cText.Add(wIndex, lang.AIUnit.get_GridAI(6).Text);		// 絞り込み見出し
 				// 送信情報の出力
-				for (wloopCnt2 = 0; wloopCnt2 < 8; wloopCnt2++)
+				for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.CHANNEL_MAX; wloopCnt2++)
 				{
 					String str = "";
 					if (CHType[wloopCnt2] == 2)
 					{
 						if (ai.get_Mixs(wloopCnt2) == EnumMix.Reduction)
 						{
-							if ((sbyte)ai.get_Depths(wloopCnt2) == (sbyte)LVGauge.Infinite)
+							if ((sbyte)ai.get_Depths(wloopCnt2) == LVGauge.Infinite)
 							{
 								str = "'" + Language.Current.Comm.Infinite.Text;
 							}
@@ -846,13 +846,13 @@ namespace SX2000Data
 				cText.Add(wIndex, formatStr);
 				cText.Add(wIndex, lang.AIUnit.get_GridAI(7).Text);		// ＰＮＵＭ欄見出し
 				// 送信情報の出力
-				for (wloopCnt2 = 0; wloopCnt2 < 8; wloopCnt2++)
+				for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.CHANNEL_MAX; wloopCnt2++)
 				{
 					String str = "";
-					uint moduleNo = (uint)(wloopCnt2 / 2);
+					int moduleNo = wloopCnt2 / 2;
 					// The pad setting is shown only for channels on D921E or D921F modules, the
 					// ones the phantom-power row checks as well.
-					if (ai.get_Modules((int)moduleNo) == EnumModule.D921E || ai.get_Modules((int)moduleNo) == EnumModule.D921F)
+					if (ai.get_Modules(moduleNo) == EnumModule.D921E || ai.get_Modules(moduleNo) == EnumModule.D921F)
 					{
 						str = lang.AIUnit.get_cmbPAD((byte)ai.get_Pads(wloopCnt2)).Text;
 					}
@@ -868,11 +868,11 @@ namespace SX2000Data
 				cText.Add(wIndex, formatStr);
 				cText.Add(wIndex, lang.AIUnit.get_GridAI(8).Text);		// 内蔵ﾏｲｸ供給電源欄見出し
 				// 送信情報の出力
-				for (wloopCnt2 = 0; wloopCnt2 < 8; wloopCnt2++)
+				for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.CHANNEL_MAX; wloopCnt2++)
 				{
 					String str = "";
-					uint moduleNo = (uint)(wloopCnt2 / 2);
-					if (ai.get_Modules((int)moduleNo) == EnumModule.D921E || ai.get_Modules((int)moduleNo) == EnumModule.D921F)
+					int moduleNo = wloopCnt2 / 2;
+					if (ai.get_Modules(moduleNo) == EnumModule.D921E || ai.get_Modules(moduleNo) == EnumModule.D921F)
 					{
 						// Phantom power is listed only when the pad is one of the two mic
 						// settings. For any other pad the cell stays empty, even on those modules.
@@ -893,7 +893,7 @@ namespace SX2000Data
 				cText.Add(wIndex, lang.AIUnit.lblFKey.Text);
 				cText.Add(wIndex, lang.AIUnit.GridFKey.Text);
 				// 出力情報
-				for (wloopCnt2 = 0; wloopCnt2 < 4; wloopCnt2++)
+				for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.AIFUNCKEY_MAX; wloopCnt2++)
 				{
 					formatStr = new String[2];
 					formatStr[0] = "";
@@ -901,7 +901,7 @@ namespace SX2000Data
 					++wIndex;
 					cText.Add(wIndex, formatStr);
 					cText.Add(wIndex, String.Format("{0}", wloopCnt2 + 1));
-					cText.Add(wIndex, SMCommaText.CheckDateData(ai.get_FuncKeyNames(wloopCnt2)));
+					cText.Add(wIndex, SMCommaText.MarkAsText(ai.get_FuncKeyNames(wloopCnt2)));
 				}
 
 
@@ -914,7 +914,7 @@ namespace SX2000Data
 				cText.Add(wIndex, lang.AIUnit.lblCHKey.Text);
 				cText.Add(wIndex, lang.AIUnit.GridCHKey.Text);
 				// 出力情報
-				for (wloopCnt2 = 0; wloopCnt2 < 8; wloopCnt2++)
+				for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.AICHKEY_MAX; wloopCnt2++)
 				{
 					formatStr = new String[2];
 					formatStr[0] = "";
@@ -922,7 +922,7 @@ namespace SX2000Data
 					++wIndex;
 					cText.Add(wIndex, formatStr);
 					cText.Add(wIndex, String.Format("{0}", wloopCnt2 + 1));
-					cText.Add(wIndex, SMCommaText.CheckDateData(ai.get_CHKeyNames(wloopCnt2)));
+					cText.Add(wIndex, SMCommaText.MarkAsText(ai.get_CHKeyNames(wloopCnt2)));
 				}
 
 				// The external input and output lists exist only for SX2100 AI units, so an SX2000
@@ -938,7 +938,7 @@ namespace SX2000Data
 					cText.Add(wIndex, lang.AIUnit.lblCin.Text);
 					cText.Add(wIndex, lang.AIUnit.GridCin.Text);
 					// 出力情報
-					for (wloopCnt2 = 0; wloopCnt2 < 16; wloopCnt2++)
+					for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.AICTRL_MAX; wloopCnt2++)
 					{
 						formatStr = new String[2];
 						formatStr[0] = "";
@@ -946,7 +946,7 @@ namespace SX2000Data
 						++wIndex;
 						cText.Add(wIndex, formatStr);
 						cText.Add(wIndex, String.Format("{0}", wloopCnt2 + 1));
-						cText.Add(wIndex, SMCommaText.CheckDateData(ai.get_CInNames(wloopCnt2)));
+						cText.Add(wIndex, SMCommaText.MarkAsText(ai.get_CInNames(wloopCnt2)));
 					}
 
 					// EX.Coutのタイトル出力
@@ -958,7 +958,7 @@ namespace SX2000Data
 					cText.Add(wIndex, lang.AIUnit.lblCout.Text);
 					cText.Add(wIndex, lang.AIUnit.GridCout.Text);
 					// 出力情報
-					for (wloopCnt2 = 0; wloopCnt2 < 16; wloopCnt2++)
+					for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.AICTRL_MAX; wloopCnt2++)
 					{
 						formatStr = new String[2];
 						formatStr[0] = "";
@@ -966,7 +966,7 @@ namespace SX2000Data
 						++wIndex;
 						cText.Add(wIndex, formatStr);
 						cText.Add(wIndex, String.Format("{0}", wloopCnt2 + 1));
-						cText.Add(wIndex, SMCommaText.CheckDateData(ai.get_COutNames(wloopCnt2)));
+						cText.Add(wIndex, SMCommaText.MarkAsText(ai.get_COutNames(wloopCnt2)));
 					}
 				}
 			}
@@ -1022,7 +1022,7 @@ namespace SX2000Data
 				formatStr[1] = "";
 				formatStr[2] = "";
 				cText.Add(wIndex, formatStr);
-				for (wloopCnt2 = 0; wloopCnt2 < 8; wloopCnt2++)
+				for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.ZONE_MAX; wloopCnt2++)
 				{
 					cText.Add(wIndex, lang.AOUnit.get_GridAO(8).Text + (wloopCnt2 + 1));
 				}
@@ -1036,9 +1036,9 @@ namespace SX2000Data
 				cText.Add(wIndex, formatStr);
 				cText.Add(wIndex, lang.AOUnit.get_GridAO(0).Text);
 				// 送信情報の出力
-				for (wloopCnt2 = 0; wloopCnt2 < 8; wloopCnt2++)
+				for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.ZONE_MAX; wloopCnt2++)
 				{
-					cText.Add(wIndex, SMCommaText.CheckDateData(ao.get_ZoneNames(wloopCnt2)));
+					cText.Add(wIndex, SMCommaText.MarkAsText(ao.get_ZoneNames(wloopCnt2)));
 				}
 
 				// 初期ゲイン情報
@@ -1050,9 +1050,9 @@ namespace SX2000Data
 				cText.Add(wIndex, formatStr);
 				cText.Add(wIndex, lang.AOUnit.get_GridAO(1).Text);
 				// 送信情報の出力
-				for (wloopCnt2 = 0; wloopCnt2 < 8; wloopCnt2++)
+				for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.ZONE_MAX; wloopCnt2++)
 				{
-					if ((sbyte)ao.get_InitGains(wloopCnt2) == (sbyte)LVGauge.Infinite)
+					if ((sbyte)ao.get_InitGains(wloopCnt2) == LVGauge.Infinite)
 					{
 						cText.Add(wIndex, "'" + Language.Current.Comm.Infinite.Text);
 					}
@@ -1071,9 +1071,9 @@ namespace SX2000Data
 				cText.Add(wIndex, formatStr);
 				cText.Add(wIndex, lang.AOUnit.get_GridAO(2).Text);
 				// 送信情報の出力
-				for (wloopCnt2 = 0; wloopCnt2 < 8; wloopCnt2++)
+				for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.ZONE_MAX; wloopCnt2++)
 				{
-					if ((sbyte)ao.get_BgmOffsets(wloopCnt2) == (sbyte)LVGauge.Infinite)
+					if ((sbyte)ao.get_BgmOffsets(wloopCnt2) == LVGauge.Infinite)
 					{
 						cText.Add(wIndex, String.Format("'{0}", Language.Current.Comm.Infinite.Text));
 					}
@@ -1092,7 +1092,7 @@ namespace SX2000Data
 				cText.Add(wIndex, formatStr);
 				cText.Add(wIndex, lang.AOUnit.get_GridAO(3).Text);	// アンプ種類見出し
 				// 送信情報の出力
-				for (wloopCnt2 = 0; wloopCnt2 < 8; wloopCnt2++)
+				for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.ZONE_MAX; wloopCnt2++)
 				{
 					outStr = "";
 					if (ao.AOClass == EnumAOClass.SX2000AO)
@@ -1119,22 +1119,22 @@ namespace SX2000Data
 					cText.Add(wIndex, formatStr);
 					cText.Add(wIndex, lang.AOUnit.get_GridAO(4).Text);	// ｽﾋﾟｰｶﾗｲﾝ出力ﾚﾍﾞﾙ見出し
 					// 送信情報の出力
-					for (wloopCnt2 = 0; wloopCnt2 < 8; wloopCnt2++)
+					for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.ZONE_MAX; wloopCnt2++)
 					{
 						outStr = "";
 						// Zones whose amplifier value is 0 get an empty line-level cell. An
 						// unrecognized level value also leaves the cell empty.
-						if ((byte)ao.get_Amplifier(wloopCnt2) != 0)
+						if (ao.get_Amplifier(wloopCnt2) != EnumAmpModel.None)
 						{
-							switch ((EnumSpls)ao.get_SpLineVol(wloopCnt2))
+							switch (ao.get_SpLineVol(wloopCnt2))
 							{
-								case EnumSpls.SplVol0:
+								case EnumSpLineVol.V100:
 									outStr = lang.AOUnit.get_SpLineVol(0).Text;
 									break;
-								case EnumSpls.SplVol16V:
+								case EnumSpLineVol.V70:
 									outStr = lang.AOUnit.get_SpLineVol(1).Text;
 									break;
-								case EnumSpls.SplVol32V:
+								case EnumSpLineVol.V50:
 									outStr = lang.AOUnit.get_SpLineVol(2).Text;
 									break;
 							}
@@ -1156,30 +1156,14 @@ namespace SX2000Data
 					// 送信情報の出力
 					if (sm.Basic.CommonEmer == (byte)EnumEmer.ON || sm.Basic.CommonSurv == (byte)EnumSurv.ON)
 					{
-						for (wloopCnt2 = 0; wloopCnt2 < 8; wloopCnt2++)
+						for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.ZONE_MAX; wloopCnt2++)
 						{
 							outStr = "";
-							if ((byte)ao.get_Amplifier(wloopCnt2) != 0)
+							if (ao.get_Amplifier(wloopCnt2) != EnumAmpModel.None)
 							{
 								// Bit n of ATT is zone n+1. Example: ATT of 0x05 sets zones 1 and
 								// 3.
-								if (((byte)ao.ATT & (1 << wloopCnt2)) == 0)
-								{
-									tempStr = "0";
-								}
-								else
-								{
-									tempStr = "1";
-								}
-								if (Int32.Parse(tempStr) != 0)
-								{
-									outStr = lang.AOUnit.get_ATT(1).Text;
-								}
-								else
-								{
-									outStr = lang.AOUnit.get_ATT(0).Text;
-								}
-
+								outStr = (((byte)ao.ATT & (1 << wloopCnt2)) != 0) ? lang.AOUnit.get_ATT(1).Text : lang.AOUnit.get_ATT(0).Text;
 							}
 							cText.Add(wIndex, outStr);
 						}
@@ -1199,28 +1183,12 @@ namespace SX2000Data
 					// 送信情報の出力
 					if (sm.Basic.CommonSurv == (byte)EnumSurv.ON)
 					{
-						for (wloopCnt2 = 0; wloopCnt2 < 8; wloopCnt2++)
+						for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.ZONE_MAX; wloopCnt2++)
 						{
 							outStr = "";
-							if ((byte)ao.get_Amplifier(wloopCnt2) != 0)
+							if (ao.get_Amplifier(wloopCnt2) != EnumAmpModel.None)
 							{
-								if (((byte)ao.EL & (1 << wloopCnt2)) == 0)
-								{
-									tempStr = "0";
-								}
-								else
-								{
-									tempStr = "1";
-								}
-								if (Int32.Parse(tempStr) != 0)
-								{
-									outStr = lang.AOUnit.get_EL(1).Text;
-								}
-								else
-								{
-									outStr = lang.AOUnit.get_EL(0).Text;
-								}
-
+								outStr = (((byte)ao.EL & (1 << wloopCnt2)) != 0) ? lang.AOUnit.get_EL(1).Text : lang.AOUnit.get_EL(0).Text;
 							}
 							cText.Add(wIndex, outStr);
 						}
@@ -1240,28 +1208,12 @@ namespace SX2000Data
 					// 送信情報の出力
 					if (sm.Basic.CommonSurv == (byte)EnumSurv.ON)
 					{
-						for (wloopCnt2 = 0; wloopCnt2 < 8; wloopCnt2++)
+						for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.ZONE_MAX; wloopCnt2++)
 						{
 							outStr = "";
-							if ((byte)ao.get_Amplifier(wloopCnt2) != 0)
+							if (ao.get_Amplifier(wloopCnt2) != EnumAmpModel.None)
 							{
-								if (((byte)ao.PT & (1 << wloopCnt2)) == 0)
-								{
-									tempStr = "0";
-								}
-								else
-								{
-									tempStr = "1";
-								}
-								if (Int32.Parse(tempStr) != 0)
-								{
-									outStr = lang.AOUnit.get_PT(1).Text;
-								}
-								else
-								{
-									outStr = lang.AOUnit.get_PT(0).Text;
-								}
-
+								outStr = (((byte)ao.PT & (1 << wloopCnt2)) != 0) ? lang.AOUnit.get_PT(1).Text : lang.AOUnit.get_PT(0).Text;
 							}
 							cText.Add(wIndex, outStr);
 						}
@@ -1297,17 +1249,17 @@ namespace SX2000Data
 						lang.AOUnit.gbStandby.Text));
 					// With no standby amplifier, the line-level cell is left out completely, so
 					// this row ends after its label.
-					if ((byte)ao.StbyAmplifier != 0)
+					if (ao.StbyAmplifier != EnumAmpModel.None)
 					{
-						switch ((EnumSpls)ao.StbySpLineVol)
+						switch (ao.StbySpLineVol)
 						{
-							case EnumSpls.SplVol0:
+							case EnumSpLineVol.V100:
 								outStr = lang.AOUnit.get_SpLineVol(0).Text;
 								break;
-							case EnumSpls.SplVol16V:
+							case EnumSpLineVol.V70:
 								outStr = lang.AOUnit.get_SpLineVol(1).Text;
 								break;
-							case EnumSpls.SplVol32V:
+							case EnumSpLineVol.V50:
 								outStr = lang.AOUnit.get_SpLineVol(2).Text;
 								break;
 						}
@@ -1339,8 +1291,8 @@ namespace SX2000Data
 					cText.Add(wIndex, formatStr);
 					cText.Add(wIndex, lang.AOUnit.get_GridLocal(0).Text);	// 名称見出し
 					// 送信情報の出力
-					cText.Add(wIndex, SMCommaText.CheckDateData(ao.LocalInput1.Name));
-					cText.Add(wIndex, SMCommaText.CheckDateData(ao.LocalInput2.Name));
+					cText.Add(wIndex, SMCommaText.MarkAsText(ao.LocalInput1.Name));
+					cText.Add(wIndex, SMCommaText.MarkAsText(ao.LocalInput2.Name));
 				}
 
 				if (ao.AOClass == EnumAOClass.SX2100AO)
@@ -1354,7 +1306,7 @@ namespace SX2000Data
 					cText.Add(wIndex, formatStr);
 					cText.Add(wIndex, lang.AOUnit.get_GridLocal(2).Text);
 					// 送信情報の出力
-					if ((sbyte)ao.LocalInput1.InitGain == (sbyte)LVGauge.Infinite)
+					if ((sbyte)ao.LocalInput1.InitGain == LVGauge.Infinite)
 					{
 						outStr = "'" + Language.Current.Comm.Infinite.Text;
 					}
@@ -1363,7 +1315,7 @@ namespace SX2000Data
 						outStr = String.Format("{0}", (sbyte)ao.LocalInput1.InitGain);
 					}
 					cText.Add(wIndex, outStr);
-					if ((sbyte)ao.LocalInput2.InitGain == (sbyte)LVGauge.Infinite)
+					if ((sbyte)ao.LocalInput2.InitGain == LVGauge.Infinite)
 					{
 						tempStr = "'" + Language.Current.Comm.Infinite.Text;
 					}
@@ -1383,7 +1335,7 @@ namespace SX2000Data
 				cText.Add(wIndex, lang.AOUnit.lblFKey.Text);
 				cText.Add(wIndex, lang.AOUnit.GridFKey.Text);
 				// 出力情報
-				for (wloopCnt2 = 0; wloopCnt2 < 4; wloopCnt2++)
+				for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.AOFUNCKEY_MAX; wloopCnt2++)
 				{
 					formatStr = new String[2];
 					formatStr[0] = "";
@@ -1391,7 +1343,7 @@ namespace SX2000Data
 					++wIndex;
 					cText.Add(wIndex, formatStr);
 					cText.Add(wIndex, String.Format("{0}", wloopCnt2 + 1));
-					cText.Add(wIndex, SMCommaText.CheckDateData(ao.get_FuncKeyNames(wloopCnt2)));
+					cText.Add(wIndex, SMCommaText.MarkAsText(ao.get_FuncKeyNames(wloopCnt2)));
 				}
 
 
@@ -1404,7 +1356,7 @@ namespace SX2000Data
 				cText.Add(wIndex, lang.AOUnit.lblCHKey.Text);
 				cText.Add(wIndex, lang.AOUnit.GridCHKey.Text);
 				// 出力情報
-				for (wloopCnt2 = 0; wloopCnt2 < 8; wloopCnt2++)
+				for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.AOCHKEY_MAX; wloopCnt2++)
 				{
 					formatStr = new String[2];
 					formatStr[0] = "";
@@ -1412,7 +1364,7 @@ namespace SX2000Data
 					++wIndex;
 					cText.Add(wIndex, formatStr);
 					cText.Add(wIndex, String.Format("{0}", wloopCnt2 + 1));
-					cText.Add(wIndex, SMCommaText.CheckDateData(ao.get_CHKeyNames(wloopCnt2)));
+					cText.Add(wIndex, SMCommaText.MarkAsText(ao.get_CHKeyNames(wloopCnt2)));
 				}
 
 				// EX.Cinのタイトル出力
@@ -1424,7 +1376,7 @@ namespace SX2000Data
 				cText.Add(wIndex, lang.AOUnit.lblCin.Text);
 				cText.Add(wIndex, lang.AOUnit.GridCin.Text);
 				// 出力情報
-				for (wloopCnt2 = 0; wloopCnt2 < 8; wloopCnt2++)
+				for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.AOCTRL_MAX; wloopCnt2++)
 				{
 					formatStr = new String[2];
 					formatStr[0] = "";
@@ -1432,7 +1384,7 @@ namespace SX2000Data
 					++wIndex;
 					cText.Add(wIndex, formatStr);
 					cText.Add(wIndex, String.Format("{0}", wloopCnt2 + 1));
-					cText.Add(wIndex, SMCommaText.CheckDateData(ao.get_CInNames(wloopCnt2)));
+					cText.Add(wIndex, SMCommaText.MarkAsText(ao.get_CInNames(wloopCnt2)));
 				}
 
 				// EX.Coutのタイトル出力
@@ -1444,7 +1396,7 @@ namespace SX2000Data
 				cText.Add(wIndex, lang.AOUnit.lblCout.Text);
 				cText.Add(wIndex, lang.AOUnit.GridCout.Text);
 				// 出力情報
-				for (wloopCnt2 = 0; wloopCnt2 < 8; wloopCnt2++)
+				for (wloopCnt2 = 0; wloopCnt2 < SX2000DEF.AOCTRL_MAX; wloopCnt2++)
 				{
 					formatStr = new String[2];
 					formatStr[0] = "";
@@ -1455,20 +1407,20 @@ namespace SX2000Data
 					// On an SX2100 output with ATT set and an amplifier fitted, the output is
 					// labelled with the zone name when emergency or surveillance is on. In every
 					// other case the contact-output name is used.
-					if (ao.AOClass == EnumAOClass.SX2100AO && ((byte)ao.ATT & (1 << wloopCnt2)) != 0 && (byte)ao.get_Amplifier(wloopCnt2) != 0)
+					if (ao.AOClass == EnumAOClass.SX2100AO && ((byte)ao.ATT & (1 << wloopCnt2)) != 0 && ao.get_Amplifier(wloopCnt2) != EnumAmpModel.None)
 					{
 						if (sm.Basic.CommonEmer == (byte)EnumEmer.ON || sm.Basic.CommonSurv == (byte)EnumSurv.ON)
 						{
-							cText.Add(wIndex, SMCommaText.CheckDateData(ao.get_ZoneNames(wloopCnt2)));
+							cText.Add(wIndex, SMCommaText.MarkAsText(ao.get_ZoneNames(wloopCnt2)));
 						}
 						else
 						{
-							cText.Add(wIndex, SMCommaText.CheckDateData(ao.get_COutNames(wloopCnt2)));
+							cText.Add(wIndex, SMCommaText.MarkAsText(ao.get_COutNames(wloopCnt2)));
 						}
 					}
 					else
 					{
-						cText.Add(wIndex, SMCommaText.CheckDateData(ao.get_COutNames(wloopCnt2)));
+						cText.Add(wIndex, SMCommaText.MarkAsText(ao.get_COutNames(wloopCnt2)));
 					}
 				}
 			}
@@ -1530,7 +1482,7 @@ namespace SX2000Data
 				cText.Add(wIndex, formatStr);
 				cText.Add(wIndex, tempStr);
 				// 送信情報の出力
-				cText.Add(wIndex, SMCommaText.CheckDateData(rm.Name));
+				cText.Add(wIndex, SMCommaText.MarkAsText(rm.Name));
 
 				// 種類見出しの出力
 				tempStr = lang.RMUnit.get_RowTitles(1).Text;
@@ -1614,13 +1566,13 @@ namespace SX2000Data
 				// 送信情報の出力
 				if (rm.RMType == EnumRMType.PagingOutput)
 				{
-					if ((byte)rm.StartChime == 0)
+					if (rm.StartChime == EnumChime.None)
 					{
 						cText.Add(wIndex, lang.Comm.None.Text);
 					}
 					else
 					{
-						cText.Add(wIndex, String.Format("{0}", (int)(byte)rm.StartChime));
+						cText.Add(wIndex, String.Format("{0}", (byte)rm.StartChime));
 					}
 				}
 
@@ -1635,7 +1587,7 @@ namespace SX2000Data
 				// 送信情報の出力
 				if (rm.RMType == EnumRMType.PagingOutput)
 				{
-					if ((byte)rm.EndChime == 0)
+					if (rm.EndChime == EnumChime.None)
 					{
 						cText.Add(wIndex, lang.Comm.None.Text);
 					}
@@ -1705,7 +1657,7 @@ namespace SX2000Data
 		private static CommaText GetCommaTextsCIUnit(SX2000SM sm)
 		{
 			// 変数宣言
-			int	countai, countci;
+			int	nInput, countci;
 			// Lists each CI unit's 32 input names, one row per input, under a title row and a
 			// name/header row.
 			int wIndex;
@@ -1736,7 +1688,7 @@ namespace SX2000Data
 				cText.Add(wIndex, lang.CIUnit[1].Text);
 
 				// 出力情報
-				for (countai = 0; countai < 32; countai++)
+				for (nInput = 0; nInput < SX2000DEF.CICTRL_MAX; nInput++)
 				{
 					String[] cinStr = new String[2];
 					cinStr[0] = "";
@@ -1744,9 +1696,9 @@ namespace SX2000Data
 
 					++wIndex;
 					cText.Add(wIndex, cinStr);
-					cText.Add(wIndex, String.Format("{0}", countai + 1));
+					cText.Add(wIndex, String.Format("{0}", nInput + 1));
 					// The CI indexer is read for 0..31, so each CI must expose 32 names.
-					tempStr = ci[countai];
+					tempStr = ci[nInput];
 					if (!(String.IsNullOrEmpty(tempStr))) tempStr = "'" + tempStr;
 					cText.Add(wIndex, tempStr);
 				}
@@ -1762,7 +1714,7 @@ namespace SX2000Data
 		private static CommaText GetCommaTextsCOUnit(SX2000SM sm)
 		{
 			// 変数宣言
-			int	countai, countco;
+			int	nOutput, countco;
 			// Lists each CO unit's 32 output names, laid out the same way as the CI section.
 			int wIndex;
 			string tempStr;
@@ -1792,7 +1744,7 @@ namespace SX2000Data
 				cText.Add(wIndex, lang.COUnit[1].Text);
 
 				// 出力情報
-				for (countai = 0; countai < 32; countai++)
+				for (nOutput = 0; nOutput < SX2000DEF.COCTRL_MAX; nOutput++)
 				{
 					String[] cinStr = new String[2];
 					cinStr[0] = "";
@@ -1800,8 +1752,8 @@ namespace SX2000Data
 
 					++wIndex;
 					cText.Add(wIndex, cinStr);
-					cText.Add(wIndex, String.Format("{0}", countai + 1));
-					tempStr = co[countai];
+					cText.Add(wIndex, String.Format("{0}", nOutput + 1));
+					tempStr = co[nOutput];
 					if (!(String.IsNullOrEmpty(tempStr))) tempStr = "'" + tempStr;
 					cText.Add(wIndex, tempStr);
 				}
@@ -2304,7 +2256,7 @@ namespace SX2000Data
 			bool isFirst = true;
 			EvMessage evmsg;		//イベントメッセージ設定へのポインタ
 
-			for (wloopCnt1 = 0; wloopCnt1 < 32; wloopCnt1++)
+			for (wloopCnt1 = 0; wloopCnt1 < SX2000DEF.EVMSG_MAX; wloopCnt1++)
 			{
 				evmsg = sm.Config.EvMsg[wloopCnt1];
 
@@ -2395,13 +2347,13 @@ namespace SX2000Data
 				}
 
 				bool isFirstCh = true;
-				for (wloopCnt1 = 0; wloopCnt1 < 8; wloopCnt1++)
+				for (wloopCnt1 = 0; wloopCnt1 < SX2000DEF.CHANNEL_MAX; wloopCnt1++)
 				{
 					bool rmFlag = false;
-					uint moduleNo = (uint)(wloopCnt1 / 2);
-					if (ai.get_Modules((int)moduleNo) != EnumModule.NONE)
+					int moduleNo = wloopCnt1 / 2;
+					if (ai.get_Modules(moduleNo) != EnumModule.NONE)
 					{
-						if (ai.get_Modules((int)moduleNo) == EnumModule.SX200RM)
+						if (ai.get_Modules(moduleNo) == EnumModule.SX200RM)
 						{
 							// RM-module channels without an enabled unit are skipped completely.
 							// They get no row and do not count as the unit's first row.
@@ -2437,7 +2389,7 @@ namespace SX2000Data
 
 						work = String.Format("{0}{1}", (!rmFlag) ? lang.Priority.get_exGridAI(7).Text : lang.Priority.get_exGridAI(6).Text, (wloopCnt1 + 1));
 						cText.Add(wIndex, work);							// 表題
-						cText.Add(wIndex, SMCommaText.CheckDateData(ai.get_ChNames(wloopCnt1)));	// チャンネル名称
+						cText.Add(wIndex, SMCommaText.MarkAsText(ai.get_ChNames(wloopCnt1)));	// チャンネル名称
 						// リモート番号種類情報出力
 						switch (ai.get_Types(wloopCnt1))
 						{
@@ -2552,7 +2504,7 @@ namespace SX2000Data
 			cText.Add(0, "");
 			cText.Add(0, lang.ZonePtn.lbTitle.Text);
 
-			for (wLoopCnt0 = 0; wLoopCnt0 < 128; wLoopCnt0++)
+			for (wLoopCnt0 = 0; wLoopCnt0 < SX2000DEF.ZONEPTN_MAX; wLoopCnt0++)
 			{
 				// Validity is checked with the 1-based number, but the pattern is read with the
 				// 0-based index.
@@ -2576,7 +2528,7 @@ namespace SX2000Data
 					++wIndex;
 					cText.Add(wIndex, gateStr);
 
-					for (wLoopCnt3 = 0; wLoopCnt3 < 8; wLoopCnt3++)
+					for (wLoopCnt3 = 0; wLoopCnt3 < SX2000DEF.ZONE_MAX; wLoopCnt3++)
 					{
 						cText.Add(wIndex, String.Format("{0}{1}", 	// ゾーン見出しの出力
 							lang.ZonePtn.GridZone.Text,
@@ -2596,7 +2548,7 @@ namespace SX2000Data
 							lang.ZonePtn.GridAO.Text + 
 							(wLoopCnt1 + 1));
 
-						for (wLoopCnt2 = 0; wLoopCnt2 < 8; wLoopCnt2++)
+						for (wLoopCnt2 = 0; wLoopCnt2 < SX2000DEF.ZONE_MAX; wLoopCnt2++)
 						{
 							tmp = "";
 							// Zones that do not exist give an empty cell, so every AO row still
@@ -2655,7 +2607,7 @@ namespace SX2000Data
 			cText.Add(0, lang.BGMPtn.lbTitle.Text);
 
 			// BGMパターン情報
-			for (wLoopCnt0 = 0; wLoopCnt0 < 16; wLoopCnt0++)
+			for (wLoopCnt0 = 0; wLoopCnt0 < SX2000DEF.BGMPTN_MAX; wLoopCnt0++)
 			{
 				if (!(sm.IsValidBGMPtn(wLoopCnt0 + 1)))
 				{
@@ -2680,7 +2632,7 @@ namespace SX2000Data
 				++wIndex;
 				cText.Add(wIndex, minHeader);
 
-				for (wLoopCnt3 = 0; wLoopCnt3 < 8; wLoopCnt3++)
+				for (wLoopCnt3 = 0; wLoopCnt3 < SX2000DEF.ZONE_MAX; wLoopCnt3++)
 				{
 					cText.Add(wIndex, String.Format("{0}{1}",	// ゾーン見出しの出力
 						lang.ZonePtn.GridZone.Text,
@@ -2698,7 +2650,7 @@ namespace SX2000Data
 					cText.Add(wIndex, minHeaderForAO);
 					cText.Add(wIndex, lang.ZonePtn.GridAO.Text + (wLoopCnt1 + 1));	// AO見出しの出力
 
-					for (wLoopCnt2 = 0; wLoopCnt2 < 8; wLoopCnt2++)
+					for (wLoopCnt2 = 0; wLoopCnt2 < SX2000DEF.ZONE_MAX; wLoopCnt2++)
 					{
 						tmp = "";
 						if (sm.IsValidZone(wLoopCnt1 + 1, wLoopCnt2 + 1))
@@ -2758,7 +2710,7 @@ namespace SX2000Data
 			cText.Add(0, "");
 			cText.Add(0, lang.PagePtn.lbTitle.Text);
 
-			for (wLoopCnt0 = 0; wLoopCnt0 < 128; wLoopCnt0++)
+			for (wLoopCnt0 = 0; wLoopCnt0 < SX2000DEF.PAGEPTN_MAX; wLoopCnt0++)
 			{
 				if (!(sm.IsValidPagePtn(wLoopCnt0 + 1)))
 				{
@@ -2782,12 +2734,12 @@ namespace SX2000Data
 					// channel.
 					if (page.AI == 0)
 					{
-						tmp = sm.Config.EvMsg[(int)(page.CH - 1)].Msg;
+						tmp = sm.Config.EvMsg[page.CH - 1].Msg;
 						if (!(String.IsNullOrEmpty(tmp))) tmp = "'" + tmp;
 					}
 					else
 					{
-						tmp = sm.Config.AI[(int)(page.AI - 1)].get_ChNames((int)(page.CH - 1));
+						tmp = sm.Config.AI[page.AI - 1].get_ChNames(page.CH - 1);
 						if (!(String.IsNullOrEmpty(tmp))) tmp = "'" + tmp;
 					}
 				}
@@ -2802,7 +2754,7 @@ namespace SX2000Data
 					}
 					else
 					{
-						switch((EnumSoundClass)sm.Config.AI[(int)(page.AI - 1)].get_Types((int)(page.CH - 1)))
+						switch(sm.Config.AI[page.AI - 1].get_Types(page.CH - 1))
 						{
 							case EnumSoundClass.PAGE:
 								tmp = lang.AIUnit.get_cmbType(0).Text;
@@ -2832,7 +2784,7 @@ namespace SX2000Data
 				// in that mode, so zone stays null otherwise.
 				if (page.Kind == EnumZoneSelect.Pattern)
 				{
-					zone = sm.Pattern.Zone[(int)(page.Pattern - 1)];
+					zone = sm.Pattern.Zone[page.Pattern - 1];
 
 					cText.Add(wIndex, String.Format("{0}", page.Pattern));
 					tmp = zone.Name;
@@ -2848,7 +2800,7 @@ namespace SX2000Data
 				++wIndex;
 				cText.Add(wIndex, minHeader);
 
-				for (wLoopCnt3 = 0; wLoopCnt3 < 8; wLoopCnt3++)
+				for (wLoopCnt3 = 0; wLoopCnt3 < SX2000DEF.ZONE_MAX; wLoopCnt3++)
 				{
 					cText.Add(wIndex, String.Format("{0}{1}", 	// ゾーン見出しの出力
 						lang.ZonePtn.GridZone.Text,
@@ -2868,7 +2820,7 @@ namespace SX2000Data
 						lang.ZonePtn.GridAO.Text +
 						(wLoopCnt1 + 1));
 
-					for (wLoopCnt2 = 0; wLoopCnt2 < 8; wLoopCnt2++)
+					for (wLoopCnt2 = 0; wLoopCnt2 < SX2000DEF.ZONE_MAX; wLoopCnt2++)
 					{
 						tmp = "";
 						if (sm.IsValidZone(wLoopCnt1 + 1, wLoopCnt2 + 1))
@@ -2936,7 +2888,7 @@ namespace SX2000Data
 			cText.Add(0, "");
 			cText.Add(0, lang.CtrlPtn.lbTitle.Text);
 
-			for (wLoopCnt0 = 0; wLoopCnt0 < 256; wLoopCnt0++)
+			for (wLoopCnt0 = 0; wLoopCnt0 < SX2000DEF.CTRLOUTPTN_MAX; wLoopCnt0++)
 			{
 				if (!(sm.IsValidCtrlPtn(wLoopCnt0 + 1)))
 				{
@@ -3085,7 +3037,7 @@ namespace SX2000Data
 							lang.CtrlPtn.GridAO.Text, 
 							(wLoopCnt1 + 1)));
 
-					for (wLoopCnt2 = 0; wLoopCnt2 < 8; wLoopCnt2++)
+					for (wLoopCnt2 = 0; wLoopCnt2 < SX2000DEF.AOCTRL_MAX; wLoopCnt2++)
 					{
 						cText.Add(wIndex, String.Format("{0}", wLoopCnt2 + 1));
 					}
@@ -3107,13 +3059,13 @@ namespace SX2000Data
 						}
 					}
 
-					for (wLoopCnt2 = 0; wLoopCnt2 < 8; wLoopCnt2++)
+					for (wLoopCnt2 = 0; wLoopCnt2 < SX2000DEF.AOCTRL_MAX; wLoopCnt2++)
 					{
 						tempStr = "";
 						// Zones that are under ATT control on an SX2100 AO with an amplifier
 						// fitted are left blank, but only while emergency or surveillance is on.
 						if (isATTON == false
-							|| (byte)sm.Config.AO[wLoopCnt1].get_Amplifier(wLoopCnt2) == 0
+							|| sm.Config.AO[wLoopCnt1].get_Amplifier(wLoopCnt2) == EnumAmpModel.None
 							|| !ZoneBits.IsON(sm.Config.AO[wLoopCnt1].ATT, wLoopCnt2)
 							)
 						{
@@ -3170,7 +3122,7 @@ namespace SX2000Data
 
 						// CO bits are looked up through the CO's connected unit number, not its
 						// list position.
-						int unitNo = (int)con.UnitNo;
+						int unitNo = con.UnitNo;
 
 						for (wLoopCnt3 = 0; wLoopCnt3 < 8; wLoopCnt3++)
 						{
@@ -3224,7 +3176,7 @@ namespace SX2000Data
 			System.Collections.ArrayList nameArray =
 				sm.GetValidEvMsgArrayList(true, new EnumEvType[] { EnumEvType.Evacuation, EnumEvType.Alart });
 
-			for (wLoop = 0; wLoop < 4; wLoop++)
+			for (wLoop = 0; wLoop < SX2000DEF.EMSEQSOUNDPTN_MAX; wLoop++)
 			{
 				PtnEMSeqSound seq = sm.Pattern.EMSeqSound[wLoop];
 
@@ -3306,7 +3258,7 @@ namespace SX2000Data
 						int index = numArray.IndexOf((int)seq.get_EvMsg(1));
 						if (index >= 0)
 						{
-							cText.Add(wIndex, SMCommaText.CheckDateData((String)nameArray[index]));
+							cText.Add(wIndex, SMCommaText.MarkAsText((String)nameArray[index]));
 
 							if (sm.Config.EvMsg[seq.get_EvMsg(1) - 1].Type == EnumEvType.Alart)
 							{
@@ -3354,7 +3306,7 @@ namespace SX2000Data
 							int index = numArray.IndexOf((int)seq.get_EvMsg(2));
 							if (index >= 0)
 							{
-								cText.Add(wIndex, SMCommaText.CheckDateData((String)nameArray[index]));
+								cText.Add(wIndex, SMCommaText.MarkAsText((String)nameArray[index]));
 
 								if (sm.Config.EvMsg[seq.get_EvMsg(2) - 1].Type == EnumEvType.Alart)
 								{
@@ -3433,11 +3385,11 @@ namespace SX2000Data
 				sm.GetValidCtrlPtnArrayList(true, EnumListType.Name);
 
 			EvMessage evmsg;
-			EnumEvType onvf;
+			EnumEvType evType;
 			System.Collections.ArrayList svIdArray = sm.Pattern.EMSeqSound.GetValidStringArrayList(true);
 
 			// 避難ｼｰｹﾝｽｻｳﾝﾄﾞﾊﾟﾀｰﾝ
-			for (wLoopCnt0 = 0; wLoopCnt0 < 128; wLoopCnt0++)
+			for (wLoopCnt0 = 0; wLoopCnt0 < SX2000DEF.EMSEQZONEPTN_MAX; wLoopCnt0++)
 			{
 				if (!(sm.Pattern.EMSeqZone[wLoopCnt0].IsValid()))
 				{
@@ -3452,8 +3404,8 @@ namespace SX2000Data
 				++wIndex;
 				cText.Add(wIndex, "");
 				cText.Add(wIndex, String.Format("{0}", wLoopCnt0 + 1));
-				cText.Add(wIndex, SMCommaText.CheckDateData(emrz.Name));
-				cText.Add(wIndex, SMCommaText.CheckDateData((String)svIdArray[(int)emrz.Sound]));
+				cText.Add(wIndex, SMCommaText.MarkAsText(emrz.Name));
+				cText.Add(wIndex, SMCommaText.MarkAsText((String)svIdArray[emrz.Sound]));
 
 				String[] formatStr2 = new String[3];
 				formatStr2[0] = "";
@@ -3469,17 +3421,17 @@ namespace SX2000Data
 				if (emrs.get_EvMsg(0) != 0)
 				{
 					evmsg = sm.Config.EvMsg[emrs.get_EvMsg(0) - 1];
-					onvf = evmsg.Type;
+					evType = evmsg.Type;
 					// A message whose type is not Alart or Evacuation is not shown, and the row
 					// ends after its label.
-					if (onvf == EnumEvType.Alart || onvf == EnumEvType.Evacuation)
+					if (evType == EnumEvType.Alart || evType == EnumEvType.Evacuation)
 					{
-						cText.Add(wIndex, SMCommaText.CheckDateData(evmsg.Msg));
-						if (onvf == EnumEvType.Alart)
+						cText.Add(wIndex, SMCommaText.MarkAsText(evmsg.Msg));
+						if (evType == EnumEvType.Alart)
 						{
 							cText.Add(wIndex, lang.SMUnit.get_cmbEvList(1).Text);
 						}
-						else if (onvf == EnumEvType.Evacuation)
+						else if (evType == EnumEvType.Evacuation)
 						{
 							cText.Add(wIndex, lang.SMUnit.get_cmbEvList(2).Text);
 						}
@@ -3525,7 +3477,7 @@ namespace SX2000Data
 						{
 							int aoNo = emrz.get_AO(0) - 1;
 							int zoneNo = emrz.get_Zone(0) - 1;
-							cText.Add(wIndex, SMCommaText.CheckDateData(sm.Config.AO[aoNo].get_ZoneNames(zoneNo)));
+							cText.Add(wIndex, SMCommaText.MarkAsText(sm.Config.AO[aoNo].get_ZoneNames(zoneNo)));
 						}
 						else
 						{
@@ -3539,7 +3491,7 @@ namespace SX2000Data
 						work = zptNumArray.IndexOf((int)emrz.get_Pattern(0));
 						if (work != -1)
 						{
-							cText.Add(wIndex, SMCommaText.CheckDateData((String)zptNameArray[work]));
+							cText.Add(wIndex, SMCommaText.MarkAsText((String)zptNameArray[work]));
 						}
 						else
 						{
@@ -3566,7 +3518,7 @@ namespace SX2000Data
 					work = ctpNumArray.IndexOf((int)emrz[0]);
 					if (work != -1)
 					{
-						cText.Add(wIndex, SMCommaText.CheckDateData((String)ctpNameArray[work]));
+						cText.Add(wIndex, SMCommaText.MarkAsText((String)ctpNameArray[work]));
 					}
 					else
 					{
@@ -3590,15 +3542,15 @@ namespace SX2000Data
 					if (emrs.get_EvMsg(1) != 0)
 					{
 						evmsg = sm.Config.EvMsg[emrs.get_EvMsg(1) - 1];
-						onvf = evmsg.Type;
-						if (onvf == EnumEvType.Alart || onvf == EnumEvType.Evacuation)
+						evType = evmsg.Type;
+						if (evType == EnumEvType.Alart || evType == EnumEvType.Evacuation)
 						{
-							cText.Add(wIndex, SMCommaText.CheckDateData(evmsg.Msg));
-							if (onvf == EnumEvType.Alart)
+							cText.Add(wIndex, SMCommaText.MarkAsText(evmsg.Msg));
+							if (evType == EnumEvType.Alart)
 							{
 								cText.Add(wIndex, lang.SMUnit.get_cmbEvList(1).Text);
 							}
-							if (onvf == EnumEvType.Evacuation)
+							if (evType == EnumEvType.Evacuation)
 							{
 								cText.Add(wIndex, lang.SMUnit.get_cmbEvList(2).Text);
 							}
@@ -3644,7 +3596,7 @@ namespace SX2000Data
 							{
 								int aoNo = emrz.get_AO(1) - 1;
 								int zoneNo = emrz.get_Zone(1) - 1;
-								cText.Add(wIndex, SMCommaText.CheckDateData(sm.Config.AO[aoNo].get_ZoneNames(zoneNo)));
+								cText.Add(wIndex, SMCommaText.MarkAsText(sm.Config.AO[aoNo].get_ZoneNames(zoneNo)));
 							}
 							else
 							{
@@ -3658,7 +3610,7 @@ namespace SX2000Data
 							work = zptNumArray.IndexOf((int)emrz.get_Pattern(1));
 							if (work != -1)
 							{
-								cText.Add(wIndex, SMCommaText.CheckDateData((String)zptNameArray[work]));
+								cText.Add(wIndex, SMCommaText.MarkAsText((String)zptNameArray[work]));
 							}
 							else
 							{
@@ -3680,7 +3632,7 @@ namespace SX2000Data
 					work = ctpNumArray.IndexOf((int)emrz[1]);
 					if (work != -1)
 					{
-						cText.Add(wIndex, SMCommaText.CheckDateData((String)ctpNameArray[work]));
+						cText.Add(wIndex, SMCommaText.MarkAsText((String)ctpNameArray[work]));
 					}
 					else
 					{
@@ -3703,15 +3655,15 @@ namespace SX2000Data
 						if (emrs.get_EvMsg(2) != 0)
 						{
 							evmsg = sm.Config.EvMsg[emrs.get_EvMsg(2) - 1];
-							onvf = evmsg.Type;
-							if (onvf == EnumEvType.Alart || onvf == EnumEvType.Evacuation)
+							evType = evmsg.Type;
+							if (evType == EnumEvType.Alart || evType == EnumEvType.Evacuation)
 							{
-								cText.Add(wIndex, SMCommaText.CheckDateData(evmsg.Msg));
-								if (onvf == EnumEvType.Alart)
+								cText.Add(wIndex, SMCommaText.MarkAsText(evmsg.Msg));
+								if (evType == EnumEvType.Alart)
 								{
 									cText.Add(wIndex, lang.SMUnit.get_cmbEvList(1).Text);
 								}
-								if (onvf == EnumEvType.Evacuation)
+								if (evType == EnumEvType.Evacuation)
 								{
 									cText.Add(wIndex, lang.SMUnit.get_cmbEvList(2).Text);
 								}
@@ -3748,7 +3700,7 @@ namespace SX2000Data
 								{
 									int aoNo = emrz.get_AO(2) - 1;
 									int zoneNo = emrz.get_Zone(2) - 1;
-									cText.Add(wIndex, SMCommaText.CheckDateData(sm.Config.AO[aoNo].get_ZoneNames(zoneNo)));
+									cText.Add(wIndex, SMCommaText.MarkAsText(sm.Config.AO[aoNo].get_ZoneNames(zoneNo)));
 								}
 								else
 								{
@@ -3762,7 +3714,7 @@ namespace SX2000Data
 								work = zptNumArray.IndexOf((int)emrz.get_Pattern(2));
 								if (work != -1)
 								{
-									cText.Add(wIndex, SMCommaText.CheckDateData((String)zptNameArray[work]));
+									cText.Add(wIndex, SMCommaText.MarkAsText((String)zptNameArray[work]));
 								}
 								else
 								{
@@ -3784,7 +3736,7 @@ namespace SX2000Data
 						work = ctpNumArray.IndexOf((int)emrz[2]);
 						if (work != -1)
 						{
-							cText.Add(wIndex, SMCommaText.CheckDateData((String)ctpNameArray[work]));
+							cText.Add(wIndex, SMCommaText.MarkAsText((String)ctpNameArray[work]));
 						}
 						else
 						{
@@ -3841,7 +3793,7 @@ namespace SX2000Data
 			cText.Add(0, "");
 			cText.Add(0, lang.FailPtn.lbTitle.Text);
 
-			for (wLoopCnt0 = 0; wLoopCnt0 < 256; wLoopCnt0++)
+			for (wLoopCnt0 = 0; wLoopCnt0 < SX2000DEF.FAILOUTPTN_MAX; wLoopCnt0++)
 			{
 				if (!(sm.IsValidFailPtn(wLoopCnt0 + 1)))
 				{
@@ -3853,7 +3805,7 @@ namespace SX2000Data
 				++wIndex;
 				cText.Add(wIndex, "");
 				cText.Add(wIndex, String.Format("{0}", wLoopCnt0 + 1));
-				cText.Add(wIndex, SMCommaText.CheckDateData(failpt.Name));
+				cText.Add(wIndex, SMCommaText.MarkAsText(failpt.Name));
 
 				//システム故障
 				enSysFail = sm.GetEnableSystemFailure();
@@ -3870,7 +3822,7 @@ namespace SX2000Data
 					cText.Add(wIndex, minSystemFailureHead);
 					cText.Add(wIndex, Language.Current.FailPtn[0].Text);
 
-					for (wLoopCnt1 = 0; wLoopCnt1 < 5; wLoopCnt1++)
+					for (wLoopCnt1 = 0; wLoopCnt1 < SX2000DEF.SYSFAILITEM_MAX; wLoopCnt1++)
 					{
 						cText.Add(wIndex, Language.Current.FailPtn[wLoopCnt1 + 1].Text);
 					}
@@ -3882,7 +3834,7 @@ namespace SX2000Data
 					minForSystemFailure[3] = "";
 					++wIndex;
 					cText.Add(wIndex, minForSystemFailure);
-					for (wLoopCnt1 = 0; wLoopCnt1 < 5; wLoopCnt1++)
+					for (wLoopCnt1 = 0; wLoopCnt1 < SX2000DEF.SYSFAILITEM_MAX; wLoopCnt1++)
 					{
 						if (SystemFailureBits.IsON(enSysFail, wLoopCnt1))
 						{
@@ -3968,7 +3920,7 @@ namespace SX2000Data
 				cText.Add(wIndex, minRm1);
 				cText.Add(wIndex, lang.FailPtn.get_GridRM(0).Text);
 
-				for (wLoopCnt1 = 0; wLoopCnt1 < 8; wLoopCnt1++)
+				for (wLoopCnt1 = 0; wLoopCnt1 < SX2000DEF.CHANNEL_MAX; wLoopCnt1++)
 				{
 					tempStr = String.Format("{0}{1}",
 						lang.FailPtn.get_GridRM(2).Text,
@@ -3992,7 +3944,7 @@ namespace SX2000Data
 							(wLoopCnt1 + 1));
 						cText.Add(wIndex, tempStr);
 
-						for (int i = 0; i < 8; i++)
+						for (int i = 0; i < SX2000DEF.CHANNEL_MAX; i++)
 						{
 							// RM cells are filled only for channels that IsChannelRM reports as
 							// existing. Others are left blank to keep eight columns.
@@ -4111,7 +4063,7 @@ namespace SX2000Data
 				cText.Add(wIndex, minAmp1);
 				cText.Add(wIndex, lang.FailPtn.get_GridAmp(0).Text);
 
-				for (wLoopCnt1 = 0; wLoopCnt1 < 8; wLoopCnt1++)
+				for (wLoopCnt1 = 0; wLoopCnt1 < SX2000DEF.ZONE_MAX; wLoopCnt1++)
 				{
 					tempStr = String.Format("{0}{1}",
 						lang.FailPtn.get_GridAmp(2).Text,
@@ -4136,7 +4088,7 @@ namespace SX2000Data
 							(wLoopCnt1 + 1));
 						cText.Add(wIndex, tempStr);
 
-						for (int i = 0; i < 8; i++)
+						for (int i = 0; i < SX2000DEF.ZONE_MAX; i++)
 						{
 							// Amplifier checks appear only for zones that exist and have amplifier
 							// surveillance turned on (value 1). Index 8 is the standby amplifier
@@ -4185,7 +4137,7 @@ namespace SX2000Data
 				cText.Add(wIndex, minSpLine1);
 				cText.Add(wIndex, lang.FailPtn.get_GridSPLine(0).Text);
 
-				for (wLoopCnt1 = 0; wLoopCnt1 < 8; wLoopCnt1++)
+				for (wLoopCnt1 = 0; wLoopCnt1 < SX2000DEF.ZONE_MAX; wLoopCnt1++)
 				{
 					tempStr = String.Format("{0}{1}",
 						lang.FailPtn.get_GridSPLine(2).Text,
@@ -4207,7 +4159,7 @@ namespace SX2000Data
 							lang.FailPtn.get_GridSPLine(1).Text,
 							(wLoopCnt1 + 1));
 						cText.Add(wIndex, tempStr);
-						for (int i = 0; i < 8; i++)
+						for (int i = 0; i < SX2000DEF.ZONE_MAX; i++)
 						{
 							if (sm.IsValidZone(wLoopCnt1 + 1, i + 1)
 								&& sm.Surveil.get_AOSPInfo(wLoopCnt1, i) == 1)
@@ -4249,7 +4201,7 @@ namespace SX2000Data
 							&& ctIn.UnitNo == failpt.ExtInUnit
 							&& ctIn.No == failpt.ExtInNo)
 						{
-							cText.Add(wIndex, SMCommaText.CheckDateData(ctIn.Name));
+							cText.Add(wIndex, SMCommaText.MarkAsText(ctIn.Name));
 						}
 					}
 				}
@@ -4268,7 +4220,7 @@ namespace SX2000Data
 				{
 					work = 0;
 				}
-				cText.Add(wIndex, SMCommaText.CheckDateData((String)ctpNameArray[work]));
+				cText.Add(wIndex, SMCommaText.MarkAsText((String)ctpNameArray[work]));
 			}
 
 			return cText;
@@ -4366,7 +4318,7 @@ namespace SX2000Data
 			int wIndex;
 			EvtFuncKey enty;
 			string tempStr, work, work2;
-			EvtItemsSMCtrl sm0 = new EvtItemsSMCtrl(sm);
+			EvtItemsSMCtrl smCtrlItems = new EvtItemsSMCtrl(sm);
 
 			// Csv文字列保存オブジェクト
 			CommaText cText = new CommaText();
@@ -4388,7 +4340,7 @@ namespace SX2000Data
 			cText.Add(1, lang.SMEv[3].Text);
 
 			// 出力情報
-			for (wLoopCnt1 = 0; wLoopCnt1 < 8; wLoopCnt1++)
+			for (wLoopCnt1 = 0; wLoopCnt1 < SX2000DEF.SMCTRL_MAX; wLoopCnt1++)
 			{
 				enty = sm.Event.SM[wLoopCnt1];
 
@@ -4402,13 +4354,13 @@ namespace SX2000Data
 				tempStr = sm.Config.get_CIN(wLoopCnt1);
 				if (!(String.IsNullOrEmpty(tempStr))) tempStr = "'" + tempStr;
 				cText.Add(wIndex, tempStr);
-				cText.Add(wIndex, sm0.GetFuncName(enty.Function));
+				cText.Add(wIndex, smCtrlItems.GetFuncName(enty.Function));
 
-				work = sm0.GetContents1Name(enty.Function, enty.Detail);
+				work = smCtrlItems.GetContents1Name(enty.Function, enty.Detail);
 				if (!(String.IsNullOrEmpty(work))) work = "'" + work;
 				cText.Add(wIndex, work);
 
-				work2 = sm0.GetContents2Name(enty.Function, enty.Detail, enty.CtrlOutPtn);
+				work2 = smCtrlItems.GetContents2Name(enty.Function, enty.Detail, enty.CtrlOutPtn);
 				if (!(String.IsNullOrEmpty(work2))) work2 = "'" + work2;
 				cText.Add(wIndex, work2);
 			}
@@ -4463,7 +4415,7 @@ namespace SX2000Data
 				cText.Add(wIndex, lang.AIEv.get_exGridF(2).Text);
 				cText.Add(wIndex, lang.AIEv.get_exGridF(3).Text);
 
-				for (wLoopCnt2 = 0; wLoopCnt2 < 4; wLoopCnt2++)
+				for (wLoopCnt2 = 0; wLoopCnt2 < SX2000DEF.AIFUNCKEY_MAX; wLoopCnt2++)
 				{
 					evfky = sm.Event.AI[wLoopCnt1].get_Function(wLoopCnt2);
 
@@ -4473,13 +4425,13 @@ namespace SX2000Data
 					++wIndex;
 					cText.Add(wIndex, minEventAi2);
 					cText.Add(wIndex, String.Format("{0}", wLoopCnt2 + 1));
-					cText.Add(wIndex, SMCommaText.CheckDateData(ai.get_FuncKeyNames(wLoopCnt2)));
+					cText.Add(wIndex, SMCommaText.MarkAsText(ai.get_FuncKeyNames(wLoopCnt2)));
 
 					cText.Add(wIndex, func.GetFuncName(evfky.Function));
 					cText.Add(wIndex,
-						SMCommaText.CheckDateData(func.GetContents1Name(evfky.Function, evfky.Detail)));
+						SMCommaText.MarkAsText(func.GetContents1Name(evfky.Function, evfky.Detail)));
 					cText.Add(wIndex,
-						SMCommaText.CheckDateData(func.GetContents2Name(evfky.Function, evfky.Detail, evfky.CtrlOutPtn)));
+						SMCommaText.MarkAsText(func.GetContents2Name(evfky.Function, evfky.Detail, evfky.CtrlOutPtn)));
 				}
 
 				String[] minEventAi3 = new String[2];
@@ -4492,7 +4444,7 @@ namespace SX2000Data
 				cText.Add(wIndex, lang.AIEv.get_exGridCH(2).Text);
 				cText.Add(wIndex, lang.AIEv.get_exGridCH(3).Text);
 
-				for (wLoopCnt2 = 0; wLoopCnt2 < 8; wLoopCnt2++)
+				for (wLoopCnt2 = 0; wLoopCnt2 < SX2000DEF.AICHKEY_MAX; wLoopCnt2++)
 				{
 					evchk = sm.Event.AI[wLoopCnt1].get_Channel(wLoopCnt2);
 
@@ -4502,12 +4454,12 @@ namespace SX2000Data
 					++wIndex;
 					cText.Add(wIndex, minEventAi4);
 					cText.Add(wIndex, String.Format("{0}", wLoopCnt2 + 1));
-					cText.Add(wIndex, SMCommaText.CheckDateData(ai.get_CHKeyNames(wLoopCnt2)));
+					cText.Add(wIndex, SMCommaText.MarkAsText(ai.get_CHKeyNames(wLoopCnt2)));
 					cText.Add(wIndex, evcho.GetFuncName(evchk.Function));
 					cText.Add(wIndex,
-						SMCommaText.CheckDateData(evcho.GetContents1Name(evchk.Function, evchk.Detail)));
+						SMCommaText.MarkAsText(evcho.GetContents1Name(evchk.Function, evchk.Detail)));
 					cText.Add(wIndex,
-						SMCommaText.CheckDateData(evcho.GetContents2Name(evchk.Function, evchk.Detail, evchk.CtrlOutPtn)));
+						SMCommaText.MarkAsText(evcho.GetContents2Name(evchk.Function, evchk.Detail, evchk.CtrlOutPtn)));
 				}
 
 				if (ai.AIClass == EnumAIClass.SX2100AI)
@@ -4522,7 +4474,7 @@ namespace SX2000Data
 					cText.Add(wIndex, lang.AIEv[2].Text);
 					cText.Add(wIndex, lang.AIEv[3].Text);
 
-					for (wLoopCnt2 = 0; wLoopCnt2 < 16; wLoopCnt2++)
+					for (wLoopCnt2 = 0; wLoopCnt2 < SX2000DEF.AICTRL_MAX; wLoopCnt2++)
 					{
 						evcin = sm.Event.AI[wLoopCnt1][wLoopCnt2];
 
@@ -4532,12 +4484,12 @@ namespace SX2000Data
 						++wIndex;
 						cText.Add(wIndex, minEventAi6);
 						cText.Add(wIndex, String.Format("{0}", wLoopCnt2 + 1));
-						cText.Add(wIndex, SMCommaText.CheckDateData(ai.get_CInNames(wLoopCnt2)));
+						cText.Add(wIndex, SMCommaText.MarkAsText(ai.get_CInNames(wLoopCnt2)));
 						cText.Add(wIndex, evctl.GetFuncName(evcin.Function));
 						cText.Add(wIndex,
-							SMCommaText.CheckDateData(evctl.GetContents1Name(evcin.Function, evcin.Detail)));
+							SMCommaText.MarkAsText(evctl.GetContents1Name(evcin.Function, evcin.Detail)));
 						cText.Add(wIndex,
-							SMCommaText.CheckDateData(evctl.GetContents2Name(evcin.Function, evcin.Detail, evcin.CtrlOutPtn)));
+							SMCommaText.MarkAsText(evctl.GetContents2Name(evcin.Function, evcin.Detail, evcin.CtrlOutPtn)));
 					}
 				}
 			}
@@ -4594,7 +4546,7 @@ namespace SX2000Data
 				cText.Add(wIndex, lang.AOEv.get_exGridF(2).Text);
 				cText.Add(wIndex, lang.AOEv.get_exGridF(3).Text);
 
-				for (wLoopCnt2 = 0; wLoopCnt2 < 4; wLoopCnt2++)
+				for (wLoopCnt2 = 0; wLoopCnt2 < SX2000DEF.AOFUNCKEY_MAX; wLoopCnt2++)
 				{
 					evfky = sm.Event.AO[wLoopCnt1].get_Function(wLoopCnt2);
 
@@ -4604,12 +4556,12 @@ namespace SX2000Data
 					++wIndex;
 					cText.Add(wIndex, minEventAo2);
 					cText.Add(wIndex, String.Format("{0}", wLoopCnt2 + 1));
-					cText.Add(wIndex, SMCommaText.CheckDateData(ao.get_FuncKeyNames(wLoopCnt2)));
+					cText.Add(wIndex, SMCommaText.MarkAsText(ao.get_FuncKeyNames(wLoopCnt2)));
 					cText.Add(wIndex, func.GetFuncName(evfky.Function));
 					cText.Add(wIndex,
-						SMCommaText.CheckDateData(func.GetContents1Name(evfky.Function, evfky.Detail)));
+						SMCommaText.MarkAsText(func.GetContents1Name(evfky.Function, evfky.Detail)));
 					cText.Add(wIndex,
-						SMCommaText.CheckDateData(func.GetContents2Name(evfky.Function, evfky.Detail, evfky.CtrlOutPtn)));
+						SMCommaText.MarkAsText(func.GetContents2Name(evfky.Function, evfky.Detail, evfky.CtrlOutPtn)));
 				}
 
 				String[] minEventAo3 = new String[2];
@@ -4622,7 +4574,7 @@ namespace SX2000Data
 				cText.Add(wIndex, lang.AOEv.get_exGridCH(2).Text);
 				cText.Add(wIndex, lang.AOEv.get_exGridCH(3).Text);
 
-				for (wLoopCnt2 = 0; wLoopCnt2 < 8; wLoopCnt2++)
+				for (wLoopCnt2 = 0; wLoopCnt2 < SX2000DEF.AOCHKEY_MAX; wLoopCnt2++)
 				{
 					evchk = sm.Event.AO[wLoopCnt1].get_Channel(wLoopCnt2);
 
@@ -4632,12 +4584,12 @@ namespace SX2000Data
 					++wIndex;
 					cText.Add(wIndex, minEventAo4);
 					cText.Add(wIndex, String.Format("{0}", wLoopCnt2 + 1));
-					cText.Add(wIndex, SMCommaText.CheckDateData(ao.get_CHKeyNames(wLoopCnt2)));
+					cText.Add(wIndex, SMCommaText.MarkAsText(ao.get_CHKeyNames(wLoopCnt2)));
 					cText.Add(wIndex, evcho.GetFuncName(evchk.Function));
 					cText.Add(wIndex,
-						SMCommaText.CheckDateData(evcho.GetContents1Name(evchk.Function, evchk.Detail)));
+						SMCommaText.MarkAsText(evcho.GetContents1Name(evchk.Function, evchk.Detail)));
 					cText.Add(wIndex,
-						SMCommaText.CheckDateData(evcho.GetContents2Name(evchk.Function, evchk.Detail, evchk.CtrlOutPtn)));
+						SMCommaText.MarkAsText(evcho.GetContents2Name(evchk.Function, evchk.Detail, evchk.CtrlOutPtn)));
 				}
 
 				String[] minEventAo5 = new String[2];
@@ -4650,7 +4602,7 @@ namespace SX2000Data
 				cText.Add(wIndex, lang.AOEv.get_exGridCtrl(2).Text);
 				cText.Add(wIndex, lang.AOEv.get_exGridCtrl(3).Text);
 
-				for (wLoopCnt2 = 0; wLoopCnt2 < 8; wLoopCnt2++)
+				for (wLoopCnt2 = 0; wLoopCnt2 < SX2000DEF.AOCTRL_MAX; wLoopCnt2++)
 				{
 					evctl = sm.Event.AO[wLoopCnt1][wLoopCnt2];
 
@@ -4660,12 +4612,12 @@ namespace SX2000Data
 					++wIndex;
 					cText.Add(wIndex, minEventAo6);
 					cText.Add(wIndex, String.Format("{0}", wLoopCnt2 + 1));
-					cText.Add(wIndex, SMCommaText.CheckDateData(ao.get_CInNames(wLoopCnt2)));
+					cText.Add(wIndex, SMCommaText.MarkAsText(ao.get_CInNames(wLoopCnt2)));
 					cText.Add(wIndex, evctls.GetFuncName(evctl.Function));
 					cText.Add(wIndex,
-						SMCommaText.CheckDateData(evctls.GetContents1Name(evctl.Function, evctl.Detail)));
+						SMCommaText.MarkAsText(evctls.GetContents1Name(evctl.Function, evctl.Detail)));
 					cText.Add(wIndex,
-						SMCommaText.CheckDateData(evctls.GetContents2Name(evctl.Function, evctl.Detail, evctl.CtrlOutPtn)));
+						SMCommaText.MarkAsText(evctls.GetContents2Name(evctl.Function, evctl.Detail, evctl.CtrlOutPtn)));
 				}
 
 				if (ao.AOClass == EnumAOClass.SX2100AO)
@@ -4677,7 +4629,7 @@ namespace SX2000Data
 					cText.Add(wIndex, minEventAoHeader);
 					cText.Add(wIndex, lang.AOEv.lblLocalInTitle.Text);
 					cText.Add(wIndex, lang.AOEv[1].Text);
-					for (wLoopCnt2 = 0; wLoopCnt2 < 8; wLoopCnt2++)
+					for (wLoopCnt2 = 0; wLoopCnt2 < SX2000DEF.ZONE_MAX; wLoopCnt2++)
 					{
 						cText.Add(wIndex, lang.AOEv[2].Text + (wLoopCnt2 + 1));
 					}
@@ -4693,7 +4645,7 @@ namespace SX2000Data
 					work = ao.LocalInput1.Name;
 					if (!(String.IsNullOrEmpty(work))) work = "'" + work;
 					cText.Add(wIndex, work);
-					for (wLoopCnt3 = 0; wLoopCnt3 < 8; wLoopCnt3++)
+					for (wLoopCnt3 = 0; wLoopCnt3 < SX2000DEF.ZONE_MAX; wLoopCnt3++)
 					{
 						// Bit n of LocalOutput1 and LocalOutput2 is zone n+1.
 						if (((byte)sm.Event.AO[wLoopCnt1].LocalOutput1 & (1 << wLoopCnt3)) != 0)
@@ -4715,7 +4667,7 @@ namespace SX2000Data
 					work = ao.LocalInput2.Name;
 					if (!(String.IsNullOrEmpty(work))) work = "'" + work;
 					cText.Add(wIndex, work);
-					for (wLoopCnt3 = 0; wLoopCnt3 < 8; wLoopCnt3++)
+					for (wLoopCnt3 = 0; wLoopCnt3 < SX2000DEF.ZONE_MAX; wLoopCnt3++)
 					{
 						if (((byte)sm.Event.AO[wLoopCnt1].LocalOutput2 & (1 << wLoopCnt3)) != 0)
 						{
@@ -4745,7 +4697,7 @@ namespace SX2000Data
 			// on the RM type and model.
 			int wIndex;
 			RMSeries rm;
-			EvtFuncKey evchky, evchkn, evchke, evctl, evitems;
+			EvtFuncKey emrKey, sys1Key, sys2Key, sys3Key, evitems;
 			string work;
 			EvtItemsRM evch2;
 			EvtItemsRM evch3;
@@ -4784,16 +4736,16 @@ namespace SX2000Data
 						evch3 = new EvtItemsRM200SPage(sm);
 					}
 				}
-				int wUnitNo = (int)rm.Connect.UnitNo;
-				int wChNo = (int)rm.Connect.Channel;
+				int wUnitNo = rm.Connect.UnitNo;
+				int wChNo = rm.Connect.Channel;
 				// Event slots are addressed by hardware position, unit × 8 + channel. Example:
 				// unit 2, channel 3 gives slot 19.
-				int hwRmNo = (wUnitNo * 8) + wChNo;
+				int hwRmNo = (wUnitNo * SX2000DEF.CHANNEL_MAX) + wChNo;
 
 				// リモートコントロールステーション設定
 				++wIndex;
 				cText.Add(wIndex, "");
-				cText.Add(wIndex, SMCommaText.CheckDateData(rm.Name));
+				cText.Add(wIndex, SMCommaText.MarkAsText(rm.Name));
 				String[] minRm1 = new String[2];
 				minRm1[0] = "";
 				minRm1[1] = "";
@@ -4804,7 +4756,7 @@ namespace SX2000Data
 				cText.Add(wIndex, lang.RMEv[2].Text);
 				cText.Add(wIndex, lang.RMEv[3].Text);
 
-				evchky = sm.Event.RM[hwRmNo][0];
+				emrKey = sm.Event.RM[hwRmNo][0];
 
 				String[] minRm2 = new String[2];
 				minRm2[0] = "";
@@ -4812,14 +4764,14 @@ namespace SX2000Data
 				++wIndex;
 				cText.Add(wIndex, minRm2);
 				cText.Add(wIndex, lang.RMEv[4].Text);
-				cText.Add(wIndex, SMCommaText.CheckDateData(rm.EmrSWName));
-				cText.Add(wIndex, evch2.GetFuncName(evchky.Function));
+				cText.Add(wIndex, SMCommaText.MarkAsText(rm.EmrSWName));
+				cText.Add(wIndex, evch2.GetFuncName(emrKey.Function));
 				cText.Add(wIndex,
-					SMCommaText.CheckDateData(evch2.GetContents1Name(evchky.Function, evchky.Detail)));
+					SMCommaText.MarkAsText(evch2.GetContents1Name(emrKey.Function, emrKey.Detail)));
 				cText.Add(wIndex,
-					SMCommaText.CheckDateData(evch2.GetContents2Name(evchky.Function, evchky.Detail, evchky.CtrlOutPtn)));
+					SMCommaText.MarkAsText(evch2.GetContents2Name(emrKey.Function, emrKey.Detail, emrKey.CtrlOutPtn)));
 
-				evchkn = sm.Event.RM[hwRmNo][1];
+				sys1Key = sm.Event.RM[hwRmNo][1];
 
 				String[] minRm3 = new String[2];
 				minRm3[0] = "";
@@ -4827,16 +4779,16 @@ namespace SX2000Data
 				++wIndex;
 				cText.Add(wIndex, minRm3);
 				cText.Add(wIndex, lang.RMEv[5].Text);
-				cText.Add(wIndex, SMCommaText.CheckDateData(rm.SystemName1));
+				cText.Add(wIndex, SMCommaText.MarkAsText(rm.SystemName1));
 				// The function name is resolved with evch2 and the detail columns with evch3, for
-				// these three keys and for the control key.
-				cText.Add(wIndex, evch2.GetFuncName(evchkn.Function));
+				// the SYS1, SYS2 and SYS3 keys.
+				cText.Add(wIndex, evch2.GetFuncName(sys1Key.Function));
 				cText.Add(wIndex,
-					SMCommaText.CheckDateData(evch3.GetContents1Name(evchkn.Function, evchkn.Detail)));
+					SMCommaText.MarkAsText(evch3.GetContents1Name(sys1Key.Function, sys1Key.Detail)));
 				cText.Add(wIndex,
-					SMCommaText.CheckDateData(evch3.GetContents2Name(evchkn.Function, evchkn.Detail, evchkn.CtrlOutPtn)));
+					SMCommaText.MarkAsText(evch3.GetContents2Name(sys1Key.Function, sys1Key.Detail, sys1Key.CtrlOutPtn)));
 
-				evchke = sm.Event.RM[hwRmNo][2];
+				sys2Key = sm.Event.RM[hwRmNo][2];
 
 				String[] minRm4 = new String[2];
 				minRm4[0] = "";
@@ -4844,14 +4796,14 @@ namespace SX2000Data
 				++wIndex;
 				cText.Add(wIndex, minRm4);
 				cText.Add(wIndex, lang.RMEv[6].Text);
-				cText.Add(wIndex, SMCommaText.CheckDateData(rm.SystemName2));
-				cText.Add(wIndex, evch2.GetFuncName(evchke.Function));
+				cText.Add(wIndex, SMCommaText.MarkAsText(rm.SystemName2));
+				cText.Add(wIndex, evch2.GetFuncName(sys2Key.Function));
 				cText.Add(wIndex,
-					SMCommaText.CheckDateData(evch3.GetContents1Name(evchke.Function, evchke.Detail)));
+					SMCommaText.MarkAsText(evch3.GetContents1Name(sys2Key.Function, sys2Key.Detail)));
 				cText.Add(wIndex,
-					SMCommaText.CheckDateData(evch3.GetContents2Name(evchke.Function, evchke.Detail, evchke.CtrlOutPtn)));
+					SMCommaText.MarkAsText(evch3.GetContents2Name(sys2Key.Function, sys2Key.Detail, sys2Key.CtrlOutPtn)));
 
-				evctl = sm.Event.RM[hwRmNo][3];
+				sys3Key = sm.Event.RM[hwRmNo][3];
 
 				String[] minRm5 = new String[2];
 				minRm5[0] = "";
@@ -4859,11 +4811,11 @@ namespace SX2000Data
 				++wIndex;
 				cText.Add(wIndex, minRm5);
 				cText.Add(wIndex, lang.RMEv[7].Text);
-				cText.Add(wIndex, SMCommaText.CheckDateData(rm.SystemName3));
-				cText.Add(wIndex, evch2.GetFuncName(evctl.Function));
+				cText.Add(wIndex, SMCommaText.MarkAsText(rm.SystemName3));
+				cText.Add(wIndex, evch2.GetFuncName(sys3Key.Function));
 				cText.Add(wIndex,
-					SMCommaText.CheckDateData(evch3.GetContents1Name(evctl.Function, evctl.Detail)));
-				work = evch3.GetContents2Name(evctl.Function, evctl.Detail, evctl.CtrlOutPtn);
+					SMCommaText.MarkAsText(evch3.GetContents1Name(sys3Key.Function, sys3Key.Detail)));
+				work = evch3.GetContents2Name(sys3Key.Function, sys3Key.Detail, sys3Key.CtrlOutPtn);
 				if (!(String.IsNullOrEmpty(work))) work = "'" + work;
 				cText.Add(wIndex, work);
 
@@ -4895,13 +4847,13 @@ namespace SX2000Data
 						++wIndex;
 						cText.Add(wIndex, formatStr);
 						cText.Add(wIndex, String.Format("{0}", wLoopCnt1 + 1));	// 送信番号
-						cText.Add(wIndex, SMCommaText.CheckDateData(rm[wLoopCnt1]));	// 受信名称
+						cText.Add(wIndex, SMCommaText.MarkAsText(rm[wLoopCnt1]));	// 受信名称
 
 						cText.Add(wIndex, evch3.GetFuncName(evitems.Function));
 						cText.Add(wIndex,
-							SMCommaText.CheckDateData(evch3.GetContents1Name(evitems.Function, evitems.Detail)));
+							SMCommaText.MarkAsText(evch3.GetContents1Name(evitems.Function, evitems.Detail)));
 						cText.Add(wIndex,
-							SMCommaText.CheckDateData(evch3.GetContents2Name(evitems.Function, evitems.Detail, evitems.CtrlOutPtn)));
+							SMCommaText.MarkAsText(evch3.GetContents2Name(evitems.Function, evitems.Detail, evitems.CtrlOutPtn)));
 					}
 				}
 			}
@@ -4956,7 +4908,7 @@ namespace SX2000Data
 				cText.Add(wIndex, lang.CIEv[3].Text);
 
 				// ＩＤ設定
-				for (wLoopCnt2 = 0; wLoopCnt2 < 32; wLoopCnt2++)
+				for (wLoopCnt2 = 0; wLoopCnt2 < SX2000DEF.CICTRL_MAX; wLoopCnt2++)
 				{
 					clky = sm.Event.CI[ci.Connect.UnitNo][wLoopCnt2];
 
@@ -4989,7 +4941,7 @@ namespace SX2000Data
 		/// </summary>
 		/// <param name="Data">文字列(そのまま)</param>
 		/// <returns>文字列(先頭に'が付く、もしくはヌルのまま)</returns>
-		private static String CheckDateData(String Data)
+		private static String MarkAsText(String Data)
 		{
 			// Prefixes non-empty text with an apostrophe so a spreadsheet treats it as text. Null
 			// and empty values are returned unchanged.

@@ -123,7 +123,7 @@ namespace SX2000Data
         {
             bool flag = false;
 
-            for (int i = 0; i < 32; i++)
+            for (int i = 0; i < SX2000DEF.EVMSG_MAX; i++)
             {
                 EvMessage unt = sm.Config.EvMsg[i];
 
@@ -174,7 +174,7 @@ namespace SX2000Data
 
             // Starts at Count, so for 3 installed units this resets slots 3 to 7. This loop never
             // sets the flag, so resetting unused slots does not count as a change.
-            for (i = sm.Config.AI.Count; i < 8; i++)
+            for (i = sm.Config.AI.Count; i < SX2000DEF.AI_MAX; i++)
             {
                 sm.Config.AI[i].SetDefault();
             }
@@ -205,7 +205,7 @@ namespace SX2000Data
 
                 unt = sm.Config.AO[i];
 
-                for (n = 0; n < 8; n++)
+                for (n = 0; n < SX2000DEF.ZONE_MAX; n++)
                 {
                     // The unit's InvalidDataClear() is called once for each of the 8 zones, not
                     // once per unit.
@@ -278,7 +278,7 @@ namespace SX2000Data
                 }
             }
             // As with AI, resetting the unused slots does not set the flag.
-            for (i = sm.Config.AO.Count ; i < 32; i++)
+            for (i = sm.Config.AO.Count ; i < SX2000DEF.AO_MAX; i++)
             {
                 sm.Config.AO[i].SetDefault();
             }
@@ -356,15 +356,15 @@ namespace SX2000Data
 
                 // 255 is the value this code uses when the start setting is switched off without
                 // surveillance.
-                if (sm.Surveil.BatteryStart != 255)
+                if (sm.Surveil.BatteryStart != (byte)EnumBatteryStart.TIMEH)
                 {
-                    sm.Surveil.BatteryStart = 255;
+                    sm.Surveil.BatteryStart = (byte)EnumBatteryStart.TIMEH;
                     flag = true;
                 }
 
-                if (sm.Surveil.AMPSPStart != 255)
+                if (sm.Surveil.AMPSPStart != (byte)EnumAMPStart.TIMEH)
                 {
-                    sm.Surveil.AMPSPStart = 255;
+                    sm.Surveil.AMPSPStart = (byte)EnumAMPStart.TIMEH;
                     flag = true;
                 }
             }
@@ -372,7 +372,7 @@ namespace SX2000Data
             if (sm.Surveil.InvalidDataClear())
             { flag = true; }
 
-            for (i = 0; i < 8; i++)
+            for (i = 0; i < SX2000DEF.AI_MAX; i++)
             {
                 // For each enabled AI, only AIInfo indices 3 to 10 are tied to units: index j maps
                 // to unit j - 3, so j = 3 maps to unit 0. Indices 0 to 2 are kept while the AI
@@ -406,7 +406,7 @@ namespace SX2000Data
                 }
             }
 
-            for (i = 0; i < 32; i++)
+            for (i = 0; i < SX2000DEF.AO_MAX; i++)
             {
                 if (surv && i < sm.Config.AO.Count)
                 {
@@ -469,7 +469,7 @@ namespace SX2000Data
                         }
                     }
 
-                    for (j = 0; j < 8; j++)
+                    for (j = 0; j < SX2000DEF.ZONE_MAX; j++)
                     {
                         if (!sm.IsValidZone(i + 1, j + 1) || unt.AOClass == EnumAOClass.NormalAO)
                         {
@@ -523,7 +523,7 @@ namespace SX2000Data
                         }
                     }
 
-                    for (j = 0; j < 8; j++)
+                    for (j = 0; j < SX2000DEF.ZONE_MAX; j++)
                     {
                         if (sm.Surveil.get_AOSPInfo(i, j) != 0)
                         {
@@ -575,13 +575,13 @@ namespace SX2000Data
         {
             bool flag = false;
 
-            for (int i = 0; i < 128; i++)
+            for (int i = 0; i < SX2000DEF.ZONEPTN_MAX; i++)
             {
                 PtnZone unt = sm.Pattern.Zone[i];
 
-                for (int j = 0; j < 32; j++)
+                for (int j = 0; j < SX2000DEF.AO_MAX; j++)
                 {
-                    for (int k = 0; k < 8; k++)
+                    for (int k = 0; k < SX2000DEF.ZONE_MAX; k++)
                     {
                         if (sm.IsValidZone(j + 1, k + 1) == false)
                         {
@@ -605,7 +605,7 @@ namespace SX2000Data
                         flag = true;
                     }
 
-                    for (int x = 0; x < 32; x++)
+                    for (int x = 0; x < SX2000DEF.AO_MAX; x++)
                     {
                         if (unt.get_Pattern(x) != EnumZoneBits.ALLOFF)
                         {
@@ -633,13 +633,13 @@ namespace SX2000Data
             bool flag = false;
 
             PtnBGM unt;
-            for (int z = 0; z < 16; z++)
+            for (int z = 0; z < SX2000DEF.BGMPTN_MAX; z++)
             {
                 unt = sm.Pattern.BGM[z];
 
-                for (int i = 0; i < 32; i++)
+                for (int i = 0; i < SX2000DEF.AO_MAX; i++)
                 {
-                    for (int j = 0; j < 8; j++)
+                    for (int j = 0; j < SX2000DEF.ZONE_MAX; j++)
                     {
                         // The branch is empty on purpose: valid entries are left as they are.
                         if (sm.IsValidZone(i + 1, j + 1) &&
@@ -671,9 +671,9 @@ namespace SX2000Data
                         flag = true;
                     }
 
-                    for (int i = 0; i < 32; i++)
+                    for (int i = 0; i < SX2000DEF.AO_MAX; i++)
                     {
-                        for (int j = 0; j < 8; j++)
+                        for (int j = 0; j < SX2000DEF.ZONE_MAX; j++)
                         {
                             if (unt[i, j].AI != 0 || unt[i, j].CH != 0)
                             {
@@ -705,7 +705,7 @@ namespace SX2000Data
             bool flag = false;
 
 
-            for (int i = 0; i < 128; i++)
+            for (int i = 0; i < SX2000DEF.PAGEPTN_MAX; i++)
             {
                 PtnPage pnt = sm.Pattern.Page[i];
 
@@ -788,7 +788,7 @@ namespace SX2000Data
             PtnCtrlOutput unt;
 
 
-            for (int x = 0; x < 256; x++)
+            for (int x = 0; x < SX2000DEF.CTRLOUTPTN_MAX; x++)
             {
                 unt = sm.Pattern.CtrlOutput[x];
 
@@ -809,7 +809,7 @@ namespace SX2000Data
                     }
                 }
 
-                for (i = 0; i < 8; i++)
+                for (i = 0; i < SX2000DEF.AI_MAX; i++)
                 {
                     // AI bits are cleared when the pattern is invalid, the AI is not installed, or
                     // its class is NoUse.
@@ -824,7 +824,7 @@ namespace SX2000Data
                     }
                 }
 
-                for (i = 0; i < 32; i++)
+                for (i = 0; i < SX2000DEF.AO_MAX; i++)
                 {
                     if (valid && i < sm.Config.AO.Count)
                     {
@@ -834,7 +834,7 @@ namespace SX2000Data
                         if ((sm.Basic.CommonEmer == 1 || sm.Basic.CommonSurv == 1) &&
                             sm.Config.AO[i].AOClass == EnumAOClass.SX2100AO)
                         {
-                            for (int z = 0; z < 8; z++)
+                            for (int z = 0; z < SX2000DEF.ZONE_MAX; z++)
                             {
                                 if (sm.IsValidZone(i + 1, z + 1))
                                 {
@@ -864,7 +864,7 @@ namespace SX2000Data
 
                 // unt[i] holds the 32-bit control bits for each AO. It is cleared only for invalid
                 // patterns or missing AOs.
-                for (i = 0; i < 32; i++)
+                for (i = 0; i < SX2000DEF.AO_MAX; i++)
                 {
                     if (!valid || i >= sm.Config.AO.Count)
                     {
@@ -900,7 +900,7 @@ namespace SX2000Data
             EnumEvType[] evi = { EnumEvType.Alart, EnumEvType.Evacuation };
             blist = sm.GetValidEvNumberArrayList(true, evi);
 
-            for (i = 0; i < 4; i++)
+            for (i = 0; i < SX2000DEF.EMSEQSOUNDPTN_MAX; i++)
             {
                 unt = sm.Pattern.EMSeqSound[i];
 
@@ -958,7 +958,7 @@ namespace SX2000Data
             EnumEvType[] evi = { EnumEvType.Alart, EnumEvType.Evacuation };
             blist = sm.GetValidEvNumberArrayList(true, evi);
 
-            for (i = 0; i < 128; i++)
+            for (i = 0; i < SX2000DEF.EMSEQZONEPTN_MAX; i++)
             {
                 unt = sm.Pattern.EMSeqZone[i];
 
@@ -1034,7 +1034,7 @@ namespace SX2000Data
             EnumSystemFailureBits enb = sm.GetEnableSystemFailure();
             ArrayList opl = sm.GetValidCtrlPtnArrayList(true, EnumListType.Number);
  
-            for (int fail = 0; fail < 256; fail++)
+            for (int fail = 0; fail < SX2000DEF.FAILOUTPTN_MAX; fail++)
             {
                 unt = sm.Pattern.FailerOutput[fail];
 
@@ -1058,7 +1058,7 @@ namespace SX2000Data
 
                 // Five system-failure bits are kept only while the pattern is valid and the bit is
                 // enabled. Clearing them does not set the flag.
-                for (i = 0; i < 5; i++)
+                for (i = 0; i < SX2000DEF.SYSFAILITEM_MAX; i++)
                 {
                     if (valid && ((1 << i) & (int)enb) != 0)
                     {
@@ -1071,7 +1071,7 @@ namespace SX2000Data
                     }
                 }
 
-                for (i = 0; i < 8; i++)
+                for (i = 0; i < SX2000DEF.AI_MAX; i++)
                 {
                     if (!valid || i >= sm.Config.AI.Count)
                     {
@@ -1084,10 +1084,10 @@ namespace SX2000Data
                     }
                 }
 
-                for (i = 0; i < 8; i++)
+                for (i = 0; i < SX2000DEF.AI_MAX; i++)
                 {
 
-                    for (j = 0; j < 8; j++)
+                    for (j = 0; j < SX2000DEF.CHANNEL_MAX; j++)
                     {
                         // An RM channel bit survives only if the pattern is valid and IsChannelRM
                         // accepts the unit and channel. Both numbers are 1-based.
@@ -1103,7 +1103,7 @@ namespace SX2000Data
                     }
                 }
 
-                for (i = 0; i < 32; i++)
+                for (i = 0; i < SX2000DEF.AO_MAX; i++)
                 {
                     int z;
 
@@ -1116,7 +1116,7 @@ namespace SX2000Data
                         }
                     }
 
-                    for (z = 0; z < 8; z++)
+                    for (z = 0; z < SX2000DEF.ZONE_MAX; z++)
                     {
                         // Amp and speaker bits per zone also require the matching surveillance
                         // entry, which was already cleaned by SurvInvalidDataClear.
@@ -1238,7 +1238,7 @@ namespace SX2000Data
             // One validator is built for all 8 SM function keys.
             EvtItemsSMCtrl evt = new EvtItemsSMCtrl(sm);
 
-            for (i = 0; i < 8; i++)
+            for (i = 0; i < SX2000DEF.SMCTRL_MAX; i++)
             {
                 unt = sm.Event.SM[i];
 
@@ -1268,9 +1268,9 @@ namespace SX2000Data
             evct = new EvtItemsCh(sm);
             evco = new EvtItemsCtrl(sm);
 
-            for (i = 0; i < 8; i++)
+            for (i = 0; i < SX2000DEF.AI_MAX; i++)
             {
-                for (j = 0; j < 4; j++)
+                for (j = 0; j < SX2000DEF.AIFUNCKEY_MAX; j++)
                 {
                     unt = sm.Event.AI[i].get_Function(j);
 
@@ -1279,7 +1279,7 @@ namespace SX2000Data
 
                 }
 
-                for (j = 0; j < 8; j++)
+                for (j = 0; j < SX2000DEF.AICHKEY_MAX; j++)
                 {
                     unt = sm.Event.AI[i].get_Channel(j);
 
@@ -1288,7 +1288,7 @@ namespace SX2000Data
 
                 }
 
-                for (j = 0; j < 16; j++)
+                for (j = 0; j < SX2000DEF.AICTRL_MAX; j++)
                 {
                     unt = sm.Event.AI[i][j];
 
@@ -1318,10 +1318,10 @@ namespace SX2000Data
             evct = new EvtItemsCh(sm);
             evco = new EvtItemsCtrl(sm);
 
-            for (i = 0; i < 32; i++)
+            for (i = 0; i < SX2000DEF.AO_MAX; i++)
             
             {
-                for (j = 0; j < 4; j++)
+                for (j = 0; j < SX2000DEF.AOFUNCKEY_MAX; j++)
                 {
                     unt = sm.Event.AO[i].get_Function(j);
 
@@ -1329,7 +1329,7 @@ namespace SX2000Data
                     { flag = true; }
                 }
 
-                for (j = 0; j < 8; j++)
+                for (j = 0; j < SX2000DEF.AOCHKEY_MAX; j++)
                 {
                     unt = sm.Event.AO[i].get_Channel(j);
 
@@ -1337,7 +1337,7 @@ namespace SX2000Data
                     { flag = true; }
                 }
 
-                for (j = 0; j < 8; j++)
+                for (j = 0; j < SX2000DEF.AOCTRL_MAX; j++)
                 {
                     unt = sm.Event.AO[i][j];
 
@@ -1389,10 +1389,10 @@ namespace SX2000Data
             evt = null;
 
             // There are 64 RM positions, 8 per AI. For example, i = 19 gives unitId 2 and no 3.
-            for (i = 0; i < 64; i++)
+            for (i = 0; i < SX2000DEF.RM_MAX; i++)
             {
-                unitId = i / 8;
-                no = i % 8;
+                unitId = i / SX2000DEF.CHANNEL_MAX;
+                no = i % SX2000DEF.CHANNEL_MAX;
                 rm = null;
 
                 if (unitId < sm.Config.AI.Count)
@@ -1429,7 +1429,7 @@ namespace SX2000Data
                     }
                 }
 
-                for (j = 0; j < 54; j++)
+                for (j = 0; j < SX2000DEF.RMFUNCKEY_MAX; j++)
                 {
                     unt = sm.Event.RM[i][j];
 
@@ -1478,7 +1478,7 @@ namespace SX2000Data
 
             for (i = 0; i < 32; i++)
             {
-                for (j = 0; j < 32; j++)
+                for (j = 0; j < SX2000DEF.CICTRL_MAX; j++)
                 {
                     unt = sm.Event.CI[i][j];
 

@@ -81,7 +81,7 @@ namespace SX2000Data
             }
         }
 
-        protected virtual void Dispose(bool s)
+        protected virtual void Dispose(bool disposing)
         {
         }
 

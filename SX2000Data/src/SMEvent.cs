@@ -29,14 +29,14 @@ namespace SX2000Data
         {
             int i;
 
-            m_Function = new EvtFuncKey[4];
-            for (i = 0; i < 4; i++)
+            m_Function = new EvtFuncKey[SX2000DEF.AOFUNCKEY_MAX];
+            for (i = 0; i < SX2000DEF.AOFUNCKEY_MAX; i++)
             {
                 m_Function[i] = new EvtFuncKey();
             }
 
-            m_Channel = new EvtFuncKey[8];
-            for (i = 0; i < 8; i++)
+            m_Channel = new EvtFuncKey[SX2000DEF.AOCHKEY_MAX];
+            for (i = 0; i < SX2000DEF.AOCHKEY_MAX; i++)
             {
                 m_Channel[i] = new EvtFuncKey();
                 // Channel slots start with Function 14, while Function and CtrlInput slots keep
@@ -46,8 +46,8 @@ namespace SX2000Data
                 // Keep this after the Function assignment.
                 m_Channel[i].Editing = false;       //フォーム上で変更がなかった
             }
-            m_CtrlInput = new EvtFuncKey[8];
-            for (i = 0; i < 8; i++)
+            m_CtrlInput = new EvtFuncKey[SX2000DEF.AOCTRL_MAX];
+            for (i = 0; i < SX2000DEF.AOCTRL_MAX; i++)
             {
                 m_CtrlInput[i] = new EvtFuncKey();
             }
@@ -214,15 +214,15 @@ namespace SX2000Data
                 bool result = m_bEditing;
 
                 // Stops at the first element that reports editing, or after index 3. The break on
-                // the last index bounds the loop, since the loop condition only tests result. If
-                // the array size changes, the 4 here must change with it.
+                // the last index bounds the loop, since the loop condition only tests result. The
+                // bounds are the SX2000DEF constants the constructor sizes the arrays with.
                 for (i = 0; result == false; i++)
                 {
                     if (m_Function[i].Editing)
                     {
                         result = true;
                     }
-                    if (i >= 4 - 1)
+                    if (i >= SX2000DEF.AOFUNCKEY_MAX - 1)
                     {
                         break;
                     }
@@ -233,7 +233,7 @@ namespace SX2000Data
                     {
                         result = true;
                     }
-                    if (i >= 8 - 1)
+                    if (i >= SX2000DEF.AOCHKEY_MAX - 1)
                     {
                         break;
                     }
@@ -244,7 +244,7 @@ namespace SX2000Data
                     {
                         result = true;
                     }
-                    if (i >= 8 - 1)
+                    if (i >= SX2000DEF.AOCTRL_MAX - 1)
                     {
                         break;
                     }
@@ -257,15 +257,15 @@ namespace SX2000Data
             {
                 int i;
                 m_bEditing = value;
-                for (i = 0; i < 4; i++)
+                for (i = 0; i < SX2000DEF.AOFUNCKEY_MAX; i++)
                 {
                     m_Function[i].Editing = value;
                 }
-                for (i = 0; i < 8; i++)
+                for (i = 0; i < SX2000DEF.AOCHKEY_MAX; i++)
                 {
                     m_Channel[i].Editing = value;
                 }
-                for (i = 0; i < 8; i++)
+                for (i = 0; i < SX2000DEF.AOCTRL_MAX; i++)
                 {
                     m_CtrlInput[i].Editing = value;
                 }
@@ -284,7 +284,7 @@ namespace SX2000Data
                     {
                         result = true;
                     }
-                    if (i >= 4 - 1)
+                    if (i >= SX2000DEF.AOFUNCKEY_MAX - 1)
                     {
                         break;
                     }
@@ -295,7 +295,7 @@ namespace SX2000Data
                     {
                         result = true;
                     }
-                    if (i >= 8 - 1)
+                    if (i >= SX2000DEF.AOCHKEY_MAX - 1)
                     {
                         break;
                     }
@@ -306,7 +306,7 @@ namespace SX2000Data
                     {
                         result = true;
                     }
-                    if (i >= 8 - 1)
+                    if (i >= SX2000DEF.AOCTRL_MAX - 1)
                     {
                         break;
                     }
@@ -319,15 +319,15 @@ namespace SX2000Data
                 // As with Editing, setting false clears this set's flag and the flag of every key.
                 // Setting true marks them all.
                 m_bInvalidValue = value;
-                for (i = 0; i < 4; i++)
+                for (i = 0; i < SX2000DEF.AOFUNCKEY_MAX; i++)
                 {
                     m_Function[i].InvalidValue = value;
                 }
-                for (i = 0; i < 8; i++)
+                for (i = 0; i < SX2000DEF.AOCHKEY_MAX; i++)
                 {
                     m_Channel[i].InvalidValue = value;
                 }
-                for (i = 0; i < 8; i++)
+                for (i = 0; i < SX2000DEF.AOCTRL_MAX; i++)
                 {
                     m_CtrlInput[i].InvalidValue = value;
                 }
@@ -344,17 +344,17 @@ namespace SX2000Data
         public void Copy(EvtAO src)
         {
             int i;
-            for (i = 0; i < 4; i++)
+            for (i = 0; i < SX2000DEF.AOFUNCKEY_MAX; i++)
             {
                 m_Function[i].Copy(src.m_Function[i]);
             }
             int j;
-            for (j = 0; j < 8; j++)
+            for (j = 0; j < SX2000DEF.AOCHKEY_MAX; j++)
             {
                 m_Channel[j].Copy(src.m_Channel[j]);
             }
             int k;
-            for (k = 0; k < 8; k++)
+            for (k = 0; k < SX2000DEF.AOCTRL_MAX; k++)
             {
                 m_CtrlInput[k].Copy(src.m_CtrlInput[k]);
             }
@@ -395,14 +395,14 @@ namespace SX2000Data
         #region コンストラクタ
         public EvtRM()
         {
-            m_Key = new EvtFuncKey[54];
+            m_Key = new EvtFuncKey[SX2000DEF.RMFUNCKEY_MAX];
             int no = 0;
             do
             {
                 m_Key[no] = new EvtFuncKey();
                 no++;
             }
-            while (no < 54);
+            while (no < SX2000DEF.RMFUNCKEY_MAX);
         }
         public void Dispose()
         {
@@ -455,15 +455,15 @@ namespace SX2000Data
                 int i;
                 bool result = m_bEditing;
 
-                // Stops at the first key that reports editing or after index 53. Keep the 54 here
-                // equal to the array size.
+                // Stops at the first key that reports editing or after index 53. RMFUNCKEY_MAX is
+                // also the array size.
                 for (i = 0; result == false; i++)
                 {
                     if (m_Key[i].Editing)
                     {
                         result = true;
                     }
-                    if (i >= 54 - 1)
+                    if (i >= SX2000DEF.RMFUNCKEY_MAX - 1)
                     {
                         break;
                     }
@@ -474,7 +474,7 @@ namespace SX2000Data
             {
                 int i;
                 m_bEditing = value;
-                for (i = 0; i < 54; i++)
+                for (i = 0; i < SX2000DEF.RMFUNCKEY_MAX; i++)
                 {
                     m_Key[i].Editing = value;
                 }
@@ -493,7 +493,7 @@ namespace SX2000Data
                     {
                         result = true;
                     }
-                    if (i >= 54 - 1)
+                    if (i >= SX2000DEF.RMFUNCKEY_MAX - 1)
                     {
                         break;
                     }
@@ -504,7 +504,7 @@ namespace SX2000Data
             {
                 int i;
                 m_bInvalidValue = value;
-                for (i = 0; i < 54; i++)
+                for (i = 0; i < SX2000DEF.RMFUNCKEY_MAX; i++)
                 {
                     m_Key[i].InvalidValue = value;
                 }
@@ -519,7 +519,7 @@ namespace SX2000Data
         public void Copy(EvtRM src)
         {
             int i;
-            for (i = 0; i < 54; i++)
+            for (i = 0; i < SX2000DEF.RMFUNCKEY_MAX; i++)
             {
                 m_Key[i].Copy(src.m_Key[i]);
             }
@@ -553,14 +553,14 @@ namespace SX2000Data
         #region コンストラクタ
         public EvtAIList()
         {
-            m_AI = new EvtAI[8];
+            m_AI = new EvtAI[SX2000DEF.AI_MAX];
             int i = 0;
             do
             {
                 m_AI[i] = new EvtAI();
                 i++;
             }
-            while (i < 8);
+            while (i < SX2000DEF.AI_MAX);
         }
 
         /// <summary>
@@ -662,9 +662,9 @@ namespace SX2000Data
         public void Copy(EvtAIList src)
         {
             int i;
-            // The literal 8 must match m_AI.Length, which Editing and InvalidValue use. Both stay
-            // equal only while the constructor builds exactly 8 elements.
-            for (i = 0; i < 8; i++)
+            // AI_MAX is also m_AI.Length, which Editing and InvalidValue use, because the
+            // constructor builds exactly AI_MAX elements.
+            for (i = 0; i < SX2000DEF.AI_MAX; i++)
             {
                 m_AI[i].Copy(src.m_AI[i]);
             }
@@ -697,14 +697,14 @@ namespace SX2000Data
         #region コンストラクタ
         public EvtAOList()
         {
-            m_AO = new EvtAO[32];
+            m_AO = new EvtAO[SX2000DEF.AO_MAX];
             int i = 0;
             do
             {
                 m_AO[i] = new EvtAO();
                 i++;
             }
-            while (i < 32);
+            while (i < SX2000DEF.AO_MAX);
         }
 
         /// <summary>
@@ -800,9 +800,9 @@ namespace SX2000Data
         public void Copy(EvtAOList src)
         {
             int i;
-            // The literal 32 must match the size built in the constructor. Elements are copied in
-            // place, so EvtAO references obtained from the indexer remain valid.
-            for (i = 0; i < 32; i++)
+            // AO_MAX is the size built in the constructor. Elements are copied in place, so
+            // EvtAO references obtained from the indexer remain valid.
+            for (i = 0; i < SX2000DEF.AO_MAX; i++)
             {
                 m_AO[i].Copy(src.m_AO[i]);
             }
@@ -835,14 +835,14 @@ namespace SX2000Data
         #region コンストラクタ
         public EvtRMList()
         {
-            m_RM = new EvtRM[64];
+            m_RM = new EvtRM[SX2000DEF.RM_MAX];
             int i = 0;
             do
             {
                 m_RM[i] = new EvtRM();
                 i++;
             }
-            while (i < 64);
+            while (i < SX2000DEF.RM_MAX);
         }
 
         /// <summary>
@@ -938,8 +938,8 @@ namespace SX2000Data
         public void Copy(EvtRMList src)
         {
             int i;
-            // The literal 64 must match the constructor's size and m_RM.Length.
-            for (i = 0; i < 64; i++)
+            // RM_MAX is the constructor's size and m_RM.Length.
+            for (i = 0; i < SX2000DEF.RM_MAX; i++)
             {
                 m_RM[i].Copy(src.m_RM[i]);
             }
@@ -979,14 +979,14 @@ namespace SX2000Data
         #region コンストラクタ
         public EvtCI()
         {
-            m_CtrlInput = new EvtFuncKey[32];
+            m_CtrlInput = new EvtFuncKey[SX2000DEF.CICTRL_MAX];
             int no = 0;
             do
             {
                 m_CtrlInput[no] = new EvtFuncKey();
                 no++;
             }
-            while (no < 32);
+            while (no < SX2000DEF.CICTRL_MAX);
         }
 
         public void Dispose()
@@ -1046,7 +1046,7 @@ namespace SX2000Data
                     {
                         result = true;
                     }
-                    if (i >= 32 - 1)
+                    if (i >= SX2000DEF.CICTRL_MAX - 1)
                     {
                         break;
                     }
@@ -1057,7 +1057,7 @@ namespace SX2000Data
             {
                 int i;
                 m_bEditing = value;
-                for (i = 0; i < 32; i++)
+                for (i = 0; i < SX2000DEF.CICTRL_MAX; i++)
                 {
                     m_CtrlInput[i].Editing = value;
                 }
@@ -1076,7 +1076,7 @@ namespace SX2000Data
                     {
                         result = true;
                     }
-                    if (i >= 32 - 1)
+                    if (i >= SX2000DEF.CICTRL_MAX - 1)
                     {
                         break;
                     }
@@ -1087,7 +1087,7 @@ namespace SX2000Data
             {
                 int i;
                 m_bInvalidValue = value;
-                for (i = 0; i < 32; i++)
+                for (i = 0; i < SX2000DEF.CICTRL_MAX; i++)
                 {
                     m_CtrlInput[i].InvalidValue = value;
                 }
@@ -1098,7 +1098,7 @@ namespace SX2000Data
         public void Copy(EvtCI src)
         {
             int i;
-            for (i = 0; i < 32; i++)
+            for (i = 0; i < SX2000DEF.CICTRL_MAX; i++)
             {
                 m_CtrlInput[i].Copy(src.m_CtrlInput[i]);
             }

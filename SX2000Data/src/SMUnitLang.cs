@@ -284,7 +284,7 @@ namespace SX2000Data
 			}
 		}
 		#region IDisposable メンバ
-		protected virtual void Dispose(bool s)
+		protected virtual void Dispose(bool disposing)
 		{
 		}
 		public void Dispose()

@@ -28,9 +28,9 @@ namespace SX2000Data
             // The sixteen entries are created once here and never replaced. Copy writes into these
             // same objects, so references handed out by the indexer stay valid for the list's
             // lifetime.
-            m_BGM = new PtnBGM[16];
+            m_BGM = new PtnBGM[SX2000DEF.BGMPTN_MAX];
 
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < SX2000DEF.BGMPTN_MAX; i++)
             {
                 // Entry numbers start at 1 while the index starts at 0: index 0 holds No.1 and
                 // index 15 holds No.16.
@@ -177,9 +177,9 @@ namespace SX2000Data
         // ----------------------------------------------------------
         public PtnFailerOutputList()
         {
-            m_FailerOutput = new PtnFailerOutput[256];
+            m_FailerOutput = new PtnFailerOutput[SX2000DEF.FAILOUTPTN_MAX];
 
-            for (int i = 0; i < 256; i++)
+            for (int i = 0; i < SX2000DEF.FAILOUTPTN_MAX; i++)
             {
                 m_FailerOutput[i] = new PtnFailerOutput(i + 1);
             }
@@ -319,9 +319,9 @@ namespace SX2000Data
         // ----------------------------------------------------------
         public PtnCtrlOutputList()
         {
-            m_CtrlOutput = new PtnCtrlOutput[256];
+            m_CtrlOutput = new PtnCtrlOutput[SX2000DEF.CTRLOUTPTN_MAX];
 
-            for (int i = 0; i < 256; i++)
+            for (int i = 0; i < SX2000DEF.CTRLOUTPTN_MAX; i++)
             {
                 m_CtrlOutput[i] = new PtnCtrlOutput(i + 1);
             }
@@ -673,7 +673,7 @@ namespace SX2000Data
                 }
                 // The accepted range is 0 to 256 inclusive. A value outside it is replaced by 0
                 // instead of being rejected, so the setter never throws.
-                if ((value < 0) || (value > 256))     // ０で「制御なし」を意味する
+                if ((value < 0) || (value > SX2000DEF.CTRLOUTPTN_MAX))     // ０で「制御なし」を意味する
                 {
                     value = 0;          // なし
                     m_bInvalidValue = true;
@@ -697,7 +697,7 @@ namespace SX2000Data
                 {
                     m_bEditing = true;
                 }
-                if ((value < 0) || (value > 256))     // ０で「制御なし」を意味する
+                if ((value < 0) || (value > SX2000DEF.CTRLOUTPTN_MAX))     // ０で「制御なし」を意味する
                 {
                     value = 0;          // なし
                     m_bInvalidValue = true;
@@ -874,12 +874,9 @@ namespace SX2000Data
         /// </summary>
         public bool Equal(EvtFuncKey src)
         {
-            byte function;
             bool bEqual = false;
 
-            function = src.m_Function;
-
-            if ((m_Function == function) &&
+            if ((m_Function == src.m_Function) &&
                 (m_Detail == src.m_Detail) &&
                 (m_CtrlOutPtn == src.m_CtrlOutPtn))
             {
@@ -941,9 +938,9 @@ namespace SX2000Data
 
             // Eight control inputs, indexed 0 to 7. Each slot always holds an object, so the loops
             // below never meet null.
-            m_CtrlInput = new EvtFuncKey[8];
+            m_CtrlInput = new EvtFuncKey[SX2000DEF.SMCTRL_MAX];
 
-            for (i = 0; i < 8; i++)     // SM：制御入力数
+            for (i = 0; i < SX2000DEF.SMCTRL_MAX; i++)     // SM：制御入力数
             {
                 m_CtrlInput[i] = new EvtFuncKey();
             }
@@ -960,7 +957,7 @@ namespace SX2000Data
                 // IndexerName exposes this indexer to other .NET languages as CtrlInput; C#
                 // callers still write obj[no]. An out-of-range read returns a fresh, unstored key
                 // and raises the container flag.
-                if ((no >= 0) && (no < 8))   // SM：制御入力数
+                if ((no >= 0) && (no < SX2000DEF.SMCTRL_MAX))   // SM：制御入力数
                 {
                     return m_CtrlInput[no];
                 }
@@ -972,7 +969,7 @@ namespace SX2000Data
             }
             set
             {
-                if ((no >= 0) && (no < 8))   // SM：制御入力数
+                if ((no >= 0) && (no < SX2000DEF.SMCTRL_MAX))   // SM：制御入力数
                 {
                     // The new key is compared with the current one before it is replaced. value
                     // must not be null, since Equal reads its fields.
@@ -1005,7 +1002,7 @@ namespace SX2000Data
                 // raises, and then checks each key.
                 bool bEditing = m_bEditing;
 
-                for (i = 0; i < 8; i++)     // SM：制御入力数
+                for (i = 0; i < SX2000DEF.SMCTRL_MAX; i++)     // SM：制御入力数
                 {
                     if (m_CtrlInput[i].Editing)
                     {
@@ -1019,7 +1016,7 @@ namespace SX2000Data
             set
             {
                 int i;
-                for (i = 0; i < 8; i++)     // SM：制御入力数
+                for (i = 0; i < SX2000DEF.SMCTRL_MAX; i++)     // SM：制御入力数
                 {
                     m_CtrlInput[i].Editing = value;
                 }
@@ -1037,7 +1034,7 @@ namespace SX2000Data
                 int i;
                 bool bInvalidValue = m_bInvalidValue;
 
-                for (i = 0; i < 8; i++)     // SM：制御入力数
+                for (i = 0; i < SX2000DEF.SMCTRL_MAX; i++)     // SM：制御入力数
                 {
                     if (m_CtrlInput[i].InvalidValue)
                     {
@@ -1051,7 +1048,7 @@ namespace SX2000Data
             set
             {
                 int i;
-                for (i = 0; i < 8; i++)     // SM：制御入力数
+                for (i = 0; i < SX2000DEF.SMCTRL_MAX; i++)     // SM：制御入力数
                 {
                     m_CtrlInput[i].InvalidValue = value;
                 }
@@ -1069,7 +1066,7 @@ namespace SX2000Data
 
             // Every key's Copy marks it edited, so after this call Editing reports true even if
             // src held identical values. Container flags are not copied.
-            for (i = 0; i < 8; i++)     // SM：制御入力数
+            for (i = 0; i < SX2000DEF.SMCTRL_MAX; i++)     // SM：制御入力数
             {
                 m_CtrlInput[i].Copy(src.m_CtrlInput[i]);
             }
@@ -1114,16 +1111,16 @@ namespace SX2000Data
 
             // Three fixed groups: 4 function inputs, 8 channel inputs and 16 control inputs, each
             // indexed from 0.
-            m_Function = new EvtFuncKey[4];
+            m_Function = new EvtFuncKey[SX2000DEF.AIFUNCKEY_MAX];
 
-            for (i = 0; i < 4; i++)
+            for (i = 0; i < SX2000DEF.AIFUNCKEY_MAX; i++)
             {
                 m_Function[i] = new EvtFuncKey();
             }
 
-            m_Channel = new EvtFuncKey[8];
+            m_Channel = new EvtFuncKey[SX2000DEF.AICHKEY_MAX];
 
-            for (i = 0; i < 8; i++)
+            for (i = 0; i < SX2000DEF.AICHKEY_MAX; i++)
             {
                 m_Channel[i] = new EvtFuncKey();
                 m_Channel[i].Function = 14;      // 未接続： #14
@@ -1132,9 +1129,9 @@ namespace SX2000Data
                 m_Channel[i].Editing = false;
             }
 
-            m_CtrlInput = new EvtFuncKey[16];
+            m_CtrlInput = new EvtFuncKey[SX2000DEF.AICTRL_MAX];
 
-            for (i = 0; i < 16; i++)
+            for (i = 0; i < SX2000DEF.AICTRL_MAX; i++)
             {
                 m_CtrlInput[i] = new EvtFuncKey();
             }
@@ -1149,7 +1146,7 @@ namespace SX2000Data
             // get_Function and set_Function are ordinary methods taking the index as an argument.
             // Out-of-range calls behave as in the CtrlInput indexer: the read returns an unstored
             // key and the flag is raised.
-            if ((no >= 0) && (no < 4))
+            if ((no >= 0) && (no < SX2000DEF.AIFUNCKEY_MAX))
             {
                 return m_Function[no];
             }
@@ -1163,7 +1160,7 @@ namespace SX2000Data
         // No.を指定して機能入力を設定
         public void set_Function(int no, EvtFuncKey value)
         {
-            if ((no >= 0) && (no < 4))
+            if ((no >= 0) && (no < SX2000DEF.AIFUNCKEY_MAX))
             {
                 // As in the indexer, value must not be null, and it is stored by reference rather
                 // than copied.
@@ -1182,7 +1179,7 @@ namespace SX2000Data
         // No.を指定してチャンネル入力を取得
         public EvtFuncKey get_Channel(int no)
         {
-            if ((no >= 0) && (no < 8))
+            if ((no >= 0) && (no < SX2000DEF.AICHKEY_MAX))
             {
                 return m_Channel[no];
             }
@@ -1196,7 +1193,7 @@ namespace SX2000Data
         // No.を指定してチャンネル入力を設定
         public void set_Channel(int no, EvtFuncKey value)
         {
-            if ((no >= 0) && (no < 8))
+            if ((no >= 0) && (no < SX2000DEF.AICHKEY_MAX))
             {
                 // Same rule as set_Function: the comparison happens before the replacement, and
                 // the caller's object becomes the stored channel.
@@ -1218,7 +1215,7 @@ namespace SX2000Data
         {
             get
             {
-                if ((no >= 0) && (no < 16))
+                if ((no >= 0) && (no < SX2000DEF.AICTRL_MAX))
                 {
                     return m_CtrlInput[no];
                 }
@@ -1232,7 +1229,7 @@ namespace SX2000Data
             {
                 // Valid indexes are 0 to 15. An out-of-range write is dropped and only raises the
                 // container flag.
-                if ((no >= 0) && (no < 16))
+                if ((no >= 0) && (no < SX2000DEF.AICTRL_MAX))
                 {
                     if (m_CtrlInput[no].Equal(value) == false)
                     {
@@ -1257,7 +1254,7 @@ namespace SX2000Data
                 // result is already settled once any key reports true.
                 bool bEditing = m_bEditing;
 
-                for (i = 0; i < 4; i++)
+                for (i = 0; i < SX2000DEF.AIFUNCKEY_MAX; i++)
                 {
                     if (m_Function[i].Editing)
                     {
@@ -1265,7 +1262,7 @@ namespace SX2000Data
                         break;
                     }
                 }
-                for (i = 0; i < 8; i++)
+                for (i = 0; i < SX2000DEF.AICHKEY_MAX; i++)
                 {
                     if (m_Channel[i].Editing)
                     {
@@ -1273,7 +1270,7 @@ namespace SX2000Data
                         break;
                     }
                 }
-                for (i = 0; i < 16; i++)
+                for (i = 0; i < SX2000DEF.AICTRL_MAX; i++)
                 {
                     if (m_CtrlInput[i].Editing)
                     {
@@ -1288,15 +1285,15 @@ namespace SX2000Data
             {
                 int i;
                 m_bEditing = value;
-                for (i = 0; i < 4; i++)
+                for (i = 0; i < SX2000DEF.AIFUNCKEY_MAX; i++)
                 {
                     m_Function[i].Editing = value;
                 }
-                for (i = 0; i < 8; i++)
+                for (i = 0; i < SX2000DEF.AICHKEY_MAX; i++)
                 {
                     m_Channel[i].Editing = value;
                 }
-                for (i = 0; i < 16; i++)
+                for (i = 0; i < SX2000DEF.AICTRL_MAX; i++)
                 {
                     m_CtrlInput[i].Editing = value;
                 }
@@ -1311,7 +1308,7 @@ namespace SX2000Data
                 int i;
                 bool bInvalidValue = m_bInvalidValue;
 
-                for (i = 0; i < 4; i++)
+                for (i = 0; i < SX2000DEF.AIFUNCKEY_MAX; i++)
                 {
                     if (m_Function[i].InvalidValue)
                     {
@@ -1319,7 +1316,7 @@ namespace SX2000Data
                         break;
                     }
                 }
-                for (i = 0; i < 8; i++)
+                for (i = 0; i < SX2000DEF.AICHKEY_MAX; i++)
                 {
                     if (m_Channel[i].InvalidValue)
                     {
@@ -1327,7 +1324,7 @@ namespace SX2000Data
                         break;
                     }
                 }
-                for (i = 0; i < 16; i++)
+                for (i = 0; i < SX2000DEF.AICTRL_MAX; i++)
                 {
                     if (m_CtrlInput[i].InvalidValue)
                     {
@@ -1344,15 +1341,15 @@ namespace SX2000Data
                 // Resets the container flag and all 28 keys, so an earlier out-of-range access is
                 // forgotten too.
                 m_bInvalidValue = value;
-                for (i = 0; i < 4; i++)
+                for (i = 0; i < SX2000DEF.AIFUNCKEY_MAX; i++)
                 {
                     m_Function[i].InvalidValue = value;
                 }
-                for (i = 0; i < 8; i++)
+                for (i = 0; i < SX2000DEF.AICHKEY_MAX; i++)
                 {
                     m_Channel[i].InvalidValue = value;
                 }
-                for (i = 0; i < 16; i++)
+                for (i = 0; i < SX2000DEF.AICTRL_MAX; i++)
                 {
                     m_CtrlInput[i].InvalidValue = value;
                 }
@@ -1369,17 +1366,17 @@ namespace SX2000Data
 
             // Every key's Copy marks it edited, so all 28 keys report edited afterwards. The
             // container flags are not copied.
-            for (i = 0; i < 4; i++)
+            for (i = 0; i < SX2000DEF.AIFUNCKEY_MAX; i++)
             {
                 m_Function[i].Copy(src.m_Function[i]);
             }
-            for (i = 0; i < 8; i++)
+            for (i = 0; i < SX2000DEF.AICHKEY_MAX; i++)
             {
                 // Channel keys take the source's Function as well, so a source channel still at 14
                 // stays 14 here.
                 m_Channel[i].Copy(src.m_Channel[i]);
             }
-            for (i = 0; i < 16; i++)
+            for (i = 0; i < SX2000DEF.AICTRL_MAX; i++)
             {
                 m_CtrlInput[i].Copy(src.m_CtrlInput[i]);
             }

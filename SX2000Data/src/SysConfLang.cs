@@ -113,7 +113,7 @@ namespace SX2000Data
 		/// <summary>
 		/// Nothing is held here to release. A derived class may override this to add cleanup.
 		/// </summary>
-		protected virtual void Dispose(bool s)
+		protected virtual void Dispose(bool disposing)
 		{
 		}
 		public void Dispose()

@@ -76,7 +76,7 @@ namespace SX2000Data
         /// <summary>
         /// There is nothing to release; override this in a derived class if needed.
         /// </summary>
-        protected virtual void Dispose(bool s)
+        protected virtual void Dispose(bool disposing)
         {
         }
 

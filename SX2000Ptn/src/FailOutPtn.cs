@@ -200,12 +200,12 @@ namespace SX2000Ptn
 			{
 				Num = 0;
 			}
-			PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[Num];
+			PtnFailerOutput outPtn = CurrentDatas.SM.Pattern.FailerOutput[Num];
 
 			// Assigning tbName.Text fires tbName_TextChanged. The flag stops that handler from
 			// writing the same name back into the model.
 			m_bNoUpdate = true;		//上書き防止フラグを立てる
-			this.tbName.Text = outlist.Name;		//連動パターン名称
+			this.tbName.Text = outPtn.Name;		//連動パターン名称
 			this.tbName.Enabled = !bRO;
 			m_bNoUpdate = false;
 
@@ -894,7 +894,7 @@ namespace SX2000Ptn
 					int nRow, nCol;
 
 					int selectedIndex = cmbNum.SelectedIndex;
-					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
+					PtnFailerOutput outPtn = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
 					// Validity is captured before the toggle. The confirmation below is shown only
 					// for patterns that were valid before this edit.
 					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
@@ -911,16 +911,16 @@ namespace SX2000Ptn
 							unitData.Code == EnumUnit.CNSPO2SING ||
 							unitData.Code == EnumUnit.XRSPO2SING)
 						{
-							if (ChannelBits.IsON(outlist.get_RM(nRow), nCol))
+							if (ChannelBits.IsON(outPtn.get_RM(nRow), nCol))
 							{
-								outlist.set_RM(nRow, ChannelBits.OFF(outlist.get_RM(nRow), nCol));
+								outPtn.set_RM(nRow, ChannelBits.OFF(outPtn.get_RM(nRow), nCol));
 							}
 							else
 							{
-								outlist.set_RM(nRow, ChannelBits.ON(outlist.get_RM(nRow), nCol));
+								outPtn.set_RM(nRow, ChannelBits.ON(outPtn.get_RM(nRow), nCol));
 							}
 							gridCell = ((ExGridRoundButtonCell)(exGridRM.Rows[nRow].Cells[nCol]));				//セルの取得
-							if (ChannelBits.IsON(outlist.get_RM(nRow), nCol))
+							if (ChannelBits.IsON(outPtn.get_RM(nRow), nCol))
 							{
 								gridCell.ControlBackColor = m_ColorON;
 							}
@@ -936,7 +936,7 @@ namespace SX2000Ptn
 						// whatever its state was before the click.
 						if (ConfirmIfInvalid() == false)
 						{
-							outlist.set_RM(nRow, ChannelBits.ON(outlist.get_RM(nRow), nCol));
+							outPtn.set_RM(nRow, ChannelBits.ON(outPtn.get_RM(nRow), nCol));
 							gridCell = ((ExGridRoundButtonCell)(exGridRM.Rows[nRow].Cells[nCol]));
 							gridCell.ControlBackColor = m_ColorON;
 						}
@@ -956,7 +956,7 @@ namespace SX2000Ptn
 					int nRow, nCol;
 
 					int selectedIndex = cmbNum.SelectedIndex;
-					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
+					PtnFailerOutput outPtn = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
 					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
 
 					nRow = e.RowIndex;						//Grid縦
@@ -967,17 +967,17 @@ namespace SX2000Ptn
 					// amplifier-model check.
 					if (nCol == SX2000DEF.ZONE_MAX || aoUnit.get_Amplifier(nCol) != EnumAmpModel.None)
 					{
-						if (ZoneStbyBits.IsON(outlist.get_Amp(nRow), nCol))
+						if (ZoneStbyBits.IsON(outPtn.get_Amp(nRow), nCol))
 						{
-							outlist.set_Amp(nRow, ZoneStbyBits.OFF(outlist.get_Amp(nRow), nCol));
+							outPtn.set_Amp(nRow, ZoneStbyBits.OFF(outPtn.get_Amp(nRow), nCol));
 						}
 						else
 						{
-							outlist.set_Amp(nRow, ZoneStbyBits.ON(outlist.get_Amp(nRow), nCol));
+							outPtn.set_Amp(nRow, ZoneStbyBits.ON(outPtn.get_Amp(nRow), nCol));
 						}
 
 						gridCell = ((ExGridRoundButtonCell)(exGridAMP.Rows[e.RowIndex].Cells[e.ColumnIndex]));	//セルの取得
-						if (ZoneStbyBits.IsON(outlist.get_Amp(nRow), nCol))
+						if (ZoneStbyBits.IsON(outPtn.get_Amp(nRow), nCol))
 						{
 							gridCell.ControlBackColor = m_ColorON;
 						}
@@ -992,7 +992,7 @@ namespace SX2000Ptn
 						// value captured before the toggle.
 						if (ConfirmIfInvalid() == false)
 						{
-							outlist.set_Amp(nRow, ZoneStbyBits.ON(outlist.get_Amp(nRow), nCol));
+							outPtn.set_Amp(nRow, ZoneStbyBits.ON(outPtn.get_Amp(nRow), nCol));
 							gridCell = ((ExGridRoundButtonCell)(exGridAMP.Rows[e.RowIndex].Cells[e.ColumnIndex]));	//セルの取得
 							gridCell.ControlBackColor = m_ColorON;
 						}
@@ -1012,7 +1012,7 @@ namespace SX2000Ptn
 					int nRow, nCol;
 
 					int selectedIndex = cmbNum.SelectedIndex;
-					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
+					PtnFailerOutput outPtn = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
 					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
 
 					nRow = e.RowIndex;						//Grid縦
@@ -1022,17 +1022,17 @@ namespace SX2000Ptn
 					// runs.
 					if (CurrentDatas.SM.Config.AO[nRow].get_Amplifier(nCol) != EnumAmpModel.None)
 					{
-						if (ZoneBits.IsON(outlist[nRow], nCol))
+						if (ZoneBits.IsON(outPtn[nRow], nCol))
 						{
-							outlist[nRow] = ZoneBits.OFF(outlist[nRow], nCol);
+							outPtn[nRow] = ZoneBits.OFF(outPtn[nRow], nCol);
 						}
 						else
 						{
-							outlist[nRow] = ZoneBits.ON(outlist[nRow], nCol);
+							outPtn[nRow] = ZoneBits.ON(outPtn[nRow], nCol);
 						}
 
 						gridCell = ((ExGridRoundButtonCell)(exGridSP.Rows[e.RowIndex].Cells[e.ColumnIndex]));	//セルの取得
-						if (ZoneBits.IsON(outlist[nRow], nCol))
+						if (ZoneBits.IsON(outPtn[nRow], nCol))
 						{
 							gridCell.ControlBackColor = m_ColorON;
 						}
@@ -1045,7 +1045,7 @@ namespace SX2000Ptn
 					{
 						if (ConfirmIfInvalid() == false)
 						{
-							outlist[nRow] = ZoneBits.ON(outlist[nRow], nCol);
+							outPtn[nRow] = ZoneBits.ON(outPtn[nRow], nCol);
 							gridCell = ((ExGridRoundButtonCell)(exGridSP.Rows[e.RowIndex].Cells[e.ColumnIndex]));	//セルの取得
 							gridCell.ControlBackColor = m_ColorON;
 						}
@@ -1065,30 +1065,30 @@ namespace SX2000Ptn
 			if (!m_bNoUpdate)
 			{
 				int selectedIndex = cmbNum.SelectedIndex;
-				PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
+				PtnFailerOutput outPtn = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
 				// The clone keeps the previous external input so it can be restored if the user
 				// declines the confirmation.
-				PtnFailerOutput bkUpData = outlist.Clone();
+				PtnFailerOutput bkUpData = outPtn.Clone();
 
 				bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
 
 				CtrlInputNo selectedData = m_CinList[cmbCin.SelectedIndex];					//選択肢
-				outlist.ExtInKind = selectedData.Kind;
-				outlist.ExtInUnit = selectedData.UnitNo;
-				outlist.ExtInNo = selectedData.No;
+				outPtn.ExtInKind = selectedData.Kind;
+				outPtn.ExtInUnit = selectedData.UnitNo;
+				outPtn.ExtInNo = selectedData.No;
 				if (bValid)
 				{
 					if (ConfirmIfInvalid() == false)
 					{
-						outlist.ExtInKind = bkUpData.ExtInKind;
-						outlist.ExtInUnit = bkUpData.ExtInUnit;
-						outlist.ExtInNo = bkUpData.ExtInNo;
+						outPtn.ExtInKind = bkUpData.ExtInKind;
+						outPtn.ExtInUnit = bkUpData.ExtInUnit;
+						outPtn.ExtInNo = bkUpData.ExtInNo;
 						int i;
 						for (i = 0; i < m_CinList.Length; i++)
 						{
-							if (m_CinList[i].Kind == outlist.ExtInKind &&
-								m_CinList[i].UnitNo == outlist.ExtInUnit &&
-								m_CinList[i].No == outlist.ExtInNo)
+							if (m_CinList[i].Kind == outPtn.ExtInKind &&
+								m_CinList[i].UnitNo == outPtn.ExtInUnit &&
+								m_CinList[i].No == outPtn.ExtInNo)
 							{
 								// Reselecting the old entry would otherwise re-enter this handler
 								// and write the same values again.
@@ -1109,10 +1109,10 @@ namespace SX2000Ptn
 			if (!m_bNoUpdate)												//画面の更新中はパスする
 			{
 				int selectedIndex = cmbNum.SelectedIndex;
-				PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
+				PtnFailerOutput outPtn = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
 				// This relies on m_CoutList and the combo items sharing indices.
 				PtnCtrlOutput ctrlPtn = (PtnCtrlOutput)this.m_CoutList[cmbCout.SelectedIndex];
-				outlist.OutNo = (short)ctrlPtn.No;
+				outPtn.OutNo = (short)ctrlPtn.No;
 			}
 		}
 
@@ -1196,14 +1196,14 @@ namespace SX2000Ptn
 					int Count = CurrentDatas.SM.Config.AI.Count;
 					bool bAllOn = true;
 					int selectedIndex = cmbNum.SelectedIndex;
-					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
-					PtnFailerOutput backup = outlist.Clone();
+					PtnFailerOutput outPtn = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
+					PtnFailerOutput backup = outPtn.Clone();
 					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
 					// bAllOn stays true only when every input is ON. In that case the click clears
 					// all inputs; otherwise it sets all of them.
 					for (int j = 0; j < Count; ++j)
 					{
-						if (outlist.get_AI(j) == EnumSwitch.OFF)
+						if (outPtn.get_AI(j) == EnumSwitch.OFF)
 						{
 							bAllOn = false;
 						}
@@ -1212,11 +1212,11 @@ namespace SX2000Ptn
 					{
 						if (bAllOn == true)									//全てONならOFFに
 						{
-							outlist.set_AI(j, EnumSwitch.OFF);				//全てチェックされているのでOFFに
+							outPtn.set_AI(j, EnumSwitch.OFF);				//全てチェックされているのでOFFに
 						}
 						else
 						{
-							outlist.set_AI(j, EnumSwitch.ON);				//全てONにする
+							outPtn.set_AI(j, EnumSwitch.ON);				//全てONにする
 						}
 					}
 					if (bValid)
@@ -1225,14 +1225,14 @@ namespace SX2000Ptn
 						{
 							// The clone taken before the change is copied back, so a declined
 							// confirmation restores every field.
-							outlist.Copy(backup);
+							outPtn.Copy(backup);
 						}
 					}
 					for (int j = 0; j < Count; ++j)
 					{
 						//Gridのカラー変更
 						gridCell = ((ExGridRoundButtonCell)(exGridAI.Rows[0].Cells[j]));				//セルの取得
-						if (outlist.get_AI(j) == EnumSwitch.ON)
+						if (outPtn.get_AI(j) == EnumSwitch.ON)
 						{
 							gridCell.ControlBackColor = m_ColorON;
 						}
@@ -1286,8 +1286,8 @@ namespace SX2000Ptn
 					int Count = CurrentDatas.SM.Config.AI.Count;
 					bool bAllOn = true;
 					int selectedIndex = cmbNum.SelectedIndex;
-					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
-					PtnFailerOutput backup = outlist.Clone();
+					PtnFailerOutput outPtn = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
+					PtnFailerOutput backup = outPtn.Clone();
 					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
 					for (int i = 0; i < Count; i++)
 					{
@@ -1306,7 +1306,7 @@ namespace SX2000Ptn
 									{
 										// A bit counts as OFF when clearing it leaves the mask
 										// unchanged.
-										if (outlist.get_RM(i) == ChannelBits.OFF(outlist.get_RM(i), j))
+										if (outPtn.get_RM(i) == ChannelBits.OFF(outPtn.get_RM(i), j))
 										{
 											bAllOn = false;
 										}
@@ -1336,11 +1336,11 @@ namespace SX2000Ptn
 								// cleared, even when bits are being turned ON.
 								if (bAllOn == false && bEligible)
 								{
-									outlist.set_RM(i, ChannelBits.ON(outlist.get_RM(i), j));
+									outPtn.set_RM(i, ChannelBits.ON(outPtn.get_RM(i), j));
 								}
 								else
 								{
-									outlist.set_RM(i, ChannelBits.OFF(outlist.get_RM(i), j));
+									outPtn.set_RM(i, ChannelBits.OFF(outPtn.get_RM(i), j));
 								}
 							}
 						}
@@ -1349,7 +1349,7 @@ namespace SX2000Ptn
 					{
 						if (ConfirmIfInvalid() == false)
 						{
-							outlist.Copy(backup);
+							outPtn.Copy(backup);
 						}
 					}
 					for (int i = 0; i < Count; i++)
@@ -1361,7 +1361,7 @@ namespace SX2000Ptn
 								//Gridのカラー変更
 								gridCell = ((ExGridRoundButtonCell)(exGridRM.Rows[i].Cells[j]));				//セルの取得
 								// A bit counts as ON when setting it leaves the mask unchanged.
-								if (outlist.get_RM(i) == ChannelBits.ON(outlist.get_RM(i), j))
+								if (outPtn.get_RM(i) == ChannelBits.ON(outPtn.get_RM(i), j))
 								{
 									gridCell.ControlBackColor = m_ColorON;
 								}
@@ -1418,13 +1418,13 @@ namespace SX2000Ptn
 					int CountH = CurrentDatas.SM.Config.AO.Count;
 					bool bAllOn = true;
 					int selectedIndex = cmbNum.SelectedIndex;
-					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
-					PtnFailerOutput backup = outlist.Clone();
+					PtnFailerOutput outPtn = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
+					PtnFailerOutput backup = outPtn.Clone();
 					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
 
 					for (int i = 0; i < CountH; i++)
 					{
-						if (outlist.get_AO(i) != EnumSwitch.ON)
+						if (outPtn.get_AO(i) != EnumSwitch.ON)
 						{
 							bAllOn = false;
 						}
@@ -1433,11 +1433,11 @@ namespace SX2000Ptn
 					{
 						if (bAllOn == true)																//全てONならOFFに
 						{
-							outlist.set_AO(i, EnumSwitch.OFF);
+							outPtn.set_AO(i, EnumSwitch.OFF);
 						}
 						else
 						{
-							outlist.set_AO(i, EnumSwitch.ON);
+							outPtn.set_AO(i, EnumSwitch.ON);
 						}
 					}
 
@@ -1445,14 +1445,14 @@ namespace SX2000Ptn
 					{
 						if (ConfirmIfInvalid() == false)
 						{
-							outlist.Copy(backup);
+							outPtn.Copy(backup);
 						}
 					}
 					for (int i = 0; i < CountH; ++i)
 					{
 						//Gridのカラー変更
 						ExGridRoundButtonCell gridCell = ((ExGridRoundButtonCell)(exGridAO.Rows[i >> 3].Cells[i & 0x07]));				//セルの取得
-						if (outlist.get_AO(i) == EnumSwitch.ON)
+						if (outPtn.get_AO(i) == EnumSwitch.ON)
 						{
 							gridCell.ControlBackColor = m_ColorON;
 						}
@@ -1503,27 +1503,27 @@ namespace SX2000Ptn
 			{
 				if (e.ColumnIndex == -1 || e.RowIndex == -1)
 				{
-					int CountV;
+					int nAmp;
 					int CountH = CurrentDatas.SM.Config.AO.Count;
 					bool bAllOn = true;
 					int selectedIndex = cmbNum.SelectedIndex;
-					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
-					PtnFailerOutput backup = outlist.Clone();
+					PtnFailerOutput outPtn = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
+					PtnFailerOutput backup = outPtn.Clone();
 					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
 					for (int i = 0; i < CountH; i++)
 					{
 						SX2000AO aoUnit = CurrentDatas.SM.Config.AO[i];
 						// The loop includes index ZONE_MAX so that the standby column takes part
 						// in the all-ON test.
-						for (CountV = 0; CountV <= SX2000DEF.ZONE_MAX; CountV++)
+						for (nAmp = 0; nAmp <= SX2000DEF.ZONE_MAX; nAmp++)
 						{
-							if ((e.ColumnIndex == -1 && e.RowIndex == -1) || (e.ColumnIndex == -1 && i == e.RowIndex) || (e.RowIndex == -1 && CountV == e.ColumnIndex))
+							if ((e.ColumnIndex == -1 && e.RowIndex == -1) || (e.ColumnIndex == -1 && i == e.RowIndex) || (e.RowIndex == -1 && nAmp == e.ColumnIndex))
 							{
-								if (CountV < SX2000DEF.ZONE_MAX)
+								if (nAmp < SX2000DEF.ZONE_MAX)
 								{
-									if (aoUnit.get_Amplifier(CountV) != EnumAmpModel.None && CurrentDatas.SM.Surveil.get_AOAMPInfo(i, CountV) == 1)
+									if (aoUnit.get_Amplifier(nAmp) != EnumAmpModel.None && CurrentDatas.SM.Surveil.get_AOAMPInfo(i, nAmp) == 1)
 									{
-										if (!ZoneStbyBits.IsON(outlist.get_Amp(i), CountV))
+										if (!ZoneStbyBits.IsON(outPtn.get_Amp(i), nAmp))
 										{
 											bAllOn = false;
 										}
@@ -1531,9 +1531,9 @@ namespace SX2000Ptn
 								}
 								else
 								{
-									if (aoUnit.StbyAmplifier != EnumAmpModel.None && CurrentDatas.SM.Surveil.get_AOAMPInfo(i, CountV) == 1)
+									if (aoUnit.StbyAmplifier != EnumAmpModel.None && CurrentDatas.SM.Surveil.get_AOAMPInfo(i, nAmp) == 1)
 									{
-										if (!ZoneStbyBits.IsON(outlist.get_Amp(i), CountV))
+										if (!ZoneStbyBits.IsON(outPtn.get_Amp(i), nAmp))
 										{
 											bAllOn = false;
 										}
@@ -1545,24 +1545,24 @@ namespace SX2000Ptn
 					for (int i = 0; i < CountH; ++i)
 					{
 						SX2000AO aoUnit = CurrentDatas.SM.Config.AO[i];
-						for (CountV = 0; CountV <= SX2000DEF.ZONE_MAX; CountV++)
+						for (nAmp = 0; nAmp <= SX2000DEF.ZONE_MAX; nAmp++)
 						{
-							if ((e.ColumnIndex == -1 && e.RowIndex == -1) || (e.ColumnIndex == -1 && i == e.RowIndex) || (e.RowIndex == -1 && CountV == e.ColumnIndex))
+							if ((e.ColumnIndex == -1 && e.RowIndex == -1) || (e.ColumnIndex == -1 && i == e.RowIndex) || (e.RowIndex == -1 && nAmp == e.ColumnIndex))
 							{
 							// Only cells that InitGrid made editable are changed. Disabled zones
 							// keep their stored bits.
-							if ((CountV < SX2000DEF.ZONE_MAX &&
-								aoUnit.get_Amplifier(CountV) != EnumAmpModel.None  && CurrentDatas.SM.Surveil.get_AOAMPInfo(i, CountV) == 1) ||
-								(CountV == SX2000DEF.ZONE_MAX &&
-								aoUnit.StbyAmplifier != EnumAmpModel.None  && CurrentDatas.SM.Surveil.get_AOAMPInfo(i, CountV) == 1))
+							if ((nAmp < SX2000DEF.ZONE_MAX &&
+								aoUnit.get_Amplifier(nAmp) != EnumAmpModel.None  && CurrentDatas.SM.Surveil.get_AOAMPInfo(i, nAmp) == 1) ||
+								(nAmp == SX2000DEF.ZONE_MAX &&
+								aoUnit.StbyAmplifier != EnumAmpModel.None  && CurrentDatas.SM.Surveil.get_AOAMPInfo(i, nAmp) == 1))
 							{
 								if (bAllOn == true)									//全てONと判断
 								{
-									outlist.set_Amp(i, ZoneStbyBits.OFF(outlist.get_Amp(i), CountV));	//全てOFFに
+									outPtn.set_Amp(i, ZoneStbyBits.OFF(outPtn.get_Amp(i), nAmp));	//全てOFFに
 								}
 								else
 								{
-									outlist.set_Amp(i, ZoneStbyBits.ON(outlist.get_Amp(i), CountV));		//全てONに
+									outPtn.set_Amp(i, ZoneStbyBits.ON(outPtn.get_Amp(i), nAmp));		//全てONに
 								}
 								}
 							}
@@ -1573,7 +1573,7 @@ namespace SX2000Ptn
 					{
 						if (ConfirmIfInvalid() == false)
 						{
-							outlist.Copy(backup);
+							outPtn.Copy(backup);
 						}
 					}
 					for (int i = 0; i < CountH; i++)
@@ -1584,7 +1584,7 @@ namespace SX2000Ptn
 							{
 								//Gridのカラー変更
 								ExGridRoundButtonCell gridCell = ((ExGridRoundButtonCell)(exGridAMP.Rows[i].Cells[j]));				//セルの取得
-								if (ZoneStbyBits.IsON(outlist.get_Amp(i), j))
+								if (ZoneStbyBits.IsON(outPtn.get_Amp(i), j))
 								{
 									gridCell.ControlBackColor = m_ColorON;
 								}
@@ -1637,24 +1637,24 @@ namespace SX2000Ptn
 			{
 				if (e.ColumnIndex == -1 || e.RowIndex == -1)
 				{
-					int CountV;
+					int nZone;
 					int CountH = CurrentDatas.SM.Config.AO.Count;
 					bool bAllOn = true;
 					int selectedIndex = cmbNum.SelectedIndex;
-					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
-					PtnFailerOutput backup = outlist.Clone();
+					PtnFailerOutput outPtn = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
+					PtnFailerOutput backup = outPtn.Clone();
 					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
 					for (int i = 0; i < CountH; i++)
 					{
 						SX2000AO aoUnit = CurrentDatas.SM.Config.AO[i];
 						// Speaker lines have no standby column, so the loop stops before ZONE_MAX.
-						for (CountV = 0; CountV < SX2000DEF.ZONE_MAX; CountV++)
+						for (nZone = 0; nZone < SX2000DEF.ZONE_MAX; nZone++)
 						{
-							if ((e.ColumnIndex == -1 && e.RowIndex == -1) || (e.ColumnIndex == -1 && i == e.RowIndex) || (e.RowIndex == -1 && CountV == e.ColumnIndex))
+							if ((e.ColumnIndex == -1 && e.RowIndex == -1) || (e.ColumnIndex == -1 && i == e.RowIndex) || (e.RowIndex == -1 && nZone == e.ColumnIndex))
 							{
-								if (aoUnit.get_Amplifier(CountV) != EnumAmpModel.None  && CurrentDatas.SM.Surveil.get_AOSPInfo(i, CountV) == 1)
+								if (aoUnit.get_Amplifier(nZone) != EnumAmpModel.None  && CurrentDatas.SM.Surveil.get_AOSPInfo(i, nZone) == 1)
 								{
-									if (!ZoneBits.IsON(outlist[i], CountV))
+									if (!ZoneBits.IsON(outPtn[i], nZone))
 									{
 										bAllOn = false;
 									}
@@ -1665,19 +1665,19 @@ namespace SX2000Ptn
 					for (int i = 0; i < CountH; ++i)
 					{
 						SX2000AO aoUnit = CurrentDatas.SM.Config.AO[i];
-						for (CountV = 0; CountV < SX2000DEF.ZONE_MAX; CountV++)
+						for (nZone = 0; nZone < SX2000DEF.ZONE_MAX; nZone++)
 						{
-							if ((e.ColumnIndex == -1 && e.RowIndex == -1) || (e.ColumnIndex == -1 && i == e.RowIndex) || (e.RowIndex == -1 && CountV == e.ColumnIndex))
+							if ((e.ColumnIndex == -1 && e.RowIndex == -1) || (e.ColumnIndex == -1 && i == e.RowIndex) || (e.RowIndex == -1 && nZone == e.ColumnIndex))
 							{
-								if (aoUnit.get_Amplifier(CountV) != EnumAmpModel.None  && CurrentDatas.SM.Surveil.get_AOSPInfo(i, CountV) == 1)
+								if (aoUnit.get_Amplifier(nZone) != EnumAmpModel.None  && CurrentDatas.SM.Surveil.get_AOSPInfo(i, nZone) == 1)
 								{
 									if (bAllOn == true)									//全てONと判断
 									{
-										outlist[i] = ZoneBits.OFF(outlist[i], CountV);	//全てOFFに
+										outPtn[i] = ZoneBits.OFF(outPtn[i], nZone);	//全てOFFに
 									}
 									else
 									{
-										outlist[i] = ZoneBits.ON(outlist[i], CountV);		//全てONに
+										outPtn[i] = ZoneBits.ON(outPtn[i], nZone);		//全てONに
 									}
 								}
 							}
@@ -1688,7 +1688,7 @@ namespace SX2000Ptn
 					{
 						if (ConfirmIfInvalid() == false)
 						{
-							outlist.Copy(backup);
+							outPtn.Copy(backup);
 						}
 					}
 					for (int i = 0; i < CountH; i++)
@@ -1699,7 +1699,7 @@ namespace SX2000Ptn
 							{
 								//Gridのカラー変更
 								ExGridRoundButtonCell gridCell = ((ExGridRoundButtonCell)(exGridSP.Rows[i].Cells[j]));				//セルの取得
-								if (ZoneBits.IsON(outlist[i], j))
+								if (ZoneBits.IsON(outPtn[i], j))
 								{
 									gridCell.ControlBackColor = m_ColorON;
 								}
@@ -1787,12 +1787,12 @@ namespace SX2000Ptn
 				{
 					selectedIndex = 0;
 				}
-				PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
+				PtnFailerOutput outPtn = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
 				// Clearing first leaves only the fail pattern in the shared copy store.
 				CurrentDatas.CopyClear();
 				// A clone is stored so that later edits to this pattern do not change what will be
 				// pasted.
-				CurrentDatas.CopyFailPattern = outlist.Clone();
+				CurrentDatas.CopyFailPattern = outPtn.Clone();
 				DispCopyButton();
 			}
 		}
@@ -1816,8 +1816,8 @@ namespace SX2000Ptn
 			{
 				selectedIndex = 0;
 			}
-			PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
-			this.tbName.Text = outlist.Name;		//連動パターン名称
+			PtnFailerOutput outPtn = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
+			this.tbName.Text = outPtn.Name;		//連動パターン名称
 			m_bNoUpdate = false;
 		}
 
@@ -1829,35 +1829,35 @@ namespace SX2000Ptn
 			// Like the other grids, header clicks act only when the data is not read-only.
 			if (CurrentDatas.ReadOnly == false && (e.ColumnIndex == -1 || e.RowIndex == -1))
 			{
-				int CountV;
+				int nItem;
 				bool bAllOn = true;
 				int selectedIndex = cmbNum.SelectedIndex;
-				PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
-				PtnFailerOutput backup = outlist.Clone();
+				PtnFailerOutput outPtn = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
+				PtnFailerOutput backup = outPtn.Clone();
 				bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
-				EnumSystemFailureBits SysBits = outlist.SystemFailure;
+				EnumSystemFailureBits SysBits = outPtn.SystemFailure;
 				EnumSystemFailureBits SysControl = CurrentDatas.SM.GetEnableSystemFailure();
 
-				for (CountV = 0; CountV < SX2000DEF.SYSFAILITEM_MAX; CountV++)
+				for (nItem = 0; nItem < SX2000DEF.SYSFAILITEM_MAX; nItem++)
 				{
 					// Only enabled items count. Disabled items that are OFF do not stop the all-ON
 					// state.
-					if ((SX2000Data.SystemFailureBits.IsON(SysControl, CountV))&&(!SX2000Data.SystemFailureBits.IsON(outlist.SystemFailure, CountV)))
+					if ((SX2000Data.SystemFailureBits.IsON(SysControl, nItem))&&(!SX2000Data.SystemFailureBits.IsON(outPtn.SystemFailure, nItem)))
 					{
 						bAllOn = false;
 					}
 				}
-				for ( CountV = 0; CountV < SX2000DEF.SYSFAILITEM_MAX; CountV++)
+				for ( nItem = 0; nItem < SX2000DEF.SYSFAILITEM_MAX; nItem++)
 				{
-					if (SX2000Data.SystemFailureBits.IsON(SysControl, CountV))
+					if (SX2000Data.SystemFailureBits.IsON(SysControl, nItem))
 					{
 						if (bAllOn == true)									//全てONと判断
 						{
-							outlist.SystemFailure = SX2000Data.SystemFailureBits.OFF(outlist.SystemFailure, CountV);	//全てOFFに
+							outPtn.SystemFailure = SX2000Data.SystemFailureBits.OFF(outPtn.SystemFailure, nItem);	//全てOFFに
 						}
 						else
 						{
-							outlist.SystemFailure = SX2000Data.SystemFailureBits.ON(outlist.SystemFailure, CountV);		//全てONに
+							outPtn.SystemFailure = SX2000Data.SystemFailureBits.ON(outPtn.SystemFailure, nItem);		//全てONに
 						}
 					}
 				}
@@ -1868,7 +1868,7 @@ namespace SX2000Ptn
 					{
 						// The saved bit set is restored directly, because only SystemFailure
 						// changed.
-						outlist.SystemFailure = SysBits;
+						outPtn.SystemFailure = SysBits;
 					}
 				}
 
@@ -1878,7 +1878,7 @@ namespace SX2000Ptn
 					{
 						//Gridのカラー変更
 						ExGridRoundButtonCell gridCell = ((ExGridRoundButtonCell)(exGridSys.Rows[0].Cells[j]));				//セルの取得
-						if (SX2000Data.SystemFailureBits.IsON(outlist.SystemFailure, j))
+						if (SX2000Data.SystemFailureBits.IsON(outPtn.SystemFailure, j))
 						{
 							gridCell.ControlBackColor = m_ColorON;
 						}
@@ -1928,21 +1928,21 @@ namespace SX2000Ptn
 					int nCol;
 
 					int selectedIndex = cmbNum.SelectedIndex;
-					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
+					PtnFailerOutput outPtn = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
 					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
 
 					nCol = e.ColumnIndex;						//Grid横
 
 					ExGridRoundButtonCell gridCell = ((ExGridRoundButtonCell)(exGridSys.Rows[0].Cells[e.ColumnIndex]));	//セルの取得
-					if (SX2000Data.SystemFailureBits.IsON(outlist.SystemFailure, nCol))
+					if (SX2000Data.SystemFailureBits.IsON(outPtn.SystemFailure, nCol))
 					{
-						outlist.SystemFailure = SX2000Data.SystemFailureBits.OFF(outlist.SystemFailure, nCol);
+						outPtn.SystemFailure = SX2000Data.SystemFailureBits.OFF(outPtn.SystemFailure, nCol);
 					}
 					else
 					{
-						outlist.SystemFailure = SX2000Data.SystemFailureBits.ON(outlist.SystemFailure, nCol);
+						outPtn.SystemFailure = SX2000Data.SystemFailureBits.ON(outPtn.SystemFailure, nCol);
 					}
-					if (SX2000Data.SystemFailureBits.IsON(outlist.SystemFailure, nCol))
+					if (SX2000Data.SystemFailureBits.IsON(outPtn.SystemFailure, nCol))
 					{
 						gridCell.ControlBackColor = m_ColorON;
 					}
@@ -1956,7 +1956,7 @@ namespace SX2000Ptn
 						{
 							// If the user declines, the bit is forced ON and painted ON, as in the
 							// other single-cell handlers.
-							outlist.SystemFailure = SX2000Data.SystemFailureBits.ON(outlist.SystemFailure, nCol);
+							outPtn.SystemFailure = SX2000Data.SystemFailureBits.ON(outPtn.SystemFailure, nCol);
 							gridCell.ControlBackColor = m_ColorON;
 						}
 					}
@@ -1973,25 +1973,25 @@ namespace SX2000Ptn
 				if (e.ColumnIndex >= 0 && e.RowIndex >= 0)
 				{
 					int selectedIndex = cmbNum.SelectedIndex;
-					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
+					PtnFailerOutput outPtn = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
 					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
 
 					ExGridRoundButtonCell gridCell = ((ExGridRoundButtonCell)(exGridSM.Rows[0].Cells[0]));	//セルの取得
-					if (outlist.SM == EnumSwitch.ON)
+					if (outPtn.SM == EnumSwitch.ON)
 					{
-						outlist.SM = EnumSwitch.OFF;
+						outPtn.SM = EnumSwitch.OFF;
 						gridCell.ControlBackColor = m_ColorOFF;
 					}
 					else
 					{
-						outlist.SM = EnumSwitch.ON;
+						outPtn.SM = EnumSwitch.ON;
 						gridCell.ControlBackColor = m_ColorON;
 					}
 					if (bValid)
 					{
 						if (ConfirmIfInvalid() == false)
 						{
-							outlist.SM = EnumSwitch.ON;
+							outPtn.SM = EnumSwitch.ON;
 							gridCell.ControlBackColor = m_ColorON;
 						}
 					}
@@ -2011,20 +2011,20 @@ namespace SX2000Ptn
 				if (e.ColumnIndex == -1 || e.RowIndex == -1)
 				{
 					int selectedIndex = cmbNum.SelectedIndex;
-					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
-					EnumSwitch oldSM = outlist.SM;
+					PtnFailerOutput outPtn = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
+					EnumSwitch oldSM = outPtn.SM;
 					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
 
-					outlist.SM = (oldSM == EnumSwitch.ON) ? EnumSwitch.OFF : EnumSwitch.ON;
+					outPtn.SM = (oldSM == EnumSwitch.ON) ? EnumSwitch.OFF : EnumSwitch.ON;
 					if (bValid)
 					{
 						if (ConfirmIfInvalid() == false)
 						{
-							outlist.SM = oldSM;
+							outPtn.SM = oldSM;
 						}
 					}
 					ExGridRoundButtonCell gridCell = ((ExGridRoundButtonCell)(exGridSM.Rows[0].Cells[0]));	//セルの取得
-					gridCell.ControlBackColor = (outlist.SM == EnumSwitch.ON) ? m_ColorON : m_ColorOFF;
+					gridCell.ControlBackColor = (outPtn.SM == EnumSwitch.ON) ? m_ColorON : m_ColorOFF;
 					exGridSM.InvalidateCell(0, 0);
 					SetFailerOutputEnabled();
 				}
@@ -2038,27 +2038,27 @@ namespace SX2000Ptn
 				if (e.ColumnIndex >= 0 && e.RowIndex >= 0)
 				{
 					int selectedIndex = cmbNum.SelectedIndex;
-					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
+					PtnFailerOutput outPtn = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
 					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
 
 					int nCol = e.ColumnIndex;						//Grid横 = AI番号
 
 					ExGridRoundButtonCell gridCell = ((ExGridRoundButtonCell)(exGridAI.Rows[0].Cells[nCol]));	//セルの取得
-					if (outlist.get_AI(nCol) == EnumSwitch.ON)
+					if (outPtn.get_AI(nCol) == EnumSwitch.ON)
 					{
-						outlist.set_AI(nCol, EnumSwitch.OFF);
+						outPtn.set_AI(nCol, EnumSwitch.OFF);
 						gridCell.ControlBackColor = m_ColorOFF;
 					}
 					else
 					{
-						outlist.set_AI(nCol, EnumSwitch.ON);
+						outPtn.set_AI(nCol, EnumSwitch.ON);
 						gridCell.ControlBackColor = m_ColorON;
 					}
 					if (bValid)
 					{
 						if (ConfirmIfInvalid() == false)
 						{
-							outlist.set_AI(nCol, EnumSwitch.ON);
+							outPtn.set_AI(nCol, EnumSwitch.ON);
 							gridCell.ControlBackColor = m_ColorON;
 						}
 					}
@@ -2074,7 +2074,7 @@ namespace SX2000Ptn
 				if (e.ColumnIndex >= 0 && e.RowIndex >= 0)
 				{
 					int selectedIndex = cmbNum.SelectedIndex;
-					PtnFailerOutput outlist = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
+					PtnFailerOutput outPtn = CurrentDatas.SM.Pattern.FailerOutput[selectedIndex];
 					bool bValid = CurrentDatas.SM.IsValidFailPtn(selectedIndex + 1);
 
 					// Eight outputs per row: row 1, column 2 is output index 10.
@@ -2082,21 +2082,21 @@ namespace SX2000Ptn
 					if (nAO < CurrentDatas.SM.Config.AO.Count)
 					{
 						ExGridRoundButtonCell gridCell = ((ExGridRoundButtonCell)(exGridAO.Rows[e.RowIndex].Cells[e.ColumnIndex]));	//セルの取得
-						if (outlist.get_AO(nAO) == EnumSwitch.ON)
+						if (outPtn.get_AO(nAO) == EnumSwitch.ON)
 						{
-							outlist.set_AO(nAO, EnumSwitch.OFF);
+							outPtn.set_AO(nAO, EnumSwitch.OFF);
 							gridCell.ControlBackColor = m_ColorOFF;
 						}
 						else
 						{
-							outlist.set_AO(nAO, EnumSwitch.ON);
+							outPtn.set_AO(nAO, EnumSwitch.ON);
 							gridCell.ControlBackColor = m_ColorON;
 						}
 						if (bValid)
 						{
 							if (ConfirmIfInvalid() == false)
 							{
-								outlist.set_AO(nAO, EnumSwitch.ON);
+								outPtn.set_AO(nAO, EnumSwitch.ON);
 								gridCell.ControlBackColor = m_ColorON;
 							}
 						}

@@ -727,7 +727,7 @@ namespace SX2000System
 			this.exGrid1.Font = Language.Current.AIUnit.get_GridAI(0).Font;
 			// Column headers use grid text 9 plus the 1-based channel number; rows 0..8 take grid
 			// texts 0..8 as their headers.
-			for (int i = 0; i < (int)SX2000DEF.CHANNEL_MAX; i++)
+			for (int i = 0; i < SX2000DEF.CHANNEL_MAX; i++)
 			{
 				this.exGrid1.Columns[i].HeaderText = string.Format("{0} {1}", Language.Current.AIUnit.get_GridAI(9).Text, i + 1);
 			}
@@ -736,7 +736,7 @@ namespace SX2000System
 			{
 				this.exGrid1.Rows[i].HeaderCell.Value = Language.Current.AIUnit.get_GridAI(i).Text;
 			}
-			for (int i = 0; i < (int)SX2000DEF.CHANNEL_MAX; i++)
+			for (int i = 0; i < SX2000DEF.CHANNEL_MAX; i++)
 			{
 				ExGridCombineCell combineCell = (ExGridCombineCell)this.exGrid1.Rows[0].Cells[i];
 				combineCell.CtrlType = EnumExGridCtrlType.Label;
@@ -839,36 +839,36 @@ namespace SX2000System
 			this.exGrid1.ReadOnly = readOnly;
 			this.exGrid1.FitSizeing(this.m_MainSize);
 			this.exGridFunc.Font = Language.Current.AIUnit.GridFKey.Font;
-			this.exGridFunc.RowCount = (int)SX2000DEF.AIFUNCKEY_MAX;
+			this.exGridFunc.RowCount = SX2000DEF.AIFUNCKEY_MAX;
 			this.exGridFunc.Columns[0].HeaderText = Language.Current.AIUnit.GridFKey.Text;
-			for (int i = 0; i < (int)SX2000DEF.AIFUNCKEY_MAX; i++)
+			for (int i = 0; i < SX2000DEF.AIFUNCKEY_MAX; i++)
 			{
 				this.exGridFunc.Rows[i].HeaderCell.Value = string.Format("{0}", i + 1);
 			}
 			this.exGridFunc.ReadOnly = readOnly;
 			this.exGridFunc.FitSizeing(this.m_FuncSize);
 			this.exGridCh.Font = Language.Current.AIUnit.GridCHKey.Font;
-			this.exGridCh.RowCount = (int)SX2000DEF.AICHKEY_MAX;
+			this.exGridCh.RowCount = SX2000DEF.AICHKEY_MAX;
 			this.exGridCh.Columns[0].HeaderText = Language.Current.AIUnit.GridCHKey.Text;
-			for (int i = 0; i < (int)SX2000DEF.AICHKEY_MAX; i++)
+			for (int i = 0; i < SX2000DEF.AICHKEY_MAX; i++)
 			{
 				this.exGridCh.Rows[i].HeaderCell.Value = string.Format("{0}", i + 1);
 			}
 			this.exGridCh.ReadOnly = readOnly;
 			this.exGridCh.FitSizeing(this.m_ChSize);
 			this.exGridCin.Font = Language.Current.AIUnit.GridCin.Font;
-			this.exGridCin.RowCount = (int)SX2000DEF.AICTRL_MAX;
+			this.exGridCin.RowCount = SX2000DEF.AICTRL_MAX;
 			this.exGridCin.Columns[0].HeaderText = Language.Current.AIUnit.GridCin.Text;
-			for (int i = 0; i < (int)SX2000DEF.AICTRL_MAX; i++)
+			for (int i = 0; i < SX2000DEF.AICTRL_MAX; i++)
 			{
 				this.exGridCin.Rows[i].HeaderCell.Value = string.Format("{0}", i + 1);
 			}
 			this.exGridCin.ReadOnly = readOnly;
 			this.exGridCin.FitSizeing(this.m_CinSize);
 			this.exGridCout.Font = Language.Current.AIUnit.GridCout.Font;
-			this.exGridCout.RowCount = (int)SX2000DEF.AICTRL_MAX;
+			this.exGridCout.RowCount = SX2000DEF.AICTRL_MAX;
 			this.exGridCout.Columns[0].HeaderText = Language.Current.AIUnit.GridCout.Text;
-			for (int i = 0; i < (int)SX2000DEF.AICTRL_MAX; i++)
+			for (int i = 0; i < SX2000DEF.AICTRL_MAX; i++)
 			{
 				this.exGridCout.Rows[i].HeaderCell.Value = string.Format("{0}", i + 1);
 			}
@@ -914,7 +914,7 @@ namespace SX2000System
 			{
 				this.rdoSX2100AI.Checked = true;
 			}
-			for (int i = 0; i < (int)SX2000DEF.CHANNEL_MAX; i++)
+			for (int i = 0; i < SX2000DEF.CHANNEL_MAX; i++)
 			{
 				// Fills are guarded by m_bNoUpdate; it is lowered before each Disp* call, because
 				// those helpers raise and lower it themselves, and raised again afterwards.
@@ -1072,25 +1072,25 @@ namespace SX2000System
 				this.exGrid1.RefreshEdit();
 			}
 			this.m_bNoUpdate = true;
-			for (int i = 0; i < (int)SX2000DEF.AICTRL_MAX; i++)
+			for (int i = 0; i < SX2000DEF.AICTRL_MAX; i++)
 			{
 				SX2000Ctrl.ExGridExTextBoxCell cell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridCin.Rows[i].Cells[0];
 				cell.Value = ai.get_CInNames(i);
 			}
 			this.exGridCin.Invalidate();
-			for (int i = 0; i < (int)SX2000DEF.AICTRL_MAX; i++)
+			for (int i = 0; i < SX2000DEF.AICTRL_MAX; i++)
 			{
 				SX2000Ctrl.ExGridExTextBoxCell cell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridCout.Rows[i].Cells[0];
 				cell.Value = ai.get_COutNames(i);
 			}
 			this.exGridCout.Invalidate();
-			for (int i = 0; i < (int)SX2000DEF.AIFUNCKEY_MAX; i++)
+			for (int i = 0; i < SX2000DEF.AIFUNCKEY_MAX; i++)
 			{
 				SX2000Ctrl.ExGridExTextBoxCell cell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridFunc.Rows[i].Cells[0];
 				cell.Value = ai.get_FuncKeyNames(i);
 			}
 			this.exGridFunc.Invalidate();
-			for (int i = 0; i < (int)SX2000DEF.AICHKEY_MAX; i++)
+			for (int i = 0; i < SX2000DEF.AICHKEY_MAX; i++)
 			{
 				SX2000Ctrl.ExGridExTextBoxCell cell = (SX2000Ctrl.ExGridExTextBoxCell)this.exGridCh.Rows[i].Cells[0];
 				cell.Value = ai.get_CHKeyNames(i);
@@ -1334,7 +1334,7 @@ namespace SX2000System
 				// The column bound compares with >=, so it lets through one index past
 				// CHANNEL_MAX; the grid has CHANNEL_MAX columns, so such an event cannot come from
 				// a real cell.
-				if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && (int)SX2000DEF.CHANNEL_MAX >= e.ColumnIndex)
+				if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && SX2000DEF.CHANNEL_MAX >= e.ColumnIndex)
 				{
 					int ch = e.ColumnIndex;
 					ExGridCombineCell combineCell = (ExGridCombineCell)this.exGrid1.Rows[e.RowIndex].Cells[e.ColumnIndex];
@@ -1497,7 +1497,7 @@ namespace SX2000System
 
 		private void exGridCin_CellValueChanged(object sender, DataGridViewCellEventArgs e)
 		{
-			if (e.ColumnIndex == 0 && e.RowIndex >= 0 && (int)SX2000DEF.AICTRL_MAX > e.RowIndex && !this.m_bNoUpdate)
+			if (e.ColumnIndex == 0 && e.RowIndex >= 0 && SX2000DEF.AICTRL_MAX > e.RowIndex && !this.m_bNoUpdate)
 			{
 				int ch = e.RowIndex;
 				SX2000AI ai = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
@@ -1508,7 +1508,7 @@ namespace SX2000System
 
 		private void exGridCout_CellValueChanged(object sender, DataGridViewCellEventArgs e)
 		{
-			if (e.ColumnIndex == 0 && e.RowIndex >= 0 && (int)SX2000DEF.AICTRL_MAX > e.RowIndex && !this.m_bNoUpdate)
+			if (e.ColumnIndex == 0 && e.RowIndex >= 0 && SX2000DEF.AICTRL_MAX > e.RowIndex && !this.m_bNoUpdate)
 			{
 				int ch = e.RowIndex;
 				SX2000AI ai = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
@@ -1519,7 +1519,7 @@ namespace SX2000System
 
 		private void exGridFunc_CellValueChanged(object sender, DataGridViewCellEventArgs e)
 		{
-			if (e.ColumnIndex == 0 && e.RowIndex >= 0 && (int)SX2000DEF.AIFUNCKEY_MAX > e.RowIndex && !this.m_bNoUpdate)
+			if (e.ColumnIndex == 0 && e.RowIndex >= 0 && SX2000DEF.AIFUNCKEY_MAX > e.RowIndex && !this.m_bNoUpdate)
 			{
 				int ch = e.RowIndex;
 				SX2000AI ai = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
@@ -1530,7 +1530,7 @@ namespace SX2000System
 
 		private void exGridCh_CellValueChanged(object sender, DataGridViewCellEventArgs e)
 		{
-			if (e.ColumnIndex == 0 && e.RowIndex >= 0 && (int)SX2000DEF.AICHKEY_MAX > e.RowIndex && !this.m_bNoUpdate)
+			if (e.ColumnIndex == 0 && e.RowIndex >= 0 && SX2000DEF.AICHKEY_MAX > e.RowIndex && !this.m_bNoUpdate)
 			{
 				int ch = e.RowIndex;
 				SX2000AI ai = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
@@ -1585,7 +1585,7 @@ namespace SX2000System
 		/// </summary>
 		private void exGridFunc_CellLeave(object sender, DataGridViewCellEventArgs e)
 		{
-			if (!this.m_bNoUpdate && e.ColumnIndex == 0 && e.RowIndex >= 0 && (int)SX2000DEF.AIFUNCKEY_MAX > e.RowIndex)
+			if (!this.m_bNoUpdate && e.ColumnIndex == 0 && e.RowIndex >= 0 && SX2000DEF.AIFUNCKEY_MAX > e.RowIndex)
 			{
 				int ch = e.RowIndex;
 				SX2000AI ai = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
@@ -1598,7 +1598,7 @@ namespace SX2000System
 
 		private void exGridCh_CellLeave(object sender, DataGridViewCellEventArgs e)
 		{
-			if (!this.m_bNoUpdate && e.ColumnIndex == 0 && e.RowIndex >= 0 && (int)SX2000DEF.AICHKEY_MAX > e.RowIndex)
+			if (!this.m_bNoUpdate && e.ColumnIndex == 0 && e.RowIndex >= 0 && SX2000DEF.AICHKEY_MAX > e.RowIndex)
 			{
 				int ch = e.RowIndex;
 				SX2000AI ai = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
@@ -1611,7 +1611,7 @@ namespace SX2000System
 
 		private void exGridCin_CellLeave(object sender, DataGridViewCellEventArgs e)
 		{
-			if (!this.m_bNoUpdate && e.ColumnIndex == 0 && e.RowIndex >= 0 && (int)SX2000DEF.AICTRL_MAX > e.RowIndex)
+			if (!this.m_bNoUpdate && e.ColumnIndex == 0 && e.RowIndex >= 0 && SX2000DEF.AICTRL_MAX > e.RowIndex)
 			{
 				int ch = e.RowIndex;
 				SX2000AI ai = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];
@@ -1624,7 +1624,7 @@ namespace SX2000System
 
 		private void exGridCout_CellLeave(object sender, DataGridViewCellEventArgs e)
 		{
-			if (!this.m_bNoUpdate && e.ColumnIndex == 0 && e.RowIndex >= 0 && (int)SX2000DEF.AICTRL_MAX > e.RowIndex)
+			if (!this.m_bNoUpdate && e.ColumnIndex == 0 && e.RowIndex >= 0 && SX2000DEF.AICTRL_MAX > e.RowIndex)
 			{
 				int ch = e.RowIndex;
 				SX2000AI ai = CurrentDatas.SM.Config.AI[this.cmbAIUnitNum.SelectedIndex];

@@ -54,11 +54,16 @@ using System.EnterpriseServices;
 		public void DoMoreWork(){
 			try{
 				// Fills the caller-supplied recvData array in place, so it must be set before the
-				// call. Only one read is made and the count is discarded, so listeners get the
-				// whole array however many bytes arrived.
-				stream.Read(recvData,0,recvData.Length);
+				// call. Reads until the array is full, the peer closes, or the receive window's
+				// timer closes the client; listeners get the whole array, zero past what arrived.
+				int count = 0, n;
+				while(count < recvData.Length && (n = stream.Read(recvData,count,recvData.Length - count)) > 0)
+					count += n;
 			}
 			catch(IOException e){
+				Console.WriteLine(e.Message);
+			}
+			catch(ObjectDisposedException e){
 				Console.WriteLine(e.Message);
 			}
 			client.Close();

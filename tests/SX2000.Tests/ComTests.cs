@@ -86,6 +86,46 @@ namespace SX2000.Tests
 			Assert.Equal(new byte[] { 0x00, 0x05, 0x07, 0x0C, 0x00, 0x00, 0x00 }, request.Skip(2).ToArray());
 		}
 
+		[Fact]
+		public void CComm_VersionRequest_ReadsReplySplitAcrossSegments()
+		{
+			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			Thread device = new Thread(delegate()
+			{
+				using (TcpClient c = listener.AcceptTcpClient())
+				{
+					NetworkStream st = c.GetStream();
+					st.Read(new byte[64], 0, 64);
+					// Version 1.60 in two segments: C1 C0 01, then 3C.
+					st.Write(new byte[] { 0xC1, 0xC0, 0x01 }, 0, 3);
+					Thread.Sleep(300);
+					st.Write(new byte[] { 0x3C }, 0, 1);
+				}
+			});
+			device.Start();
+			CComm comm = new CComm();
+			comm.IPAdd = "127.0.0.1";
+			comm.Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			comm.ReadTimeout = 10000;
+			comm.Online = true;
+			bool? ok = null;
+			ManualResetEvent done = new ManualResetEvent(false);
+			comm.EvRecvDataVer += delegate(bool flag) { ok = flag; done.Set(); };
+			try
+			{
+				comm.CmdSystemVer(false, null, false);
+				Assert.True(done.WaitOne(5000));
+				Assert.True(ok);
+				Assert.True(device.Join(5000));
+			}
+			finally
+			{
+				comm.TimTcpReceive.Enabled = false;
+				listener.Stop();
+			}
+		}
+
 		/// <summary>Station stand-in: version 3.10 mode 1, the given SystemConnect, refusal of
 		/// the SystemFailure request.</summary>
 		static void StationLoop(TcpListener listener, List<byte> codes, byte[] sc)
